@@ -1,0 +1,14 @@
+namespace RennoRio.Business
+{
+    /// <summary>
+    /// Streets in play order, so comparing values orders them in time; ShowDown follows River.
+    /// </summary>
+    public enum ActionStreets
+    {
+        PreFlop,
+        Flop,
+        Turn,
+        River,
+        ShowDown
+    }
+}

@@ -1,0 +1,17 @@
+namespace RennoRio.Business
+{
+    /// <summary>
+    /// Cash games versus tournament formats; each tournament kind is a separate value.
+    /// </summary>
+    public enum TableTypes
+    {
+        CashGame,
+        StandardTournament,
+        StepsTournament,
+        BountyTournament,
+        HeadsUpTournament,
+        RebuyTournament,
+        ShootoutTournament,
+        DoubleOrNothing
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+
+using RennoRio.Business.Parsers;
+using RennoRio.Omaha.Tables;
+
+namespace RennoRio.Business.Tables
+{
+    public class PKRMineTable : MineTable
+    {
+
+        /// <summary>
+        /// Ties a table to Sites.PKR; the base constructor cannot see the parser yet.
+        /// </summary>
+        public PKRMineTable(string tableName, DateTime mineDate)
+            : base(tableName, Sites.PKR, mineDate)
+        {
+            this.parser = new PKRMineParser();
+
+        }
+
+
+    }
+
+}

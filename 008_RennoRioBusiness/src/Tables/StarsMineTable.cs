@@ -1,0 +1,19 @@
+using System;
+using RennoRio.Business.Parsers;
+using RennoRio.Omaha.Tables;
+
+namespace RennoRio.Business.Tables
+{
+    public class StarsMineTable : MineTable
+    {
+        /// <summary>
+        /// Ties a table to Sites.Stars; StarsMineParser is assigned once base construction has
+        /// finished.
+        /// </summary>
+        public StarsMineTable(string tableName, DateTime mineDate)
+            : base(tableName, Sites.Stars, mineDate)
+        {
+            this.parser = new StarsMineParser();
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using RennoRio.Business.Parsers;
+using RennoRio.Omaha.Tables;
+
+namespace RennoRio.Business.Tables
+{
+    public class WinamaxMineTable : MineTable
+    {
+        /// <summary>
+        /// Ties a table to Sites.Winamax; the base constructor cannot see this parser yet.
+        /// </summary>
+        public WinamaxMineTable(string tableName, DateTime mineDate)
+            : base(tableName, Sites.Winamax, mineDate)
+        {
+            this.parser = new WinamaxMineParser();
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+namespace Reports
+{
+    internal class Report
+    {
+        internal System.Collections.Generic.List<string> Titles;
+        internal System.Collections.Generic.List<HQWeMEFrQAbfXXMSPDm.Entry> Entries;
+        internal System.Collections.Generic.List<khED8RS5831K2yMfYF5.Sample> Samples;
+        internal System.Collections.Generic.List<khED8RS5831K2yMfYF5.Sample> Alerts;
+        internal double TotalWeight;
+        /// <summary>
+        /// All four lists start null and TotalWeight starts at zero; create the lists before adding
+        /// to them.
+        /// </summary>
+        public Report()
+        {
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using System.Runtime.CompilerServices;
+using HoldemManager.Infrastructure.Enums.Services.Poker;
+using HoldemManager.Infrastructure.Interfaces.Services.Poker;
+using HoldemManager.Infrastructure.Interfaces.Services.Poker.Filters;
+
+namespace LeakBusterLimit.Logic
+{
+    public partial class HandsStep6Filters
+    {
+        /// <summary>
+        /// Each filter tests one hand and returns true when the spot applies.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static bool HasCalledThreeBet(IHM2PlayerHand e)
+        {
+            bool n = e.CalledPreflopThreeBet;
+            return n;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static bool HasThreeBetWithHoleCards(IHM2PlayerHand e)
+        {
+            // Both the hole cards and the three-bet must match; an unlisted hand is never flagged.
+            bool n = stringSetD.Contains(e.HoleCardString) && e.DidThreeBet;
+            return n;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static bool IsSqueezeThreeBet(IHM2PlayerHand e)
+        {
+            // Flags only a three-bet made facing a raise, after an opener from one of the listed
+            // positions, with a hand in the wider set; all four conditions must hold, so a
+            // three-bet in any other spot is left to the narrower hand check.
+            bool n = (e.PreflopActionFacingPlayer == PreflopActionFacingPlayerType.Raisers) && firstRaiserPositions.Contains(e.FirstRaiserPositionType) && Wg6qeAkomt.Contains(e.HoleCardString) && e.DidThreeBet;
+            return n;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static bool HasFourBet(IHM2PlayerHand e)
+        {
+            bool n = e.DidFourBet;
+            return n;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static bool HasCalledFourBet(IHM2PlayerHand e)
+        {
+            bool n = e.CalledPreflopFourBet;
+            return n;
+        }
+    }
+}

@@ -1,0 +1,478 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using App.Controls;
+using Busy;
+using HandHistory;
+using HoldemManager.Infrastructure.Enums.Services.Poker;
+using HoldemManager.Infrastructure.Interfaces.Services.Poker;
+using HoldemManager.Infrastructure.Interfaces.Services.Poker.Filters;
+using CalleDor;
+
+namespace App.ColumnGrid
+{
+  internal partial class GridPanel : UserControl
+  {
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private double GetWeight(string key)
+    {
+      // WrGvNejYM3 must share its order with RcBv1BCHtn. A key not found yields 0.
+      int index;
+      return (index = this.WrGvNejYM3.IndexOf(key)) != -1 ? (double) ((Lookup.RecordLookup) this.RcBv1BCHtn[index].Tag).Weight : 0.0;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private int GetRank(string key)
+    {
+      int index;
+      return (index = this.WrGvNejYM3.IndexOf(key)) != -1 ? ((Lookup.RecordLookup) this.RcBv1BCHtn[index].Tag).Rank : 0;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private void ResetButtons()
+    {
+      foreach (BorderedLabel control in this.j1F0naZMw.Controls)
+      {
+        int length;
+        // Only the text before the first newline is kept, so the figure appended by
+        // LoadTournamentStats does not pile up on reload.
+        if ((length = control.Text.IndexOf(Environment.NewLine)) != -1)
+          control.Text = control.Text.Substring(0, length);
+        (control.Tag as Lookup.RecordLookup).Weight = 0.0;
+        (control.Tag as Lookup.RecordLookup).Rank = 0;
+      }
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private void OnButtonMouseClick(object sender, MouseEventArgs e)
+    {
+      LocaleSwitcher.ApplyEnglishCulture();
+      this.Cursor = Cursors.WaitCursor;
+      // All borders are cleared first so that only the clicked cell shows one.
+      foreach (BorderedLabel button in this.RcBv1BCHtn)
+      {
+        button.ShowBorder = false;
+        button.Refresh();
+      }
+      (sender as BorderedLabel).ShowBorder = true;
+      (sender as BorderedLabel).Refresh();
+      Lookup.RecordLookup lookup = (sender as BorderedLabel).Tag as Lookup.RecordLookup;
+
+      // lookup.Source limits the query to the clicked cell's hands. The date-range flag compares
+      // against a localized string.
+      var summaryHands = HandSummary.FilterLeakingHands(
+        this.qt, 
+        this.pz.Checked, 
+        this.qa.Checked, 
+        this.fSIsHWA3Y.Checked, 
+        this.ZkI1kwS3e.Checked, 
+        this.Qr2Ncc7dN.Checked, 
+        this.H3B7NATpW.Checked, 
+        this.LQqZ6p6Q9.Checked, 
+        this.hp630LyPI.Checked,
+         this.qb.Checked,  this.qb.Checked, 
+         this.Cq0vv5JL1o.Checked, this.Cq0vv5JL1o.Checked, this.qd.Checked, this.qd.Checked, this.a52jrXjAK.Checked, this.a52jrXjAK.Checked,
+          this.DateRangeCombo.Text.Equals(StringTable.StringTable.Get(133226)),
+           this.qu.IncludeTime, this.qu.Period, this.qu.RangeStart, this.qu.RangeEnd, true, lookup.Source);
+      this.FillHandGrid(summaryHands);
+      LocaleSwitcher.RestoreCulture();
+      this.Cursor = Cursors.Default;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private void FillHandGrid(List<HandSummary> allHands)
+    {
+      this.TQ1Mwpgwv.Rows.Clear();
+
+      // An exception in any row stops filling. Rows already added stay, and the error is reported
+      // rather than rethrown.
+      AppHost.Logger.Log(StringTable.StringTable.Get(133240) + allHands.Count.ToString());
+      try
+      {
+      foreach (HandSummary summaryHand in allHands)
+      {
+        IHM2PlayerHand hand = summaryHand.PlayerHand;
+        Image image2 = HandSummary.CardsImage(new string[2]
+        {
+          hand.HoleCardsAsIntArray[0].ToString(),
+          hand.HoleCardsAsIntArray[1].ToString()
+        });
+        // A missing or incomplete set of cards produces an image from an empty array instead of
+        // reading past the end.
+        Image image3 = HandSummary.CardsImage(hand.WinningHoleCards == null || hand.WinningHoleCards.Length != 2 ? new string[0] : new string[2]
+        {
+          hand.WinningHoleCards[0].ToString(),
+          hand.WinningHoleCards[1].ToString()
+        });
+        Image image4 = HandSummary.CardsImage(hand.FlopCardsAsIntArray == null || hand.FlopCardsAsIntArray.Length != 3 ? new string[0] : new string[3]
+        {
+          hand.FlopCardsAsIntArray[0].ToString(),
+          hand.FlopCardsAsIntArray[1].ToString(),
+          hand.FlopCardsAsIntArray[2].ToString()
+        });
+        Image image5 = HandSummary.CardsImage(new string[1]
+        {
+          hand.RiverCard.ToString()
+        });
+        Image image6 = HandSummary.CardsImage(new string[1]
+        {
+          hand.TurnCard.ToString()
+        });
+        string s1 = "";
+        switch (hand.PreflopActionFacingPlayer)
+        {
+          case PreflopActionFacingPlayerType.PlayerSameAsPreviousRaiserButWantsThirdAction:
+            s1 = StringTable.StringTable.Get(133258);
+            break;
+          case PreflopActionFacingPlayerType.PlayerInTheBigBlindIsFacingTheAction:
+            s1 = StringTable.StringTable.Get(133278);
+            break;
+          case PreflopActionFacingPlayerType.PlayerInTheSmallBlindWantsAction:
+            s1 = StringTable.StringTable.Get(133298);
+            break;
+          case PreflopActionFacingPlayerType.PlayerInTheSmallBlindIsFacingTheAction:
+            s1 = StringTable.StringTable.Get(133334);
+            break;
+          case PreflopActionFacingPlayerType.PlayerInTheBigBlindWantsAction:
+            s1 = StringTable.StringTable.Get(133358);
+            break;
+          case PreflopActionFacingPlayerType.NotApplicable:
+            s1 = StringTable.StringTable.Get(133382);
+            break;
+          default:
+            s1 = "";
+            break;
+        }
+        string s2 = "";
+        switch (hand.Position)
+        {
+          case PositionType.UnderTheGun:
+            s2 = StringTable.StringTable.Get(133402);
+            break;
+          case PositionType.Cutoff:
+            s2 = StringTable.StringTable.Get(133410);
+            break;
+          case PositionType.Hijack:
+            s2 = StringTable.StringTable.Get(133420);
+            break;
+          case PositionType.Dealer:
+            s2 = StringTable.StringTable.Get(133428);
+            break;
+          case PositionType.SmallBlind:
+            s2 = StringTable.StringTable.Get(133436);
+            break;
+          case PositionType.BigBlind:
+            s2 = StringTable.StringTable.Get(133444);
+            break;
+          default:
+            s2 = "";
+            break;
+        }
+        // EV is stored in cents and is shown in currency rounded to two places, e.g. 1234 shows as
+        // 12.34. Net won is also shown divided by the hand's big blind.
+        int index = this.TQ1Mwpgwv.Rows.Add((object) hand.HandTimestamp, (object) hand.GameTypeDescription, (object) image2, (object) hand.PreflopActionsString, (object) image4, (object) hand.FlopActionsString, (object) image6, (object) hand.TurnActionsString, (object) image5, (object) hand.RiverActionsString, (object) hand.NetAmountWon, (object) (hand.NetAmountWon / hand.HandBigBlindSize), (object) Math.Round((double) hand.EVDifferenceInCents / 100.0, 2), (object) s2, (object) s1, (object) hand.preflop_action_string(), (object) (hand.StreetWentAllIn == StreetType.None ? "" : ((object) hand.StreetWentAllIn).ToString()), (object) (hand.EquityPCTWhenAllin == -1 ? "" : (hand.EquityPCTWhenAllin / 100).ToString()), (object) hand.WinningPlayerName, (object) image3, (object) "");
+        // A loss colours the row red. Zero or a win colours it green, matching the grid cell
+        // shades.
+        this.TQ1Mwpgwv.Rows[index].DefaultCellStyle.BackColor = hand.NetAmountWon < new Decimal(0) ? Color.FromArgb(247, 143, 143) : Color.FromArgb(170, 215, 189);
+        this.TQ1Mwpgwv.Rows[index].Cells[StringTable.StringTable.Get(133452)].Style.ForeColor = hand.NetAmountWon < new Decimal(0) ? Color.DarkRed : Color.DarkGreen;
+        // The hand is kept on the row so later handlers can reach it without another query.
+        this.TQ1Mwpgwv.Rows[index].Tag = (object) hand;
+        this.TQ1Mwpgwv.Rows[index].Selected = false;
+      }
+      }
+      catch (Exception ex)
+      {
+        this.Cursor = Cursors.Default;
+        b.ErrorReporter.Report(ex, StringTable.StringTable.Get(133476));
+      }
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private void OnButtonMouseDown(object sender, MouseEventArgs e)
+    {
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private void OnButtonMouseUp(object sender, MouseEventArgs e)
+    {
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private void OnLabelMouseLeave(object sender, EventArgs e)
+    {
+      this.Cursor = Cursors.Default;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private void OnLabelMouseEnter(object sender, EventArgs e)
+    {
+      this.Cursor = Cursors.Hand;
+      Label label = sender as Label;
+      // Cells with no figure appended get no tooltip.
+      if (!label.Text.Contains(Environment.NewLine))
+        return;
+      // The + 2 skips the two-character Windows newline, leaving only the figure for the tooltip.
+      this.yPDvoeaSK0.SetToolTip((Control) label, Assets.UCStep1New.ShowInBigBlinds ? label.Text.Substring(label.Text.IndexOf(Environment.NewLine) + 2) + StringTable.StringTable.Get(133506) : label.Text.Substring(label.Text.IndexOf(Environment.NewLine) + 2));
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private void OnLabelClick(object sender, EventArgs e)
+    {
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private void OnPanelPaint(object sender, PaintEventArgs e)
+    {
+      Panel panel = sender as Panel;
+      Pen pen = new Pen(Brushes.Black, 2f);
+      // The rectangle is shrunk by the pen width so the right and bottom edges of the 2px border
+      // stay inside the panel.
+      e.Graphics.DrawRectangle(pen, new Rectangle(0, 0, panel.Width - (int) pen.Width, panel.Height - (int) pen.Width));
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal void ApplyFilters(Assets.Stake stake, bool optionSelected, bool includeTime, string period, DateTime fromDate, DateTime toDate)
+    {
+      // Each stake radio is checked alone and loaded in turn, so stats are built for one format at
+      // a time. Without full access only qa and fSIsHWA3Y are processed.
+      foreach (RadioButton radioButton in new RadioButton[8]
+      {
+        this.qa,
+        this.fSIsHWA3Y,
+        this.ZkI1kwS3e,
+        this.Qr2Ncc7dN,
+        this.H3B7NATpW,
+        this.pz,
+        this.LQqZ6p6Q9,
+        this.hp630LyPI
+      })
+      {
+        if (Options.AppEnvironment.HasFullAccess() || radioButton.Equals((object) this.qa) || radioButton.Equals((object) this.fSIsHWA3Y))
+        {
+          this.ClearStakeChecks();
+          radioButton.Checked = true;
+          Assets.UCStep1New.Instance.SetStatus(StringTable.StringTable.Get(133524) + radioButton.Text + StringTable.StringTable.Get(133582));
+          this.LoadHandStats(true, stake, optionSelected, includeTime, period, fromDate, toDate);
+        }
+      }
+      this.ClearStakeChecks();
+      foreach (RadioButton radioButton in new RadioButton[4]
+      {
+        this.qb,
+        this.Cq0vv5JL1o,
+        this.qd,
+        this.a52jrXjAK
+      })
+      {
+        // Without full access only qb is loaded. Each load saves its own warning record.
+        if (Options.AppEnvironment.HasFullAccess() || radioButton.Equals((object) this.qb))
+        {
+          this.ClearTournamentChecks();
+          radioButton.Checked = true;
+          Assets.UCStep1New.Instance.SetStatus(StringTable.StringTable.Get(133588) + radioButton.Text + StringTable.StringTable.Get(133646));
+          this.LoadTournamentStats(true, stake, optionSelected, includeTime, period, fromDate, toDate);
+        }
+      }
+      // After every format has been processed, the radios and cells are reset so no single format
+      // appears selected.
+      this.ResetButtons();
+      this.ClearStakeChecks();
+      this.ClearTournamentChecks();
+      foreach (BorderedLabel button in this.RcBv1BCHtn)
+      {
+        button.BackColor = Color.White;
+        button.ForeColor = Color.Black;
+        button.ShowBorder = false;
+        button.Refresh();
+      }
+      this.qf.Text = "";
+      this.DIIvIkyiPk.Text = "";
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal void RefreshHands()
+    {
+      this.LoadTournamentStats(false, this.qt, this.DateRangeCombo.Text.Equals(StringTable.StringTable.Get(133652)), this.qu.IncludeTime, this.qu.Period, this.qu.RangeStart, this.qu.RangeEnd);
+      // LoadTournamentStats handles its own exceptions, so this flag is always set once the reload
+      // returns.
+      this.oZTvz9jhAq = true;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public void SyncTableSize()
+    {
+      // The handler is detached so that setting the index from code does not trigger a period
+      // reload.
+      this.DateRangeCombo.SelectedIndexChanged -= new EventHandler(this.OnPeriodChanged);
+      // Index 0 is used for 6-max and index 1 otherwise.
+      this.DateRangeCombo.SelectedIndex = Assets.UCStep1New.Instance.Is6Max ? 0 : 1;
+      this.DateRangeCombo.SelectedIndexChanged += new EventHandler(this.OnPeriodChanged);
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private void LoadTournamentStats(bool fromApply, Assets.Stake stake, bool optionSelected, bool includeTime, string period, DateTime fromDate, DateTime toDate)
+    {
+      LocaleSwitcher.ApplyEnglishCulture();
+      this.Cursor = Cursors.WaitCursor;
+      this.lpAvlpgndB.Hide();
+      try
+      {
+        this.TQ1Mwpgwv.Rows.Clear();
+        // Stake radios are cleared, so the grid reflects tournament formats only.
+        this.ClearStakeChecks();
+        this.ResetButtons();
+        // Both result sets are merged. The first call passes false for every second flag of each
+        // pair and for the flag after the dates. The second call repeats each checked flag and
+        // passes true.
+        List<HandSummary> summaryHands = HandSummary.FilterLeakingHands(this.qt, this.pz.Checked, this.qa.Checked, this.fSIsHWA3Y.Checked, this.ZkI1kwS3e.Checked, this.Qr2Ncc7dN.Checked, this.H3B7NATpW.Checked, this.LQqZ6p6Q9.Checked, this.hp630LyPI.Checked, this.qb.Checked, false, this.Cq0vv5JL1o.Checked, false, this.qd.Checked, false, this.a52jrXjAK.Checked, false, optionSelected, includeTime, period, fromDate, toDate, false, null);
+        summaryHands.AddRange((IEnumerable<HandSummary>) HandSummary.FilterLeakingHands(this.qt, this.pz.Checked, this.qa.Checked, this.fSIsHWA3Y.Checked, this.ZkI1kwS3e.Checked, this.Qr2Ncc7dN.Checked, this.H3B7NATpW.Checked, this.LQqZ6p6Q9.Checked, this.hp630LyPI.Checked, this.qb.Checked, this.qb.Checked, this.Cq0vv5JL1o.Checked, this.Cq0vv5JL1o.Checked, this.qd.Checked, this.qd.Checked, this.a52jrXjAK.Checked, this.a52jrXjAK.Checked, optionSelected, includeTime, period, fromDate, toDate, true, null));
+
+        foreach (BorderedLabel button in this.RcBv1BCHtn)
+        {
+          button.BackColor = Color.White;
+          button.ForeColor = Color.Black;
+          button.ShowBorder = false;
+          button.Refresh();
+        }
+        double num1 = 0.0;
+        Hashtable hashtable = new Hashtable();
+        int num2 = 0;
+        foreach (HandSummary summaryHand in summaryHands)
+        {
+          if (hashtable.ContainsKey((object) summaryHand.HoleCards))
+          {
+            double[] numArray1 = hashtable[(object) summaryHand.HoleCards] as double[];
+            ++numArray1[0];
+            numArray1[1] += (double) summaryHand.NetAmountWon;
+            // Slot 2 tracks archive state in hand order: a live hand sets 1, an archived hand
+            // after a 1 sets 3, and an archived hand otherwise sets 2 unless it is already 3. A
+            // later live hand resets it to 1.
+            if (!summaryHand.IsArchived)
+              numArray1[2] = 1.0;
+            else if (summaryHand.IsArchived && numArray1[2] == 1.0)
+              numArray1[2] = 3.0;
+            else if (summaryHand.IsArchived && numArray1[2] != 3.0)
+              numArray1[2] = 2.0;
+            numArray1[3] += summaryHand.IsArchived ? 0.0 : (double) summaryHand.NetAmountWon;
+            numArray1[4] += summaryHand.IsArchived ? (double) summaryHand.NetAmountWon : 0.0;
+            numArray1[5] += (double) summaryHand.TotalBigBlindsWon;
+            hashtable[(object) summaryHand.HoleCards] = (object) numArray1;
+            ++num2;
+            num1 += (double) summaryHand.TotalBigBlindsWon;
+          }
+          else
+          {
+            // Slots: 0 hand count, 1 total net won, 2 archive state, 3 live net, 4 archived net, 5
+            // big blinds won.
+            double[] numArray2 = new double[6]
+            {
+              1.0,
+              (double) summaryHand.NetAmountWon,
+              0.0,
+              0.0,
+              0.0,
+              0.0
+            };
+            // A key is only created for hole cards in B5Tv7koMYF. Hands with any other cards are
+            // dropped and do not count towards num1 or num2.
+            if (this.B5Tv7koMYF.Contains(summaryHand.HoleCards))
+            {
+              numArray2[2] = (double) (summaryHand.IsArchived ? 2 : 1);
+              numArray2[3] = summaryHand.IsArchived ? 0.0 : (double) summaryHand.NetAmountWon;
+              numArray2[4] = summaryHand.IsArchived ? (double) summaryHand.NetAmountWon : 0.0;
+              numArray2[5] = (double) summaryHand.TotalBigBlindsWon;
+              num1 += (double) summaryHand.TotalBigBlindsWon;
+              hashtable.Add((object) summaryHand.HoleCards, (object) numArray2);
+              ++num2;
+            }
+          }
+        }
+        double num3 = 0.0;
+        double num4 = 0.0;
+        double num5 = 0.0;
+        foreach (DictionaryEntry dictionaryEntry in hashtable)
+        {
+          int index;
+          // B5Tv7koMYF and RcBv1BCHtn are index-aligned, so a key's position picks its grid cell.
+          if ((index = this.B5Tv7koMYF.IndexOf(((object) dictionaryEntry.Key).ToString())) != -1)
+          {
+            double[] numArray = dictionaryEntry.Value as double[];
+            int num6 = (int) numArray[0];
+            double num7 = numArray[1];
+            double num8 = numArray[2];
+            double num9 = numArray[3];
+            double num10 = numArray[4];
+            double num11 = numArray[5];
+            BorderedLabel button = this.RcBv1BCHtn[index];
+            Color color = Color.FromArgb(170, 215, 189);
+            button.ForeColor = Color.Black;
+            // Blue means both live and archived hands won, and black means both lost. Light red
+            // means only the live total lost, dark red only the archived one. Anything else keeps
+            // the default green.
+            if (num9 > 0.0 && num10 > 0.0)
+            {
+              color = Color.Blue;
+              button.ForeColor = Color.White;
+            }
+            else if (num9 < 0.0 && num10 < 0.0)
+            {
+              color = Color.Black;
+              button.ForeColor = Color.White;
+            }
+            else if (num9 < 0.0)
+              color = Color.FromArgb(247, 143, 143);
+            else if (num10 < 0.0)
+              color = Color.FromArgb(213, 50, 50);
+            else if (num9 > 0.0 && num8 == 1.0)
+              color = Color.FromArgb(170, 215, 189);
+            else if (num10 > 0.0 && num8 == 2.0)
+              color = Color.FromArgb(33, 160, 86);
+            button.BackColor = color;
+            (button.Tag as Lookup.RecordLookup).Weight = num7;
+            (button.Tag as Lookup.RecordLookup).Rank = num6;
+            (button.Tag as Lookup.RecordLookup).TotalBigBlinds = num11;
+            // Per-cell bb/100 is 100 * bb / hands, e.g. 12 bb over 40 hands shows 30. The figure
+            // is appended after a newline. ResetButtons and the tooltip both depend on the first
+            // newline separating the hand name from the figure.
+            button.Text = button.Text + Environment.NewLine + (Assets.UCStep1New.ShowInBigBlinds ? string.Concat((object) Math.Round(100.0 * num11 / (double) num6, 1)) : Math.Round(num7, 2).ToString(StringTable.StringTable.Get(133666)));
+            num3 += num7;
+            num4 += numArray[3];
+            num5 += numArray[4];
+          }
+        }
+        // This gives big blinds per 100 hands over the kept hands, e.g. 50 bb over 200 hands gives
+        // 25. With no kept hands it is 0/0, which is NaN in double arithmetic, and that is what
+        // gets passed on.
+        double bigBlindsPer100 = (double) num1 * 100.0 / (double) num2;
+        List<string> strings = this.BuildWarnings(num2, num3, bigBlindsPer100, 0.0, num4, num5);
+        List<object[]> objectArrayList = new List<object[]>();
+        foreach (string str1 in strings)
+          objectArrayList.Add(new object[2]
+      {
+        (object) num3,
+        (object) str1
+      });
+        // Each tournament radio maps to a warning slot from 9 to 12. With none checked the value
+        // is 0 and no record is saved.
+        int num12 = this.qb.Checked ? 9 : (this.Cq0vv5JL1o.Checked ? 10 : (this.qd.Checked ? 11 : (this.a52jrXjAK.Checked ? 12 : 0)));
+        if (num12 != 0)
+        {
+          lCVGCwAhX94XHMfsAk.WarningRecord record = new lCVGCwAhX94XHMfsAk.WarningRecord(num12, num3, bigBlindsPer100);
+          record.Priority = num2;
+          lCVGCwAhX94XHMfsAk.WarningRecord.SaveRecord(record, objectArrayList, optionSelected, stake);
+          Assets.UCStep1New.Instance.UpdateStep(false, 6);
+        }
+      }
+      catch (Exception ex)
+      {
+        this.Cursor = Cursors.Default;
+        b.ErrorReporter.Report(ex, StringTable.StringTable.Get(133680));
+      }
+      LocaleSwitcher.RestoreCulture();
+      this.Cursor = Cursors.Default;
+    }
+  }
+}

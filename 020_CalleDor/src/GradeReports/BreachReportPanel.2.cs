@@ -1,0 +1,695 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Dh6IXn5gDLUUUFyejWZ;
+using Dj9mMfo3IkuZC4lQ64;
+using G2F1T8qZr7mVm8OYp7J;
+using ksGQjJqSQHZnaQXxso7;
+using CalleDor;
+using N26CJV5iamYtmVcF049;
+using R1DRVwS3OVHv6frTd5T;
+using tWCk1bqVIbT8Cth7UTV;
+
+namespace GradeReports
+{
+	internal partial class BreachReportPanel : UserControl
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static List<CourseResult> ReadSortedRecords(string screen_name, bool hero)
+		{
+			var records = new List<CourseResult>();
+			foreach (DataGridViewRow dataGridViewRow in Instance.History.DtxA6gAIeL.Rows)
+			{
+				var record = new CourseResult();
+				// These two cells are parsed for every row before the name filter, so a
+				// non-numeric value there throws even for rows of other players.
+				record.kaOPeLpitg = float.Parse((dataGridViewRow.Cells[4].Value).ToString());
+				record.a5sF9YJGYj = float.Parse((dataGridViewRow.Cells[9].Value).ToString());
+				if (dataGridViewRow.Cells[0].Value == null || dataGridViewRow.Cells[1].Value == null)
+				{
+				}
+				else if (dataGridViewRow.Cells[0].Value.ToString().ToLower().Trim().Equals(screen_name.ToLower()) && (dataGridViewRow.Cells[1].Value.ToString().ToLower().Equals(StringTable.o5Ga6BgERqv(7942)) && hero || dataGridViewRow.Cells[1].Value.ToString().ToLower().Equals(StringTable.o5Ga6BgERqv(7960)) && !hero))
+				{
+					record.m62FcMJToZ = DateTime.Parse((dataGridViewRow.Cells[5].Value).ToString());
+					int firstStatColumn = 11;
+					// Stat columns start at 11 and map in order to the 32 fields below; columns
+					// past that are read but not stored.
+					for (int column = firstStatColumn; column < Instance.History.DtxA6gAIeL.Columns.Count; ++column)
+					{
+						if (dataGridViewRow.Cells[column].Value == null)
+						{
+						}
+						else
+						{
+							int statIndex = column - firstStatColumn;
+							float value = float.NaN;
+							// A failed parse sets value to 0, not NaN, since TryParse always
+							// writes its out argument.
+							float.TryParse((dataGridViewRow.Cells[column].Value).ToString(), out value);
+							if (statIndex == 0)
+							{
+								record.XuBPD6KyJh = value;
+							}
+							else if (statIndex == 1)
+							{
+								record.fXiPzBVlbd = value;
+							}
+							else if (statIndex == 2)
+							{
+								record.Vtlt64qXES = value;
+							}
+							else if (statIndex == 3)
+							{
+								record.FjrtaSSVSp = value;
+							}
+							else if (statIndex == 4)
+							{
+								record.PgitmB0iJ3 = value;
+							}
+							else if (statIndex == 5)
+							{
+								record.KrctRXqcf0 = value;
+							}
+							else if (statIndex == 6)
+							{
+								record.DqctI7qyqW = value;
+							}
+							else if (statIndex == 7)
+							{
+								record.zwntLDs4pt = value;
+							}
+							else if (statIndex == 8)
+							{
+								record.U1NtfvZUGP = value;
+							}
+							else if (statIndex == 9)
+							{
+								record.zIUt7EeqvE = value;
+							}
+							else if (statIndex == 10)
+							{
+								record.J4CtMrA72P = value;
+							}
+							else if (statIndex == 11)
+							{
+								record.rvRtYAXlNd = value;
+							}
+							else if (statIndex == 12)
+							{
+								record.y5stkeD53R = value;
+							}
+							else if (statIndex == 13)
+							{
+								record.sOOt1OSKru = value;
+							}
+							else if (statIndex == 14)
+							{
+								record.FqKtKEaa7o = value;
+							}
+							else if (statIndex == 15)
+							{
+								record.Skbt8X0rlQ = value;
+							}
+							else if (statIndex == 16)
+							{
+								record.V8etvlpeta = value;
+							}
+							else if (statIndex == 17)
+							{
+								record.v5MtOJ5dUe = value;
+							}
+							else if (statIndex == 18)
+							{
+								record.HcGthTnRWO = value;
+							}
+							else if (statIndex == 19)
+							{
+								record.x6ItXFXQS1 = value;
+							}
+							else if (statIndex == 20)
+							{
+								record.uCVtoUPKaP = value;
+							}
+							else if (statIndex == 21)
+							{
+								record.DN3tbDV3sc = value;
+							}
+							else if (statIndex == 22)
+							{
+								record.FxCtnW2Kjp = value;
+							}
+							else if (statIndex == 23)
+							{
+								record.sU7txaYMhR = value;
+							}
+							else if (statIndex == 24)
+							{
+								record.Khgt2LBhGc = value;
+							}
+							else if (statIndex == 25)
+							{
+								record.TkFtZYysLr = value;
+							}
+							else if (statIndex == 26)
+							{
+								record.Frqt0yBlrl = value;
+							}
+							else if (statIndex == 27)
+							{
+								record.ggAtiSKGxo = value;
+							}
+							else if (statIndex == 28)
+							{
+								record.poFtg7YY0C = value;
+							}
+							else if (statIndex == 29)
+							{
+								record.z3vtrioRFG = value;
+							}
+							else if (statIndex == 30)
+							{
+								record.jMHtJnSQBM = value;
+							}
+							else if (statIndex == 31)
+							{
+								record.S5itWsq5PD = value;
+							}
+						}
+					}
+					records.Add(record);
+				}
+			}
+			// Only the first record for each date is kept; later ones with the same date are
+			// dropped before sorting.
+			var seenDates = new List<DateTime>();
+			var duplicates = new List<CourseResult>();
+			foreach (CourseResult existing in records)
+			{
+				if (seenDates.Contains(existing.m62FcMJToZ))
+				{
+					duplicates.Add(existing);
+				}
+				else
+				{
+					seenDates.Add(existing.m62FcMJToZ);
+				}
+			}
+			while (duplicates.Count > 0)
+			{
+				records.Remove(duplicates[0]);
+				duplicates.RemoveAt(0);
+			}
+			// Selection sort by date, oldest first; the result is in ascending date order with
+			// unique dates.
+			for (int i = 0; i < records.Count - 1; i++)
+			{
+				int j = i;
+				for (int k = i + 1; k < records.Count; k++)
+				{
+					if (records[k].m62FcMJToZ < records[j].m62FcMJToZ)
+					{
+						j = k;
+					}
+				}
+				if (j != i)
+				{
+					CourseResult temp = records[i];
+					records[i] = records[j];
+					records[j] = temp;
+				}
+			}
+			return records;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private List<PreviewItem> BuildPreviewItems(List<List<LeakRecord>> orderedStatPreviewsPos)
+		{
+			List<PreviewItem> items = new List<PreviewItem>();
+			foreach (List<LeakRecord> leakRecords in orderedStatPreviewsPos)
+			{
+				foreach (LeakRecord statsOutput in leakRecords)
+				{
+					EntryStatus status = statsOutput.OiaQ9X7w6h;
+					PreviewItem item = new PreviewItem();
+					item.CmB5S4QLwC = status.k09K1vdsfi;
+					item.Bbv5FnuewI = status.qIaKKmCwHH;
+					item.xxv53eexW1 = status.Di1Kk1dYdp;
+					item.LNb5r0Wi1W = status.wx5K7UR0sC;
+					item.gao5EeYQrM = status.Ej4KMOeTYO;
+					// The preview flag compares the value against the upper percent matching the
+					// mode stored on the status.
+					item.pNT5PSPDFm = (status.Cj0K8VjIMl 
+                              && (status.Ej4KMOeTYO > status.aGN1gfa2sI)) || 
+                        !status.Cj0K8VjIMl && status.Ej4KMOeTYO > status.acZ1JBaqn3;
+					item.aVG5JhVH2p = status.pVDKOki9jj;
+					item.S0X5t9TeZ5 = status.fFCKv3M6h2;
+					item.Yow5WwB9M1 = status.NiqKhLGqyy;
+					items.Add(item);
+				}
+			}
+			return items;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void UpdateAlertState(EntryStatus statsOutput, bool raise)
+		{
+			statsOutput.Cj0K8VjIMl = raise;
+			// Each limit pair is chosen by the raise flag, which is stored first so later readers
+			// of Cj0K8VjIMl see the same mode used here.
+			double firstLimit = raise ? statsOutput.lXh1tERl2I : statsOutput.ebf1dCbPA9;
+			double secondLimit = raise ? statsOutput.pP0136xGgu : statsOutput.Vei1H45p4E;
+			double upperPercent = raise ? statsOutput.aGN1gfa2sI : statsOutput.acZ1JBaqn3;
+			double lowerPercent = raise ? statsOutput.CH21rGgQld : statsOutput.Y1t1Wb4VFe;
+			string buildup_player = (raise ? statsOutput.h3S1E4NHxM : statsOutput.wuT1q2i3Qi).ToString();
+			buildup_player = buildup_player + StringTable.o5Ga6BgERqv(8034) + 
+                          (raise ? statsOutput.icl19aKXFW : statsOutput.jvW1QJbsKr);
+			// The score must be stored before EstimateRiskScore runs, because that method averages
+			// its band result with S81KYI5dDK.
+			int score = AppRuntime.Mainf.sqRgUPlJiD((float)statsOutput.Ej4KMOeTYO, (float)firstLimit, (float)secondLimit, buildup_player);
+			statsOutput.S81KYI5dDK = score;
+			float riskScore = EstimateRiskScore(statsOutput);
+			statsOutput.Di1Kk1dYdp = riskScore;
+			// The threshold 25 / 3.125 is 8.0: a score below 8 accepts a risk under 8.5 for the
+			// first flag and under 7 for the second; a score of 8 or more tightens these to 7 and
+			// 5.
+			if (statsOutput.S81KYI5dDK < 25 / 3.125d && statsOutput.Di1Kk1dYdp < 8.5)
+				statsOutput.qIaKKmCwHH = true;
+			if (statsOutput.S81KYI5dDK < 25 / 3.125d && statsOutput.Di1Kk1dYdp < 7)
+				statsOutput.k09K1vdsfi = true;
+			if (statsOutput.S81KYI5dDK >= 25 / 3.125d && statsOutput.Di1Kk1dYdp < 7)
+				statsOutput.qIaKKmCwHH = true;
+			if (statsOutput.S81KYI5dDK >= 25 / 3.125d && statsOutput.Di1Kk1dYdp < 5)
+				statsOutput.k09K1vdsfi = true;
+			// When both flags end up set, only k09K1vdsfi is kept, so at most one of the two is
+			// ever true on exit.
+			if (statsOutput.qIaKKmCwHH && statsOutput.k09K1vdsfi)
+				statsOutput.qIaKKmCwHH = false;
+			if (statsOutput.k09K1vdsfi || statsOutput.qIaKKmCwHH)
+			{
+				// Midpoint of the percent band, e.g. lower 20 and upper 40 give 30; a value
+				// exactly at the midpoint sets neither direction flag, so the fallback text and
+				// the two strings below become empty.
+				double midpoint = lowerPercent + (upperPercent - lowerPercent) / 2;
+				statsOutput.FcHKfkg17o = statsOutput.Ej4KMOeTYO > midpoint;
+				statsOutput.SloKLd2f4j = statsOutput.Ej4KMOeTYO < midpoint;
+				// The in-band text is chosen only when the value lies inside the closed band;
+				// outside it, or when that text is empty, the fallback below applies.
+				if (statsOutput.Ej4KMOeTYO >= lowerPercent && statsOutput.Ej4KMOeTYO <= upperPercent)
+					statsOutput.fFCKv3M6h2 = statsOutput.FcHKfkg17o ? statsOutput.kd0122qWlH : statsOutput.RG01Zj43SW;
+				if (statsOutput.fFCKv3M6h2 == null || statsOutput.fFCKv3M6h2.Equals(""))
+					statsOutput.fFCKv3M6h2 = statsOutput.FcHKfkg17o ? statsOutput.SFD1Aw1k5A : statsOutput.SloKLd2f4j ? statsOutput.RAv1pOyWpB : "";
+
+				statsOutput.pVDKOki9jj = statsOutput.FcHKfkg17o ? statsOutput.Ta11w4yYm5 : statsOutput.SloKLd2f4j ? statsOutput.ITA1TBJfG1 : "";
+				statsOutput.NiqKhLGqyy = statsOutput.FcHKfkg17o ? statsOutput.yTn1VHUPCF : statsOutput.SloKLd2f4j ? statsOutput.R561yiT284 : "";
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private float EstimateRiskScore(EntryStatus statsOutput)
+		{
+			try
+			{
+				// Any list shorter than its expected length (3 or 4) is replaced with zeroed pairs
+				// and a zeroed parallel list, so the fixed indices read below stay in range.
+				if (statsOutput.qSI1zdBr83.Count < 3)
+				{
+					statsOutput.qSI1zdBr83 = new List<double[]>();
+					statsOutput.GKU1Gdc2VR = new List<double>();
+					for (int i = 0; i < 3; i++)
+					{
+						statsOutput.qSI1zdBr83.Add(new double[] { 0, 0 });
+						statsOutput.GKU1Gdc2VR.Add(0);
+					}
+				}
+				if (statsOutput.GsqK6l94p9.Count < 3)
+				{
+					statsOutput.GsqK6l94p9 = new List<double[]>();
+					statsOutput.DMC1uiVNL8 = new List<double>();
+					for (int i = 0; i < 3; i++)
+					{
+						statsOutput.GsqK6l94p9.Add(new double[] { 0, 0 });
+						statsOutput.DMC1uiVNL8.Add(0);
+					}
+				}
+				if (statsOutput.N7RKat2Aul.Count < 4)
+				{
+					statsOutput.N7RKat2Aul = new List<double[]>();
+					statsOutput.RAy1jWiis6 = new List<double>();
+					for (int i = 0; i < 4; i++)
+					{
+						statsOutput.N7RKat2Aul.Add(new double[] { 0, 0 });
+						statsOutput.RAy1jWiis6.Add(0);
+					}
+				}
+				if (statsOutput.pjsKR9iFUT.Count < 4)
+				{
+					statsOutput.pjsKR9iFUT = new List<double[]>();
+					statsOutput.qwl1eqWXfi = new List<double>();
+					for (int i = 0; i < 4; i++)
+					{
+						statsOutput.pjsKR9iFUT.Add(new double[] { 0, 0 });
+						statsOutput.qwl1eqWXfi.Add(0);
+					}
+				}
+				if (statsOutput.h4jKmgLWVO.Count < 4)
+				{
+					statsOutput.h4jKmgLWVO = new List<double[]>();
+					statsOutput.axu142Tikp = new List<double>();
+					for (int i = 0; i < 4; i++)
+					{
+						statsOutput.h4jKmgLWVO.Add(new double[] { 0, 0 });
+						statsOutput.axu142Tikp.Add(0);
+					}
+				}
+				if (statsOutput.mLSKIwnbNU.Count < 4)
+				{
+					statsOutput.mLSKIwnbNU = new List<double[]>();
+					statsOutput.UjT1DDnOAd = new List<double>();
+					for (int i = 0; i < 4; i++)
+					{
+						statsOutput.mLSKIwnbNU.Add(new double[] { 0, 0 });
+						statsOutput.UjT1DDnOAd.Add(0);
+					}
+				}
+				// Both means use only the first three entries of each list.
+				var meanFirst = (statsOutput.aLw1MvGY54()[0] + statsOutput.aLw1MvGY54()[1] + statsOutput.aLw1MvGY54()[2]) / 3d;
+				var meanSecond = (statsOutput.nQI1kGD7qP()[0] + statsOutput.nQI1kGD7qP()[1] + statsOutput.nQI1kGD7qP()[2]) / 3d;
+				List<double[]> ranges = new List<double[]>();
+				ranges.AddRange(statsOutput.HEK1fwLYDL());
+				// The reversed first block followed by the other two keeps ranges and rangeValues
+				// index-aligned; both must be built in the same order or a range would map to the
+				// wrong value.
+				ranges.Reverse();
+				ranges.AddRange(statsOutput.lCr1miXJBm());
+				ranges.AddRange(statsOutput.yyP1IyefaR());
+				List<double> rangeValues = new List<double>();
+				rangeValues.AddRange(statsOutput.KRV1KHpWwI());
+				rangeValues.Reverse();
+				rangeValues.AddRange(statsOutput.aLw1MvGY54());
+				rangeValues.AddRange(statsOutput.nQI1kGD7qP());
+				List<double[]> bands = new List<double[]>();
+				double baseMean = meanFirst;
+				// The band width is 30% of the first mean, taken as a positive size; e.g. a mean
+				// of 20 gives width 6, and bands from a second mean of 50 run 44..50 (9), 38..44
+				// (8) and down to 1. A zero mean gives zero-width bands.
+				double bandWidth = baseMean * 0.3;
+				if (bandWidth < 0)
+					bandWidth = -bandWidth;
+				for (int i = 9; i >= 1; i--)
+				{
+					double min = Math.Min((meanSecond - bandWidth), meanSecond);
+					double max = Math.Max((meanSecond - bandWidth), meanSecond);
+					bands.Add(new double[] { min, max, i });
+					meanSecond -= bandWidth;
+				}
+				// NaN stays when no range holds the value; NaN fails every comparison, so the
+				// result falls to the floor of 1.
+				double matchedValue = Double.NaN;
+				for (int i = 0; i < ranges.Count; ++i)
+				{
+					if (statsOutput.Ej4KMOeTYO >= ranges[i][0] && statsOutput.Ej4KMOeTYO <= ranges[i][1])
+					{
+						matchedValue = rangeValues[i];
+						break;
+					}
+				}
+				float result = 0;
+				for (int i = 0; i < bands.Count; ++i)
+				{
+					double[] range = bands[i];
+					// Only a match above the highest band scores 10; a match below every band
+					// leaves 0, which is raised to 1.
+					if (i == 0 && matchedValue > range[1])
+					{
+						result = 10;
+						break;
+					}
+					if (matchedValue >= range[0] && matchedValue <= range[1])
+					{
+						result = (float)range[2];
+						break;
+					}
+				}
+				if (result < 1)
+					result = 1;
+				// The final score is the mean of the band result and the stored score, never below
+				// 1; e.g. band 6 and score 9 give 7.5.
+				result = (result + (float)statsOutput.S81KYI5dDK) / 2;
+				if (result < 1)
+					result = 1;
+				return result;
+			}
+			catch (Exception)
+			{
+			}
+			// -1 is returned only when an exception was swallowed above.
+			return -1;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ShowStation(EntryStatus station)
+		{
+			selectedStation = station;
+			ResetGraphPane(station);
+			itemList.Items.Clear();
+			// Indices are shifted by one when looking up names; deactivated entries already listed
+			// as activated are skipped to avoid duplicates.
+			foreach (int activated_t in station.AO91NIvpoA)
+			{
+				itemList.Items.Add(AppRuntime.Mainf.EaYWc3DLOZ[activated_t + 1]);
+			}
+			foreach (int deactivated_t in station.jAb1UVXQ6n)
+			{
+				if (station.AO91NIvpoA.Contains(deactivated_t))
+				{
+				}
+				else
+					itemList.Items.Add(AppRuntime.Mainf.EaYWc3DLOZ[deactivated_t + 1]);
+			}
+			// Positions and heights are captured before the panels are moved so the two-panel
+			// layout can reuse the secondary panel's height.
+			var topPoint = new Point(326, 102);
+			var topPoint2 = new Point(326, 88);
+			var h1 = resultsPanel.Height;
+			var h2 = secondaryPanel.Height;
+			headerLabel.Text = station.PI01ovv133();
+			secondaryPanel.Hide();
+			primaryPanel.Hide();
+			primaryPanel.Location = topPoint;
+			primaryPanel.Height = h1;
+			if (!expandedMode)
+			{
+				if (station.FcHKfkg17o)
+				{
+					primaryPanel.Visible = !station.U4qk48ue78().Equals("");
+					FitPanelText(primaryPanel, station.U4qk48ue78());
+					primaryPanel.Tag = station.yTn1VHUPCF;
+				}
+				else if (station.SloKLd2f4j)
+				{
+					primaryPanel.Visible = !station.hgI160LH2X().Equals("");
+					FitPanelText(primaryPanel, station.hgI160LH2X());
+					primaryPanel.Tag = station.R561yiT284;
+				}
+			}
+			else
+			{
+				if (!station.U4qk48ue78().Equals(""))
+				{
+					if (!station.hgI160LH2X().Equals(""))
+					{
+						// Both panels are shown only when the two targets differ; equal targets
+						// would give two panels opening the same thing.
+						if (!station.yTn1VHUPCF.Equals(station.R561yiT284))
+						{
+							primaryPanel.Show();
+							secondaryPanel.Show();
+							primaryPanel.Location = topPoint2;
+							primaryPanel.Height = h2;
+							FitPanelText(primaryPanel, station.U4qk48ue78());
+							primaryPanel.Tag = station.yTn1VHUPCF;
+							FitPanelText(secondaryPanel, station.hgI160LH2X());
+							secondaryPanel.Tag = station.R561yiT284;
+						}
+						else
+						{
+							primaryPanel.Show();
+							FitPanelText(primaryPanel, station.U4qk48ue78());
+							primaryPanel.Tag = station.yTn1VHUPCF;
+						}
+					}
+					else
+					{
+						primaryPanel.Show();
+						FitPanelText(primaryPanel, station.U4qk48ue78());
+						primaryPanel.Tag = station.yTn1VHUPCF;
+					}
+				}
+				else
+				{
+					if (!station.hgI160LH2X().Equals(""))
+					{
+						primaryPanel.Show();
+						FitPanelText(primaryPanel, station.hgI160LH2X());
+						primaryPanel.Tag = station.R561yiT284;
+					}
+				}
+			}
+			// An empty, tagless primary panel is always shown, so clicks on it do nothing but the
+			// layout stays stable.
+			if (!primaryPanel.Visible)
+			{
+				FitPanelText(primaryPanel, "");
+				primaryPanel.Tag = null;
+				primaryPanel.Show();
+			}
+			detailsPanel.Visible = itemList.Items.Count > 0;
+			CenterPanels();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void FitPanelText(DevComponents.DotNetBar.PanelEx label, string labelText)
+		{
+			// The width is reset to 238 each time, then widened to fit the text plus 20 pixels of
+			// padding, capped at 440.
+			label.Font = new Font(label.Font.FontFamily, 8f);
+			label.Width = 238;
+			Graphics g = label.CreateGraphics();
+			SizeF ss = g.MeasureString(labelText, label.Font);
+			ss.Width += 20;
+			int maxWidth = 440;
+			if (ss.Width > label.Width || ss.Width > maxWidth)
+			{
+				if (ss.Width > maxWidth)
+					ss.Width = maxWidth;
+				label.Width = (int)ss.Width;
+			}
+			label.Text = labelText;
+			ShrinkFontToFit(label);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void CenterPanels()
+		{
+			var m = resultGroup.Width / 2;
+			primaryPanel.Location = new Point(m - primaryPanel.Width / 2, primaryPanel.Location.Y);
+			secondaryPanel.Location = new Point(m - secondaryPanel.Width / 2, secondaryPanel.Location.Y);
+			DevComponents.DotNetBar.PanelEx p = secondaryPanel.Width > primaryPanel.Width && secondaryPanel.Visible
+				? secondaryPanel : primaryPanel;
+			captionLabel.Location = new Point(p.Left - (captionLabel.Width + 6), captionLabel.Location.Y);
+			resultsPanel.Location = new Point(p.Right + 6, resultsPanel.Location.Y);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ShrinkFontToFit(DevComponents.DotNetBar.PanelEx label)
+		{
+			string labelText = label.Text;
+			float currentSize = 8.0f;
+			Font f = new Font(label.Font.FontFamily, currentSize, FontStyle.Bold);
+			Graphics g = label.CreateGraphics();
+			bool done = false;
+			// Shrinks in half-point steps from 8pt until the bold text fits; this loop has no
+			// lower bound on size.
+			while (!done)
+			{
+				var size = g.MeasureString(labelText, f);
+				if (size.Width <= label.Width)
+				{
+					done = true;
+					break;
+				}
+				currentSize -= 0.5f;
+				f = new Font(label.Font.FontFamily, currentSize, FontStyle.Bold);
+			}
+			label.Font = f;
+			label.Text = labelText;
+			label.Style.Font = f;
+			label.Refresh();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnRefreshRequested(object sender, EventArgs e)
+		{
+			StartReport();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnSettingsClicked(object sender, EventArgs e)
+		{
+			// The scroll offset is saved before the dialog and restored after redrawing, since
+			// re-showing the station resets it.
+			int scroll = itemsPanel.VerticalScroll.Value;
+			SettingsDialog settingsDialog = new SettingsDialog(true, expandedMode, isDemo);
+			settingsDialog.ShowDialog();
+			expandedMode = settingsDialog.ru33gaxoPw;
+			if (selectedStation != null)
+				ShowStation(selectedStation);
+			itemsPanel.Refresh();
+			itemsPanel.VerticalScroll.Value = scroll;
+			itemsPanel.Refresh();
+			itemsPanel.Invalidate();
+			itemsPanel.Update();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnStationSelected(object sender, EventArgs e)
+		{
+			ListBox dropdown = sender as ListBox;
+			if (!(dropdown.SelectedIndex < 0))
+			{
+				AppRuntime.Mainf.teAWpwyuRh.RunFilter(itemList.Text);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnPreviewPanelClicked(object sender, EventArgs e)
+		{
+			if ((sender as DevComponents.DotNetBar.PanelEx).Tag == null)
+				return;
+			string actionName = (sender as DevComponents.DotNetBar.PanelEx).Tag.ToString();
+			// Outside demo mode, panel text ending in a given suffix replaces the tag with a fixed
+			// action name.
+			if (!isDemo && (sender as DevComponents.DotNetBar.PanelEx).Text.ToLower().Trim().EndsWith(StringTable.o5Ga6BgERqv(8082)))
+				actionName = StringTable.o5Ga6BgERqv(8106);
+			AppRuntime.Mainf.yl9gGgrETH(actionName);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal void ValidateAndProceed()
+		{
+			bool hasGraphData = true;
+			// Proceeding needs at least one non-empty list in the combo box tag; a missing tag
+			// counts as no data.
+			if (modeComboBox.Tag != null)
+			{
+				hasGraphData = false;
+				var s = modeComboBox.Tag as List<List<LeakRecord>>;
+				for (int i = 0; i < s.Count; i++)
+				{
+					if (s[i].Count > 0)
+					{
+						hasGraphData = true;
+						break;
+					}
+				}
+			}
+			else
+				hasGraphData = false;
+			if (!hasGraphData)
+			{
+				MessageBox.Show(StringTable.o5Ga6BgERqv(8266),
+					StringTable.o5Ga6BgERqv(8320), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
+			else
+				NavigationHelper.yJoEbMxE0E(3);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnProceedClicked(object sender, EventArgs e)
+		{
+			ValidateAndProceed();
+		}
+	}
+}
