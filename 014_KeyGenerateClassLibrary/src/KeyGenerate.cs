@@ -75,7 +75,7 @@ namespace KeyGenerateClassLibrary
                 sErrorMessage = "Invalid Matrix Content,Use only 'S' and 'C' letters";
                 return false;
             }
-            if (!sMatrix.Contains("SC") && !sMatrix.Contains("CC") && !sMatrix.Contains("CS") && !sMatrix.Contains("SS"))
+            if (sMatrix.Contains("SC") || sMatrix.Contains("CC") || sMatrix.Contains("CS") || sMatrix.Contains("SS"))
             {
                 sErrorMessage = "Invalid Matrix Content,Use '-' as a seperator";
                 return false;
