@@ -222,7 +222,7 @@ namespace Optimus {
 
         /// <summary>
         /// Lists every database on the default server and returns only those detected as HEM1 or
-        /// HEM2, each with fixed local connection details.
+        /// HEM2, each with the default server's connection details.
         /// </summary>
         private void ProcessGetAllDatabases( int cookie ) {
             System.Data.DataRowCollection rows = DB.ExecuteTable( 
@@ -231,10 +231,10 @@ namespace Optimus {
             foreach( System.Data.DataRow row in rows ) {
                 string database_name = DB.Coalesce<string>(row["datname"]);
                 DatabaseConnection connection = new DatabaseConnection {
-                    server = "localhost",
-                    port = 5432,
-                    username = "postgres",
-                    password = "postgrespass",
+                    server = DB.DefaultConnection.server,
+                    port = DB.DefaultConnection.port,
+                    username = DB.DefaultConnection.username,
+                    password = DB.DefaultConnection.password,
                     database = database_name,
                 };
                 // HEM1 is probed first, so a database that passes both probes is reported as HEM1.
@@ -409,6 +409,7 @@ order by
             System.Text.UTF8Encoding encoding = new System.Text.UTF8Encoding( /*encoderShouldEmitUTF8Identifier=*/false );
 
             string xmlString = XmlDocumentToString( doc, encoding );
+            Log.PrivateMessage( "{0}", xmlString );
 
 
             // Looked up on every send, so a listener restarted between replies is still found.

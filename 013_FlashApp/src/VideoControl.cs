@@ -195,6 +195,8 @@ namespace FlashApp
             // The handler is detached while scanning all key codes so a slow scan cannot re-enter
             // itself on the next tick, and reattached at the end.
             tmrKeyListener.Tick -= tmrKeyListener_Tick;
+            // Where user32 has no GetAsyncKeyState (Mono on X11) there is no key polling: the timer stops.
+            try {
             foreach (int keyCode in Enum.GetValues(typeof(Keys)))
             {
                 // -32767 is 0x8001: key is down now and was pressed since the last poll, so each
@@ -207,6 +209,7 @@ namespace FlashApp
                     }
                 }
             }
+            } catch (TypeLoadException) { tmrKeyListener.Stop(); }
             tmrKeyListener.Tick += tmrKeyListener_Tick;
         }
 
