@@ -1,0 +1,20 @@
+// Stand-in for host program namespaces that the code names only in using lines (a namespace needs a type to exist in an assembly).
+namespace HoldemManager2 { internal static class _ { } }
+namespace HoldemManager.Sessions { internal static class _ { } }
+namespace HoldemManager.Handhistories { internal static class _ { } }
+namespace HoldemManager.Infrastructure.SitNGoWizard { internal static class _ { } }
+namespace HoldemManager.Infrastructure.Converters.General { internal static class _ { } }
+namespace HoldemManager.Infrastructure.Interfaces.Services.Poker.Tournaments { internal static class _ { } }
+namespace HoldemManager.Infrastructure.Interfaces.Services.Observers { internal static class _ { } }
+namespace HoldemManager.Infrastructure.Interfaces.UI.HMApps { internal static class _ { } }
+namespace HoldemManager.Infrastructure.Interfaces.DataLayer { internal static class _ { } }
+namespace HoldemManager.Infrastructure.Utilities.Logging { internal static class _ { } }
+namespace HoldemManager.Infrastructure.Util.Window { internal static class _ { } }
+namespace HoldemManager.Infrastructure.PlayerStats { internal static class _ { } }
+namespace HoldemManager.Infrastructure.Partials { internal static class _ { } }
+namespace HoldemManager.Infrastructure.Enums.Poker { internal static class _ { } }
+namespace HoldemManager.Infrastructure.Detectors.Positions { internal static class _ { } }
+namespace HoldemManager.Infrastructure.Detectors.Poker.Preflop { internal static class _ { } }
+namespace HoldemManager.Infrastructure.Cloud { internal static class _ { } }
+namespace HoldemManager.Infrastructure.Areas { internal static class _ { } }
+namespace HoldemManager.Core.CsvReading.Adapter.Client.GG.Constants { internal static class _ { } }
