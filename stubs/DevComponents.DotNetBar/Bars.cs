@@ -1,5 +1,6 @@
 // Stand-in for the DevComponents DotNetBar suite (outside code, not served): BubbleBar with its tabs and buttons, TabControl parts.
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -80,7 +81,60 @@ namespace DevComponents.DotNetBar
         protected override void OnMouseLeave(System.EventArgs e) { hot = null; Invalidate(); base.OnMouseLeave(e); }
     }
 
-    public class TabControl : System.Windows.Forms.TabControl { }
-    public class TabControlPanel : PanelEx { }
-    public class TabItem : Component { }
+    public class TabItem : Component
+    {
+        public string Text { get; set; }
+        public Control AttachedControl { get; set; }
+    }
+
+    public class TabControlPanel : PanelEx
+    {
+        public TabItem TabItem { get; set; }
+    }
+
+    // A strip of tabs over the panels they attach; the selected tab's panel alone is shown.
+    public class TabControl : Control
+    {
+        public class TabCollection : Collection<TabItem>
+        {
+            internal TabControl Owner;
+            protected override void InsertItem(int index, TabItem item) { base.InsertItem(index, item); Owner.Show(); }
+        }
+        TabItem selected;
+        public TabControl()
+        {
+            SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
+            Tabs = new TabCollection { Owner = this };
+        }
+        public TabCollection Tabs { get; }
+        public TabItem SelectedTab { get => selected ?? (Tabs.Count > 0 ? Tabs[0] : null); set { selected = value; Show(); } }
+        int StripH => Font.Height + 8;
+        public override Rectangle DisplayRectangle => Rectangle.FromLTRB(0, StripH, Width, Height);
+        new void Show()
+        {
+            foreach (var t in Tabs) if (t.AttachedControl != null) t.AttachedControl.Visible = t == SelectedTab;
+            Invalidate();
+        }
+        IEnumerable<(TabItem t, Rectangle r)> Strip(Graphics g)
+        {
+            int x = 2;
+            foreach (var t in Tabs) { int w = TextRenderer.MeasureText(g, t.Text ?? "", Font).Width + 16; yield return (t, new Rectangle(x, 2, w, StripH - 2)); x += w + 1; }
+        }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            var g = e.Graphics;
+            using (var b = new SolidBrush(ColorScheme.Get(eColorSchemePart.BarBackground2))) g.FillRectangle(b, 0, 0, Width, StripH);
+            foreach (var (t, r) in Strip(g))
+            {
+                using (var b = new SolidBrush(t == SelectedTab ? Color.White : ColorScheme.Get(eColorSchemePart.PanelBackground))) g.FillRectangle(b, r);
+                using (var p = new Pen(ColorScheme.Get(eColorSchemePart.PanelBorder))) g.DrawRectangle(p, r.X, r.Y, r.Width - 1, r.Height);
+                TextRenderer.DrawText(g, t.Text, Font, r, ColorScheme.Get(eColorSchemePart.ItemText), TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            }
+        }
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            using (var g = CreateGraphics()) foreach (var (t, r) in Strip(g)) if (r.Contains(e.Location)) SelectedTab = t;
+            base.OnMouseClick(e);
+        }
+    }
 }

@@ -12,11 +12,10 @@ namespace DevComponents.DotNetBar
         bool over, down;
         public ButtonX() { SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true); }
         public eButtonColor ColorTable { get; set; } = eButtonColor.Orange;
-        public eDotNetBarStyle Style { get; set; } = eDotNetBarStyle.Office2007;
 
         Color[] Colors()
         {
-            bool blue = ColorTable == eButtonColor.Blue || ColorTable == eButtonColor.BlueWithBackground;
+            bool blue = ColorTable == eButtonColor.BlueWithBackground;
             if (!Enabled) return new[] { Color.FromArgb(240, 240, 240), Color.FromArgb(220, 220, 220), Color.FromArgb(180, 180, 180) };
             if (down) return new[] { Color.FromArgb(248, 181, 106), Color.FromArgb(251, 140, 60), Color.FromArgb(142, 129, 101) };
             if (over) return new[] { Color.FromArgb(255, 245, 204), Color.FromArgb(255, 214, 112), Color.FromArgb(219, 206, 153) };
@@ -85,11 +84,8 @@ namespace DevComponents.DotNetBar.Controls
         public ElementStyle BackgroundStyle { get; }
         public Color ChunkColor { get; set; } = Color.FromArgb(110, 195, 80);
         public Color ChunkColor2 { get; set; } = Color.Empty;
-        public int ChunkGradientAngle { get; set; }
-        public bool TextVisible { get; set; }
         public new eDotNetBarStyle Style { get; set; } = eDotNetBarStyle.Office2007;
         public new int Value { get => base.Value; set { base.Value = value; Invalidate(); } }
-        [Browsable(true)] public override string Text { get => base.Text; set { base.Text = value; Invalidate(); } }
         // Mono can leave a sibling meant to lie below this bar stacked above it (next to a zero-size sibling window):
         // once shown, bring the bar to the front when nothing meant to lie above it overlaps it.
         bool stacked;
@@ -120,9 +116,8 @@ namespace DevComponents.DotNetBar.Controls
             if (w > 0)
             {
                 var cr = new Rectangle(inner.X, inner.Y, w, inner.Height);
-                using (var b = new LinearGradientBrush(inner, ChunkColor, ChunkColor2.IsEmpty ? ChunkColor : ChunkColor2, ChunkGradientAngle)) g.FillRectangle(b, cr);
+                using (var b = new LinearGradientBrush(inner, ChunkColor, ChunkColor2.IsEmpty ? ChunkColor : ChunkColor2, 0f)) g.FillRectangle(b, cr);
             }
-            if (TextVisible && !string.IsNullOrEmpty(Text)) TextRenderer.DrawText(g, Text, Font, inner, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
     }
 
@@ -181,7 +176,7 @@ namespace DevComponents.DotNetBar
             bool h = hot && Enabled;
             Color c1 = h ? C(HotBackColor, HotBackColorSchemePart) : C(BackColor, BackColorSchemePart), c2 = h ? C(HotBackColor2, HotBackColor2SchemePart) : C(BackColor2, BackColor2SchemePart);
             bool vertical = Dock == DockStyle.Left || Dock == DockStyle.Right;
-            if (Width > 0 && Height > 0) Rendering.Painter.FillGradient(e.Graphics, ClientRectangle, c1, c2, vertical ? 0 : 90, false);
+            if (Width > 0 && Height > 0) Rendering.Painter.FillGradient(e.Graphics, ClientRectangle, c1, c2, vertical ? 0 : 90);
             Color dark = h ? C(HotGripDarkColor, HotGripDarkColorSchemePart) : C(GripDarkColor, GripDarkColorSchemePart), light = h ? C(HotGripLightColor, HotGripLightColorSchemePart) : C(GripLightColor, GripLightColorSchemePart);
             if (dark.IsEmpty) return;
             using (var bd = new SolidBrush(dark))

@@ -14,10 +14,12 @@ namespace DevComponents.Editors
 
 namespace DevComponents.Editors.DateTimeAdv
 {
-    public class DateTimeInput : DateTimePicker
+    public class DateTimeInput : DateTimePicker, System.ComponentModel.ISupportInitialize
     {
         eDateTimePickerFormat format = eDateTimePickerFormat.ShortDate;
         public DateTimeInput() { base.Format = DateTimePickerFormat.Short; }
+        public void BeginInit() { }
+        public void EndInit() { }
         public InputButtonSettings ButtonDropDown { get; } = new InputButtonSettings { Visible = true };
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public MonthCalendarSettings MonthCalendar { get; } = new MonthCalendarSettings();
@@ -30,8 +32,7 @@ namespace DevComponents.Editors.DateTimeAdv
             set
             {
                 format = value;
-                base.Format = value == eDateTimePickerFormat.Custom ? DateTimePickerFormat.Custom : value == eDateTimePickerFormat.LongDate ? DateTimePickerFormat.Long
-                    : value == eDateTimePickerFormat.ShortDate ? DateTimePickerFormat.Short : DateTimePickerFormat.Time;
+                base.Format = value == eDateTimePickerFormat.Custom ? DateTimePickerFormat.Custom : DateTimePickerFormat.Short;
             }
         }
     }

@@ -1,17 +1,17 @@
 // Stand-in for the DevComponents DotNetBar suite (outside code, not served): the enums the designer files set.
 namespace DevComponents.DotNetBar
 {
-    public enum eDotNetBarStyle { OfficeXP, Office2000, Office2003, VS2005, Office2007, StyleManagerControlled, Office2010, Windows7, Metro }
-    public enum eBorderType { None, SingleLine, DoubleLine, Etched, Raised, Sunken, Bump }
-    public enum eStyleBorderType { None, Solid, Dash, Dot, DashDot, DashDotDot, Double, Etched }
-    public enum eStyleTextAlignment { Near, Center, Far }
+    public enum eDotNetBarStyle { OfficeXP, Office2000, Office2007, StyleManagerControlled, Office2010, Metro }
+    public enum eBorderType { None, SingleLine }
+    public enum eStyleBorderType { None, Solid }
+    public enum eStyleTextAlignment { Near, Center }
     public enum eCornerType { Inherit, Square, Rounded, Diagonal }
     public enum eGradientType { Linear, Radial, Vertical }
     public enum eShortcut { None, AltDown }
-    public enum eButtonColor { Orange, OrangeWithBackground, Blue, BlueWithBackground }
-    public enum eCollapseDirection { LeftToRight, RightToLeft, TopToBottom, BottomToTop }
-    public enum eSplitterStyle { Default, Office2007 }
-    public enum eTabItemColor { Default, Blue }
+    public enum eButtonColor { Orange, OrangeWithBackground, BlueWithBackground }
+    public enum eCollapseDirection { BottomToTop, TopToBottom, RightToLeft }
+    public enum eSplitterStyle { Office2007 }
+    public enum eTabItemColor { Blue }
     public enum eBubbleButtonAlignment { Bottom, Top }
     [System.Flags] public enum eBorderSide { None = 0, Left = 1, Top = 2, Right = 4, Bottom = 8, All = 15 }
     public enum eColorSchemePart
@@ -22,6 +22,6 @@ namespace DevComponents.DotNetBar
 }
 namespace DevComponents.Editors
 {
-    public enum eDateTimePickerFormat { ShortDate, LongDate, ShortTime, LongTime, Custom }
+    public enum eDateTimePickerFormat { ShortDate, Custom }
     public enum eHorizontalAlignment { Left, Center, Right }
 }

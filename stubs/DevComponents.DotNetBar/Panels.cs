@@ -2,27 +2,27 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
     public class PanelEx : Panel
     {
-        bool over, down;
+        bool over;
         public PanelEx()
         {
             SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
-            Style = new ItemStyle { Changed = Invalidate }; StyleMouseOver = new ItemStyle(); StyleMouseDown = new ItemStyle();
+            Style = new ItemStyle { Changed = Invalidate }; StyleMouseOver = new ItemStyle();
         }
         public ItemStyle Style { get; }
         public ItemStyle StyleMouseOver { get; }
-        public ItemStyle StyleMouseDown { get; }
         public Color CanvasColor { get; set; } = SystemColors.Control;
         public eDotNetBarStyle ColorSchemeStyle { get; set; } = eDotNetBarStyle.Office2007;
         public DialogResult DialogResult { get; set; }
-        [Browsable(true)] public override string Text { get => base.Text; set { base.Text = value; Invalidate(); } }
         internal virtual Rectangle StyleBounds => ClientRectangle;
-        ItemStyle Over => down && !StyleMouseDown.BackColor1.Value.IsEmpty ? StyleMouseDown : over ? StyleMouseOver : null;
+        ItemStyle Over => over ? StyleMouseOver : null;
 
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -31,11 +31,9 @@ namespace DevComponents.DotNetBar
         }
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
         protected override void OnClick(EventArgs e) { var f = FindForm(); if (DialogResult != DialogResult.None && f != null) f.DialogResult = DialogResult; base.OnClick(e); }
-        void Hover(bool o, bool d) { bool redo = o != over || d != down; over = o; down = d; if (redo && (!StyleMouseOver.BackColor1.Value.IsEmpty || !StyleMouseOver.BorderColor.Value.IsEmpty || !StyleMouseOver.ForeColor.Value.IsEmpty)) Invalidate(); }
-        protected override void OnMouseEnter(EventArgs e) { Hover(true, down); base.OnMouseEnter(e); }
-        protected override void OnMouseLeave(EventArgs e) { Hover(false, false); base.OnMouseLeave(e); }
-        protected override void OnMouseDown(MouseEventArgs e) { Hover(over, true); base.OnMouseDown(e); }
-        protected override void OnMouseUp(MouseEventArgs e) { Hover(over, false); base.OnMouseUp(e); }
+        void Hover(bool o) { if (o != over && (!StyleMouseOver.BackColor1.Value.IsEmpty || !StyleMouseOver.BorderColor.Value.IsEmpty || !StyleMouseOver.ForeColor.Value.IsEmpty)) Invalidate(); over = o; }
+        protected override void OnMouseEnter(EventArgs e) { Hover(true); base.OnMouseEnter(e); }
+        protected override void OnMouseLeave(EventArgs e) { Hover(false); base.OnMouseLeave(e); }
     }
 
     public class ExpandablePanel : PanelEx
@@ -44,16 +42,13 @@ namespace DevComponents.DotNetBar
         public ExpandablePanel() { TitleStyle = new ItemStyle { Changed = Invalidate }; TitleStyleMouseOver = new ItemStyle(); }
         public ItemStyle TitleStyle { get; }
         public ItemStyle TitleStyleMouseOver { get; }
-        public int TitleHeight { get; set; } = 26;
+        public int TitleHeight { get => titleHeight; set { titleHeight = value; PerformLayout(); Invalidate(); } }
+        int titleHeight = 26;
         public string TitleText { get => titleText; set { titleText = value; Invalidate(); } }
         string titleText = "";
         public eCollapseDirection CollapseDirection { get; set; } = eCollapseDirection.BottomToTop;
         public bool ExpandButtonVisible { get; set; } = true;
-        public bool ExpandOnTitleClick { get; set; }
-        public bool HideControlsWhenCollapsed { get; set; }
-        public int AnimationTime { get; set; }
-        public event EventHandler ExpandedChanged;
-        bool Horizontal => CollapseDirection == eCollapseDirection.LeftToRight || CollapseDirection == eCollapseDirection.RightToLeft;
+        bool Horizontal => CollapseDirection == eCollapseDirection.RightToLeft;
         Rectangle Title => !expanded && Horizontal ? ClientRectangle : new Rectangle(0, 0, Width, Math.Min(TitleHeight, Height));
         internal override Rectangle StyleBounds => Rectangle.FromLTRB(0, Title.Bottom, Width, Height);
         public override Rectangle DisplayRectangle { get { var r = base.DisplayRectangle; return Rectangle.FromLTRB(r.Left, Math.Max(r.Top, TitleHeight), r.Right, r.Bottom); } }
@@ -68,9 +63,7 @@ namespace DevComponents.DotNetBar
                 expanded = value;
                 if (!value) { ExpandedBounds = Bounds; if (Horizontal) Width = TitleHeight; else Height = TitleHeight; }
                 else if (!ExpandedBounds.IsEmpty) Bounds = ExpandedBounds;
-                if (HideControlsWhenCollapsed) foreach (Control c in Controls) c.Visible = value;
                 Invalidate();
-                ExpandedChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -89,7 +82,7 @@ namespace DevComponents.DotNetBar
         protected override void OnMouseLeave(EventArgs e) { if (titleOver) { titleOver = false; Invalidate(Title); } base.OnMouseLeave(e); }
         protected override void OnMouseClick(MouseEventArgs e)
         {
-            if (Title.Contains(e.Location) && (ExpandOnTitleClick || ExpandButtonVisible && e.X >= Width - 28)) Expanded = !Expanded;
+            if (Title.Contains(e.Location) && ExpandButtonVisible && e.X >= Width - 28) Expanded = !Expanded;
             base.OnMouseClick(e);
         }
     }
@@ -97,46 +90,71 @@ namespace DevComponents.DotNetBar
 
 namespace DevComponents.DotNetBar.Controls
 {
+    // Border and title lie in the non-client area, as child locations assume.
     public class GroupPanel : Panel
     {
+        static readonly Type xp = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+        static object Xp(string name, params object[] a) => xp?.GetMethod(name, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)?.Invoke(null, a);
+        [StructLayout(LayoutKind.Sequential)] struct RECT { public int L, T, R, B; }
+
         public GroupPanel()
         {
             SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
-            Style = new ElementStyle { Changed = Invalidate }; StyleMouseOver = new ElementStyle(); StyleMouseDown = new ElementStyle();
+            Style = new ElementStyle { Changed = Frame }; StyleMouseOver = new ElementStyle(); StyleMouseDown = new ElementStyle();
         }
         public ElementStyle Style { get; }
         public ElementStyle StyleMouseOver { get; }
         public ElementStyle StyleMouseDown { get; }
         public Color CanvasColor { get; set; } = SystemColors.Control;
         public eDotNetBarStyle ColorSchemeStyle { get; set; } = eDotNetBarStyle.Office2007;
-        public bool DrawTitleBox { get; set; } = true;
         public bool IsShadowEnabled { get; set; }
-        [Browsable(true)] public override string Text { get => base.Text; set { base.Text = value; Invalidate(); } }
+        [Browsable(true)] public override string Text { get => base.Text; set { base.Text = value; Frame(); } }
         int TitleH => string.IsNullOrEmpty(Text) ? 0 : Font.Height + 4;
-        public override Rectangle DisplayRectangle
+        Padding Nc { get { var p = Style.BorderPadding; return new Padding(p.Left + 1, Math.Max(TitleH, p.Top) + 1, p.Right + 1, p.Bottom + 1); } }
+        void Frame() { if (IsHandleCreated) { Xp("RequestNCRecalc", Handle); Xp("InvalidateNC", Handle); } Invalidate(); }
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); Frame(); }
+
+        protected override void WndProc(ref Message m)
         {
-            get { var p = Style.BorderPadding; var r = base.DisplayRectangle; return Rectangle.FromLTRB(r.Left + p.Left + 2, r.Top + TitleH + p.Top + 1, r.Right - p.Right - 2, r.Bottom - p.Bottom - 2); }
+            if (m.Msg == 0x83) // WM_NCCALCSIZE
+            {
+                base.WndProc(ref m);
+                var r = (RECT)Marshal.PtrToStructure(m.LParam, typeof(RECT)); var n = Nc;
+                r.L += n.Left; r.T += n.Top; r.R -= n.Right; r.B -= n.Bottom;
+                Marshal.StructureToPtr(r, m.LParam, false);
+                return;
+            }
+            if (m.Msg == 0x85 && xp != null) // WM_NCPAINT
+            {
+                var a = new object[] { m, Handle, false };
+                if (Xp("PaintEventStart", a) is PaintEventArgs pe) { PaintAll(pe.Graphics, true); Xp("PaintEventEnd", a[0], Handle, false, pe); }
+                return;
+            }
+            base.WndProc(ref m);
         }
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            int th = TitleH;
-            var r = new Rectangle(0, th / 2, Width, Height - th / 2);
-            Style.PaintBack(e.Graphics, r);
-            if (th > 0)
-            {
-                var size = e.Graphics.MeasureString(Text, Font);
-                var tr = new Rectangle(8, 0, Math.Min(Width - 16, (int)size.Width + 6), th);
-                if (DrawTitleBox)
-                {
-                    Color bc = Style.BackColor.IsEmpty ? BackColor : Style.BackColor;
-                    using (var b = new SolidBrush(bc)) e.Graphics.FillRectangle(b, tr);
-                    using (var p = new Pen(Style.BorderColor.IsEmpty ? SystemColors.ControlDark : Style.BorderColor)) e.Graphics.DrawRectangle(p, tr.X, tr.Y, tr.Width - 1, tr.Height - 1);
-                }
-                Color tc = Style.Text;
-                TextRenderer.DrawText(e.Graphics, Text, Font, tr, tc.IsEmpty ? ForeColor : tc, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
-            }
+            var n = Nc;
+            e.Graphics.TranslateTransform(-n.Left, -n.Top);
+            PaintAll(e.Graphics, false);
+            e.Graphics.ResetTransform();
             base.OnPaint(e);
+        }
+
+        void PaintAll(Graphics g, bool canvas)
+        {
+            if (canvas) using (var b = new SolidBrush(BackColor.A == 0 ? CanvasColor : BackColor)) g.FillRectangle(b, 0, 0, Width, Height);
+            int th = TitleH;
+            Style.PaintBack(g, new Rectangle(0, th / 2, Width, Height - th / 2));
+            if (th == 0) return;
+            int w = Math.Min(Width - 16, (int)g.MeasureString(Text, Font).Width + 8);
+            var ta = Style.TextAlignment;
+            var tr = new Rectangle(ta == eStyleTextAlignment.Center ? (Width - w) / 2 : 8, 0, w, th);
+            Color bc = !Style.BackColor.IsEmpty ? Style.BackColor : BackColor.A == 0 ? CanvasColor : BackColor;
+            using (var b = new SolidBrush(bc)) g.FillRectangle(b, tr);
+            using (var p = new Pen(Style.BorderColor.IsEmpty ? SystemColors.ControlDark : Style.BorderColor)) g.DrawRectangle(p, tr.X, tr.Y, tr.Width - 1, tr.Height - 1);
+            Style.PaintText(g, tr, Text, Font, ForeColor, StringAlignment.Center);
         }
     }
 }

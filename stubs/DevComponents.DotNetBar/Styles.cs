@@ -10,14 +10,12 @@ namespace DevComponents.DotNetBar
     {
         Color color = Color.Empty; eColorSchemePart part;
         internal Action Changed;
-        public ColorEx() { }
-        public ColorEx(Color c) { color = c; }
         public Color Color { get => color; set { color = value; Changed?.Invoke(); } }
         public eColorSchemePart ColorSchemePart { get => part; set { part = value; Changed?.Invoke(); } }
         internal Color Value => !color.IsEmpty ? color : ColorScheme.Get(part);
     }
 
-    public static class ColorScheme
+    internal static class ColorScheme
     {
         internal static Color Get(eColorSchemePart p)
         {
@@ -75,21 +73,13 @@ namespace DevComponents.DotNetBar
         {
             if (r.Width <= 0 || r.Height <= 0) return;
             Color c1 = Pick(BackColor1, over?.BackColor1), c2 = Pick(BackColor2, over?.BackColor2);
-            Rendering.Painter.FillGradient(g, r, c1, c2, angle, false);
-            if (image != null) g.DrawImage(image, r.X, r.Y, image.Width, image.Height);
+            Rendering.Painter.FillGradient(g, r, c1, c2, angle);
+            if (image != null) g.DrawImage(image, r);
             Color bc = Pick(BorderColor, over?.BorderColor);
-            eBorderType b = over != null && over.border != eBorderType.None && !over.BorderColor.Value.IsEmpty ? over.border : border;
-            if (b != eBorderType.None && side != eBorderSide.None)
+            if (border == eBorderType.SingleLine && side != eBorderSide.None)
             {
-                if (b == eBorderType.SingleLine || b == eBorderType.DoubleLine)
-                {
-                    if (bc.IsEmpty) bc = SystemColors.ControlDark;
-                    for (int i = 0; i < (b == eBorderType.DoubleLine ? 2 : 1); i++)
-                        Rendering.Painter.DrawSides(g, Rectangle.Inflate(r, -i * (borderWidth + 1), -i * (borderWidth + 1)), bc, borderWidth, side);
-                }
-                else ControlPaint.DrawBorder3D(g, r, b == eBorderType.Raised ? Border3DStyle.Raised : b == eBorderType.Sunken ? Border3DStyle.SunkenOuter : b == eBorderType.Bump ? Border3DStyle.Bump : Border3DStyle.Etched);
-                int d = b == eBorderType.DoubleLine ? 2 * borderWidth + 1 : b == eBorderType.SingleLine ? borderWidth : 2;
-                r.Inflate(-d, -d);
+                Rendering.Painter.DrawSides(g, r, bc.IsEmpty ? SystemColors.ControlDark : bc, borderWidth, side);
+                r.Inflate(-borderWidth, -borderWidth);
             }
             if (string.IsNullOrEmpty(text)) return;
             Color fc = Pick(ForeColor, over?.ForeColor);
@@ -110,9 +100,9 @@ namespace DevComponents.DotNetBar
         internal Action Changed;
         T Set<T>(ref T f, T v) { f = v; Changed?.Invoke(); return v; }
         Color back = Color.Empty, back2 = Color.Empty, border = Color.Empty, bt = Color.Empty, bl = Color.Empty, br = Color.Empty, bb = Color.Empty, text = Color.Empty, shadow = Color.Empty;
-        eColorSchemePart backPart, back2Part, borderPart, btPart, textPart; eGradientType gtype; int angle = 90, corner = 4, wt = 1, wl = 1, wr = 1, wb = 1, marginBottom;
+        eColorSchemePart backPart, back2Part, borderPart, btPart, textPart; eGradientType gtype; int angle = 90, corner = 4, wt = 1, wl = 1, wr = 1, wb = 1;
         eStyleBorderType sb, st, sl, sr; eCornerType ctype; eStyleTextAlignment ta, tla = eStyleTextAlignment.Center; Point shadowOff; string cls = "";
-        bool wrap; Image image; Font font;
+        Image image; Font font;
         public Color BackColor { get => back; set => Set(ref back, value); }
         public Color BackColor2 { get => back2; set => Set(ref back2, value); }
         public eColorSchemePart BackColorSchemePart { get => backPart; set => Set(ref backPart, value); }
@@ -143,8 +133,6 @@ namespace DevComponents.DotNetBar
         public Color TextShadowColor { get => shadow; set => Set(ref shadow, value); }
         public Point TextShadowOffset { get => shadowOff; set => Set(ref shadowOff, value); }
         public string Class { get => cls; set => Set(ref cls, value); }
-        public bool WordWrap { get => wrap; set => Set(ref wrap, value); }
-        public int MarginBottom { get => marginBottom; set => Set(ref marginBottom, value); }
         public Image BackgroundImage { get => image; set => Set(ref image, value); }
         public Font Font { get => font; set => Set(ref font, value); }
         public int PaddingTop { get; set; }
@@ -156,7 +144,7 @@ namespace DevComponents.DotNetBar
         internal Color Text => C(text, textPart);
         internal bool HasBorder => st != eStyleBorderType.None || sl != eStyleBorderType.None || sr != eStyleBorderType.None || sb != eStyleBorderType.None;
         internal Padding BorderPadding => new Padding(sl != 0 ? wl : 0, st != 0 ? wt : 0, sr != 0 ? wr : 0, sb != 0 ? wb : 0);
-        internal static StringAlignment Align(eStyleTextAlignment a) => a == eStyleTextAlignment.Near ? StringAlignment.Near : a == eStyleTextAlignment.Far ? StringAlignment.Far : StringAlignment.Center;
+        internal static StringAlignment Align(eStyleTextAlignment a) => a == eStyleTextAlignment.Near ? StringAlignment.Near : StringAlignment.Center;
 
         internal void PaintBack(Graphics g, Rectangle r)
         {
@@ -174,7 +162,7 @@ namespace DevComponents.DotNetBar
                     else
                         using (var b = new LinearGradientBrush(r, c1, c2, gtype == eGradientType.Vertical ? 90 : angle)) g.FillPath(b, path);
                 }
-                if (image != null) g.DrawImage(image, r.X, r.Y, image.Width, image.Height);
+                if (image != null) g.DrawImage(image, r);
                 if (!HasBorder) return;
                 Color all = C(border, borderPart);
                 if (round)
@@ -193,20 +181,16 @@ namespace DevComponents.DotNetBar
         static void Side(Graphics g, eStyleBorderType t, int w, Color c, int x1, int y1, int x2, int y2, int dx, int dy)
         {
             if (t == eStyleBorderType.None || w <= 0) return;
-            if (c.IsEmpty) c = SystemColors.ControlDark;
-            using (var p = new Pen(c))
-            {
-                p.DashStyle = t == eStyleBorderType.Dash ? DashStyle.Dash : t == eStyleBorderType.Dot ? DashStyle.Dot : t == eStyleBorderType.DashDot ? DashStyle.DashDot : t == eStyleBorderType.DashDotDot ? DashStyle.DashDotDot : DashStyle.Solid;
+            using (var p = new Pen(c.IsEmpty ? SystemColors.ControlDark : c))
                 for (int i = 0; i < w; i++) g.DrawLine(p, x1 + dx * i, y1 + dy * i, x2 + dx * i, y2 + dy * i);
-            }
         }
 
-        internal void PaintText(Graphics g, Rectangle r, string s, Font f, Color fore)
+        internal void PaintText(Graphics g, Rectangle r, string s, Font f, Color fore, StringAlignment? h = null)
         {
             if (string.IsNullOrEmpty(s)) return;
-            using (var sf = new StringFormat { Alignment = Align(ta), LineAlignment = Align(tla), Trimming = StringTrimming.EllipsisCharacter })
+            using (var sf = new StringFormat { Alignment = h ?? Align(ta), LineAlignment = h ?? Align(tla), Trimming = StringTrimming.EllipsisCharacter })
             {
-                if (!wrap) sf.FormatFlags |= StringFormatFlags.NoWrap;
+                sf.FormatFlags |= StringFormatFlags.NoWrap;
                 if (!shadow.IsEmpty) using (var sb2 = new SolidBrush(shadow)) { var rs = r; rs.Offset(shadowOff); g.DrawString(s, font ?? f, sb2, rs, sf); }
                 Color c = Text;
                 using (var b = new SolidBrush(c.IsEmpty ? fore : c)) g.DrawString(s, font ?? f, b, r, sf);
@@ -219,7 +203,7 @@ namespace DevComponents.DotNetBar.Rendering
 {
     internal static class Painter
     {
-        internal static void FillGradient(Graphics g, Rectangle r, Color c1, Color c2, int angle, bool round)
+        internal static void FillGradient(Graphics g, Rectangle r, Color c1, Color c2, int angle)
         {
             if (c1.IsEmpty || c1.A == 0 && (c2.IsEmpty || c2.A == 0)) return;
             if (c2.IsEmpty) c2 = c1;
