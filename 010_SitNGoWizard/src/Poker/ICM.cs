@@ -400,6 +400,12 @@ namespace SitNGoWizard.Poker
             Stacks = stacks;
             PlayerIndex = playerIndex;
         }
+        public double[] Payouts { get; private set; }
+        public StacksEquityKey(double[] payouts, int[] stacks, int playerIndex)
+            : this(stacks, playerIndex)
+        {
+            Payouts = payouts;
+        }
     }
 
     public class StacksEqualityComparer : IEqualityComparer<StacksEquityKey>
@@ -408,6 +414,7 @@ namespace SitNGoWizard.Poker
         {
             // Keys are equal only when the hero position and every stack match in order.
             if (x.PlayerIndex != y.PlayerIndex || x.Stacks.Length != y.Stacks.Length) return false;
+            if (!System.Linq.Enumerable.SequenceEqual(x.Payouts ?? new double[0], y.Payouts ?? new double[0])) return false;
 
             for (int i = 0; i < x.Stacks.Length; ++i)
             {

@@ -37,8 +37,18 @@ namespace SitNGoWizard.Utilities
 			DumpFiles( files );
 		}
 
+		// Each file's games, as the host's tournaments hold them, go to <file>.dump in the logging folder.
 		private void DumpFiles( string[] files )
 		{
+			foreach ( string file in files )
+			{
+				string dumpFile = Path.Combine( SitNGoWizard.Environment.Folders.AppDataSitNGoWizardLoggingFolder, Path.GetFileName( file ) + ".dump" );
+				using ( StreamWriter dw = new StreamWriter( dumpFile ) )
+					foreach ( ISWTournament tournament in SWSettingsManager.Instance.TournamentManager.Tournaments.Values )
+						foreach ( IGame game in tournament.Games )
+							if ( string.Equals( game.FileName, file, System.StringComparison.OrdinalIgnoreCase ) )
+								( (SitNGoWizard.Poker.Games.AbstractGame)game ).Dump( dw );
+			}
 		}
 	}
 }

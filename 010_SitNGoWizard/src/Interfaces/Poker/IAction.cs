@@ -42,6 +42,11 @@ namespace SitNGoWizard.Interfaces.Poker
 		Raise = PlayerBet | (1 << 24),
 		RaiseTo = PlayerBet | (1 << 25),
 		Push = PlayerBet | (1 << 26),
+		Decision = PlayerBet,
+		PlayerAction = Player,
+		PlayerActionMask = PlayerBet,
+		Returns = ReturnChips,
+		Collects = CollectChips,
 	}
 
 	public interface IAction

@@ -51,6 +51,7 @@ namespace SitNGoWizard.Interfaces.Poker
 		/// If set, the game did not parse to a valid game and can only be used for reviewing the hand
 		/// </summary>
 		ReviewOnly = 0x00000100,
+		Sw3Import = 0x00000200,
 	}
 
 	/// <summary>

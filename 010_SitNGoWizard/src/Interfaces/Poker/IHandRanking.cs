@@ -26,7 +26,7 @@ namespace SitNGoWizard.Interfaces.Poker
 
 		double GetHoldRange( string missingCards, int includeRank );
 		double ComputeHoldRange( string missingCards, double handRange );
-		bool TryGetPlayerEquities( HandEvaluator.PlayerEquities playerEquities );
+		bool TryGetPlayerEquities( SitNGoWizard.Utilities.HandEvaluator.PlayerEquities playerEquities );
 		/// <summary>
 		/// Overloads take pairs of include and exclude ranks per opponent; winnerIndex picks which
 		/// player's win rate is returned.

@@ -28,6 +28,7 @@ namespace SitNGoWizard.Interfaces.Quiz
     public enum SWPlayerActionType
     {
         NoActionType,
+        None = NoActionType,
         Fold,
         Check,
         Bet,

@@ -2720,6 +2720,10 @@ namespace SitNGoWizard.Poker.Games {
 						amount = player.Stack;
 					}
 				}
+				int index = Actions[0].FindIndex(a => (a is IPlayerAction) && (((IPlayerAction)a).Player == player) && (ActionType.Decision == (ActionType.Decision & a.ActionType)));
+				GamePlayerAction playerAction = new GamePlayerAction(player, action, amount, Street.PreFlop);
+				if (0 <= index) { Actions[0][index] = playerAction; } else { Actions[0].Add(playerAction); }
+				ResetAnalysis();
 			}
 		}
 		/// <summary>

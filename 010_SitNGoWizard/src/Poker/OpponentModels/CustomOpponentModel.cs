@@ -180,7 +180,7 @@ namespace SitNGoWizard.Poker.OpponentModels
             base.Save(doc);
 
             XElement surveyElement = new XElement(ElemHandRangeSurvey);
-            doc.Add(surveyElement);
+            doc.Root.Add(surveyElement);
 
             // Written with bool.ToString so Boolean.Parse in Load reads it back.
             surveyElement.SetAttributeValue(AttrSendResults, SendResultsToWizard.ToString());

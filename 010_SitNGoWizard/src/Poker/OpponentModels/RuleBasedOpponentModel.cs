@@ -588,10 +588,11 @@ namespace SitNGoWizard.Poker.OpponentModels
             return Position.None != position;
         }
 
-        public static void CreateDefaultModel()
+        public static RuleBasedOpponentModel CreateDefaultModel()
         {
             RuleBasedOpponentModel handRangeAggregator = new RuleBasedOpponentModel("DefaultRuleBasedOpponentModel");
             handRangeAggregator.InitializeFromDefaultValues();
+            return handRangeAggregator;
         }
 
         private void InitializeFromInvalidValues()
@@ -741,14 +742,6 @@ namespace SitNGoWizard.Poker.OpponentModels
                 summation.Sum = handRange;
             }
             this._handRangeSummations[key] = summation;
-        }
-
-        private EOMGame CreateGame(int[] stacksBB)
-        {
-            EOMGame game = new EOMGame(0, 1, 0, 0);
-            for (int cols = 0; cols < stacksBB.Length; cols++)
-                game.Players.Add(new EOMPlayer(game, "Player" + cols.ToString(), stacksBB[cols], 0, 0, null));
-            return game;
         }
 
         private void SetActions(IGame game, int[] actionsBB)

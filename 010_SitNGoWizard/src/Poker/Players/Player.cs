@@ -377,7 +377,7 @@ namespace SitNGoWizard.Poker.Players
                                 IPlayerAction playerAction = action as IPlayerAction;
                                 // Only bet-family preflop actions count. The player is matched by
                                 // name, not by reference.
-                                if (ActionType.Bet == (ActionType.Bet & playerAction.ActionType))
+                                if (ActionType.PlayerBet == (ActionType.PlayerBet & playerAction.ActionType))
                                 {
                                     if (playerAction.Player.Name == Name)
                                     {
@@ -537,6 +537,16 @@ namespace SitNGoWizard.Poker.Players
         public void ClearIndex()
         {
             _index = -1;
+        }
+
+        public bool Validate(List<Exception> exceptions)
+        {
+            int count = exceptions.Count;
+            if (string.IsNullOrEmpty(Name))
+                exceptions.Add(new PokerException("Player name is undefined.\n", this));
+            if (0 >= Stack)
+                exceptions.Add(new PokerException(string.Format("{0}: Stack is zero.", Name), this));
+            return count == exceptions.Count;
         }
 
         private int ActiveOpponentCount

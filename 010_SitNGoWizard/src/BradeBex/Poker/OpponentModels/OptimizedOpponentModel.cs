@@ -6,17 +6,16 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using HoldemManager.Core.Enums.Services.Poker;
 using HoldemManager.Infrastructure;
-using BradeBex.Booters;
-using BradeBex.Interfaces.Poker;
-using BradeBex.Interfaces.Quiz;
-using BradeBex.Poker.Analysis;
-using BradeBex.Poker.Analysis.EquityModels;
-using BradeBex.Quiz;
-using BradeBex.Utilities;
+using SitNGoWizard.Interfaces.Poker;
+using SitNGoWizard.Interfaces.Quiz;
+using SitNGoWizard.Poker.Analysis;
+using SitNGoWizard.Poker.Analysis.EquityModels;
+using SitNGoWizard.Quiz;
+using SitNGoWizard.Utilities;
 using System.Text;
 using System.Threading;
 
-namespace BradeBex.Poker.OpponentModels
+namespace SitNGoWizard.Poker.OpponentModels
 {
     public class OptimizedOpponentModel : OpponentModelBase, IOptimizedOpponentModel
     {
@@ -180,7 +179,7 @@ namespace BradeBex.Poker.OpponentModels
             {
                 if (this.handRanking==null)
                 {
-                    this.handRanking=HandRankingManager.Instance.HandRankings["Optimized"];
+                    this.handRanking=HandRankingManager.Instance.HandRankings["SklanskyChubukov"];
                 }
 
                 return this.handRanking;
@@ -569,15 +568,15 @@ namespace BradeBex.Poker.OpponentModels
         {
             StringBuilder fileContents = new StringBuilder();
 
-            fileContents.Append("Name: "+this.name+Environment.NewLine);
-            fileContents.Append("PokerSiteName: "+this.PokerSiteName+Environment.NewLine);
-            fileContents.Append("TournamentTagName: "+this.TournamentTagName+Environment.NewLine);
-            fileContents.Append("minimumPlayerCount: "+this.minimumPlayerCount+Environment.NewLine);
-            fileContents.Append("maximumPlayerCount: "+this.maximumPlayerCount+Environment.NewLine);
+            fileContents.Append("Name: "+this.name+System.Environment.NewLine);
+            fileContents.Append("PokerSiteName: "+this.PokerSiteName+System.Environment.NewLine);
+            fileContents.Append("TournamentTagName: "+this.TournamentTagName+System.Environment.NewLine);
+            fileContents.Append("minimumPlayerCount: "+this.minimumPlayerCount+System.Environment.NewLine);
+            fileContents.Append("maximumPlayerCount: "+this.maximumPlayerCount+System.Environment.NewLine);
 
             foreach (double payout in this.Payouts)
             {
-                fileContents.Append("Payout: "+payout.ToString("0.0")+Environment.NewLine);
+                fileContents.Append("Payout: "+payout.ToString("0.0")+System.Environment.NewLine);
             }
 
             int[] opponentActionKeys = this.averageHandRanks.Keys.ToArray();
@@ -622,7 +621,7 @@ namespace BradeBex.Poker.OpponentModels
 
                     double handRange = this.HandRanking.ToHandRange(handRank);
 
-                    fileContents.Append(key+": "+positionIndex+"/"+playerCount+","+action+","+this.effectiveStackBB[effectiveStackBBIndex]+"bb = "+handRange.ToString("0.00")+Environment.NewLine);
+                    fileContents.Append(key+": "+positionIndex+"/"+playerCount+","+action+","+this.effectiveStackBB[effectiveStackBBIndex]+"bb = "+handRange.ToString("0.00")+System.Environment.NewLine);
                 }
             }
 
@@ -633,7 +632,7 @@ namespace BradeBex.Poker.OpponentModels
 
         protected override string OpponentModelFolder
         {
-            get { return OpponentModelManager.Instance.AppDataBradeBexOpponentModelsFolder; }
+            get { return OpponentModelManager.Instance.AppDataSitNGoWizardOpponentModelsFolder; }
         }
 
         #region Utilities

@@ -30,6 +30,11 @@ namespace SitNGoWizard.Poker.PokerSites.Options
         {
             ArrayList array = new ArrayList();
             IPokerSite site = PokerSiteManager.Instance.GetPokerSite(PokerSiteType.PokerStars.ToString());
+            SitNGoWizard.Interfaces.Poker.ISWTournamentManager manager = SitNGoWizard.Utilities.SWSettingsManager.Instance.TournamentManager;
+            if (site != null && manager != null)
+                foreach (SitNGoWizard.Interfaces.Poker.ISWTournament tournament in manager.Tournaments.Values)
+                    if (tournament.PokerSiteID == site.ID && !array.Contains(tournament.TagName))
+                        array.Add(tournament.TagName);
 
             return new StandardValuesCollection(array.ToArray(typeof(String)) as String[]);
         }

@@ -1,0 +1,6 @@
+namespace SitNGoWizard.Interfaces.UI
+{
+	public interface IUIHeroAction : IUIAction
+	{
+	}
+}
