@@ -7,10 +7,10 @@ DB=${1:-hm2}; DIR=${HM2_DIR:-$HOME/.hm2}; HERE=$(cd "$(dirname "$0")" && pwd); e
 if ! psql -h 127.0.0.1 -U postgres -tAc "select 1 from pg_database where datname='$DB'" | grep -q 1; then
   psql -h 127.0.0.1 -U postgres -qc "create database \"$DB\"" && psql -h 127.0.0.1 -U postgres -d "$DB" -q -f "$HERE/hm2.sql"
 fi
-mkdir -p "$DIR" && sed "s/Database=hm2</Database=$DB</" "$HERE/CONfIG.XML" > "$DIR/CONfIG.XML"
+mkdir -p "$DIR" && sed "s/Database=hm2</Database=$DB</; s/|DATABASE|hm2/|DATABASE|$DB/" "$HERE/CONfIG.XML" > "$DIR/CONfIG.XML"
 ln -sf CONfIG.XML "$DIR/HEM2000.exe" && ln -sf CONfIG.XML "$DIR/HMLiveClient.exe"
 reg() { k=$HOME/.mono/registry/CurrentUser/software/microsoft/windows/$1; mkdir -p "$k"
   printf '<values>\n<value name="%s\\%s" type="string">HM2</value>\n</values>\n' "$DIR" "$2" > "$k/values.xml"; }
 reg currentversion/uninstall holdem.exe   # ElbeNex launcher: <folder>\CONfIG.XML
 reg currentversion/run hem2000.exe        # No-Limit launcher: <folder>\HEM2000.exe
-reg shell/muicache hemribbongui.exe       # Limit launcher: <folder>\HMLiveClient.exe
+reg shell/muicache HEMRibbonGUI.exe       # Limit launcher: <folder>\HMLiveClient.exe
