@@ -1,4 +1,10 @@
 using DnI9y5FBywwdRUDDZrH;
+using HandHistories;
+using HQWeMEFrQAbfXXMSPDm;
+using MessageLog;
+using Settings;
+using Simulator;
+using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
@@ -9,7 +15,9 @@ namespace Calculations
     private static bool isFirstRun;
 
     /// <summary>
-    /// Both out values must be assigned before every return, even when parsing fails.
+    /// Both out values must be assigned before every return, even when parsing fails. Gives the
+    /// pre-flop equity of each player whose cards the hand shows (players: names to keep, comma
+    /// separated, empty for all), or an empty array when fewer than two hands are known.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static double[] LoadStatistics(
@@ -18,9 +26,11 @@ namespace Calculations
       out List<string> streets,
       out string board)
     {
-      streets = null;
-      board = null;
-      return (double[]) null;
+      List<HandRecord> handRecordList = PokerCalculator.LoadHandRecords(handText, players, out streets, out board);
+      if (handRecordList.Count < 2)
+        return new double[0];
+      List<double[]> shares = EquityCalculatorMain.CalculateEquity(nameof (PokerCalculator), handRecordList.ConvertAll<string>((Converter<HandRecord, string>) (record => record.Cards)), "");
+      return shares == null ? new double[0] : shares.ConvertAll<double>((Converter<double[], double>) (share => share[2])).ToArray();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -32,14 +42,25 @@ namespace Calculations
       double value5,
       double value6)
     {
+      PokerCalculator.ProcessLine(string.Format("{0:0.00} {1:0.00} {2:0.00} | {3:0.00} {4:0.00} {5:0.00}", value1 * 100.0, value2 * 100.0, value3 * 100.0, value4 * 100.0, value5 * 100.0, value6 * 100.0));
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static object[] BuildRowValues(string name, string value) => (object[]) null;
+    public static object[] BuildRowValues(string name, string value) => new object[2]
+    {
+      (object) name,
+      (object) value
+    };
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private static void ProcessLine(string line)
     {
+      if (PokerCalculator.isFirstRun)
+      {
+        PokerCalculator.isFirstRun = false;
+        MessageLogWriter.WriteInfo("odds in %: win tie equity of hand 1 | of hand 2");
+      }
+      MessageLogWriter.WriteInfo(line);
     }
 
     /// <summary>
@@ -58,7 +79,32 @@ namespace Calculations
       bool exhaustive,
       string label)
     {
-      return true;
+      List<string> ranges = new List<string>();
+      foreach (string str in new string[4]{ hand1, hand2, hand3, hand4 })
+      {
+        if (!string.IsNullOrEmpty(str))
+          ranges.Add(str);
+      }
+      if (ranges.Count < 2 || !int.TryParse(iterations, out int result))
+        return false;
+      CalculatorOptions options = CalculatorOptions.Instance;
+      int iterationCount = options.iterationCount;
+      bool useFastMode = options.useFastMode;
+      options.iterationCount = result;
+      options.useFastMode = !exhaustive;
+      try
+      {
+        List<double[]> shares = EquityCalculatorMain.CalculateEquity(label, ranges, board + "|" + deadCards);
+        if (shares == null)
+          return false;
+        PokerCalculator.RecordOdds(shares[0][0], shares[0][1], shares[0][2], shares[1][0], shares[1][1], shares[1][2]);
+        return true;
+      }
+      finally
+      {
+        options.iterationCount = iterationCount;
+        options.useFastMode = useFastMode;
+      }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -68,9 +114,21 @@ namespace Calculations
       out List<string> streets,
       out string board)
     {
-      streets = null;
-      board = null;
-      return (List<HandRecord>) null;
+      List<Entry> entries = new List<Entry>();
+      List<string> comments = new List<string>();
+      streets = new List<string>();
+      int index = 0;
+      foreach (string line in handText.Split('\n'))
+        HandHistory.ParseHandLine(line, ref entries, ref comments, ref streets, ref index);
+      board = HandHistory.BoardOf(streets);
+      List<string> names = new List<string>(players.Split(new char[1]{ ',' }, StringSplitOptions.RemoveEmptyEntries));
+      List<HandRecord> handRecordList = new List<HandRecord>();
+      foreach (Entry entry in entries)
+      {
+        if (entry.Cards != null && (names.Count == 0 || names.Contains(entry.Name)))
+          handRecordList.Add(new HandRecord() { Player = entry.Name, Cards = entry.Cards });
+      }
+      return handRecordList;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

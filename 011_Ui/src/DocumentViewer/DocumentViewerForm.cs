@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using JaldaVio;
 using JaldaVio.Properties;
+using Launch;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 

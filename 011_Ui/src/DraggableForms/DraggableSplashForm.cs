@@ -1,4 +1,5 @@
 using JaldaVio;
+using JaldaVio.Properties;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -38,11 +39,28 @@ namespace DraggableForms
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal void InitializeControls()
     {
+      this.panelMain = new Panel() { Dock = DockStyle.Top, Height = 36, BackColor = Color.FromArgb(0, 41, 70) };
+      this.pictureBox = new PictureBox() { Location = new Point(6, 6), Size = new Size(24, 24), Image = (Image) Resources.calculator_icon };
+      this.labelTitle = new Label() { Text = "JaldaVio", Location = new Point(36, 6), AutoSize = true, Font = new Font("Tahoma", 13f), ForeColor = Color.FromArgb(135, 206, 235) };
+      this.splitter = new Splitter() { Dock = DockStyle.Top, Height = 2, Enabled = false, BackColor = Color.FromArgb(135, 206, 235) };
+      this.panelContent = new Panel() { Dock = DockStyle.Fill, BackColor = Color.FromArgb(22, 37, 55) };
+      this.panelContent.Controls.Add((Control) new Label() { Text = "Equity calculator starting…", Dock = DockStyle.Fill, ForeColor = Color.White, TextAlign = ContentAlignment.MiddleCenter });
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal void SetupLayout()
     {
+      this.panelMain.Controls.Add((Control) this.pictureBox);
+      this.panelMain.Controls.Add((Control) this.labelTitle);
+      foreach (Control control in new Control[2]{ (Control) this.panelMain, (Control) this.labelTitle })
+      {
+        control.MouseDown += new MouseEventHandler(this.HandleMouseDown);
+        control.MouseMove += new MouseEventHandler(this.HandleMouseMove);
+        control.MouseUp += new MouseEventHandler(this.HandleMouseUp);
+      }
+      this.Controls.Add((Control) this.panelContent);
+      this.Controls.Add((Control) this.splitter);
+      this.Controls.Add((Control) this.panelMain);
     }
 
     /// <summary>
@@ -52,36 +70,56 @@ namespace DraggableForms
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void HandleMouseDown(object sender, MouseEventArgs e)
     {
+      this.isDragging = e.Button == MouseButtons.Left;
+      this.mouseOffset = e.Location;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void HandleMouseMove(object sender, MouseEventArgs e)
     {
+      if (!this.isDragging)
+        return;
+      this.Location = new Point(this.Location.X + e.X - this.mouseOffset.X, this.Location.Y + e.Y - this.mouseOffset.Y);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void HandleMouseUp(object sender, MouseEventArgs e)
     {
+      this.isDragging = false;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public DraggableSplashForm()
     {
+      this.InitializeComponent();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void HandleLoad(object sender, EventArgs e)
     {
+      this.BringToFront();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected override void Dispose(bool disposing)
     {
+      if (disposing && this.components != null)
+        this.components.Dispose();
+      base.Dispose(disposing);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void InitializeComponent()
     {
+      this.components = (IContainer) new Container();
+      this.InitializeControls();
+      this.SetupLayout();
+      this.FormBorderStyle = FormBorderStyle.None;
+      this.StartPosition = FormStartPosition.CenterScreen;
+      this.ShowInTaskbar = false;
+      this.ClientSize = new Size(360, 140);
+      this.Text = "JaldaVio";
+      this.Load += new EventHandler(this.HandleLoad);
     }
   }
 }

@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 
 namespace EquityModel
 {
@@ -6,6 +7,32 @@ namespace EquityModel
 	{
 		public EquityStatistics()
 		{
+		}
+
+		internal static EquityStatistics[] Find(string key)
+		{
+			lock (EquityStatistics.cache)
+			{
+				return (EquityStatistics[])EquityStatistics.cache[key];
+			}
+		}
+
+		internal static void Store(string key, EquityStatistics[] statistics)
+		{
+			lock (EquityStatistics.cache)
+			{
+				EquityStatistics.cache[key] = statistics;
+			}
+		}
+
+		internal static List<double[]> ToShares(EquityStatistics[] statistics)
+		{
+			List<double[]> shares = new List<double[]>();
+			foreach (EquityStatistics item in statistics)
+			{
+				shares.Add(new double[] { item.WinShare, item.TieShare, item.AverageShare });
+			}
+			return shares;
 		}
 
 		static EquityStatistics()

@@ -30,14 +30,21 @@ namespace IniFiles
     [MethodImpl(MethodImplOptions.NoInlining)]
     public IniFile(string path)
     {
+      this.FilePath = path;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void WriteValue(string section, string key, string value)
     {
+      IniFile.WritePrivateProfileString(section, key, value, this.FilePath);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public string ReadValue(string section, string key) => (string) null;
+    public string ReadValue(string section, string key)
+    {
+      StringBuilder retVal = new StringBuilder(255);
+      IniFile.GetPrivateProfileString(section, key, "", retVal, retVal.Capacity, this.FilePath);
+      return retVal.ToString();
+    }
   }
 }

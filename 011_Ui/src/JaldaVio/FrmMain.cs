@@ -14,7 +14,7 @@ namespace JaldaVio
     /// <summary>
     /// Main window with up to ten seats, the board and the background equity run.
     /// </summary>
-    public class FrmMain : FrmDPI
+    public partial class FrmMain : FrmDPI
     {
         /// <summary>
         /// Same WM_NCLBUTTONDOWN and HTCAPTION pair as in the range picker, used to drag the window

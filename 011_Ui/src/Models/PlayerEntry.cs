@@ -13,6 +13,8 @@ namespace Models
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal PlayerEntry(string name, int seat)
     {
+      this.Name = name;
+      this.Seat = seat;
     }
   }
 }

@@ -27,10 +27,15 @@ namespace SessionModels
         }
 
         /// <summary>
-        /// Reset has an empty body, so calling it leaves every field as it was.
+        /// Clears the tallies the equity run keeps here: HandsPlayed deals, WinRate wins, AverageBet
+        /// ties and ProfitLoss equity points.
         /// </summary>
         internal void Reset()
         {
+            this.HandsPlayed = 0;
+            this.WinRate = 0.0;
+            this.AverageBet = 0.0;
+            this.ProfitLoss = 0.0;
         }
 
         internal bool IsActive;

@@ -18,6 +18,11 @@ namespace StatusBanner
         [System.Diagnostics.DebuggerHiddenAttribute()]
         protected override void Dispose(bool disposing)
         {
+            if (disposing && this.components != null)
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
         }
         
         /// <summary>
@@ -26,6 +31,15 @@ namespace StatusBanner
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.messageLabel = new System.Windows.Forms.Label();
+            this.messageLabel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.messageLabel.ForeColor = System.Drawing.Color.Black;
+            this.messageLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.messageLabel.Click += (sender, e) => this.OnClick(e);
+            this.BackColor = System.Drawing.Color.FromArgb(255, 230, 140);
+            this.Controls.Add(this.messageLabel);
+            this.Size = new System.Drawing.Size(400, 24);
         }
         
         public MessageBanner(string message)
@@ -33,6 +47,7 @@ namespace StatusBanner
             // Runs first so designer-created controls exist before the constructor or any caller
             // touches them.
             this.InitializeComponent();
+            this.messageLabel.Text = message;
         }
     }
 }

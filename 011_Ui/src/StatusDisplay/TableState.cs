@@ -93,7 +93,7 @@ namespace StatusDisplay
 		/// "(3)".
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void UpdateRiskLevel(HandRange2.Likelihood likelihood, int level)
+		internal void UpdateRiskLevel(Likelihood likelihood, int level)
 		{
 			this.summaryLabel.Text = ((likelihood.Phase3 + likelihood.Phase2 == 0m) ? "找不到完全匹配的选片策略" : ("合并" + likelihood.Phase3 + "/拟合" + likelihood.Phase2 + "/组合" + likelihood.Phase1 + "部电影"));
 			this.phaseThreeLabel.Text = "(" + likelihood.Phase3 + ")";

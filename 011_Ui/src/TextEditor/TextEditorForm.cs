@@ -60,22 +60,35 @@ namespace TextEditor
 			base.Name = "Frm";
 			this.Text = "Frm";
 			base.ResumeLayout(false);
+			this.Controls.Add(this.contentTextBox);
+			this.Text = "Hand history";
+			this.ClientSize = new System.Drawing.Size(640, 480);
+			this.Load += (sender, args) => this.RefreshContent();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void PrepareTextBox(RichTextBox textBox)
 		{
+			textBox.Font = new System.Drawing.Font(FontFamily.GenericMonospace, 9f);
+			textBox.WordWrap = false;
 		}
 
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ResetTextBox(RichTextBox textBox)
 		{
+			textBox.Clear();
 		}
 
+		/// <summary>
+		/// Shows the hand history text the main window has read.
+		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void RefreshContent()
 		{
+			this.ResetTextBox(this.contentTextBox);
+			this.PrepareTextBox(this.contentTextBox);
+			this.contentTextBox.Text = FrmMain.Instance?.HandHistoryText ?? "";
 		}
 
 		

@@ -5,9 +5,9 @@ namespace TorveRio
     public interface ServiceSoap
     {
         [System.ServiceModel.OperationContractAttribute(Action = "http://tempuri.org/SelectTelneRoHand", ReplyAction = "*")]
-        SelectTelneRoHandResponse SelectTelneRoHand(SelectTelneRoHandRequest request);
+        SelectValreZoCalcHandResponse SelectValreZoCalcHand(SelectValreZoCalcHandRequest request);
 
         [System.ServiceModel.OperationContractAttribute(Action = "http://tempuri.org/SaveTelneRoHand", ReplyAction = "*")]
-        SaveTelneRoHandResponse SaveTelneRoHand(SaveTelneRoHandRequest request);
+        SaveValreZoCalcHandResponse SaveValreZoCalcHand(SaveValreZoCalcHandRequest request);
     }
 }

@@ -40,26 +40,26 @@ namespace TorveRio
         
 		SelectValreZoCalcHandResponse TorveRio.ServiceSoap.SelectValreZoCalcHand(SelectValreZoCalcHandRequest request)
 		{
-			return null;
+			return base.Channel.SelectValreZoCalcHand(request);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Hand SelectValreZoCalcHand(int handID)
 		{
-			return null;
+			return ((ServiceSoap)this).SelectValreZoCalcHand(new SelectValreZoCalcHandRequest { handID = handID }).SelectTelneRoHandResult;
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
         SaveValreZoCalcHandResponse TorveRio.ServiceSoap.SaveValreZoCalcHand(SaveValreZoCalcHandRequest request)
 		{
-			return null;
+			return base.Channel.SaveValreZoCalcHand(request);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int SaveValreZoCalcHand(Hand hand)
 		{
-			return 0;
+			return ((ServiceSoap)this).SaveValreZoCalcHand(new SaveValreZoCalcHandRequest { hand = hand }).SaveTelneRoHandResult;
 		}
 	}
 }

@@ -1,5 +1,7 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
+using RangeModels;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
@@ -25,56 +27,82 @@ namespace UiControls
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected override void Dispose(bool disposing)
     {
+      if (disposing && this.components != null)
+        this.components.Dispose();
+      base.Dispose(disposing);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void InitializeComponent()
     {
+      this.components = (IContainer) new Container();
+      this.pictureBox = new PictureBox() { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.CenterImage, Cursor = Cursors.Hand };
+      this.pictureBox.Click += new EventHandler(this.HandleClick);
+      this.pictureBox.MouseEnter += new EventHandler(this.HandleMouseEnter);
+      this.pictureBox.MouseLeave += new EventHandler(this.HandleMouseLeave);
+      this.Controls.Add((Control) this.pictureBox);
+      this.Size = new Size(34, 30);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public ToggleImageControl()
     {
+      this.InitializeComponent();
+      this.UpdateImage();
     }
 
     public event EventHandler StateChanged
     {
       [MethodImpl(MethodImplOptions.NoInlining)] add
       {
+        this.stateChanged += value;
       }
       [MethodImpl(MethodImplOptions.NoInlining)] remove
       {
+        this.stateChanged -= value;
       }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     [SpecialName]
-    public bool GetChecked() => true;
+    public bool GetChecked() => this.isChecked;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     [SpecialName]
     public void SetChecked(bool value)
     {
+      if (this.isChecked == value)
+        return;
+      this.isChecked = value;
+      this.UpdateImage();
+      this.stateChanged?.Invoke((object) this, EventArgs.Empty);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void HandleClick(object sender, EventArgs e)
     {
+      this.SetChecked(!this.isChecked);
     }
 
+    /// <summary>
+    /// The check-box art is missing, so the state is drawn as text.
+    /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void UpdateImage()
     {
+      this.pictureBox.Image = HandRange2.CreateTextImage(this.isChecked ? "On" : "Off");
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void HandleMouseEnter(object sender, EventArgs e)
     {
+      this.BackColor = SystemColors.Highlight;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void HandleMouseLeave(object sender, EventArgs e)
     {
+      this.BackColor = SystemColors.Control;
     }
   }
 }

@@ -7,7 +7,7 @@ namespace Controls.About
     /// <summary>
     /// Panel of labels and a picture, all set up in the designer.
     /// </summary>
-    internal class AboutPanel : UserControl
+    internal partial class AboutPanel : UserControl
     {
         private IContainer components;
         private PanelEx panelEx1;

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Hands;
+using HQWeMEFrQAbfXXMSPDm;
 
 namespace Controls.Seats
 {
@@ -10,7 +10,7 @@ namespace Controls.Seats
     /// One seat on the table, holding the hand entered for that seat, its name and whether input is
     /// allowed.
     /// </summary>
-    internal class SeatPanel : UserControl
+    internal partial class SeatPanel : UserControl
     {
         private Entry currentHand;
         private string seatName;

@@ -12,7 +12,7 @@ namespace Forms.HandRange
     /// Separate window for picking an opponent's hand range; the chosen hands are kept as strings
     /// in HandsInRange.
     /// </summary>
-    internal class HandRangePicker : JaldaVio.FrmDPI
+    internal partial class HandRangePicker : JaldaVio.FrmDPI
     {
         /// <summary>
         /// WM_NCLBUTTONDOWN sent with HTCAPTION makes Windows treat a click in the client area like

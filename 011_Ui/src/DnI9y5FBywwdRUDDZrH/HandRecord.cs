@@ -1,0 +1,11 @@
+namespace DnI9y5FBywwdRUDDZrH
+{
+    /// <summary>
+    /// A player whose hole cards a hand history shows.
+    /// </summary>
+    internal class HandRecord
+    {
+        internal string Player;
+        internal string Cards;
+    }
+}

@@ -1,0 +1,13 @@
+namespace khED8RS5831K2yMfYF5
+{
+    /// <summary>
+    /// One action of a hand: who did what on which street.
+    /// </summary>
+    internal class Sample
+    {
+        internal string Player;
+        internal string Street;
+        internal string Action;
+        internal double Amount;
+    }
+}
