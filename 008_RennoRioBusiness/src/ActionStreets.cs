@@ -10,5 +10,6 @@ namespace RennoRio.Business
         Turn,
         River,
         ShowDown
+        ,Preflop = PreFlop, Hold = PreFlop, Showdown = ShowDown
     }
 }

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using Omaha;
-using RennoRio.Omaha.Callsign;
-using RennoRio.Business.Extension;
-using RennoRio.Omaha.Player;
 using RennoRio.Business.Database;
 using System.Security.Cryptography;
 

@@ -7,5 +7,8 @@ namespace RennoRio.Business
     {
         Standalone,
         Embedded
+        ,HMMonitor, HoldemManager, HoldemManager2, PT4, Pokertracker4, PokerTracker4Connect, Poker4, Hem, Licensing, Service, Server,
+        DorbeRexServer, DorbeRexPDA, User, Basic, Premium, TRIAL, Kiosk, File, Live, Linux, NewGrinder, GalsarelPokerMode,
+        StandardPokerMode, MTTAssistantMode
     }
 }

@@ -11,5 +11,6 @@ namespace RennoRio.Business
         FourOfAKind,
         TwoPairs,
         TripsAndPair
+        ,NoPair = None, BoardPairingsPair = OnePair
     }
 }

@@ -4,9 +4,6 @@ using System.Linq;
 using System.Text;
 using System.IO;
 using System.Linq.Expressions;
-using RennoRio.Framework;
-using RennoRio.Data;
-using RennoRio.Omaha;
 
 namespace RennoRio.Business
 {

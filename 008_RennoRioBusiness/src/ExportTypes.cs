@@ -8,5 +8,6 @@ namespace RennoRio.Business
         TwoPlusTwo,
         RennorioForums,
         LiquidPoker
+        ,TipServer, OmaticPro, Pio
     }
 }

@@ -7,5 +7,6 @@ namespace RennoRio.Business
     {
         Holdem = 1,
         Omaha = 2
+        ,HoldEm = Holdem, Hold_em = Holdem, NLHoldEm = Holdem, Omaha_H_L = 3, NoLimit = 4, PotLimit = 5, Badugi = 6
     }
 }

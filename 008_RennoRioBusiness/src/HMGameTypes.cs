@@ -33,5 +33,9 @@ namespace RennoRio.Business
         ZoomNoLimitOmaha,
         ZoomPotLimitOmaha,
         ZoomLimitOmahaHighLow = 29
+        ,Deathmatch = 100, OpenRoundDeathmatch, SquadDeathmatch, KillConfirmedCTF, FastResponseCTF, KillConfirmedFastCaptureCTF,
+        CTFAttackDefend, CTFAttackDefendBomb, FieldObjectiveExtraction, CrazyCapture, BombSquadDMDefuse, BombDMDefuse,
+        TeamDamageControlledDeathmatch, InsuranceDeathmatch, DirectCombatDeathmatch, ElimConfirmedDeathmatch, OffensiveSDCapture,
+        HardAssault, TeamBattleSniper, GeneralTDM
     }
 }

@@ -178,5 +178,6 @@ namespace RennoRio.Business
         h62,   
         h42,   
         h32   
+        ,None = hUnknown, XX = 500, XY
     }
 }

@@ -157,6 +157,7 @@ namespace RennoRio.Business {
             } else {
                 heroHand = HandIndex[cards[0] % 13, cards[1] % 13];
             }
+            EnsureEquities(heroHand);
             for (int first = 0; first < 51; first++) {
                 for (int second = first + 1; second < 52; second++) {
                     // A combo is in the range when its ComboRank is at or below the caller's range
@@ -339,6 +340,7 @@ namespace RennoRio.Business {
             } else {
                 heroHand = HandIndex[cards[0] % 13, cards[1] % 13];
             }
+            EnsureEquities(heroHand);
             for (int first = 0; first < 51; first++) {
                 for (int second = first + 1; second < 52; second++) {
                     if (table[pusher, (int)RangeColumn] >= ComboRank[first, second] && cards[0] != first && cards[0] != second && cards[1] != first && cards[1] != second) {

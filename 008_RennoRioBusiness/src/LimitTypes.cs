@@ -8,5 +8,6 @@ namespace RennoRio.Business
         Unknown,
         FixedLimit,
         PotNoLimit
+        ,None, FL = FixedLimit, NL = PotNoLimit
     }
 }

@@ -2480,7 +2480,7 @@ namespace RennoRio.Business
 
 			if (ph.Stats.AmountWon > 0)
 			{
-				if (ph.Stats.ShowedDown == 0 || ph.HoleCards == HandHoleCardsType.Nothing)
+				if (ph.Stats.ShowedDown == 0 || ph.HoleCards == HolecardClassifications.None)
 				{
 					if (ph.Stats.SawTurn == 1)
 					{

@@ -18,5 +18,7 @@ namespace RennoRio.Business
         TwoGapThreeStraight,
         OneGapThreeStraight,
         ZeroGapThreeStraight
+        ,Gutshot, OpenEnded, DoubleGutshot, Made, OnBoard, GutshotOneCard, GutshotTwoCards, OpenEndedOneCard, OpenEndedTwoCards,
+        NoStraight = None, StraightDrawsOpenEnded = OpenEnded
     }
 }

@@ -13,5 +13,6 @@ namespace RennoRio.Business
         RebuyTournament,
         ShootoutTournament,
         DoubleOrNothing
+        ,None, Cash = CashGame, Ring = CashGame, Regular = CashGame, Tournament = StandardTournament, Tourney = StandardTournament
     }
 }

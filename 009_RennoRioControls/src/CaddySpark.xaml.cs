@@ -36,6 +36,16 @@ namespace Rennorio.Controls
         /// </summary>
         public void AddSparkRange(Dictionary<int, int> sparkRange, NoteDetails nd, SolidColorBrush background, bool isMultiColor, int poolAverage, bool isShowPoolAverage)
         {
+            // A definition whose output mentions "1000" widens the x axis to 170 buckets; for
+            // example 150/170 gives about 0.88 pixels per bucket instead of about 1.49.
+            AddSparkRange(sparkRange, background, isMultiColor, poolAverage, isShowPoolAverage, nd.Definition.Output.Contains("1000") ? 170 : 101, nd.AverageStrength);
+        }
+
+        /// <summary>
+        /// Without an average strength given, the average of the plotted scores is marked.
+        /// </summary>
+        public void AddSparkRange(Dictionary<int, int> sparkRange, SolidColorBrush background, bool isMultiColor, int poolAverage, bool isShowPoolAverage, int sampleSize, decimal? averageStrength = null)
+        {
             this.Background = background;
 
 
@@ -46,13 +56,6 @@ namespace Rennorio.Controls
             }
 
             int maxXPosition = 25;
-            // A definition whose output mentions "1000" widens the x axis to 170 buckets; for
-            // example 150/170 gives about 0.88 pixels per bucket instead of about 1.49.
-            int sampleSize = 101;
-            if (nd.Definition.Output.Contains("1000"))
-            {
-                sampleSize = 170;
-            }
             // The tallest bucket reaches the top: with a max count of 50, each count is 0.5
             // pixels, and y is measured down from 25.
             decimal yUnit = (decimal)maxXPosition / sparkRange.Values.Max();
@@ -167,11 +170,11 @@ namespace Rennorio.Controls
                 // The average marker and its tooltip need at least two samples.
                 if (sUnits > 1)
                 {
-
+                    decimal average = averageStrength ?? (decimal)s / sUnits;
                     //Finally, trace a line for the Average Strength
                     Line l2 = new Line();
                     l2.Stroke = new SolidColorBrush(Colors.Orange);
-                    l2.X1 = (double)(nd.AverageStrength * xUnit);
+                    l2.X1 = (double)(average * xUnit);
                     l2.X2 = l2.X1;
                     l2.Y1 = maxXPosition;
                     l2.Y2 = 0;
@@ -179,7 +182,7 @@ namespace Rennorio.Controls
                     LineCanvas.Children.Add(l2);
 
                     System.Windows.Controls.ToolTip tt = new ToolTip();
-                    tt.Content = "Pool Average: " + nd.AverageStrength;
+                    tt.Content = "Pool Average: " + average;
 
                     this.mainGrid.ToolTip = tt;
                     this.LineCanvas.ToolTip = tt;

@@ -160,7 +160,7 @@ namespace RennoRio.Controls
                 }
                 int index = lvFilterGroups.SelectedIndex;
 
-                Windows.AddOmahaFilter addf = new Windows.AddOmahaFilter();
+                AddOmahaFilter addf = new AddOmahaFilter();
                 addf.ShowDialog();
                 // A null result leaves the group and the lists unchanged.
                 if (addf.SelectedFilters == null)

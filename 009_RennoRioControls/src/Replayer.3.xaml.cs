@@ -32,11 +32,9 @@ namespace RennoRio.Controls
         [MethodImpl (MethodImplOptions.NoInlining)]
         public void LoadHand(Hand hand, bool isStore = false)
         {
-            // Only a store load replaces _heroHand with a clone. Later loads keep the stored copy,
-            // so the action-log check further down reads the stored hand, not the current one.
-            // When IsPlayOnly is false, _heroHand must already be set before the first player is
-            // drawn, or that check dereferences null.
-            if(isStore)
+            // A store load, or the first load, keeps a clone in _heroHand. Later loads keep the stored
+            // copy, so the action-log check further down reads the stored hand, not the current one.
+            if(isStore || _heroHand == null)
                 _heroHand = (Hand) hand.Clone();
 
             // The amounts in the action log are parsed with decimal.Parse and the culture of the

@@ -132,7 +132,7 @@ namespace RennoRio.Controls
             mnuCopyHHStars.Click += mnuCopyHHStars_Click;
             contextMenu.Items.Add(mnuCopyHHStars);
 
-            mnuConvert = new MenuItem { Header = "Convert" };
+            mnuConvert = new MenuItem { Header = "Convert", Visibility = Visibility.Collapsed };
             contextMenu.Items.Add(mnuConvert);
 
             mnuCopyVbulletin = new MenuItem { Header = "vBulletin" };

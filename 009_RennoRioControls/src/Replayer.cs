@@ -32,24 +32,24 @@ namespace RennoRio.Controls
             // cards, or the indexing below throws.
             string[] cards = value.Split();
 
-            flop1.Source = new BitmapImage(new Uri("pack://application:,,,/RennoRioControls;component/HandReplayer/Images/Normal/" + cards[0] + ".png"));
+            flop1.Source = new BitmapImage(new Uri("pack://application:,,,/RennoRio.Controls;component/HandReplayer/Images/Normal/" + cards[0] + ".png"));
             flop1.Visibility = System.Windows.Visibility.Visible;
             // Tag keeps the card code of the image on show.
             flop1.Tag = cards[0];
 
-            flop2.Source = new BitmapImage(new Uri("pack://application:,,,/RennoRioControls;component/HandReplayer/Images/Normal/" + cards[1] + ".png"));
+            flop2.Source = new BitmapImage(new Uri("pack://application:,,,/RennoRio.Controls;component/HandReplayer/Images/Normal/" + cards[1] + ".png"));
             flop2.Visibility = System.Windows.Visibility.Visible;
             flop2.Tag = cards[1];
 
-            flop3.Source = new BitmapImage(new Uri("pack://application:,,,/RennoRioControls;component/HandReplayer/Images/Normal/" + cards[2] + ".png"));
+            flop3.Source = new BitmapImage(new Uri("pack://application:,,,/RennoRio.Controls;component/HandReplayer/Images/Normal/" + cards[2] + ".png"));
             flop3.Visibility = System.Windows.Visibility.Visible;
             flop3.Tag = cards[2];
 
-            turn.Source = new BitmapImage(new Uri("pack://application:,,,/RennoRioControls;component/HandReplayer/Images/Normal/" + cards[3] + ".png"));
+            turn.Source = new BitmapImage(new Uri("pack://application:,,,/RennoRio.Controls;component/HandReplayer/Images/Normal/" + cards[3] + ".png"));
             turn.Visibility = System.Windows.Visibility.Visible;
             turn.Tag = cards[3];
 
-            river.Source = new BitmapImage(new Uri("pack://application:,,,/RennoRioControls;component/HandReplayer/Images/Normal/" + cards[4] + ".png"));
+            river.Source = new BitmapImage(new Uri("pack://application:,,,/RennoRio.Controls;component/HandReplayer/Images/Normal/" + cards[4] + ".png"));
             river.Visibility = System.Windows.Visibility.Visible;
             river.Tag = cards[4];
 
@@ -94,7 +94,7 @@ namespace RennoRio.Controls
         /// </summary>
         private void CreateChipImageCache()
         {
-            var chip_Full = new BitmapImage(new Uri("pack://application:,,,/RennoRioControls;component/HandReplayer/Images/pokerchips.png"));
+            var chip_Full = new BitmapImage(new Uri("pack://application:,,,/RennoRio.Controls;component/HandReplayer/Images/pokerchips.png"));
             Bitmap bitmap = ConvertBitmapSourceToBitmap(chip_Full);
             // The sprite sheet is a grid of 5 columns by 3 rows. Each cell is 1/5 of the width and
             // 1/3 of the height.
@@ -296,19 +296,19 @@ namespace RennoRio.Controls
                     var image = (Image)UIHelper.FindChild(MainGrid, "imgPName" + v_Player.SeatNumber, typeof(Image));
                     // Name images are blanked first. When paused, ShowPlayerNames draws them
                     // again.
-                    image.Source = new BitmapImage(new Uri("pack://application:,,,/RennoRioControls;component/HandReplayer/Images/Transparent.png"));
+                    image.Source = new BitmapImage(new Uri("pack://application:,,,/RennoRio.Controls;component/HandReplayer/Images/Transparent.png"));
                 };
 
                 if (XYJNUYIVvw)
                 {
-                    btnPlay.Source = new BitmapImage(new Uri("pack://application:,,,/RennoRioControls;component/HandReplayer/Images/Pause.png"));
+                    btnPlay.Source = new BitmapImage(new Uri("pack://application:,,,/RennoRio.Controls;component/HandReplayer/Images/Pause.png"));
                     SetControlStatus();
                     ContinueReplay(null, null);
                 }
                 else
                 {
                     ShowPlayerNames();
-                    btnPlay.Source = new BitmapImage(new Uri("pack://application:,,,/RennoRioControls;component/HandReplayer/Images/Play.png"));
+                    btnPlay.Source = new BitmapImage(new Uri("pack://application:,,,/RennoRio.Controls;component/HandReplayer/Images/Play.png"));
                 }
 
                 MFrNc5ZksM.Start();

@@ -63,7 +63,6 @@ namespace RennoRio.Controls {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public SaveCardRange() {
-            uTiXcL7wwUGu7UHxAK.AUlx9mek5ASsrHqsen.zKKHe8XzoMv36();
             this.InitializeComponent();
         }
         

@@ -86,7 +86,6 @@ namespace RennoRio.Controls {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public SiteFilters(string siteList)
         {
-            uTiXcL7wwUGu7UHxAK.AUlx9mek5ASsrHqsen.zKKHe8XzoMv36();
             this.InitializeComponent();
             this._siteList = siteList;
             this.FillSiteItems();
@@ -95,7 +94,6 @@ namespace RennoRio.Controls {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public SiteFilters()
         {
-            uTiXcL7wwUGu7UHxAK.AUlx9mek5ASsrHqsen.zKKHe8XzoMv36();
             this.InitializeComponent();
         }
 

@@ -530,7 +530,7 @@ namespace RennoRio.Controls
                 columnHeaderGrade.WWSFSample = wwsfStat.TrackerStat.MinimumSample;
                 columnHeaderGrade.WinRateMin = decisionStackStat.TrackerStat.Minimum;
                 columnHeaderGrade.WinRateMax = decisionStackStat.TrackerStat.Maximum;
-                columnHeaderGrade.WinRateSample = (decimal) decisionStackStat.TrackerStat.MinimumSample;
+                columnHeaderGrade.WinRateSample = decisionStackStat.TrackerStat.MinimumSample;
             } catch (Exception exc) {
                 Logger.WriteError("GetStatSelection" + exc.Message);
             }

@@ -13,6 +13,7 @@ namespace RennoRio.Controls
     using System.Windows.Media.Animation;
     using RennoRio.Business;
     using RennoRio.Business.Evaluation;
+    using LookupTables = RennoRio.Business.LookupTables;
 
     public class StrengthTest : UserControl, IComponentConnector
     {

@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using System.Data;
 using System.Windows;
 using RennoRio;
-using RennoRio.Omaha;
 using Npgsql;
 using NpgsqlTypes;
 using System.Management;

@@ -1,4 +1,3 @@
-using RennoRio.Business.Cloud.Model.Note;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -2,7 +2,6 @@ namespace RennoRio.Business.LookupTables
 {
     using System.Collections.Concurrent;
     using System.Xml.Serialization;
-    using RennoRio.Omaha;
 
     public partial class HoldemPostflop
     {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using RennoRio.Omaha.Game;
 
 namespace RennoRio.Business.LookupTables
 {

@@ -1,10 +1,11 @@
-using RennoRio.Business.HM2;
 using System;
 using System.Security.Principal;
 using System.Collections.Generic;
 using System.IO.Pipes;
 using System.Security.AccessControl;
 using System.Text;
+using System.IO;
+using System.Threading;
 
 namespace RennoRio.Business.Pipes
 {
@@ -72,6 +73,8 @@ namespace RennoRio.Business.Pipes
 
         }
 
+        protected BasePipe() { }
+
         public BasePipe(string name)
         {            
             Name = name;
@@ -134,6 +137,11 @@ namespace RennoRio.Business.Pipes
                     Logger.WriteLog("4:" + e.Message, true);
                 }
                 step_error_reason = 6;
+                // Pipe access rules exist on Windows only.
+                var server = Environment.OSVersion.Platform == PlatformID.Win32NT
+                    ? new NamedPipeServerStream(Name, PipeDirection.InOut, 1, PipeTransmissionMode.Byte, PipeOptions.None, 4096, 4096, pipeSecurity)
+                    : new NamedPipeServerStream(Name, PipeDirection.InOut, 1);
+                new Thread(() => Serve(server)) { IsBackground = true, Name = Name }.Start();
             }
             catch (Exception ex)
             {
@@ -143,6 +151,21 @@ namespace RennoRio.Business.Pipes
             }
         }
 
+
+        // Answers one request line per line until the client goes, then waits for the next client.
+        private void Serve(NamedPipeServerStream server)
+        {
+            while (true)
+            {
+                server.WaitForConnection();
+                var reader = new StreamReader(server);
+                var writer = new StreamWriter(server) { AutoFlush = true };
+                string line;
+                while ((line = reader.ReadLine()) != null)
+                    writer.WriteLine(ProcessRequest(line));
+                server.Disconnect();
+            }
+        }
 
         protected string ProcessRequest(string line)
         {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using RennoRio.Business.Pipes;
-using RennoRio.Business.HM2;
 
 namespace RennoRio.Business.Pipes
 {

@@ -1,6 +1,5 @@
 using System;
 using RennoRio.Business.Parsers;
-using RennoRio.Omaha.Tables;
 
 namespace RennoRio.Business.Tables
 {

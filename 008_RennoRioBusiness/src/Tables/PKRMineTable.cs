@@ -1,7 +1,6 @@
 using System;
 
 using RennoRio.Business.Parsers;
-using RennoRio.Omaha.Tables;
 
 namespace RennoRio.Business.Tables
 {

@@ -7,14 +7,12 @@ namespace RennoRio.Business.Util {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Nibble()
         {
-            RuntimeGuard.Bootstrap.Initialize();
             value = 0; 
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Nibble(int a)
         {
-            RuntimeGuard.Bootstrap.Initialize();
             value = a;
             // Keeps only the low four bits. Negative input wraps as well: -1 becomes 15, and 20
             // becomes 4.

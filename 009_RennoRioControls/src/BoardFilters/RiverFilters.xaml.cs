@@ -112,7 +112,7 @@ namespace RennoRio.Controls.BoardFilters
                         }
                         else
                         {
-                            ((CheckBox)UIHelper.FindChild(this.gbRiverHighCard, "cbRiverHighCard" + item, typeof(CheckBox))).IsChecked = true;
+                            ((CheckBox)UIHelper.FindChild(this.gbRiverHighCard, "cbRiver" + item, typeof(CheckBox))).IsChecked = true;
                         }
                     }
                 }
@@ -194,7 +194,7 @@ namespace RennoRio.Controls.BoardFilters
                         }
                         else
                         {
-                            ((CheckBox)UIHelper.FindChild(this.gbRiverSecondHighCard, "cbRiverSecondHighCard" + item, typeof(CheckBox))).IsChecked = true;
+                            ((CheckBox)UIHelper.FindChild(this.gbRiverSecondHighCard, "cbRiverSecond" + item, typeof(CheckBox))).IsChecked = true;
                         }
                     }
                 }
@@ -276,7 +276,7 @@ namespace RennoRio.Controls.BoardFilters
                         }
                         else
                         {
-                            ((CheckBox)UIHelper.FindChild(this.gbRiverThirdHighCard, "cbRiverThirdHighCard" + item, typeof(CheckBox))).IsChecked = true;
+                            ((CheckBox)UIHelper.FindChild(this.gbRiverThirdHighCard, "cbRiverThird" + item, typeof(CheckBox))).IsChecked = true;
                         }
                     }
                 }
@@ -357,7 +357,7 @@ namespace RennoRio.Controls.BoardFilters
                         }
                         else
                         {
-                            ((CheckBox)UIHelper.FindChild(this.gbRiverBoardPairing, "cbRiverBoardPairing" + item, typeof(CheckBox))).IsChecked = true;
+                            ((CheckBox)UIHelper.FindChild(this.gbRiverBoardPairing, "cbRiver" + item, typeof(CheckBox))).IsChecked = true;
                         }
                     }
                 }
@@ -437,7 +437,7 @@ namespace RennoRio.Controls.BoardFilters
                         }
                         else
                         {
-                            ((CheckBox)UIHelper.FindChild(this.gbRiverFlushes, "cbRiverFlushes" + item, typeof(CheckBox))).IsChecked = true;
+                            ((CheckBox)UIHelper.FindChild(this.gbRiverFlushes, "cbRiver" + item, typeof(CheckBox))).IsChecked = true;
                         }
                     }
                 }
@@ -517,7 +517,7 @@ namespace RennoRio.Controls.BoardFilters
                         }
                         else
                         {
-                            ((CheckBox)UIHelper.FindChild(this.gbRiverStraights, "cbRiverStraights" + item, typeof(CheckBox))).IsChecked = true;
+                            ((CheckBox)UIHelper.FindChild(this.gbRiverStraights, "cbRiver" + item, typeof(CheckBox))).IsChecked = true;
                         }
                     }
                 }

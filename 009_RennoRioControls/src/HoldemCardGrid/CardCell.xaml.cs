@@ -155,21 +155,21 @@ namespace RennoRio.Controls.HoldemCardGrid
                 switch (SuitFilter)
                 {
                     case "hearts":
-                        suitImageSource = new BitmapImage(new Uri("/RennoRio_Controls;component/Resources/Images/cards/heart_16.png", UriKind.Relative));
+                        suitImageSource = new BitmapImage(new Uri("/RennoRio.Controls;component/Resources/Images/cards/heart_16.png", UriKind.Relative));
                         // Freezing makes the bitmap read-only, so WPF can share it without
                         // tracking changes.
                         suitImageSource.Freeze();
                         break;
                     case "diamonds":
-                        suitImageSource = new BitmapImage(new Uri("/RennoRio_Controls;component/Resources/Images/cards/diamond_16.png", UriKind.Relative));
+                        suitImageSource = new BitmapImage(new Uri("/RennoRio.Controls;component/Resources/Images/cards/diamond_16.png", UriKind.Relative));
                         suitImageSource.Freeze();
                         break;
                     case "clubs":
-                        suitImageSource = new BitmapImage(new Uri("/RennoRio_Controls;component/Resources/Images/cards/club_16.png", UriKind.Relative));
+                        suitImageSource = new BitmapImage(new Uri("/RennoRio.Controls;component/Resources/Images/cards/club_16.png", UriKind.Relative));
                         suitImageSource.Freeze();
                         break;
                     case "spades":
-                        suitImageSource = new BitmapImage(new Uri("/RennoRio_Controls;component/Resources/Images/cards/spade_16.png", UriKind.Relative));
+                        suitImageSource = new BitmapImage(new Uri("/RennoRio.Controls;component/Resources/Images/cards/spade_16.png", UriKind.Relative));
                         suitImageSource.Freeze();
                         break;
                 }

@@ -240,7 +240,7 @@ namespace RennoRio.Controls.HoldemCardGrid
                     if (i == j)
                     {
                         //Is a Pocket: 
-                        var hcc = (HolecardClassifications)Enum.Parse(typeof(HolecardClassifications), ""
+                        var hcc = (HolecardClassifications)Enum.Parse(typeof(HolecardClassifications), "h"
                                                         + cardNames[i]
                                                         + cardNames[j]);
 
@@ -261,7 +261,7 @@ namespace RennoRio.Controls.HoldemCardGrid
                     }
                     else
                     {
-                        var suitedHcc = (HolecardClassifications)Enum.Parse(typeof(HolecardClassifications), "" + cardNames[i] + cardNames[j] + "s");
+                        var suitedHcc = (HolecardClassifications)Enum.Parse(typeof(HolecardClassifications), "h" + cardNames[j] + cardNames[i] + "s");
 
                         var suitedCell = new CardCell { SelectedValue = suitedHcc, BackgroundColor = UnselectedBackgroundColor };
                         suitedCell.replayerRequested += cell_replayerRequested;
@@ -275,7 +275,7 @@ namespace RennoRio.Controls.HoldemCardGrid
                         Grid.SetRow(suitedCell, i);
                         Grid.SetColumn(suitedCell, j);
 
-                        var offSuitedHcc = (HolecardClassifications)Enum.Parse(typeof(HolecardClassifications), "" + cardNames[i] + cardNames[j]);
+                        var offSuitedHcc = (HolecardClassifications)Enum.Parse(typeof(HolecardClassifications), "h" + cardNames[j] + cardNames[i]);
 
                         var offSuitedCell = new CardCell { SelectedValue = offSuitedHcc, BackgroundColor = UnselectedBackgroundColor };
                         offSuitedCell.replayerRequested += cell_replayerRequested;

@@ -93,13 +93,13 @@ namespace RennoRio.Controls.HoldemCardGrid
                                 // Enum.Parse throws if the built name is not a member of
                                 // HolecardClassifications, so the name patterns must match the
                                 // enum exactly.
-                                HolecardClassifications classi = (HolecardClassifications)Enum.Parse(typeof(HolecardClassifications), "suited" + ranks[i] + ranks[j]);
+                                HolecardClassifications classi = (HolecardClassifications)Enum.Parse(typeof(HolecardClassifications), "h" + ranks[i] + ranks[j]);
                                 classis.Add(classi);
                                 if (!hcr.WeightedRange.ContainsKey(classi) || hcr.WeightedRange[classi] == 0)
                                     toRemove = false;
                                 if (i != j)
                                 {
-                                    classi = (HolecardClassifications)Enum.Parse(typeof(HolecardClassifications), "unsuited" + ranks[i] + ranks[j] + "suited");
+                                    classi = (HolecardClassifications)Enum.Parse(typeof(HolecardClassifications), "h" + ranks[i] + ranks[j] + "s");
                                     classis.Add(classi);
                                     if (!hcr.WeightedRange.ContainsKey(classi) || hcr.WeightedRange[classi] == 0)
                                         toRemove = false;
@@ -116,7 +116,7 @@ namespace RennoRio.Controls.HoldemCardGrid
                         {
                             for (int j = i; j < 13; j++)
                             {
-                                HolecardClassifications classi = (HolecardClassifications)Enum.Parse(typeof(HolecardClassifications), "off" + ranks[i] + ranks[j]);
+                                HolecardClassifications classi = (HolecardClassifications)Enum.Parse(typeof(HolecardClassifications), "h" + ranks[i] + ranks[j]);
                                 if (!hcr.WeightedRange.ContainsKey(classi) || hcr.WeightedRange[classi] == 0)
                                 {
                                     // Add throws if the key exists with weight 0, because the test
@@ -129,7 +129,7 @@ namespace RennoRio.Controls.HoldemCardGrid
                                 }
                                 if (i != j)
                                 {
-                                    classi = (HolecardClassifications)Enum.Parse(typeof(HolecardClassifications), "off" + ranks[i] + ranks[j] + "off");
+                                    classi = (HolecardClassifications)Enum.Parse(typeof(HolecardClassifications), "h" + ranks[i] + ranks[j] + "s");
                                     if (!hcr.WeightedRange.ContainsKey(classi) || hcr.WeightedRange[classi] == 0)
                                     {
                                         hcr.WeightedRange.Add(classi, 1);
@@ -152,7 +152,7 @@ namespace RennoRio.Controls.HoldemCardGrid
                             {
                                 if (i == j)
                                 {
-                                    HolecardClassifications classi = (HolecardClassifications)Enum.Parse(typeof(HolecardClassifications), "pocket" + ranks[i] + ranks[j]);
+                                    HolecardClassifications classi = (HolecardClassifications)Enum.Parse(typeof(HolecardClassifications), "h" + ranks[i] + ranks[j]);
                                     classis.Add(classi);
                                     if (!hcr.WeightedRange.ContainsKey(classi) || hcr.WeightedRange[classi] == 0)
                                         toRemove = false;
@@ -171,7 +171,7 @@ namespace RennoRio.Controls.HoldemCardGrid
                                 // (Q).
                                 if (j - i == 2)
                                 {
-                                    HolecardClassifications classi = (HolecardClassifications)Enum.Parse(typeof(HolecardClassifications), "suited" + ranks[i] + ranks[j] + "1g");
+                                    HolecardClassifications classi = (HolecardClassifications)Enum.Parse(typeof(HolecardClassifications), "h" + ranks[i] + ranks[j] + "s");
                                     classis.Add(classi);
                                     if (!hcr.WeightedRange.ContainsKey(classi) || hcr.WeightedRange[classi] == 0)
                                         toRemove = false;
@@ -190,7 +190,7 @@ namespace RennoRio.Controls.HoldemCardGrid
                                 // j runs from i, so each pair is visited once.
                                 if (j-i == 1)
                                 {
-                                    HolecardClassifications classi = (HolecardClassifications)Enum.Parse(typeof(HolecardClassifications), "suited" + ranks[i]+ranks[j]);
+                                    HolecardClassifications classi = (HolecardClassifications)Enum.Parse(typeof(HolecardClassifications), "h" + ranks[i] + ranks[j]);
                                     classis.Add(classi);
                                     if (!hcr.WeightedRange.ContainsKey(classi) || hcr.WeightedRange[classi] == 0)
                                         toRemove = false;
@@ -207,7 +207,7 @@ namespace RennoRio.Controls.HoldemCardGrid
                             {
                                 if (j - i == 1)
                                 {
-                                    HolecardClassifications classi = (HolecardClassifications)Enum.Parse(typeof(HolecardClassifications), "unsuited" + ranks[i] + ranks[j] + "suited");
+                                    HolecardClassifications classi = (HolecardClassifications)Enum.Parse(typeof(HolecardClassifications), "h" + ranks[i] + ranks[j] + "s");
                                     classis.Add(classi);
                                     if (!hcr.WeightedRange.ContainsKey(classi) || hcr.WeightedRange[classi] == 0)
                                         toRemove = false;
@@ -237,8 +237,18 @@ namespace RennoRio.Controls.HoldemCardGrid
             // from the edited dictionary.
             cardGrid.Range = hcr;
             cardGrid.SetWeights();
+            ShareRange();
             if (anyChange != null)
                 anyChange(this, new EventArgs());
+        }
+
+        /// <summary>
+        /// An edit made on the grid goes into the range SaveLoad saves.
+        /// </summary>
+        private void ShareRange()
+        {
+            saveLoad1.Range.WeightedRange = cardGrid.Range.WeightedRange;
+            saveLoad1.IsChanged = true;
         }
 
         /// <summary>
@@ -288,6 +298,7 @@ namespace RennoRio.Controls.HoldemCardGrid
         private void cardGrid_rangeChanged(object sender, EventArgs e)
         {
             selectionChange = true;
+            ShareRange();
             if (cardGrid.SelectedCell != null && IsWeightAllowed)
             {
                 // Drops the first character of the selected value's text to build the label.

@@ -1,6 +1,6 @@
 using System;
 
-namespace Rennorio.Business
+namespace RennoRio.Business
 {
     /// <summary>
     /// Holds the built-in default settings as two XML documents kept in string constants. ColorFile

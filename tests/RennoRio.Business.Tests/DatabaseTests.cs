@@ -1,0 +1,61 @@
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Npgsql;
+using RennoRio.Business.Database;
+using Xunit;
+
+namespace RennoRio.Business.Tests
+{
+    // A tracker database made from trackers.sql: one hand, two players and their statistics rows.
+    public class DatabaseTests
+    {
+        const string Server = "127.0.0.1", Db = "rennorio_business_tests";
+
+        static Hm2Postgre Create()
+        {
+            NpgsqlConnection.ClearAllPools();
+            using (var c = new NpgsqlConnection($"Host={Server};Port=5432;Username=postgres;Password=postgres;Database=postgres"))
+            {
+                c.Open();
+                new NpgsqlCommand($"drop database if exists {Db} with (force); create database {Db}", c).ExecuteNonQuery();
+            }
+            var db = new Hm2Postgre(Server, 5432, "postgres", "postgres", Db, false, false, false, false);
+            db.ExecuteNonQuery(File.ReadAllText("trackers.sql") + "; insert into trackerinfo values ('HM2'); insert into player (name, site_id) values ('Hero', 2), ('Villain', 2)");
+            db.ExecuteNonQuery("insert into handhistories (site_id, gamenumber, bigblind, handhistory) values (2, 1001, 1, @p0)", Hands.Stars);
+            db.ExecuteNonQuery("insert into compiledplayerresults (player_id, size, gametypeid, istournament, hands, vpiphands, pfrhands, sthands, stat59) values (2, '6mx6m', 1, 0, 200, 100, 20, 200, 300), (1, '6mx6m', 1, 0, 200, 40, 30, 200, 100)");
+            return db;
+        }
+
+        [Fact]
+        public void ReadsHandsStatsAndWritesNotes()
+        {
+            var db = Create();
+            var hand = db.GetHandByID(1);
+            Assert.Equal(1001, hand.HandNumber);
+            Assert.Equal(2, hand.PlayersByName["Villain"].Player.Id);
+            var stats = db.GetPlayerStats(hand.PlayersByName["Villain"].Player).Single();
+            Assert.Equal(50m, stats.Vpip);
+            Assert.Equal(GameSizes.Full, stats.GameSize);
+            Assert.Equal(new[] { "Hero", "Villain" }, db.GetAllPlayers(100).Select(p => p.Name));
+            db.InsertRawRecord(2, "fish", hand.TimeStamp, "");
+            db.ProcessPendingInserts(false, false);
+            Assert.Equal("fish", db.GetPlayerNoteBlob(2));
+            Assert.Equal(AbstractPostgre.HM2_DB, AbstractPostgre.GetAllDatabases(Server, 5432, "postgres", "postgres", out int n)[Db]);
+        }
+
+        [Fact]
+        public void AliasCreatorAliasesThePlayersOfAColourDefinition()
+        {
+            var db = Create();
+            GlobalController.Databases = new System.Collections.Generic.List<AbstractPostgre> { db };
+            var done = new ManualResetEvent(false);
+            var worker = new AliasCreator(new ColorDefinition { Description = "Loose", VpipMin = 45 }, "fish");
+            worker.RunWorkerCompleted += (s, e) => done.Set();
+            worker.RunWorkerAsync();
+            Assert.True(done.WaitOne(30000));
+            Assert.Equal(2, (int)db.ExecuteScalar("select player_id from player_aliases where alias = 'fish'"));
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+using RennoRio.Business.Database;
+using Xunit;
+
+namespace RennoRio.Business.Tests
+{
+    public class MatchTests
+    {
+        static ReadDescription OpenRaiseThenFlopBet()
+        {
+            var rd = new ReadDescription { Name = "Raise and c-bet" };
+            var pre = new PlayerActionFilterCollection();
+            pre.ActionSequence.Add(new PlayerActionFilter { ActionType = TableActions.Raise, IsPlayerHadToBeRecipient = true });
+            rd.PreflopActionFilters.Add(pre);
+            rd.FlopActions.Add(PostflopActions.MediumBet);
+            return rd;
+        }
+
+        [Fact]
+        public void DefinitionMatchesTheRaiserOnly()
+        {
+            var hand = Hands.Play(Hands.Stars);
+            var rd = OpenRaiseThenFlopBet();
+            Assert.True(rd.GetReadFromHand(hand.PlayersByName["Hero"].CurrentHand, new List<ColorDefinition>(), new List<AbstractPostgre>(), false, out string why, out bool candidate, out string guilty), why);
+            Assert.False(rd.GetReadFromHand(hand.PlayersByName["Villain"].CurrentHand, new List<ColorDefinition>(), new List<AbstractPostgre>(), false, out why, out candidate, out guilty));
+            Assert.Contains("not found", why);
+        }
+    
+
+        [Fact]
+        public void MissedChanceBecomesAnOpportunityAndFeedsComposites()
+        {
+            var hand = Hands.Play(Hands.Stars);
+            var rd = OpenRaiseThenFlopBet();
+            rd.FlopActions.Clear();
+            rd.IsShowOpportunities = true;
+            var none = new List<ColorDefinition>();
+            var hit = rd.GetNoteFromHand(hand.PlayersByName["Hero"].CurrentHand, none, null);
+            var miss = rd.GetNoteFromHand(hand.PlayersByName["Villain"].CurrentHand, none, null);
+            Assert.Equal(new[] { 1, 0, 0, 1 }, new[] { hit.Instances, hit.Opportunities, miss.Instances, miss.Opportunities });
+            var composite = new ReadDescription { Name = "Aggro", IsComposite = true, Output = "aggro", CompositeExpression = "{N \"Raise and c-bet\"} > 50 & !({N \"Raise and c-bet\"} = 0)" };
+            string output = "";
+            ColorDefinition.SetCompositeNotes(null, new[] { hit, miss }, new List<ReadDescription> { composite }, ", ", ref output, "", null, false, GameTypes.Holdem, 4, TableTypes.CashGame, null);
+            Assert.Equal("aggro", output);
+        }
+    }
+}
