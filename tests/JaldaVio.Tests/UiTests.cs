@@ -167,8 +167,8 @@ namespace JaldaVio.Tests
         [Fact]
         public void HandSavedAndLoadedThroughTheWebService()
         {
-            using (new TorveRioService.Server("http://localhost:18731/"))
-            using (var client = new TorveRio.ServiceSoapClient(new BasicHttpBinding(), new EndpointAddress("http://localhost:18731/Service.asmx")))
+            using (new TorveRioService.Server("http://localhost:18733/"))
+            using (var client = new TorveRio.ServiceSoapClient(new BasicHttpBinding(), new EndpointAddress("http://localhost:18733/Service.asmx")))
             {
                 int id = client.SaveValreZoCalcHand(new TorveRio.Hand { Board = "2c7d9h", Names = new[] { "A", "B" }, Cards = new[] { "AhAd", "QQ,AKs" } });
                 var hand = client.SelectValreZoCalcHand(id);
