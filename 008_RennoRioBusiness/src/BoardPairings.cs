@@ -11,6 +11,6 @@ namespace RennoRio.Business
         FourOfAKind,
         TwoPairs,
         TripsAndPair
-        ,NoPair = None, BoardPairingsPair = OnePair
+        ,NoPair, BoardPairingsPair
     }
 }

@@ -12,6 +12,6 @@ namespace RennoRio.Business
         FiveFlush,
         TwoTwoFlushes,
         ThreeFlushTwoFlush
-        ,NoFlush = None, FlushDrawsOneFlush = TwoFlush
+        ,NoFlush, FlushDrawsOneFlush
     }
 }

@@ -24,7 +24,11 @@ namespace RennoRio.Business
         public decimal Ante { get; set; }
         public int ButtonSeat { get; set; }
         public string HeroName { get; set; } = "";
-        public string HeroCards { get { return HeroName != "" && PlayersByName.ContainsKey(HeroName) ? PlayersByName[HeroName].MyHoleCards : ""; } }
+        public string HeroCards
+        {
+            get { return HeroName != "" && PlayersByName.ContainsKey(HeroName) ? PlayersByName[HeroName].MyHoleCards : ""; }
+            set { if (PlayersByName.TryGetValue(HeroName ?? "", out var p)) p.MyHoleCards = value; }
+        }
         public bool IsOmaha { get; set; }
         public LimitTypes LimitType { get; set; } = LimitTypes.PotNoLimit;
         public GameTypes GameType { get { return IsOmaha ? GameTypes.Omaha : GameTypes.Holdem; } }
@@ -84,7 +88,7 @@ namespace RennoRio.Business
         }
 
         // The player of another hand sitting in the same seat under the same name.
-        public static TablePlayer GetEquivalentPlayer(Hand hand, TablePlayer player)
+        public TablePlayer GetEquivalentPlayer(Hand hand, TablePlayer player)
         {
             return player != null && hand.PlayersByName.TryGetValue(player.Name, out var p) ? p : null;
         }
@@ -107,6 +111,11 @@ namespace RennoRio.Business
             h.Database = database;
             h.ID = id;
             return h;
+        }
+
+        public static Hand FromActionLog(List<TableAction> log, Sites site, AbstractPostgre database, int id)
+        {
+            return FromActionLog(log, site, database, id, null);
         }
 
         public void FinalizeHand()

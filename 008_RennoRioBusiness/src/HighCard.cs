@@ -12,6 +12,6 @@ namespace RennoRio.Business
         QueenOrJackHigh,
         JackHigh,
         TenHigh
-        ,NoFace = None, CardRank2 = TenHigh
+        ,NoFace, CardRank2
     }
 }

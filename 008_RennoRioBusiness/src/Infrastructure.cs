@@ -229,6 +229,13 @@ namespace RennoRio.Business
             }
         }
 
+        // The log with each action's short text ("R 3") filled in.
+        public static List<TableAction> QuickPrint(this List<TableAction> log)
+        {
+            foreach (var a in log) a.QuickDescription = a.QuickDescription ?? (a.Action.ToChar() + " " + a.Data).Trim();
+            return log.ToList();
+        }
+
         public static string GetActionColor(this TableActions action)
         {
             return action == TableActions.Raise || action == TableActions.Bet ? "#FFFF4040" : action == TableActions.Call ? "#FF40A0FF" : action == TableActions.Check ? "#FF40FF40" : "#FFC0C0C0";

@@ -428,6 +428,11 @@ namespace RennoRio.Business
             return s == ActionStreets.PreFlop ? "Preflop" : s.ToString();
         }
 
+        // The flop and river filters name "no face/pair/flush/straight" apart from the texture's None.
+        static readonly object[] noBoard = { HighCard.NoFace, BoardPairings.NoPair, FlushDraws.NoFlush, StraightDraws.NoStraight };
+
+        static bool Has<T>(List<T> filter, T texture) { return filter.Contains(texture) || Convert.ToInt32(texture) == 0 && filter.Any(f => noBoard.Contains(f)); }
+
         public override string ToString() { return Name; }
     }
 }

@@ -255,7 +255,7 @@ namespace RennoRio.Business
 			{
 				// Flop texture filters reject a hand with no BoardTexture. The turn and river
 				// texture filters below read BoardTexture without this null check.
-				if (ph.Hand.BoardTexture == null || !FlopHighCard.Contains(ph.Hand.BoardTexture.flopHighCard))
+				if (ph.Hand.BoardTexture == null || !Has(FlopHighCard, ph.Hand.BoardTexture.flopHighCard))
 				{
 					output = "Hand did not meet flop high card criteria";
 					isCandidate = false;
@@ -265,7 +265,7 @@ namespace RennoRio.Business
 
 			if (FlopSecondHighCard.Count > 0)
 			{
-				if (ph.Hand.BoardTexture == null || !FlopSecondHighCard.Contains(ph.Hand.BoardTexture.flopSecondHighCard))
+				if (ph.Hand.BoardTexture == null || !Has(FlopSecondHighCard, ph.Hand.BoardTexture.flopSecondHighCard))
 				{
 					output = "Hand did not meet flop second high card criteria";
 					isCandidate = false;
@@ -275,7 +275,7 @@ namespace RennoRio.Business
 
 			if (FlopThirdHighCard.Count > 0)
 			{
-				if (ph.Hand.BoardTexture == null || !FlopThirdHighCard.Contains(ph.Hand.BoardTexture.flopThirdHighCard))
+				if (ph.Hand.BoardTexture == null || !Has(FlopThirdHighCard, ph.Hand.BoardTexture.flopThirdHighCard))
 				{
 					output = "Hand did not meet flop third high card criteria";
 					isCandidate = false;
@@ -285,7 +285,7 @@ namespace RennoRio.Business
 
 			if (FlopBoardPairing.Count > 0)
 			{
-				if (ph.Hand.BoardTexture == null || !FlopBoardPairing.Contains(ph.Hand.BoardTexture.DetailFlopBoardPairing))
+				if (ph.Hand.BoardTexture == null || !Has(FlopBoardPairing, ph.Hand.BoardTexture.DetailFlopBoardPairing))
 				{
 					output = "Hand did not meet flop pairing criteria";
 					isCandidate = false;
@@ -295,7 +295,7 @@ namespace RennoRio.Business
 
 			if (FlopFlushDraws.Count > 0)
 			{
-				if (ph.Hand.BoardTexture == null || !FlopFlushDraws.Contains(ph.Hand.BoardTexture.flopflushDraw))
+				if (ph.Hand.BoardTexture == null || !Has(FlopFlushDraws, ph.Hand.BoardTexture.flopflushDraw))
 				{
 					output = "Hand did not meet flop flushdraws criteria";
 					isCandidate = false;
@@ -305,7 +305,7 @@ namespace RennoRio.Business
 
 			if (FlopStraightDraws.Count > 0)
 			{
-				if (ph.Hand.BoardTexture == null || !FlopStraightDraws.Contains(ph.Hand.BoardTexture.DetailFlopStraightDraw))
+				if (ph.Hand.BoardTexture == null || !Has(FlopStraightDraws, ph.Hand.BoardTexture.DetailFlopStraightDraw))
 				{
 					output = "Hand did not meet flop straightdraws criteria";
 					isCandidate = false;
@@ -450,7 +450,7 @@ namespace RennoRio.Business
 			{
 				if (IsRiverAlpha)
 				{
-					if (!RiverHighCard.Contains(ph.Hand.BoardTexture.riverHighCardAlpha))
+					if (!Has(RiverHighCard, ph.Hand.BoardTexture.riverHighCardAlpha))
 					{
 						output = "Hand did not meet river high card criteria";
 						isCandidate = false;
@@ -459,7 +459,7 @@ namespace RennoRio.Business
 				}
 				else
 				{
-					if (!RiverHighCard.Contains(ph.Hand.BoardTexture.riverHighCard))
+					if (!Has(RiverHighCard, ph.Hand.BoardTexture.riverHighCard))
 					{
 						output = "Hand did not meet river high card criteria";
 						isCandidate = false;
@@ -470,7 +470,7 @@ namespace RennoRio.Business
 
 			if (RiverSecondHighCard.Count > 0)
 			{
-				if (!RiverSecondHighCard.Contains(ph.Hand.BoardTexture.riverSecondHighCard))
+				if (!Has(RiverSecondHighCard, ph.Hand.BoardTexture.riverSecondHighCard))
 				{
 					output = "Hand did not meet river second high card criteria";
 					isCandidate = false;
@@ -480,7 +480,7 @@ namespace RennoRio.Business
 
 			if (RiverThirdHighCard.Count > 0)
 			{
-				if (!RiverThirdHighCard.Contains(ph.Hand.BoardTexture.riverThirdHighCard))
+				if (!Has(RiverThirdHighCard, ph.Hand.BoardTexture.riverThirdHighCard))
 				{
 					output = "Hand did not meet river third high card criteria";
 					isCandidate = false;
@@ -492,7 +492,7 @@ namespace RennoRio.Business
 			{
 				if (IsRiverAlpha)
 				{
-					if (!RiverBoardPairing.Contains(ph.Hand.BoardTexture.DetailRiverBoardPairingAlpha))
+					if (!Has(RiverBoardPairing, ph.Hand.BoardTexture.DetailRiverBoardPairingAlpha))
 					{
 						output = "Hand did not meet river pairing criteria";
 						isCandidate = false;
@@ -501,7 +501,7 @@ namespace RennoRio.Business
 				}
 				else
 				{
-					if (!RiverBoardPairing.Contains(ph.Hand.BoardTexture.DetailRiverBoardPairing))
+					if (!Has(RiverBoardPairing, ph.Hand.BoardTexture.DetailRiverBoardPairing))
 					{
 						output = "Hand did not meet river pairing criteria";
 						isCandidate = false;
@@ -514,7 +514,7 @@ namespace RennoRio.Business
 			{
 				if (IsRiverAlpha)
 				{
-					if (!RiverFlushDraws.Contains(ph.Hand.BoardTexture.RiverflushAlpha))
+					if (!Has(RiverFlushDraws, ph.Hand.BoardTexture.RiverflushAlpha))
 					{
 						output = "Hand did not meet river flushdraws criteria";
 						isCandidate = false;
@@ -523,7 +523,7 @@ namespace RennoRio.Business
 				}
 				else
 				{
-					if (!RiverFlushDraws.Contains(ph.Hand.BoardTexture.RiverflushDraw))
+					if (!Has(RiverFlushDraws, ph.Hand.BoardTexture.RiverflushDraw))
 					{
 						output = "Hand did not meet river flushdraws criteria";
 						isCandidate = false;
@@ -536,7 +536,7 @@ namespace RennoRio.Business
 			{
 				if (IsRiverAlpha)
 				{
-					if (!RiverStraightDraws.Contains(ph.Hand.BoardTexture.DetailRiverStraighAlpha))
+					if (!Has(RiverStraightDraws, ph.Hand.BoardTexture.DetailRiverStraighAlpha))
 					{
 						output = "Hand did not meet river straightdraws criteria";
 						isCandidate = false;
@@ -545,7 +545,7 @@ namespace RennoRio.Business
 				}
 				else
 				{
-					if (!RiverStraightDraws.Contains(ph.Hand.BoardTexture.DetailRiverStraightDraw))
+					if (!Has(RiverStraightDraws, ph.Hand.BoardTexture.DetailRiverStraightDraw))
 					{
 						output = "Hand did not meet river straightdraws criteria";
 						isCandidate = false;

@@ -19,6 +19,6 @@ namespace RennoRio.Business
         OneGapThreeStraight,
         ZeroGapThreeStraight
         ,Gutshot, OpenEnded, DoubleGutshot, Made, OnBoard, GutshotOneCard, GutshotTwoCards, OpenEndedOneCard, OpenEndedTwoCards,
-        NoStraight = None, StraightDrawsOpenEnded = OpenEnded
+        NoStraight, StraightDrawsOpenEnded
     }
 }

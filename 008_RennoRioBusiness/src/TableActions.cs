@@ -4,7 +4,7 @@ namespace RennoRio.Business
     {
         None, Unknown, Any, Other, Unspecified, Fold, Check, Call, Bet, Raise, LimpSpecial, OpenCall, OpenRaise,
         SB, BB, Blind, Ante, Dealt, Flop, Turn, River, Shows, Mucks, Wins, BoardCard, NewBoard, GoesTo, ClickBetFold, ClickCall, ClickRaise,
-        NewHand, Seat, Button, Returned,
+        NewHand, Seat, Button, Returned, ActionOff,
         PlayerFolded = Fold, Folded = Fold, PlayerChecked = Check, Checked = Check, PostFlopCheck = Check,
         PlayerCalled = Call, Called = Call, PreFlopCall = Call, PlayerBet = Bet, BetPlaced = Bet, PreFlopBet = Bet, PostFlopBet = Bet,
         PlayerRaised = Raise, PreFlopRaise = Raise, FlyinSmallBlind = SB, FlyinBigBlind = BB, FlyinRegularBlind = Blind,

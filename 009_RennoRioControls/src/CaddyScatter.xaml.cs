@@ -232,7 +232,7 @@ namespace Rennorio.Controls
                 // Strengths for this category arrive as a rank out of 169 starting hands. Here
                 // they are rescaled to 0–100 so they share the vertical axis with postflop points.
                 // For example, 85 * 100 / 169 = 50 with integer division.
-                if (desc.AutoDetectCategory() == (ReadDescriptions.AggressionFactor | ReadDescriptions.BluffCaddy))
+                if (desc.AutoDetectCategory() == "Preflop")
                 {
                     IsPreflopScaled = true;
 

@@ -25,7 +25,18 @@ namespace RennoRio.Business.Tests
             Assert.False(rd.GetReadFromHand(hand.PlayersByName["Villain"].CurrentHand, new List<ColorDefinition>(), new List<AbstractPostgre>(), false, out why, out candidate, out guilty));
             Assert.Contains("not found", why);
         }
-    
+
+
+        [Fact]
+        public void NoFaceAndNoPairBoxesMatchTheTexturesNone()
+        {
+            var rd = new ReadDescription { FlopHighCard = { HighCard.NoFace }, RiverBoardPairing = { BoardPairings.NoPair } };
+            foreach (var flop in new[] { "Kd 7h 2c", "8d 7h 2c" })
+            {
+                var hero = Hands.Play(Hands.Stars.Replace("Kd 7h 2c", flop)).PlayersByName["Hero"].CurrentHand;
+                Assert.Equal(flop[0] == '8', rd.GetReadFromHand(hero, new List<ColorDefinition>(), new List<AbstractPostgre>(), false, out string why, out bool candidate, out string guilty));
+            }
+        }
 
         [Fact]
         public void MissedChanceBecomesAnOpportunityAndFeedsComposites()

@@ -74,7 +74,8 @@ namespace RennoRio.Business.Parsers
                 var a = verb == "posts small blind" ? TableActions.SB : verb == "posts big blind" ? TableActions.BB : verb.StartsWith("posts small &") ? TableActions.Blind
                     : verb.Contains("ante") ? TableActions.Ante : verb == "folds" ? TableActions.Fold : verb == "checks" ? TableActions.Check
                     : verb == "calls" ? TableActions.Call : verb == "bets" ? TableActions.Bet : TableActions.Raise;
-                rv.Add(new TableAction(a, m.Groups[1].Value, amount));
+                // Folds and checks carry 0: the replayer reads every check's amount.
+                rv.Add(new TableAction(a, m.Groups[1].Value, amount == "" ? "0" : amount));
             }
             return rv;
         }

@@ -13,7 +13,11 @@ namespace RennoRio.Business.Tables
         public string Name { get { return TableName; } }
         public Sites Site { get; set; }
         public TableTypes TableType { get; set; }
-        public bool IsTournament { get { return TableType != TableTypes.CashGame && TableType != TableTypes.None; } }
+        public bool IsTournament
+        {
+            get { return TableType != TableTypes.CashGame && TableType != TableTypes.None; }
+            set { if (value != IsTournament) TableType = value ? TableTypes.StandardTournament : TableTypes.CashGame; }
+        }
         public TournamentSpeeds TournamentSpeed { get; set; }
         public decimal TournamentBuyin { get; set; }
         public AbstractPostgre Database { get; set; }
@@ -53,7 +57,7 @@ namespace RennoRio.Business.Tables
             {
                 case TableActions.Seat:
                     var s = action.Data.Split(' ');
-                    tp = new TablePlayer { Name = action.PlayerName, SeatNumber = int.Parse(s[0]), StartMoney = Hand.ParseAmount(s[1]), Money = Hand.ParseAmount(s[1]) };
+                    tp = new TablePlayer { Name = action.PlayerName, SeatNumber = int.Parse(s[0]), StartMoney = Hand.ParseAmount(s[1]), Money = Hand.ParseAmount(s[1]), Player = new Player(Database) { Name = action.PlayerName, Site = Site } };
                     tp.CurrentHand = new PlayerHand(hand, tp);
                     hand.PlayersByName[tp.Name] = tp;
                     hand.PlayersBySeat[tp.SeatNumber] = tp;
