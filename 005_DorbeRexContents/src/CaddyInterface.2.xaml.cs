@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using DorbeRex.Business;
 using System.Data.SqlClient;
 using RennoRio.Controls;
-using RennoRio.Framework;
 using DevExpress.Xpf.Charts;
 using DevExpress.Xpf.Grid;
 using Microsoft.Win32;

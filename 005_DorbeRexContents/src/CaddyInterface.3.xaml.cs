@@ -194,10 +194,10 @@ namespace DorbeRex.Contents
                     pnlNoteProcess np = (pnlNoteProcess)e.Item;
 
 
-                    // The processor's state is read from the button label. "Pause Note Reader"
+                    // The processor's state is read from the button label. "Stop"
                     // means it is running. Any other label, such as paused or stopped, closes with
                     // no prompt.
-                    if (np.noteProcess.btnStartStop.Content.ToString() == "Pause Note Reader")
+                    if (np.noteProcess.btnStartStop.Content.ToString() == "Stop")
                     {
                         MessageBoxResult confirmClose = MessageBox.Show("Closing this tab will stop the note processing process. Are you sure you want to stop this process?", "Close Note Process Tab?", MessageBoxButton.YesNo, MessageBoxImage.Question);
                         if (confirmClose == MessageBoxResult.No)
@@ -217,7 +217,7 @@ namespace DorbeRex.Contents
 
                     // A disabled button means a state change is already under way, so no prompt is
                     // shown and nothing is stopped.
-                    if (tp.btnStartStop.Content.ToString() == "Pause Task Processor" && tp.btnStartStop.IsEnabled)
+                    if (tp.btnStartStop.Content.ToString() == "Stop" && tp.btnStartStop.IsEnabled)
                     {
                         MessageBoxResult confirmClose = MessageBox.Show("Closing this tab will stop the task processing process. Are you sure you want to stop this process?", "Close Task Processor Tab?", MessageBoxButton.YesNo, MessageBoxImage.Question);
                         if (confirmClose == MessageBoxResult.No)
@@ -227,7 +227,7 @@ namespace DorbeRex.Contents
                         }
                         // The label is checked again because the modal dialog lets UI events run,
                         // and the state may have changed while it was open.
-                        if (tp.btnStartStop.Content.ToString() == "Pause Task Processor")
+                        if (tp.btnStartStop.Content.ToString() == "Stop")
                         {
                             tp.btnStartStop_Click(this, new RoutedEventArgs());
                         }

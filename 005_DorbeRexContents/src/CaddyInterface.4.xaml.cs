@@ -44,17 +44,17 @@ namespace DorbeRex.Contents
                     // before Save and LoadColorDefinitions run.
                     foreach (ColorDefinition cd in lbInactiveColorDefinitions.View.SelectedRows)
                     {
-                        if (m_objCaddyModel.ColorManager.Definitions.Where(x => x.Equals(cd)).Count() == 0)
+                        if (model.ColorManager.Definitions.Where(x => x.Equals(cd)).Count() == 0)
                             return;
 
                         // Only the first definition that Equals the selected row is removed, so
                         // each selected row takes out one matching entry.
-                        m_objCaddyModel.ColorManager.Definitions.Remove(m_objCaddyModel.ColorManager.Definitions.Where(x => x.Equals(cd)).First());
+                        model.ColorManager.Definitions.Remove(model.ColorManager.Definitions.Where(x => x.Equals(cd)).First());
                     }
 
                     // Save comes before LoadColorDefinitions, the same order used after an import.
-                    m_objCaddyModel.ColorManager.Save();
-                    m_objCaddyModel.LoadColorDefinitions();
+                    model.ColorManager.Save();
+                    model.LoadColorDefinitions();
                 }
                 catch (NonFatalException err)
                 {
@@ -82,7 +82,7 @@ namespace DorbeRex.Contents
 
                     foreach (ReadDescription rd in InactiveRDsToDelete)
                     {
-                        m_objCaddyModel.DeleteNoteDefinition(rd);
+                        model.DeleteNoteDefinition(rd);
                     }
                 }
             }
@@ -103,7 +103,7 @@ namespace DorbeRex.Contents
 
                 // Integrity checks always pass true here, after the OK/Cancel prompt.
                 ProcessTask ptNow = new ProcessTask(null, ProcessTaskTypes.checkIntegrity, true, Sites.Current);
-                GlobalVariables.ProcessTasksNow(m_objCaddyModel, new List<ProcessTask>() { ptNow });
+                GlobalVariables.ProcessTasksNow(model, new List<ProcessTask>() { ptNow });
             }
         }
         private void btnRunNow_Click(object sender, RoutedEventArgs e)
@@ -118,7 +118,7 @@ namespace DorbeRex.Contents
                     blReadNow = (MessageBox.Show("Are you sure you want to run the Service Read Task immediately?", "Confirm Read Now", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes);
 
                 ProcessTask ptNow = new ProcessTask(null, ProcessTaskTypes.read, blReadNow, Sites.Current);
-                GlobalVariables.ProcessTasksNow(m_objCaddyModel, new List<ProcessTask>() { ptNow });
+                GlobalVariables.ProcessTasksNow(model, new List<ProcessTask>() { ptNow });
             }
             catch (NonFatalException err)
             {
@@ -229,7 +229,7 @@ namespace DorbeRex.Contents
                     {
                         // A match by Equals asks the user: No skips this badge, Yes removes the
                         // existing one so the imported one replaces it.
-                        if (m_objCaddyModel.ColorManager.Definitions.Where(x => x.Equals(cd)).Count() > 0)
+                        if (model.ColorManager.Definitions.Where(x => x.Equals(cd)).Count() > 0)
                         {
                             res = MessageBox.Show("Do you want to overwrite the existing badge?" + Environment.NewLine + "Badge: " + cd.ToString() + Environment.NewLine + Environment.NewLine + "Choose No to ignore this badge.", "Badge Already Exists!", MessageBoxButton.YesNo);
 
@@ -237,8 +237,8 @@ namespace DorbeRex.Contents
                                 continue;
                             else if (res == MessageBoxResult.Yes)
                             {
-                                ColorDefinition Old = m_objCaddyModel.ColorManager.Definitions.Where(x => x.Equals(cd)).First();
-                                m_objCaddyModel.ColorManager.Definitions.Remove(Old);
+                                ColorDefinition Old = model.ColorManager.Definitions.Where(x => x.Equals(cd)).First();
+                                model.ColorManager.Definitions.Remove(Old);
                             }
                         }
 
@@ -250,7 +250,7 @@ namespace DorbeRex.Contents
                         {
                             // Plain concatenation, so AppDataPath must already end with a
                             // directory separator.
-                            string NewPath = m_objCaddyModel.AppDataPath + @"DBExcel\";
+                            string NewPath = model.AppDataPath + @"DBExcel\";
                             FileInfo objFile = new FileInfo(cd.BadgeFile);
                             if (File.Exists(NewPath + objFile.Name))
                                 cd.BadgeFile = NewPath + objFile.Name;
@@ -258,7 +258,7 @@ namespace DorbeRex.Contents
 
                         // Inactive definitions are still added; they only set the flag for the
                         // note shown after saving.
-                        m_objCaddyModel.ColorManager.Definitions.Add(cd);
+                        model.ColorManager.Definitions.Add(cd);
 
                         if (cd.IsInactive)
                             blDeleteMessage = true;
@@ -266,8 +266,8 @@ namespace DorbeRex.Contents
 
                     // Save once after the whole merge, then reload so the active and inactive
                     // lists reflect the import.
-                    m_objCaddyModel.ColorManager.Save();
-                    m_objCaddyModel.LoadColorDefinitions();
+                    model.ColorManager.Save();
+                    model.LoadColorDefinitions();
 
                     if (blDeleteMessage)
                         MessageBox.Show("Note: You must remove Reports that are Inactive.", "Inactive Report Found", MessageBoxButton.OK);
@@ -277,7 +277,7 @@ namespace DorbeRex.Contents
                     {
                         // Only the active color definitions are sent, with an empty read
                         // description list.
-                        PTDefinitionRegistrar ptdr = new PTDefinitionRegistrar(GlobalController.PT4Pipe, new List<ReadDescription>(), m_objCaddyModel.ActiveColorDefinitions.ToList());
+                        PTDefinitionRegistrar ptdr = new PTDefinitionRegistrar(GlobalController.PT4Pipe, new List<ReadDescription>(), model.ActiveColorDefinitions.ToList());
                         // Registration runs on a background worker, so the success message below
                         // can show before it finishes.
                         ptdr.RunWorkerAsync();

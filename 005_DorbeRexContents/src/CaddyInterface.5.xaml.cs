@@ -39,7 +39,7 @@ namespace DorbeRex.Contents
 
 					// The single task is handed over at once for processing with the current
 					// client.
-					GlobalVariables.ProcessTasksNow(_client, new List<ProcessTask>{processTask});
+					GlobalVariables.ProcessTasksNow(model, new List<ProcessTask>{processTask});
 				}
 			}
 			catch (NonFatalException ne)
@@ -72,7 +72,7 @@ namespace DorbeRex.Contents
 					                  		IsAbridged = frmOptions.cbAbridged.IsChecked ?? false
 					                  	};
 
-					GlobalVariables.ProcessTasksNow(_client, new List<ProcessTask> { processTask });
+					GlobalVariables.ProcessTasksNow(model, new List<ProcessTask> { processTask });
 				}
 			}
 			catch (NonFatalException ne)
@@ -103,7 +103,7 @@ namespace DorbeRex.Contents
 					                  		IsAbridged = frmOptions.cbAbridged.IsChecked ?? false
 					                  	};
 
-					GlobalVariables.ProcessTasksNow(_client, new List<ProcessTask> { processTask });
+					GlobalVariables.ProcessTasksNow(model, new List<ProcessTask> { processTask });
 				}
 			}
 			catch (NonFatalException ne)
@@ -135,7 +135,7 @@ namespace DorbeRex.Contents
 					                  		IsManualToClient = frmOptions.cbManualToClient.IsChecked ?? false
 					                  	};
 
-					GlobalVariables.ProcessTasksNow(_client, new List<ProcessTask> { processTask });
+					GlobalVariables.ProcessTasksNow(model, new List<ProcessTask> { processTask });
 				}
 			}
 			catch (NonFatalException ne)
@@ -160,7 +160,7 @@ namespace DorbeRex.Contents
 			{
 				// Monitor definitions are left out, so only the non-monitor active definitions are
 				// tested.
-				var ild = new pnlTestEnvironment(_client, _client.ActiveNoteDefinitions.Where(rd => !rd.IsMonitor).ToList())
+				var ild = new pnlTestEnvironment(model, model.ActiveNoteDefinitions.Where(rd => !rd.IsMonitor).ToList())
 				          	{
 				          		Caption = "Test Definitions"
 				          	};
@@ -191,7 +191,7 @@ namespace DorbeRex.Contents
 				// Only the first selected row is used, even when several are selected.
 				var rdx = (ReadDescription)lbActiveNoteDefinitions.View.SelectedRows[0];
 
-				var ild = new pnlSeek(_client, rdx, rdx.IsShowOpportunities);
+				var ild = new pnlSeek(model, rdx, rdx.IsShowOpportunities);
 				documentGroup1.Items.Add(ild);
 				documentGroup1.SelectedTabIndex = documentGroup1.Items.Count - 1;
 			}
@@ -261,7 +261,7 @@ namespace DorbeRex.Contents
 			else
 				return;
 			
-			GlobalVariables.ProcessTasksNow(_client, new List<ProcessTask> { processTask });
+			GlobalVariables.ProcessTasksNow(model, new List<ProcessTask> { processTask });
 		}
 
 		// Open the current definition directory
@@ -271,7 +271,7 @@ namespace DorbeRex.Contents
 			{
 				// Any failure to open the path is ignored, so a missing or empty DefinitionPath
 				// does nothing visible.
-				System.Diagnostics.Process.Start(_client.DefinitionPath);
+				System.Diagnostics.Process.Start(model.DefinitionPath);
 			}
 			catch
 			{
@@ -282,7 +282,7 @@ namespace DorbeRex.Contents
 		private void tLinqTester_Click(object sender, RoutedEventArgs e)
 		{
 			// The terminal opens as a modeless window, so several may be open at once.
-			var linqTester = new SQLTerminal(_client);
+			var linqTester = new SQLTerminal(model);
 			linqTester.Show();
 		}
 
@@ -305,7 +305,7 @@ namespace DorbeRex.Contents
 			foreach (ColorDefinition cd in lbActiveColorDefinitions.View.SelectedRows)
 				colors.Add(cd);
 
-			var uc = new pnlTestColorDefinitions(colors, _client);
+			var uc = new pnlTestColorDefinitions(colors, model);
 
 			documentGroup1.Items.Add(uc);
 			documentGroup1.SelectedTabIndex = documentGroup1.Items.Count - 1;
@@ -377,7 +377,7 @@ namespace DorbeRex.Contents
 					}
 				}
 
-				var ucvs = new DorbeRex.Contents.ProgramSettings.pnlSettings(_client) { Caption = "Settings" };
+				var ucvs = new DorbeRex.Contents.ProgramSettings.pnlSettings(model) { Caption = "Settings" };
 				documentGroup1.Items.Add(ucvs);
 				documentGroup1.SelectedTabIndex = documentGroup1.Items.Count - 1;
 				Cursor = Cursors.Arrow;
@@ -400,11 +400,19 @@ namespace DorbeRex.Contents
 		// Run the setup wizard and reload the note definitions
 		private void SetupWizard_Click(object sender, RoutedEventArgs e)
 		{
-			var fWizard = new DorbeRex.Contents.SetupWizard.frmWizard(_client);
+			var fWizard = new DorbeRex.Contents.SetupWizard.frmWizard(model);
 			fWizard.ShowDialog();
-			// Definitions reload after the wizard closes however it was dismissed, since the
-			// dialog result is not checked.
-			_client.LoadNoteDefinitions();
+			// The databases and definitions reload after the wizard closes however it was
+			// dismissed, since the dialog result is not checked.
+			try
+			{
+				model.LoadDatabases();
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, "Databases", MessageBoxButton.OK, MessageBoxImage.Error);
+			}
+			model.LoadNoteDefinitions();
 		}
 
 		// Reset and recreate the database
@@ -434,7 +442,7 @@ namespace DorbeRex.Contents
 				Cursor = Cursors.Wait;
 				// The reset runs on a pool thread with false as its state argument, and the wait
 				// cursor stays set here for that work to restore.
-				ThreadPool.QueueUserWorkItem(_client.ResetNotes, false);
+				ThreadPool.QueueUserWorkItem(model.ResetNotes, false);
 			}
 			catch(NonFatalException ne)
 			{

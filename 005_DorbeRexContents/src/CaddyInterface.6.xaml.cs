@@ -23,8 +23,8 @@ namespace DorbeRex.Contents
             {
                 bool restart = false;
                 // The button caption is the only running check. The collector counts as running
-                // only while the button reads "STOP".
-                if (GlobalVariables.NoteProcessor != null && GlobalVariables.NoteProcessor.noteProcess.btnStartStop.Content.ToString() == "STOP")
+                // only while the button reads "Stop".
+                if (GlobalVariables.NoteProcessor != null && GlobalVariables.NoteProcessor.noteProcess.btnStartStop.Content.ToString() == "Stop")
                 {
                     // Stop the collector before queueing the job. The restart flag tells the task
                     // that collection was running before.
@@ -35,7 +35,7 @@ namespace DorbeRex.Contents
                 // Restart is true only when this handler stopped the collector. When it was
                 // already idle, the task is queued with false.
                 ProcessTask task = new ProcessTask(null, ProcessTaskTypes.VacuumDb, restart, Sites.DorbeRex);
-                GlobalVariables.ProcessTasksNow(caddy, new List<ProcessTask>() { task });
+                GlobalVariables.ProcessTasksNow(model, new List<ProcessTask>() { task });
             }
         }
 
@@ -46,7 +46,7 @@ namespace DorbeRex.Contents
                 // Queued with the restart flag set to true, even though this handler never stops
                 // the collector.
                 ProcessTask task = new ProcessTask(null, ProcessTaskTypes.DownloadUsageReport, true, Sites.DorbeRex);
-                GlobalVariables.ProcessTasksNow(caddy, new List<ProcessTask>() { task });
+                GlobalVariables.ProcessTasksNow(model, new List<ProcessTask>() { task });
             }
         }
 
@@ -57,7 +57,7 @@ namespace DorbeRex.Contents
             {
                 // Loads layout.xml from the output folder over the current docking layout. A
                 // missing or unreadable file falls through to the catch.
-                dockManager1.RestoreLayoutFromXml(caddy.OutputPath + "\\layout.xml");
+                dockManager1.RestoreLayoutFromXml(model.OutputPath + "\\layout.xml");
             }
             catch
             {
@@ -72,7 +72,7 @@ namespace DorbeRex.Contents
             // Runs with the restart flag set to true and without pausing the collector first,
             // unlike the vacuum and alias handlers.
             ProcessTask task = new ProcessTask(null, ProcessTaskTypes.ExportToCSV, true, Sites.DorbeRex);
-            GlobalVariables.ProcessTasksNow(caddy, new List<ProcessTask>() { task });
+            GlobalVariables.ProcessTasksNow(model, new List<ProcessTask>() { task });
         }
 
         private void txtSearch_TextChanged(object sender, TextChangedEventArgs e)
@@ -110,14 +110,14 @@ namespace DorbeRex.Contents
             // than a filtered copy.
             if (string.IsNullOrEmpty(search))
             {
-                lbActiveNoteDefinitions.DataSource = caddy.ActiveNoteDefinitions;
+                lbActiveNoteDefinitions.DataSource = model.ActiveNoteDefinitions;
                 return;
             }
             // Matches by name, ignoring case. Names that start with the search text come first,
             // then names that only contain it. For example, "bet" puts "Bet River" ahead of "Cbet
             // Flop".
-            List<ReadDescription> targets = caddy.ActiveNoteDefinitions.Where(c => c.Name.ToUpper().StartsWith(search.ToUpper())).ToList<ReadDescription>();
-            List<ReadDescription> more = caddy.ActiveNoteDefinitions.Where(c => c.Name.ToUpper().Contains(search.ToUpper())).ToList<ReadDescription>();
+            List<ReadDescription> targets = model.ActiveNoteDefinitions.Where(c => c.Name.ToUpper().StartsWith(search.ToUpper())).ToList<ReadDescription>();
+            List<ReadDescription> more = model.ActiveNoteDefinitions.Where(c => c.Name.ToUpper().Contains(search.ToUpper())).ToList<ReadDescription>();
             // The contains pass also matches every prefix hit, so skip anything already added.
             // Without this check, prefix matches would show twice.
             foreach (ReadDescription nd in more)
@@ -142,11 +142,11 @@ namespace DorbeRex.Contents
             string search = txtSearchColors.Text.Trim();
             if (string.IsNullOrEmpty(search))
             {
-                lbActiveColorDefinitions.DataSource = caddy.ActiveColorDefinitions;
+                lbActiveColorDefinitions.DataSource = model.ActiveColorDefinitions;
                 return;
             }
-            List<ColorDefinition> targets = caddy.ActiveColorDefinitions.Where(c => c.Name.ToUpper().StartsWith(search.ToUpper())).ToList<ColorDefinition>();
-            List<ColorDefinition> more = caddy.ActiveColorDefinitions.Where(c => c.Name.ToUpper().Contains(search.ToUpper())).ToList<ColorDefinition>();
+            List<ColorDefinition> targets = model.ActiveColorDefinitions.Where(c => c.Name.ToUpper().StartsWith(search.ToUpper())).ToList<ColorDefinition>();
+            List<ColorDefinition> more = model.ActiveColorDefinitions.Where(c => c.Name.ToUpper().Contains(search.ToUpper())).ToList<ColorDefinition>();
             foreach (ColorDefinition nd in more)
             {
                 if (!targets.Contains(nd))
@@ -186,7 +186,7 @@ namespace DorbeRex.Contents
                 bool restart = false;
                 // Same pause as the vacuum handler: stop a running collector first and record that
                 // it needs restarting.
-                if (GlobalVariables.NoteProcessor != null && GlobalVariables.NoteProcessor.noteProcess.btnStartStop.Content.ToString() == "STOP")
+                if (GlobalVariables.NoteProcessor != null && GlobalVariables.NoteProcessor.noteProcess.btnStartStop.Content.ToString() == "Stop")
                 {
                     GlobalVariables.NoteProcessor.noteProcess.btnStartStop_Click(this, null);
                     MessageBox.Show("The 'Collect Player Data from IP Log' process must be stopped and restarted to complete this task. \r\nIt will be stopped once you leave this message box. \r\nYou may restart it after the task is complete.", "ALERT", MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -194,7 +194,7 @@ namespace DorbeRex.Contents
                 }
                 ProcessTask task = new ProcessTask(null, ProcessTaskTypes.CreateColorAlias, restart, Sites.DorbeRex);
                 task.ColorDefinition = target;
-                GlobalVariables.ProcessTasksNow(caddy, new List<ProcessTask>() { task });
+                GlobalVariables.ProcessTasksNow(model, new List<ProcessTask>() { task });
             }
 
 

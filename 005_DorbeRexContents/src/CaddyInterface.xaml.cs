@@ -9,17 +9,14 @@ using System.Resources;
 using RennoRio.Business;
 using RennoRio.Controls;
 using DorbeRex.Business;
-using RennoRio.Business.NoteTaking;
 using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.Grid;
-using DorbeRex.Business.NoteTaker;
 using MessageBox = System.Windows.MessageBox;
 using System.Windows.Threading;
 using DispatcherTimer = System.Windows.Threading.DispatcherTimer;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Charts;
 using RennoRio.Business.ServiceReference1;
-using DorbeRex.Contents.Queries;
 using ComboBox = DevExpress.Xpf.Editors.ComboBoxEdit;
 
 namespace DorbeRex.Contents
@@ -29,7 +26,7 @@ namespace DorbeRex.Contents
     /// </summary>
     public partial class CaddyInterface : UserControl
         {
-        private CaddyModel caddyModel;
+        private CaddyModel model;
         public event EventHandler<EventArgs> requestValidation;
         private DispatcherTimer updateDispatcher;
         private List<ReadDescription> HMDefinitions = new List<ReadDescription>();
@@ -44,7 +41,7 @@ namespace DorbeRex.Contents
             GlobalController.ApplicationName = "DorbeRexExe";
             InitializeComponent();
             lbActiveNoteDefinitions.CustomColumnSort += lbActiveNoteDefinitions_CustomColumnSort;
-            caddyModel = model;
+            this.model = model;
             model.terminating += model_terminating;
             model.notesReset += model_notesReset;
             model.noteProcessStarted += model_noteProcessStarted;
@@ -76,6 +73,7 @@ namespace DorbeRex.Contents
             GlobalVariables.PendingTaskManager.pendingTasksUpdated += PendingTaskManager_pendingTasksUpdated;
             GlobalVariables.PendingTaskManager.Initialize();
             GlobalVariables.Model = model;
+            GlobalVariables.HeroTableNotes = new HeroTableNotes(model);
             model.definitionActivated += model_definitionActivated;
             model.definitionInactivated += model_definitionInactivated;
             model.definitionCreated += model_definitionCreated;

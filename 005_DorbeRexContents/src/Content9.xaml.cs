@@ -53,7 +53,7 @@ namespace DorbeRex.Contents
                 lstColorDefs.Add(def);
             }
 
-            DorbeRex.Contents.ColorCoding.pnlColorSeek p = new ColorCoding.pnlColorSeek(WxMx1kQkIE, lstColorDefs);
+            DorbeRex.Contents.ColorCoding.pnlColorSeek p = new ColorCoding.pnlColorSeek(model, lstColorDefs);
             documentGroup1.Items.Add(p);
             // The new seek panel is always the last tab, so selecting the last index focuses it.
             documentGroup1.SelectedTabIndex = documentGroup1.Items.Count - 1;
@@ -73,7 +73,7 @@ namespace DorbeRex.Contents
                 lstColorDefs.Add(def);
             }
 
-            DorbeRex.Contents.ColorCoding.pnlColorSeek p = new ColorCoding.pnlColorSeek(WxMx1kQkIE, lstColorDefs);
+            DorbeRex.Contents.ColorCoding.pnlColorSeek p = new ColorCoding.pnlColorSeek(model, lstColorDefs);
             documentGroup1.Items.Add(p);
             documentGroup1.SelectedTabIndex = documentGroup1.Items.Count - 1;
         }
@@ -91,9 +91,9 @@ namespace DorbeRex.Contents
             {
                 // OutputPath is joined to these names without a separator, so it must end with
                 // one. LayoutDevEx reads the same three names back.
-                lbActiveNoteDefinitions.SaveLayoutToXml(WxMx1kQkIE.OutputPath + "Layout1.xml");
-                lbActiveColorDefinitions.SaveLayoutToXml(WxMx1kQkIE.OutputPath + "Layout2.xml");
-                dockManager1.SaveLayoutToXml(WxMx1kQkIE.OutputPath + "Manager1.xml");
+                lbActiveNoteDefinitions.SaveLayoutToXml(model.OutputPath + "Layout1.xml");
+                lbActiveColorDefinitions.SaveLayoutToXml(model.OutputPath + "Layout2.xml");
+                dockManager1.SaveLayoutToXml(model.OutputPath + "Manager1.xml");
             }
             catch { }
         }
@@ -111,9 +111,9 @@ namespace DorbeRex.Contents
                 }
 
                 System.Windows.Forms.FolderBrowserDialog dlg = new System.Windows.Forms.FolderBrowserDialog();
-                if (!String.IsNullOrEmpty(this.WxMx1kQkIE.Settings.LastExportPath))
+                if (!String.IsNullOrEmpty(this.model.Settings.LastExportPath))
                 {
-                    dlg.SelectedPath = this.WxMx1kQkIE.Settings.LastExportPath;
+                    dlg.SelectedPath = this.model.Settings.LastExportPath;
                 }
                 System.Windows.Forms.DialogResult result = dlg.ShowDialog();
 
@@ -122,8 +122,8 @@ namespace DorbeRex.Contents
                     int i = 0;
                     // The chosen folder is saved before any copy, so it is remembered even if the
                     // export then fails.
-                    WxMx1kQkIE.Settings.LastExportPath = dlg.SelectedPath;
-                    WxMx1kQkIE.Settings.Save();
+                    model.Settings.LastExportPath = dlg.SelectedPath;
+                    model.Settings.Save();
                     bool overwriteAll = false;
                     foreach (ReadDescription rd in descriptions)
                     {
@@ -139,7 +139,7 @@ namespace DorbeRex.Contents
                             name += ".rtf";
                         }
 
-                        string source = WxMx1kQkIE.DefinitionPath + "\\" + name;
+                        string source = model.DefinitionPath + "\\" + name;
 
                         if (!overwriteAll && File.Exists(dlg.SelectedPath + "\\" + name))
                         {
@@ -255,7 +255,7 @@ namespace DorbeRex.Contents
                         continue;
                     }
 
-                    NoteDefinitions.pnlNoteEditor panel = new NoteDefinitions.pnlNoteEditor(WxMx1kQkIE);
+                    NoteDefinitions.pnlNoteEditor panel = new NoteDefinitions.pnlNoteEditor(model);
                     panel.ReadDescription = rd;
                     documentGroup1.Items.Add(panel);
                 }
@@ -321,7 +321,7 @@ namespace DorbeRex.Contents
                     }
 
 
-                    NoteDefinitions.pnlNoteEditor panel = new NoteDefinitions.pnlNoteEditor(WxMx1kQkIE);
+                    NoteDefinitions.pnlNoteEditor panel = new NoteDefinitions.pnlNoteEditor(model);
                     panel.ReadDescription = rd;
                     documentGroup1.Items.Add(panel);
                 }
@@ -391,7 +391,7 @@ namespace DorbeRex.Contents
 
         private void BackgroundWorker_DoWork(object state)
         {
-            foreach (AbstractPostgre db in WxMx1kQkIE.Databases)
+            foreach (AbstractPostgre db in model.Databases)
             {
                 // Only databases flagged IsHem are cast to HemPostgre; all others are left alone.
                 if (db.IsHem)
@@ -399,9 +399,9 @@ namespace DorbeRex.Contents
                     ((HemPostgre)db).RemoveRedBackground();
                 }
             }
-            // The work above runs off the UI thread, so GJSxBQ61wR is queued on the dispatcher to
+            // The work above runs off the UI thread, so RedBackgroundRemoved is queued on the dispatcher to
             // run on the UI thread.
-            this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal, new Action(GJSxBQ61wR));
+            this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal, new Action(RedBackgroundRemoved));
         }
 
         private void LayoutDevEx()
@@ -410,31 +410,31 @@ namespace DorbeRex.Contents
             {
                 // Each restore has its own guard, so one unreadable file does not stop the others.
                 // A missing file leaves the default layout in place.
-                if (File.Exists(WxMx1kQkIE.OutputPath + "Manager1.xml"))
+                if (File.Exists(model.OutputPath + "Manager1.xml"))
                 {
                     try
                     {
-                        dockManager1.RestoreLayoutFromXml(WxMx1kQkIE.OutputPath + "Manager1.xml");
+                        dockManager1.RestoreLayoutFromXml(model.OutputPath + "Manager1.xml");
                     }
                     catch
                     { }
                 }
 
-                if (File.Exists(this.WxMx1kQkIE.OutputPath + "Layout1.xml"))
+                if (File.Exists(this.model.OutputPath + "Layout1.xml"))
                 {
                     try
                     {
-                        lbActiveNoteDefinitions.RestoreLayoutFromXml(this.WxMx1kQkIE.OutputPath + "Layout1.xml");
+                        lbActiveNoteDefinitions.RestoreLayoutFromXml(this.model.OutputPath + "Layout1.xml");
                     }
                     catch
                     { }
                 }
 
-                if (File.Exists(this.WxMx1kQkIE.OutputPath + "Layout2.xml"))
+                if (File.Exists(this.model.OutputPath + "Layout2.xml"))
                 {
                     try
                     {
-                        this.lbActiveColorDefinitions.RestoreLayoutFromXml(this.WxMx1kQkIE.OutputPath + "Layout2.xml");
+                        this.lbActiveColorDefinitions.RestoreLayoutFromXml(this.model.OutputPath + "Layout2.xml");
                     }
                     catch
                     { }

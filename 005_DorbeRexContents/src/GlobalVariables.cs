@@ -10,7 +10,7 @@ using DorbeRex.Business;
 
 namespace DorbeRex.Contents
 {
-    public class GlobalVariables {
+    public partial class GlobalVariables {
         public static CaddyInterface MainPage;
         public static PendingTaskManager PendingTaskManager;
         public static CaddyModel Model;
@@ -33,8 +33,8 @@ namespace DorbeRex.Contents
         public static pnlTaskProcessor TaskProcessor;
 
         /// <summary>
-        /// Static field initializers run before any code can assign Model, so this always receives
-        /// a null Model.
+        /// Static field initializers run before any code can assign Model, so the main screen makes
+        /// it again once the model is set.
         /// </summary>
         public static HeroTableNotes HeroTableNotes = new HeroTableNotes(Model);
 

@@ -41,7 +41,7 @@ namespace DorbeRex.Contents
                 // The cache is rebuilt on every click, so each distinct pack ID is checked with
                 // the licence service at most once per import batch, and the stakes answer is
                 // never reused across batches.
-                this.oGWxJPRSuY = new Dictionary<int, StakePermissions>();
+                this.PartyLeaderList = new Dictionary<int, StakePermissions>();
 
                 Boolean OverwriteAll = false;
 
@@ -62,7 +62,7 @@ namespace DorbeRex.Contents
 
                             if (rdImport.IsBinary && rdImport.PackID != -1)
                             {
-                                if (!this.oGWxJPRSuY.ContainsKey(rdImport.PackID))
+                                if (!this.PartyLeaderList.ContainsKey(rdImport.PackID))
                                 {
                                     try
                                     {
@@ -75,8 +75,8 @@ namespace DorbeRex.Contents
                                         System.Net.ServicePointManager.Expect100Continue = false;
                                         GlobalController.GlobalPosition = 108;
 
-                                        this.oGWxJPRSuY.Add(rdImport.PackID,
-                                            authUpdate1.AuthorizeCoachingPack3(this.WxMx1kQkIE.HM2LicenseKey.ToLower().Trim(),
+                                        this.PartyLeaderList.Add(rdImport.PackID,
+                                            authUpdate1.AuthorizeCoachingPack3(this.model.HM2LicenseKey.ToLower().Trim(),
                                             rdImport.PackID));
                                     }
                                     catch
@@ -85,7 +85,7 @@ namespace DorbeRex.Contents
                                         // with the same pack ID in this batch skip the call. The
                                         // positive-only checks below then leave the file's own
                                         // limits untouched.
-                                        this.oGWxJPRSuY.Add(rdImport.PackID, new StakePermissions()
+                                        this.PartyLeaderList.Add(rdImport.PackID, new StakePermissions()
                                         {
                                             CashBigBlind = -1,
                                             TournamentBuyin = -1
@@ -95,10 +95,10 @@ namespace DorbeRex.Contents
 
                                 // Only positive limits from the service override the file. A value
                                 // of 0 or -1 keeps what the file already carried.
-                                if (this.oGWxJPRSuY[rdImport.PackID].CashBigBlind > 0)
-                                    rdImport.MaximumBigBlind = this.oGWxJPRSuY[rdImport.PackID].CashBigBlind;
-                                if (this.oGWxJPRSuY[rdImport.PackID].TournamentBuyin > 0)
-                                    rdImport.MaximumTourneyBuyin = this.oGWxJPRSuY[rdImport.PackID].TournamentBuyin;
+                                if (this.PartyLeaderList[rdImport.PackID].CashBigBlind > 0)
+                                    rdImport.MaximumBigBlind = this.PartyLeaderList[rdImport.PackID].CashBigBlind;
+                                if (this.PartyLeaderList[rdImport.PackID].TournamentBuyin > 0)
+                                    rdImport.MaximumTourneyBuyin = this.PartyLeaderList[rdImport.PackID].TournamentBuyin;
 
                                 // A pack is refused only when, after any override, the big blind
                                 // limit is still -1. The exception is caught by the per-file catch
@@ -111,7 +111,7 @@ namespace DorbeRex.Contents
                                 }
                             }
                             else if (rdImport.IsBinary &&
-                                !rdImport.LicenseKeys.ToArray().ContainsInsensitive(this.WxMx1kQkIE.HM2LicenseKey.ToLower().Trim()))
+                                !rdImport.LicenseKeys.ToArray().ContainsInsensitive(this.model.HM2LicenseKey.ToLower().Trim()))
                             {
                                 Logger.WriteLog("!!!Definition Import BLOCKED: " + filePath, true);
 
@@ -142,8 +142,8 @@ namespace DorbeRex.Contents
                         // The existing copy is looked up by file name without extension, in both
                         // saved forms. For example, "abc.nodef" checks for "abc.xml" and
                         // "abc.hmdef".
-                        Overwrite = File.Exists(WxMx1kQkIE.DefinitionPath + @"NoteDefinitions\" + fiSource.Name.Replace(fiSource.Extension, "") + ".xml") ||
-                                    File.Exists(WxMx1kQkIE.DefinitionPath + @"NoteDefinitions\" + fiSource.Name.Replace(fiSource.Extension, "") + ".hmdef");
+                        Overwrite = File.Exists(model.DefinitionPath + @"NoteDefinitions\" + fiSource.Name.Replace(fiSource.Extension, "") + ".xml") ||
+                                    File.Exists(model.DefinitionPath + @"NoteDefinitions\" + fiSource.Name.Replace(fiSource.Extension, "") + ".hmdef");
 
                         if (Overwrite && !OverwriteAll)
                         {
@@ -166,10 +166,10 @@ namespace DorbeRex.Contents
                         if (!rdImport.IsComposite && GlobalVariables.Model.Databases.Count > 0 &&
                             GlobalVariables.Model.Databases[0].GetLastHandsProcessed().HoldemCash > 0)
                             if ((from r in GlobalVariables.PendingTaskManager.PendingTasks
-                                 where r.Task == ProcessTaskTypes.update
+                                 where r.TaskType == ProcessTaskTypes.update
                                  select r).Count() == 0)
                                 if ((from r in GlobalVariables.PendingTaskManager.PendingTasks
-                                     where r.Task == ProcessTaskTypes.updatem && r.ReadDescription == rdImport
+                                     where r.TaskType == ProcessTaskTypes.updatem && r.ReadDescription == rdImport
                                      select r).Count() == 0)
                                 {
                                     // Marked active before queueing, so the queued task sees it as
@@ -198,30 +198,30 @@ namespace DorbeRex.Contents
                             // Only the first in-memory definition with the same name is removed.
                             // It is removed from all three lists so it cannot stay visible as
                             // active or inactive.
-                            if (this.WxMx1kQkIE.AllNoteDefinitions.Where(x => x.Name == rdImport.Name).Count() > 0)
+                            if (this.model.AllNoteDefinitions.Where(x => x.Name == rdImport.Name).Count() > 0)
                             {
-                                ReadDescription rdToRemove = this.WxMx1kQkIE.AllNoteDefinitions.Where(x => x.Name == rdImport.Name).First();
+                                ReadDescription rdToRemove = this.model.AllNoteDefinitions.Where(x => x.Name == rdImport.Name).First();
 
-                                this.WxMx1kQkIE.AllNoteDefinitions.Remove(rdToRemove);
-                                this.WxMx1kQkIE.ActiveNoteDefinitions.Remove(rdToRemove);
-                                this.WxMx1kQkIE.InactiveNoteDefinitions.Remove(rdToRemove);
+                                this.model.AllNoteDefinitions.Remove(rdToRemove);
+                                this.model.ActiveNoteDefinitions.Remove(rdToRemove);
+                                this.model.InactiveNoteDefinitions.Remove(rdToRemove);
 
                                 // Both stored forms are deleted so the save below does not leave a
                                 // stale copy in the other format.
-                                if (File.Exists(WxMx1kQkIE.DefinitionPath + @"NoteDefinitions\" + fiSource.Name.Replace(fiSource.Extension, "") + ".xml"))
-                                    File.Delete(WxMx1kQkIE.DefinitionPath + @"NoteDefinitions\" + fiSource.Name.Replace(fiSource.Extension, "") + ".xml");
-                                if (File.Exists(WxMx1kQkIE.DefinitionPath + @"NoteDefinitions\" + fiSource.Name.Replace(fiSource.Extension, "") + ".hmdef"))
-                                    File.Delete(WxMx1kQkIE.DefinitionPath + @"NoteDefinitions\" + fiSource.Name.Replace(fiSource.Extension, "") + ".hmdef");
+                                if (File.Exists(model.DefinitionPath + @"NoteDefinitions\" + fiSource.Name.Replace(fiSource.Extension, "") + ".xml"))
+                                    File.Delete(model.DefinitionPath + @"NoteDefinitions\" + fiSource.Name.Replace(fiSource.Extension, "") + ".xml");
+                                if (File.Exists(model.DefinitionPath + @"NoteDefinitions\" + fiSource.Name.Replace(fiSource.Extension, "") + ".hmdef"))
+                                    File.Delete(model.DefinitionPath + @"NoteDefinitions\" + fiSource.Name.Replace(fiSource.Extension, "") + ".hmdef");
                             }
                         }
 
                         // Saving is skipped when the definition path, lower-cased, is empty or one
                         // of the two listed values. The definition is then imported in memory only
                         // and picked up by no local file.
-                        if (!this.WxMx1kQkIE.DefinitionPath.ToLower().In(
+                        if (!this.model.DefinitionPath.ToLower().In(
                             new string[] { "", @"holdemmanager", @"holdem manager" }))
                             rdImport.SaveToFile(
-                                WxMx1kQkIE.DefinitionPath + @"NoteDefinitions\" + fiSource.Name.Replace(fiSource.Extension, ""));
+                                model.DefinitionPath + @"NoteDefinitions\" + fiSource.Name.Replace(fiSource.Extension, ""));
                     }
 
                     // Registration runs once per batch, after every file is processed. It sends
@@ -230,8 +230,8 @@ namespace DorbeRex.Contents
                     {
                         PTDefinitionRegistrar PTRegister = new PTDefinitionRegistrar(
                             GlobalController.PT4Pipe,
-                            WxMx1kQkIE.ActiveNoteDefinitions.ToList(),
-                            WxMx1kQkIE.ActiveColorDefinitions.ToList());
+                            model.ActiveNoteDefinitions.ToList(),
+                            model.ActiveColorDefinitions.ToList());
 
                         PTRegister.RunWorkerAsync();
                     }
@@ -239,8 +239,8 @@ namespace DorbeRex.Contents
 
                 // The reload runs even when the file dialog is cancelled, so the lists always
                 // reflect what is on disk after this click.
-                this.WxMx1kQkIE.LoadNoteDefinitions();
-                this.WxMx1kQkIE.LoadDefinitionDatabaseIDs();
+                this.model.LoadNoteDefinitions();
+                this.model.LoadDefinitionDatabaseIDs();
 
                 // Metrics are refreshed on a thread-pool thread so the UI is not blocked. Nothing
                 // runs when no database is configured.
@@ -298,7 +298,7 @@ namespace DorbeRex.Contents
             {
                 if (MessageBox.Show("Do you want to import your existing notes now?", "Info.", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
                 {
-                    frmImportHemNotes frmImportHemNotes = new frmImportHemNotes(this.WxMx1kQkIE);
+                    frmImportHemNotes frmImportHemNotes = new frmImportHemNotes(this.model);
                     frmImportHemNotes.ShowDialog();
                 }
             }
@@ -323,19 +323,19 @@ namespace DorbeRex.Contents
 
                 foreach (ColorDefinition moveDefinition in movedColorDefinitions)
                 {
-                    this.WxMx1kQkIE.InactiveColorDefinitions.Remove(moveDefinition);
-                    this.WxMx1kQkIE.ActiveColorDefinitions.Add(moveDefinition);
+                    this.model.InactiveColorDefinitions.Remove(moveDefinition);
+                    this.model.ActiveColorDefinitions.Add(moveDefinition);
                 }
 
                 // The definitions are saved only after both lists are updated, so the saved state
                 // matches the moved definitions.
-                this.WxMx1kQkIE.ColorManager.Save();
+                this.model.ColorManager.Save();
 
-                Logger.WriteLog("Inactive Color Definitions: " + this.WxMx1kQkIE.InactiveColorDefinitions.Count, true);
+                Logger.WriteLog("Inactive Color Definitions: " + this.model.InactiveColorDefinitions.Count, true);
 
                 // The data source is reassigned so the inactive grid shows the shortened
                 // collection.
-                this.lbInactiveColorDefinitions.DataSource = this.WxMx1kQkIE.InactiveColorDefinitions;
+                this.lbInactiveColorDefinitions.DataSource = this.model.InactiveColorDefinitions;
 
                 GlobalVariables.ColorCodingChanged();
             }
@@ -362,12 +362,12 @@ namespace DorbeRex.Contents
                     colorDefinition.IsInactive = true;
                 }
 
-                this.WxMx1kQkIE.ColorManager.Save();
+                this.model.ColorManager.Save();
 
                 // Listeners are notified before the lists are reloaded.
                 GlobalVariables.ColorCodingChanged();
 
-                this.WxMx1kQkIE.LoadColorDefinitions();
+                this.model.LoadColorDefinitions();
             }
             catch (NonFatalException ex)
             {
@@ -384,15 +384,15 @@ namespace DorbeRex.Contents
         {
             try
             {
-                if (String.IsNullOrEmpty(this.WxMx1kQkIE.Settings.StarsNotes) && String.IsNullOrEmpty(this.WxMx1kQkIE.Settings.FtpNotes))
+                if (String.IsNullOrEmpty(this.model.Settings.StarsNotes) && String.IsNullOrEmpty(this.model.Settings.FtpNotes))
                 {
                     MessageBox.Show("Please set the location of your notes files in the settings first.");
 
                     // The predicate delegate is created once and reused on later clicks.
-                    if (KOZxS8Jd88 == null)
-                        KOZxS8Jd88 = new Func<BaseLayoutItem, bool>(isSettingsItem);
+                    if (isSettingsItemFilter == null)
+                        isSettingsItemFilter = new Func<BaseLayoutItem, bool>(isSettingsItem);
 
-                    if (this.documentGroup1.Items.Where(KOZxS8Jd88).Count() > 0)
+                    if (this.documentGroup1.Items.Where(isSettingsItemFilter).Count() > 0)
                     {
                         // The search starts at index 1, so the first tab is never matched as a
                         // Settings tab. It selects the first tab whose caption starts with
@@ -412,7 +412,7 @@ namespace DorbeRex.Contents
 
                     // This is reached when no Settings tab exists, or when the only match is the
                     // first tab.
-                    pnlSettings _settings = new pnlSettings(this.WxMx1kQkIE) { Caption = "Settings" };
+                    pnlSettings _settings = new pnlSettings(this.model) { Caption = "Settings" };
                     _settings.tcSettings.SelectedIndex = 2;
 
                     this.documentGroup1.Items.Add(_settings);
@@ -420,7 +420,7 @@ namespace DorbeRex.Contents
                 }
                 else
                 {
-                    pnlManualColorCoding _manualColorCoding = new pnlManualColorCoding(this.WxMx1kQkIE) { Caption = "Manual Color Coding" };
+                    pnlManualColorCoding _manualColorCoding = new pnlManualColorCoding(this.model) { Caption = "Manual Color Coding" };
 
                     this.documentGroup1.Items.Add(_manualColorCoding);
                     this.documentGroup1.SelectedTabIndex = this.documentGroup1.Items.Count - 1;
@@ -441,7 +441,7 @@ namespace DorbeRex.Contents
         {
             try
             {
-                pnlNoteEditor _noteEditor = new pnlNoteEditor(WxMx1kQkIE);
+                pnlNoteEditor _noteEditor = new pnlNoteEditor(model);
                 // This is an unsaved placeholder definition. Nothing is written to disk here.
                 _noteEditor.ReadDescription = new ReadDescription() { Name = "New Note Definition" };
 

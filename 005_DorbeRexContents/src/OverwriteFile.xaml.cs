@@ -22,7 +22,6 @@ namespace DorbeRex.Contents
 
 		public OverwriteFile()
 		{
-            fHMsV6HLE7h7d8PSfE.GkJyCTPnZ7R7HWGuEI.col4TE5zloF4Y();
             InitializeComponent();
 		}
 		/// <summary>
@@ -30,7 +29,6 @@ namespace DorbeRex.Contents
 		/// </summary>
 		public OverwriteFile(string fileName)
 		{
-            fHMsV6HLE7h7d8PSfE.GkJyCTPnZ7R7HWGuEI.col4TE5zloF4Y();
             InitializeComponent();
 			this.txtDescription.Text = "File: \"" + fileName + "\" already exists." +System.Environment.NewLine+ "Would you like to overwrite it?";
 		}

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using RennoRio.Controls;
 using DorbeRex.Business.Collections;
 using RennoRio.Business;
-using DorbeRex.Business.Managers;
 using DevExpress.Xpf.Docking;
 using DorbeRex.Contents.ColorCoding;
 

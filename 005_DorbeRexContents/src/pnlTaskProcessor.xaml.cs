@@ -196,6 +196,8 @@ namespace DorbeRex.Contents
                         Tasks.Enqueue(definitionConfig);
                         ApplyPriorityNow();
                         break;
+                    case ProcessTaskTypes.CREATE:
+                    case ProcessTaskTypes.Create:
                     case ProcessTaskTypes.ApplyDefinition:
                         postMessage = " Applying Definition: " + definitionConfig.Definition.Name;
                         // Definitions under an empty, "hud//notes" or "colors" path are not
@@ -213,15 +215,16 @@ namespace DorbeRex.Contents
                         bwNoteThread.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bwNoteThread_RunWorkerCompleted);
                         bwNoteThread.RunWorkerAsync();
                         break;
+                    case ProcessTaskTypes.REMOVETAG:
                     case ProcessTaskTypes.ApplyNetworkColors:
                         postMessage = " Network Colors: " + definitionConfig.Site;
                         // Any site other than PokerStars or FullTilt falls through to the CydaZo
                         // worker.
-                        if (definitionConfig.Site == Sites.PokerStars)
+                        if (definitionConfig.Site.In(Sites.PokerStars, Sites.S_POKER))
                         {
                             bwNoteThread = new RemoveStarsColors();
                         }
-                        else if (definitionConfig.Site == Sites.FullTilt)
+                        else if (definitionConfig.Site.In(Sites.FullTilt, Sites.S_TRUEBET))
                         {
                             bwNoteThread = new RemoveFullTiltColors();
                         }
@@ -233,12 +236,13 @@ namespace DorbeRex.Contents
                         bwNoteThread.RunWorkerCompleted += new RunWorkerCompletedEventHandler(newBackgroundWorker_RunWorkerCompleted);
                         bwNoteThread.RunWorkerAsync();
                         break;
+                    case ProcessTaskTypes.INSERTTAG:
                     case ProcessTaskTypes.CreateNetworkColors:
-                        if (definitionConfig.Site == Sites.PokerStars)
+                        if (definitionConfig.Site.In(Sites.PokerStars, Sites.S_POKER))
                         {
                             bwNoteThread = new CreateStarsColors(cModel);
                         }
-                        else if (definitionConfig.Site == Sites.FullTilt)
+                        else if (definitionConfig.Site.In(Sites.FullTilt, Sites.S_TRUEBET))
                         {
                             bwNoteThread = new CreateTiltColors(cModel);
                         }
@@ -258,6 +262,7 @@ namespace DorbeRex.Contents
                         bwNoteThread.RunWorkerCompleted += new RunWorkerCompletedEventHandler(newBackgroundWorker_RunWorkerCompleted);
                         bwNoteThread.RunWorkerAsync();
                         break;
+                    case ProcessTaskTypes.ExportToCSV:
                     case ProcessTaskTypes.CSVExport:
                         postMessage = " CSV Export";
                         bwNoteThread = new NotesToCSVExporter();
@@ -282,6 +287,7 @@ namespace DorbeRex.Contents
                         bwNoteThread.RunWorkerCompleted += new RunWorkerCompletedEventHandler(newBackgroundWorker_RunWorkerCompleted);
                         bwNoteThread.RunWorkerAsync();
                         break;
+                    case ProcessTaskTypes.checkIntegrity:
                     case ProcessTaskTypes.GroupApplier:
                         postMessage = " Group Applier";
                         bwNoteThread = new GroupApplier(cModel.Databases, cModel.Settings.HighlightNotes, cModel.Settings.IsShowPercentage, GlobalController.IsLogging, cModel.Settings.AddSpaceBetweenGroups);
@@ -289,6 +295,7 @@ namespace DorbeRex.Contents
                         bwNoteThread.RunWorkerCompleted += new RunWorkerCompletedEventHandler(newBackgroundWorker_RunWorkerCompleted);
                         bwNoteThread.RunWorkerAsync();
                         break;
+                    case ProcessTaskTypes.ProcessFiles:
                     case ProcessTaskTypes.NoteSyncronizer:
                         postMessage = " Syncronize " + definitionConfig.Site + "";
                         string hud = "";
@@ -314,12 +321,15 @@ namespace DorbeRex.Contents
                         bwNoteThread.RunWorkerCompleted += new RunWorkerCompletedEventHandler(newBackgroundWorker_RunWorkerCompleted);
                         bwNoteThread.RunWorkerAsync();
                         break;
+                    case ProcessTaskTypes.read:
                     case ProcessTaskTypes.BackupRecords:
                         postMessage = " Record Backup";
                         // A record backup runs on the note taker and a 500 ms timer rather than a
                         // BackgroundWorker. dtTimer_Tick detects the end.
                         ApplyNotesNow();
                         break;
+                    case ProcessTaskTypes.VACUUM:
+                    case ProcessTaskTypes.VacuumDb:
                     case ProcessTaskTypes.VacuumCleaner:
                         postMessage = " Vacuum Cleaner";
                         bwNoteThread = new VacuumCleaner(cModel, definitionConfig.IsSelected);
@@ -331,6 +341,7 @@ namespace DorbeRex.Contents
                         bwNoteThread.RunWorkerCompleted += new RunWorkerCompletedEventHandler(newBackgroundWorker_RunWorkerCompleted);
                         bwNoteThread.RunWorkerAsync();
                         break;
+                    case ProcessTaskTypes.DownloadUsageReport:
                     case ProcessTaskTypes.CreateSystemReport:
                         postMessage = " Generating System Report";
                         bwNoteThread = new SystemReportGenerator(cModel);
@@ -339,6 +350,27 @@ namespace DorbeRex.Contents
                         bwNoteThread.RunWorkerCompleted += new RunWorkerCompletedEventHandler(newBackgroundWorker_RunWorkerCompleted);
                         bwNoteThread.RunWorkerAsync();
                         break;
+                    case ProcessTaskTypes.UPDATE:
+                    case ProcessTaskTypes.update:
+                    case ProcessTaskTypes.updatem:
+                    case ProcessTaskTypes.Import:
+                    case ProcessTaskTypes.RefreshNotes:
+                        postMessage = " Updating Notes: " + definitionConfig.Definition.Name;
+                        hpNoteProcessor = cModel.GetTaskNoteTaker(new ObservableCollection<ReadDescription> { definitionConfig.Definition });
+                        hpNoteProcessor.Start();
+                        dtTimer.Tick -= dtTimer_Tick;
+                        dtTimer.Tick += dtTimer_Tick;
+                        dtTimer.Interval = new TimeSpan(0, 0, 0, 0, 500);
+                        dtTimer.Start();
+                        break;
+                    case ProcessTaskTypes.Backup:
+                        postMessage = " Backup to " + definitionConfig.Directory;
+                        bwNoteThread = new NoteArchiver(cModel.Databases) { Folder = definitionConfig.Directory };
+                        bwNoteThread.ProgressChanged += new ProgressChangedEventHandler(newBackgroundWorker_ProgressChanged);
+                        bwNoteThread.RunWorkerCompleted += new RunWorkerCompletedEventHandler(newBackgroundWorker_RunWorkerCompleted);
+                        bwNoteThread.RunWorkerAsync();
+                        break;
+                    case ProcessTaskTypes.CreateColorAlias:
                     case ProcessTaskTypes.CreateAliases:
                         postMessage = " Alias Assignment";
                         bwNoteThread = new AliasCreator(definitionConfig.ColorDefinition, definitionConfig.ColorDefinition.Description);
@@ -882,9 +914,7 @@ namespace DorbeRex.Contents
                     }
                     pbProcess.Value = 100;
 
-                    // Only the button is disabled here. The timer path never dequeues the next
-                    // task, so anything still queued waits until AddTasks runs while CurrentTask
-                    // is null.
+                    // Only the button is disabled here; a task still queued starts below.
                     if (Tasks.Count == 0)
                     {
                         btnStartStop.IsEnabled = false;
@@ -899,7 +929,7 @@ namespace DorbeRex.Contents
                             ReadDescription rd = cModel.AllNoteDefinitions.Where(c => c.ID == d.ID).First();
                             rd.State = ReadDescriptionStates.OriginalNotLoaded;
                             cModel.SaveDefinition(rd, rd.Name, false);
-                            if (CurrentTask != null)
+                            if (CurrentTask != null && CurrentTask.Definition != null)
                             {
                                 rd = CurrentTask.Definition;
                                 rd.State = ReadDescriptionStates.OriginalNotLoaded;
@@ -912,6 +942,11 @@ namespace DorbeRex.Contents
                     // tick.
                     dtTimer.Stop();
                     CurrentTask = null;
+                    if (Tasks.Count > 0)
+                    {
+                        CurrentTask = Tasks.Dequeue();
+                        StartProcessing(CurrentTask);
+                    }
                 }
             }
             catch (NonFatalException e1)

@@ -81,8 +81,8 @@ namespace DorbeRex.Contents
                 Logger.WriteLog("MineTable = " + table.GetType().ToString(), false);
                 // Tables of these types parse the whole text into an action sequence at once.
                 // Every other table type is fed the text line by line below.
-                if (table.GetType().In(typeof(IPokerMineTable), typeof(MicroGamingMineTable),
-                            typeof(MergeMineTable), typeof(BossMineTable), typeof(EverestMineTable)))
+                if (table.GetType().In(typeof(PT3iPokerMineTable), typeof(PT3MicroGamingMineTable),
+                            typeof(PT3MergeMineTable), typeof(PT3BossMineTable), typeof(PT3EverestTable)))
                 {
                     List<TableAction> actions = table.GetActionSequence(txtHand.Text);
                     foreach (TableAction action in actions)
@@ -292,11 +292,10 @@ namespace DorbeRex.Contents
                             bool alert = false;
                             string msg = "";
 
-                            // adjustAmount is passed by ref and declared once per run, so whatever
-                            // a note writes into it carries over to every later note and player.
-                            // The profit line below adds its value at that moment.
-                            var result = readDescription.GetReadFromHand(player.CurrentHand, GlobalVariables.Model.ColorManager.Definitions, this._model.Databases, true, ref iSkipNote,
-                                                            ref alert, ref msg, ref adjustAmount, false);
+                            // The engine hands back why the note was not met (iSkipNote) and the
+                            // message; adjustAmount keeps the value it was declared with.
+                            var result = readDescription.GetReadFromHand(player.CurrentHand, GlobalVariables.Model.ColorManager.Definitions, this._model.Databases, true, out iSkipNote,
+                                                            out bool isCandidate, out msg, false);
 
                             var impStatus = new ImplicitStrengthStatutes();
                             impStatus.IsPreflopImplicitStrength = player.CurrentHand.IsPreflopImplicitStrength;

@@ -20,6 +20,7 @@ using RennoRio.Controls.AutoComplete;
 using DevExpress.Xpf.Data;
 using DevExpress.Xpf.Grid;
 using Microsoft.CSharp.RuntimeBinder;
+using DorbeRex.Business;
 
 namespace DorbeRex.Contents
 {
@@ -728,7 +729,7 @@ namespace DorbeRex.Contents
                         Hand = handOutput,
                         NetBBs = tp.CurrentHand.Stats.NetAmount / handOutput.BigBlind,
                         NoteBBs = nd2.NetBigBlinds,
-                        NoteOutput = nd2.ToString(true, 1, false, ref noteText),
+                        NoteOutput = GlobalController.NoteFormatter.GetFormattedOutput(nd2, tp.CurrentHand),
                         Pot = handOutput.PotSize / handOutput.BigBlind,
                         HandNumber = handOutput.HandNumber,
                         TimeStamp = handOutput.TimeStamp,

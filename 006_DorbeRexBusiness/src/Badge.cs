@@ -5,7 +5,7 @@ using RennoRio.Business;
 
 namespace DorbeRex.Business
 {
-    public class Badge
+    public partial class Badge
     {
         public String Text { get; set; }
         public String ImageSource { get; set; }

@@ -6,6 +6,7 @@ namespace DorbeRex.Business
     public enum NCtoHMFileType
     {
         HUDExport = 0,
-        AutoRate = 1
+        AutoRate = 1,
+        FastTrak = 2
     }
 }

@@ -26,15 +26,6 @@ namespace DorbeRex.Business
       }
 
       /// <summary>
-      /// Sort key taken from the definition's priority. It is a decimal, so fractional priorities
-      /// order exactly without rounding.
-      /// </summary>
-      private static decimal GetNotePriority(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
-      {
-         return pair.n.Definition.NotePriority;
-      }
-
-      /// <summary>
       /// Reads the definition's output text. Because this is the text shown for the note, two notes
       /// with the same output stay separate pairs here; any merging happens outside this helper.
       /// </summary>
@@ -196,11 +187,6 @@ namespace DorbeRex.Business
       private static NoteDetails GetNoteDetails3(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
          return pair.n;
-      }
-
-      private static string GetPrefix3(NoteDetails details)
-      {
-         return details.Prefix;
       }
 
       private static string GetEntryKey3(KeyValuePair<string, int> entry)

@@ -70,6 +70,7 @@ namespace DorbeRex.Business
             using (var zipfile = new ZipFile())
             {
                 // Only top-level files in Logs are added; subfolders are not included.
+                Directory.CreateDirectory(GlobalController.OutputPath + @"\Logs");
                 foreach (string filename in Directory.GetFiles(GlobalController.OutputPath + @"\Logs"))
                 {
                     zipfile.AddFile(filename);

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.ComponentModel;
 using DorbeRex.Business.Synchronization;
-using DorbeRex.Business.PackageHandling;
 using DorbeRex.Business;
 using DevExpress.Xpf.Core;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DorbeRex.Business.Properties;
 using System.Windows.Controls;
 using System.Windows;
 using DorbeRex.Business;

@@ -293,7 +293,7 @@ namespace DorbeRex.Contents.NoteDefinitions
             }
             else
             {
-                actionFilter.MinimumDistanceFromButton = null;
+                actionFilter.MinimumDistanceFromButton = 0;
             }
             if (txtMaximumDistanceFromButton.Text != "")
             {
@@ -301,7 +301,7 @@ namespace DorbeRex.Contents.NoteDefinitions
             }
             else
             {
-                actionFilter.MaximumDistanceFromButton = null;
+                actionFilter.MaximumDistanceFromButton = 0;
             }
             // stack size
             if (txtMinimumStack.Text != "")

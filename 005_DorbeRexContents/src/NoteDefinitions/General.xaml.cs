@@ -11,7 +11,6 @@ using RennoRio.Business;
 using RennoRio.Controls;
 
 using DorbeRex.Business;
-using DorbeRex.Contents.PlugIns;
 
 namespace DorbeRex.Contents.NoteDefinitions
 {

@@ -5,6 +5,8 @@ namespace DorbeRex.Contents.NoteDefinitions
 	using System.Windows;
 
 	using RennoRio.Business;
+	using RennoRio.Business.Evaluation;
+	using LookupTables = RennoRio.Business.LookupTables;
 
 	//=========================================================================
 

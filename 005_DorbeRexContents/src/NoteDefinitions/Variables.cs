@@ -12,7 +12,6 @@ namespace DorbeRex.Contents.NoteDefinitions
         /// </summary>
         public Variables()
         {
-            fHMsV6HLE7h7d8PSfE.GkJyCTPnZ7R7HWGuEI.col4TE5zloF4Y();
             InitializeComponent();
             this.txtVariables.Text = QCY5xNaMqrpfoXjU8k.gRQUhpwMj0c1iCBwN7.DuAxZFPX2h(51952);
             this.txtVariables.TextWrapping = System.Windows.TextWrapping.Wrap;

@@ -296,11 +296,10 @@ namespace DorbeRex.Contents.ProgramSettings
         {
             int i = 0;
             GlobalController.OrderedPrefixes.Clear();
+            Model.Settings.Groupings = "";
 
             foreach (object item in lbGroupings.Items)
             {
-                // Appends to the existing Groupings value without resetting it first, so each call
-                // adds the whole list again after whatever text the setting already held.
                 Model.Settings.Groupings += item.ToString() + ";";
                 GlobalController.OrderedPrefixes.TryAdd(item.ToString(), i++);
             }

@@ -238,7 +238,7 @@ namespace DorbeRex.Contents.ProgramSettings
             {
                 // On a gap nothing is stored; the message lists the uncovered counts, for example
                 // 2 and 9 when the ranges are 3-5 and 6-8.
-                throw new NonFatalException("One or more definitions do not have a partition - \"" + missing.ToCommaString<int>() + "\"");
+                throw new NonFatalException("One or more definitions do not have a partition - \"" + missing.ToCommaString() + "\"");
             }
 
             // Each store gets its own list, so a later change to one list does not add to or

@@ -1,10 +1,7 @@
 using System.Windows;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Docking;
-using DorbeRex.Business.DataProviders;
-using DorbeRex.Contents.Backup;
 using DorbeRex.Business;
-using DorbeRex.Business.PackageHandling;
 
 namespace DorbeRex.Contents.SetupWizard
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Controls;
 using RennoRio.Controls;
-using DorbeRex.Business.Linq;
 using System;
 using System.Windows;
 using MessageBox = System.Windows.MessageBox;

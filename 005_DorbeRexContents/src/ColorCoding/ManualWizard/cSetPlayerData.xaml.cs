@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using RennoRio.Business.Collections;
 using DorbeRex.Business.Synchronization;
 using DorbeRex.Business.Collections;
 using RennoRio.Business;

@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using RennoRio.Business;
-using DorbeRex.Business.DomainModel;
 
 namespace DorbeRex.Contents.NoteDefinitions.River
 {

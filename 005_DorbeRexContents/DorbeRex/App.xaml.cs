@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace DorbeRex
+{
+    public partial class App : Application
+    {
+    }
+}

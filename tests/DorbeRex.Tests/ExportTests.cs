@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using DorbeRex.Business;
+using Xunit;
+
+namespace DorbeRex.Tests
+{
+    public class ExportTests
+    {
+        static object Run(BackgroundWorker w)
+        {
+            object rv = null;
+            var done = new ManualResetEvent(false);
+            w.RunWorkerCompleted += (s, e) => { rv = e.Error ?? e.Result; done.Set(); };
+            w.RunWorkerAsync();
+            Assert.True(done.WaitOne(60000));
+            return rv;
+        }
+
+        [Fact]
+        public void CsvExportAndSystemReportCarryThePreloadedNotes()
+        {
+            var model = Fixture.Model();
+            model.SaveDefinition(Fixture.Raiser("Raiser"), "Raiser", true);
+            var taker = model.GetTaskNoteTaker(model.ActiveNoteDefinitions);
+            taker.Start();
+            Fixture.Wait(() => taker.PercentComplete == 100);
+            Run(new BulkPlayerLoader(model));
+            var cwd = Path.Combine(model.OutputPath, "a", "b", "c");
+            Directory.CreateDirectory(cwd);
+            Directory.CreateDirectory(Path.Combine(model.OutputPath, "Data"));
+            var old = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = cwd;
+            Run(new NotesToCSVExporter());
+            Environment.CurrentDirectory = old;
+            Assert.Contains("Hero;Stars;", File.ReadAllText(Path.Combine(model.OutputPath, "Data", "Export.csv")));
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+            var report = new SystemReportGenerator(model);
+            Assert.Null(Run(report));
+            Assert.Contains("NumberofNotes: 1", File.ReadAllText(Path.Combine(model.OutputPath, "SystemData.txt")));
+            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), report.FileName));
+        }
+
+        [Fact]
+        public void ChosenDefinitionsAreDownloaded()
+        {
+            var model = Fixture.Model();
+            var folder = Path.Combine(model.OutputPath, "service");
+            Fixture.Raiser("Served").SaveToFolder(folder);
+            using (new AuthUpdateService.Server("http://127.0.0.1:18732/AuthUpdate/", folder))
+                Assert.Equal(true, Run(new DefinitionDownloader(model, new Dictionary<long, List<long>> { { 1, new List<long> { 1 } } })));
+            Assert.Equal("Served", model.ActiveNoteDefinitions.Single().Name);
+        }
+
+        [Fact]
+        public void TagsAreKept()
+        {
+            var model = Fixture.Model();
+            model.TagCollection.Tags.Add("fish");
+            model.TagCollection.SaveToFile(Path.Combine(model.OutputPath, "Tags.xml"));
+            Assert.Equal("fish", new CaddyModel(model.OutputPath).TagCollection.Tags.Single());
+        }
+    }
+}

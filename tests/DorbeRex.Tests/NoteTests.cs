@@ -1,0 +1,23 @@
+using System.Linq;
+using RennoRio.Business;
+using Xunit;
+
+namespace DorbeRex.Tests
+{
+    public class NoteTests
+    {
+        [Fact]
+        public void NoteTakerWritesTheRaisersNote()
+        {
+            var model = Fixture.Model();
+            model.SaveDefinition(Fixture.Raiser("Raiser"), "Raiser", true);
+            var taker = model.GetTaskNoteTaker(model.ActiveNoteDefinitions);
+            taker.Start();
+            Fixture.Wait(() => taker.PercentComplete == 100);
+            var db = model.Databases[0];
+            Assert.Equal("Raiser (100%)", db.GetPlayerNoteBlob(1));
+            Assert.Equal("", db.GetPlayerNoteBlob(2));
+            Assert.Equal(1L, db.ExecuteScalar("select count(*) from PlayerDefinitions where PlayerName = 'Hero' and Instances = 1"));
+        }
+    }
+}
