@@ -69,6 +69,7 @@ namespace DorbeRex.Business
             // No licence server answers the stand-alone program: the check is over and Hold'em/Omaha stay unauthorized.
             GameCoordinator.IsAuthenticationComplete = true;
             PlayerNotes.NoteCache = new NoteCache(this);
+            PlayerLibrary.NotesLoader = p => NoteStore.GetNotes(p.Database, p.Id, AllNoteDefinitions);
             try
             {
                 LoadDatabases();

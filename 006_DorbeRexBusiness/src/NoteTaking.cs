@@ -268,6 +268,7 @@ namespace DorbeRex.Business
                 var newest = Convert.ToInt32(db.ExecuteScalar("select coalesce(max(id), 0) from handhistories"));
                 foreach (var d in Definitions) NoteStore.SetLastHandID(db, d, newest);
                 NoteStore.WriteNotes(db, mine.Select(n => n.Player.Id), model.AllNoteDefinitions);
+                foreach (var id in mine.Select(n => n.Player.Id).Distinct()) model.PlayerLibrary.ReloadNotes(model.PlayerLibrary.GetPlayer(id, db));
                 foreach (var d in Definitions)
                 {
                     d.TotalInstances += mine.Where(n => n.Definition == d).Sum(n => n.Instances);

@@ -45,7 +45,6 @@ namespace RennoRio.Business
         public string VariableResults { get; set; } = "";
         public string DescriptionForMerge { get; set; } = "";
         public ImplicitStrengthStatutes ImplicitStatus { get; set; } = new ImplicitStrengthStatutes();
-        public bool IsFitToBeShown { get; set; } = true;
         public string ReasonNotShown { get; set; } = "";
         public string ErrorDescription { get; set; } = "";
         public bool IsLiveAmayaCompliant { get; set; }
@@ -69,7 +68,7 @@ namespace RennoRio.Business
         public string ownerInstitutionID { get { return ReasonNotShown; } }
         public int progressNoteSubTypeGroupPriority { get { return Opportunities; } }
         public int progressNoteGroupPriority { get { return Instances; } }
-        public bool isPublic { get { return IsFitToBeShown; } }
+        public bool isPublic { get { return Unfit() == null; } }
         public DateTime eventDateTime { get { return Modified; } }
         public Guid noteId { get { return Definition?.ID ?? Guid.Empty; } }
 
@@ -97,15 +96,28 @@ namespace RennoRio.Business
             return rv;
         }
 
-        // Whether the note meets its definition's bounds on counts and rates (and carries the given tag, when one is given).
+        // Whether the note carries the given tag (when one is given) and meets its definition's bounds.
         public bool IsApplicable(string tag)
         {
+            return Definition != null && (string.IsNullOrEmpty(tag) || Definition.Tags.Contains(tag)) && Unfit() == null;
+        }
+
+        // Whether the note meets its definition's bounds on counts and rates; when it does not, ReasonNotShown names the bound.
+        public bool IsFitToBeShown()
+        {
+            var why = Unfit();
+            if (why != null) ReasonNotShown = why;
+            return why == null;
+        }
+
+        string Unfit()
+        {
             var d = Definition;
-            if (d == null || !string.IsNullOrEmpty(tag) && !d.Tags.Contains(tag)) return false;
-            bool Within(decimal v, decimal min, decimal max) => (min == 0 || v >= min) && (max == 0 || v <= max);
-            return Within(Instances, d.MinimumOccurrences, d.MaximumOccurrences) && Within(Opportunities, d.MinimumOpportunities, d.MaximumOpportunities)
-                && Within(Success, d.MinimumSuccessPercent, d.MaximumSuccessPercent) && Within(AverageStrength, d.MinimumAverageStrength, d.MaximumAverageStrength)
-                && Within(BigBlindsPerHand, d.MinimumBigBlindsPerHand, d.MaximumBigBlindsPerHand);
+            if (d == null) return "No definition";
+            string Out(string what, decimal v, decimal min, decimal max) => (min == 0 || v >= min) && (max == 0 || v <= max) ? null : what + " " + v + " outside " + min + "-" + max;
+            return Out("Occurrences", Instances, d.MinimumOccurrences, d.MaximumOccurrences) ?? Out("Opportunities", Opportunities, d.MinimumOpportunities, d.MaximumOpportunities)
+                ?? Out("Success %", Success, d.MinimumSuccessPercent, d.MaximumSuccessPercent) ?? Out("Average strength", AverageStrength, d.MinimumAverageStrength, d.MaximumAverageStrength)
+                ?? Out("BB/hand", BigBlindsPerHand, d.MinimumBigBlindsPerHand, d.MaximumBigBlindsPerHand);
         }
 
         public override string ToString() { return string.IsNullOrEmpty(Text) ? Prefix + Name : Text; }
@@ -120,6 +132,7 @@ namespace RennoRio.Business
         public AbstractPostgre Database { get; set; }
         public BlockingCollection<NoteDetails> DbNotes { get; set; } = new BlockingCollection<NoteDetails>();
         public List<ScatterPoint> ScatterPoints { get; set; } = new List<ScatterPoint>();
+        public List<Model.View.TimingPoint> TimingPoints { get; set; } = new List<Model.View.TimingPoint>();
         public ColorDefinition ColorDefinition { get; set; }
         public List<PlayerStats> Stats { get; set; } = new List<PlayerStats>();
         public List<PlayerStats> HoldemCashStats { get { return Pick(GameTypes.Holdem, false); } }
@@ -143,16 +156,27 @@ namespace RennoRio.Business
     public class PlayerLibrary
     {
         readonly ConcurrentDictionary<string, Player> players = new ConcurrentDictionary<string, Player>();
+        // Reads a player's stored notes (into DbNotes) when he is first read; set by the program that keeps the notes.
+        public Func<Player, IEnumerable<NoteDetails>> NotesLoader { get; set; }
 
         public Player GetPlayer(int id, AbstractPostgre database)
         {
-            return players.GetOrAdd(database.Name + "#" + id, k => database.GetPlayer(id) ?? new Player(database) { Id = id });
+            return players.GetOrAdd(database.Name + "#" + id, k => Loaded(database.GetPlayer(id) ?? new Player(database) { Id = id }));
         }
 
         public Player GetPlayer(string name, Sites site, AbstractPostgre database)
         {
             var p = database.GetPlayer(name, site);
-            return p == null ? null : players.GetOrAdd(database.Name + "#" + p.Id, k => p);
+            return p == null ? null : players.GetOrAdd(database.Name + "#" + p.Id, k => Loaded(p));
+        }
+
+        // Reads the player's stored notes again, once they have been rewritten.
+        public void ReloadNotes(Player p) { p.DbNotes = new BlockingCollection<NoteDetails>(); Loaded(p); }
+
+        Player Loaded(Player p)
+        {
+            foreach (var n in NotesLoader?.Invoke(p) ?? new NoteDetails[0]) { n.Player = p; p.DbNotes.Add(n); }
+            return p;
         }
 
         public void Clear() { players.Clear(); }

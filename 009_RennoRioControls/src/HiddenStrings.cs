@@ -12,5 +12,7 @@ namespace RennoRio.Controls
     public static class Constants
     {
         public static string GetText(int n) => n.ToString();
+        // The unsaved-changes mark an editor adds to its caption.
+        public const string Star = " *";
     }
 }

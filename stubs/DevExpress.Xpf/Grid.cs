@@ -25,6 +25,11 @@ namespace DevExpress.Xpf.Grid
         public object Header { get; set; }
         public DataTemplate CellTemplate { get; set; }
         public UnboundColumnType UnboundType { get; set; }
+        internal DataGridColumn Shown;
+        double width = double.NaN;
+        // NaN leaves the width to the view.
+        public double Width { get => width; set { width = value; if (Shown != null && !double.IsNaN(value)) Shown.Width = new DataGridLength(value); } }
+        public double ActualWidth => Shown?.ActualWidth ?? (double.IsNaN(width) ? 0 : width);
     }
 
     public class GridSummaryItem
@@ -130,7 +135,10 @@ namespace DevExpress.Xpf.Grid
         {
             Table.Columns.Clear();
             foreach (var c in Columns)
-                Table.Columns.Add(new Column(this, c) { Header = c.Header ?? c.FieldName, SortMemberPath = c.FieldName });
+            {
+                Table.Columns.Add(c.Shown = new Column(this, c) { Header = c.Header ?? c.FieldName, SortMemberPath = c.FieldName });
+                c.Width = c.Width;
+            }
         }
 
         internal void UpdateSummary()

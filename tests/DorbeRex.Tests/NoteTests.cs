@@ -19,5 +19,21 @@ namespace DorbeRex.Tests
             Assert.Equal("", db.GetPlayerNoteBlob(2));
             Assert.Equal(1L, db.ExecuteScalar("select count(*) from PlayerDefinitions where PlayerName = 'Hero' and Instances = 1"));
         }
+
+        [Fact]
+        public void PlayerHistoryGetsTheStoredNotesAndWhyOneIsNotShown()
+        {
+            var model = Fixture.Model();
+            var rd = Fixture.Raiser("Raiser");
+            rd.MinimumOccurrences = 2;
+            model.SaveDefinition(rd, "Raiser", true);
+            var taker = model.GetTaskNoteTaker(model.ActiveNoteDefinitions);
+            taker.Start();
+            Fixture.Wait(() => taker.PercentComplete == 100);
+            model.PlayerLibrary.Clear();
+            var note = model.PlayerLibrary.GetPlayer("Hero", Sites.Stars, model.Databases[0]).DbNotes.Single();
+            Assert.False(note.IsFitToBeShown());
+            Assert.StartsWith("Occurrences 1", note.ReasonNotShown);
+        }
     }
 }

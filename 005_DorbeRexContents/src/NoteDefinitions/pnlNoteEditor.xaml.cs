@@ -849,7 +849,7 @@ namespace DorbeRex.Contents.NoteDefinitions
 
                 foreach (TableTypes tt in rd.TableTypes)
                 {
-                    ((CheckBox)RennoRio.Controls.UIHelper.FindChild(this.general.GameTypeGrid, "cb" + tt.ToString(), typeof(CheckBox))).IsChecked = true; ;
+                    this.general.GameTypeGrid.Children.OfType<CheckBox>().First(c => (TableTypes)Enum.Parse(typeof(TableTypes), c.Name.Substring(2), true) == tt).IsChecked = true;
                 }
             }
 
