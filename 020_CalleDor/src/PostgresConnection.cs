@@ -77,9 +77,9 @@ class PostgresConnection
 			{
 				// The pool is cleared before and after the cancel so no pooled connection tied to
 				// the cancelled query is reused.
-				cmdToCancel.Connection.ClearPool();
+				NpgsqlConnection.ClearPool(cmdToCancel.Connection);
 				cmdToCancel.Cancel();
-				cmdToCancel.Connection.ClearPool();
+				NpgsqlConnection.ClearPool(cmdToCancel.Connection);
 				cmdToCancel.Connection.Dispose();
 				cmdToCancel.Connection = new NpgsqlConnection();
 

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using App.StringTables;
 using DataRecords;
 using ErrorHandling;
+using ConfigLoading;
 using HoldemManager.Infrastructure.Enums.Services.Poker;
 using HoldemManager.Infrastructure.Interfaces.Services.Poker.Filters;
 using Processing;
@@ -290,7 +291,7 @@ namespace CellGrid
 			catch (Exception ex)
 			{
 				Cursor = Cursors.Default;
-				ErrorReporter.Report(ex);
+				ErrorReporter.HandleError(ex);
 			}
 			// The cursor is reset after both normal completion and a reported error.
 			Cursor = Cursors.Default;
@@ -368,7 +369,7 @@ namespace CellGrid
 			}
 			catch (Exception ex)
 			{
-				ErrorReporter.Report(ex);
+				ErrorReporter.HandleError(ex);
 			}
 			// This logs the resulting settings whether or not loading succeeded.
 			Support.Logger.Log(Resources2.StringTable.GetString(398482) + RuntimeSettings.AppSettings.ServerAddress + Resources2.StringTable.GetString(398500) + RuntimeSettings.AppSettings.ProfileName + Resources2.StringTable.GetString(398516) + RuntimeSettings.AppSettings.ReplayFolder + Resources2.StringTable.GetString(398530) + RuntimeSettings.AppSettings.SkinName + Resources2.StringTable.GetString(398544) + RuntimeSettings.AppSettings.HelpUrl);

@@ -14,9 +14,11 @@ using lEeZnmGcrTicJwrRUU;
 using Resources2;
 using RuntimeSettings;
 using Widgets;
+using ErrorHandling;
 
 namespace CellGrid
 {
+    using StringTable = Resources2.StringTable;
 	internal partial class BoardView : UserControl
 	{
 		private const PositionType FirstTrackedPosition = (PositionType)5;
@@ -164,7 +166,7 @@ namespace CellGrid
 				// The cursor is reset both here and after the catch, so the wait cursor is gone
 				// whether or not the refresh fails.
 				this.Cursor = Cursors.Default;
-				ErrorReporter.Report(ex);
+				ErrorReporter.HandleError(ex);
 			}
 			this.Cursor = Cursors.Default;
 		}
@@ -263,7 +265,7 @@ namespace CellGrid
 			catch (Exception ex)
 			{
 				this.Cursor = Cursors.Default;
-				ErrorReporter.Report(ex);
+				ErrorReporter.HandleError(ex);
 			}
 			this.Cursor = Cursors.Default;
 		}
@@ -271,7 +273,7 @@ namespace CellGrid
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void RefreshIfPending(object e, EventArgs n)
 		{
-			if (DesignTimeHelper.IsDesignMode(this))
+			if (Guards.DesignModeChecker.IsDesignMode(this))
 			{
 				return;
 			}
@@ -344,13 +346,15 @@ namespace CellGrid
 			// buttons.
 			if (!AppSettings.IsTrialMode && !e.Equals(this.defaultHandsRadio) && !e.Equals(this.allHandsRadio))
 			{
-				new RangeTableModel().ShowDialog();
+				new LimitNotice.LimitNoticeDialog().ShowDialog();
 				return;
 			}
 			// Clearing the group also unchecks the sender, so it is checked again before the
 			// refresh reads the buttons.
+			(e as RadioButton).CheckedChanged -= OnSummaryRadioChecked;
 			this.ClearPrimaryFilters();
 			(e as RadioButton).Checked = true;
+			(e as RadioButton).CheckedChanged += OnSummaryRadioChecked;
 			this.RefreshSummaryView();
 		}
 
@@ -365,13 +369,15 @@ namespace CellGrid
 			// detailed view.
 			if (!AppSettings.IsTrialMode && !e.Equals(this.facingAllInRadio))
 			{
-				new RangeTableModel().ShowDialog();
+				new LimitNotice.LimitNoticeDialog().ShowDialog();
 				return;
 			}
 			// Clearing the group unchecks the sender as well, so the sender is checked again
 			// straight after.
+			(e as RadioButton).CheckedChanged -= OnDetailRadioChecked;
 			this.ClearSecondaryFilters();
 			(e as RadioButton).Checked = true;
+			(e as RadioButton).CheckedChanged += OnDetailRadioChecked;
 			this.RefreshDetailedView();
 		}
 

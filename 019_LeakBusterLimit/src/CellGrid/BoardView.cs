@@ -10,7 +10,7 @@ namespace CellGrid
 	{
 		public BoardView()
 		{
-			dC0qxvQgA();
+			InitializeComponent();
 			// Detaches the filter handlers so nothing fires before BuildGrid sets the starting
 			// selections; BuildGrid attaches them again afterwards.
 			gameTypeCombo.SelectedIndexChanged -= new EventHandler(OnFilterModeChanged);
@@ -72,7 +72,7 @@ namespace CellGrid
 					cellLabel.MouseLeave += new EventHandler(OnSeatLeave);
 					cellLabel.MouseDown += new MouseEventHandler(OnSeatMouseUp);
 					cellLabel.MouseUp += new MouseEventHandler(OnSeatMouseDown);
-					cellLabel.MouseClick += new MouseEventHandler(VcRNAD0Ij);
+					cellLabel.MouseClick += new MouseEventHandler(OnCellMouseClick);
 					DataRecords.RecordBatch record = new DataRecords.RecordBatch(text2);
 					// Label is the record's position in gridItems. The four lists grow together,
 					// so one index points to the same cell in each.
@@ -87,6 +87,7 @@ namespace CellGrid
 				}
 				num += num4;
 			}
+			isBuilt = true;
 		}
 	}
 }

@@ -10,7 +10,7 @@ using System.Runtime.CompilerServices;
 
 namespace ConfigLoading
 {
-    class ConfigCrypto
+    partial class ConfigCrypto
     {
 		[MethodImpl(MethodImplOptions.NoInlining)]
         // Decrypt a file

@@ -9,6 +9,7 @@ using Glass;
 
 namespace Dashboard
 {
+    using GlassButton = Glass.GlassButton;
     class MainForm : Form
     {
         private IContainer components;

@@ -477,7 +477,7 @@ namespace DateRangeFilter
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
-            ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(DateFilterForm));
+            ComponentResourceManager componentResourceManager = new LeakBusterLimit.Properties.BlankArt(typeof(DateFilterForm), false);
             lastRadio = new RadioButton();
             lastUnitCombo = new ComboBox();
             lastValueUpDown = new NumericUpDown();
@@ -915,7 +915,7 @@ namespace DateRangeFilter
             applyAllButton.Font = new Font(Resources2.StringTable.Get(293218), 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             applyAllButton.Location = new Point(92, 423);
             applyAllButton.Name = Resources2.StringTable.Get(293262);
-            applyAllButton.set_IsChecked(false);
+            applyAllButton.IsChecked = false;
             applyAllButton.Size = new Size(89, 23);
             applyAllButton.TabIndex = 32;
             applyAllButton.Text = Resources2.StringTable.Get(293286);
@@ -1007,7 +1007,7 @@ namespace DateRangeFilter
             cancelButton.Font = new Font(Resources2.StringTable.Get(293584), 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             cancelButton.Location = new Point(268, 423);
             cancelButton.Name = Resources2.StringTable.Get(293628);
-            cancelButton.set_IsChecked(false);
+            cancelButton.IsChecked = false;
             cancelButton.Size = new Size(76, 23);
             cancelButton.TabIndex = 25;
             cancelButton.Text = Resources2.StringTable.Get(293650);
@@ -1050,7 +1050,7 @@ namespace DateRangeFilter
             okButton.Font = new Font(Resources2.StringTable.Get(293746), 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             okButton.Location = new Point(13, 423);
             okButton.Name = Resources2.StringTable.Get(293790);
-            okButton.set_IsChecked(false);
+            okButton.IsChecked = false;
             okButton.Size = new Size(73, 23);
             okButton.TabIndex = 24;
             okButton.Text = Resources2.StringTable.Get(293804);

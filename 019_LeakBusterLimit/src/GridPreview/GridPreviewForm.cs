@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 namespace GridPreview
 {
+    using StringTable = Resources2.StringTable;
 	/// <summary>
 	/// Plain window holding one DataGridView; it has no data binding of its own.
 	/// </summary>

@@ -3,6 +3,7 @@ using Resources2;
 
 namespace HandHistoryParsing
 {
+    using StringTable = Resources2.StringTable;
     /// <summary>
     /// Maps a street's action string to a category code by table lookup.
     /// </summary>

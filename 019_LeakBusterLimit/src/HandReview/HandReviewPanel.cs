@@ -31,9 +31,16 @@ using RuntimeSettings;
 using SJdc3UscNGtSO7ObXd;
 using Support;
 using YCxt74qhRxYMelcPCc5;
+using ConfigLoading;
+using DateRangeFilter;
+using ErrorHandling;
+using RecordFilter;
+using Options;
+using Loading;
 
 namespace HandReview
 {
+    using StringTable = Resources2.StringTable;
     /// <summary>
     /// Review panel that holds one grid of statistics per table position against target ranges,
     /// plus seat boxes with advice. The grid keeps four rows per position: row 0 shows the ideal
@@ -52,8 +59,8 @@ namespace HandReview
         private int groupHeaderTop;
         private bool gridFullyPainted;
 
-        public static PromptForm FilterDialog = new PromptForm();
-        private SettingsForm settingsForm;
+        public static RecordFilterForm FilterDialog = new RecordFilterForm();
+        private DateFilterForm settingsForm;
         private bool hasLoadedHands;
         private bool isLoading;
         private bool useLargeStakes;
@@ -88,7 +95,7 @@ namespace HandReview
         private Label detailNoteLabel;
         private PictureBox detailIconSmall;
         private PictureBox detailIconLarge;
-        private GlassButton bothRangesButton;
+        private Glass.GlassButton bothRangesButton;
         private GroupPanel summaryPanel;
         private Label averageScoreLabel;
         private Label scoreValueLabel;
@@ -114,7 +121,7 @@ namespace HandReview
             groupHeaderTop = -1;
             gridFullyPainted = false;
 
-            settingsForm = new SettingsForm();
+            settingsForm = new DateFilterForm(true, true, true);
 
             hasLoadedHands = false;
 
@@ -155,7 +162,7 @@ namespace HandReview
                 // report. All others go to ErrorReporter.
                 bool ignore = e.ToString().Contains(StringTable.UKeqML7TX(692));
                 if (!ignore)
-                    ErrorReporter.pFw53K8oX(e);
+                    ErrorReporter.HandleError(e);
             }
             detailPanel.IsShadowEnabled = false;
         }
@@ -593,7 +600,7 @@ namespace HandReview
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void HandGrid_Paint(object sender, PaintEventArgs e)
         {
-            if (DesignTimeHelper.RhD5kswZx(this))
+            if (Guards.DesignModeChecker.IsDesignMode(this))
                 return;
 
             try
@@ -980,12 +987,12 @@ namespace HandReview
             // Cancelling the settings dialog ends the click without loading.
             if (settingsForm.ShowDialog() == DialogResult.OK)
             {
-                pickStake = settingsForm.Confirmed;
-                startDate = settingsForm.StartDate;
-                endDate = settingsForm.EndDate;
-                unlimited = settingsForm.IsUnlimited;
-                note = settingsForm.Note;
-                limit = settingsForm.m4ISecyEK;
+                pickStake = settingsForm.FilterApplied;
+                startDate = settingsForm.RangeStart;
+                endDate = settingsForm.RangeEnd;
+                unlimited = settingsForm.ShowAllRange;
+                note = settingsForm.FilterTitle;
+                limit = settingsForm.LastCount;
             }
             else
             {
@@ -1001,7 +1008,7 @@ namespace HandReview
             {
                 if (FilterDialog.ShowDialog() == DialogResult.OK)
                 {
-                    sixMax = FilterDialog.m4ISecyEK;
+                    sixMax = FilterDialog.IsAllCategories;
                 }
                 else
                 {
@@ -1061,7 +1068,7 @@ namespace HandReview
                 {
                     isLoading = false;
                     Focus();
-                    PromoForm.ShowPromo();
+                    new LimitNotice.LimitNoticeDialog().ShowDialog();
                     return;
                 }
 
@@ -1101,7 +1108,7 @@ namespace HandReview
             catch (Exception e)
             {
                 isLoading = false;
-                ErrorReporter.pFw53K8oX(e);
+                ErrorReporter.HandleError(e);
             }
 
             isLoading = false;
@@ -1488,7 +1495,7 @@ namespace HandReview
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public PromptForm GetFilterDialog()
+        public RecordFilterForm GetFilterDialog()
         {
             return FilterDialog;
         }
@@ -1796,7 +1803,7 @@ namespace HandReview
             DataGridViewCellStyle defaultCellStyle = new DataGridViewCellStyle();
             DataGridViewCellStyle rowHeaderCellStyle = new DataGridViewCellStyle();
             DataGridViewCellStyle positionColumnStyle = new DataGridViewCellStyle();
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(HandReviewPanel));
+            ComponentResourceManager resources = new BlankArt(typeof(HandReviewPanel));
             this.mainSplitContainer = new SplitContainer();
             this.tableGroupPanel = new GroupPanel();
             this.lowerSidePanel = new GroupPanel();

@@ -9,7 +9,7 @@ using System.Linq;
 
 namespace LeakBusterLauncher
 {
-    internal partial class LauncherForm : Form
+    public partial class LauncherForm : Form
     {
         public LauncherForm()
         {
@@ -60,7 +60,7 @@ namespace LeakBusterLauncher
                 foreach (string valueName in valueNames) {
                     if (valueName.ToLower().EndsWith("hemribbongui.exe")) {
                         path = valueName.Substring
-                        (0, valueName.LastIndexOf("HEM") + 1);
+                        (0, valueName.LastIndexOf("HEM"));
                         path = path + "HMLiveClient.exe";
                         
                         if (File.Exists(path))
@@ -90,6 +90,8 @@ namespace LeakBusterLauncher
             // A null configPath from FindConfigPath reaches Load here, because nothing checks it
             // before this call.
             doc.Load(configPath);
+            var host = HoldemManager.StandIn.HM2Host.FromConfig(configPath);
+            new LeakBusterLimit.LeakBusterLimitModule(host, host, host);
             XmlNodeList settings = doc.GetElementsByTagName("Setting");
             String tempLocation = null;
             

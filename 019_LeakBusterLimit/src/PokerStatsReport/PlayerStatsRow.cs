@@ -799,7 +799,7 @@ namespace PokerStatsReport
             }
             catch (NpgsqlException ex)
             {
-                if (ex.Code == Resources2.StringTable.GetString(406694))
+                if ((ex as PostgresException)?.SqlState == Resources2.StringTable.GetString(406694))
                 {
                     throw;
                 }

@@ -11,11 +11,12 @@ using System.Windows.Forms;
 
 namespace RecordFilter
 {
+    using StringTable = Resources2.StringTable;
 	/// <summary>
 	/// Options dialog whose public fields hold the chosen record limit, category flag, date range
 	/// and single date once OK has been clicked.
 	/// </summary>
-	internal class RecordFilterForm : Form
+	internal partial class RecordFilterForm : Form
 	{
 		private IContainer components;
 		private Label limitLabel;
@@ -63,7 +64,7 @@ namespace RecordFilter
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
-			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(RecordFilterForm));
+			ComponentResourceManager componentResourceManager = new LeakBusterLimit.Properties.BlankArt(typeof(RecordFilterForm), false);
 			this.limitLabel = new Label();
 			this.limit25Radio = new RadioButton();
 			this.limit50Radio = new RadioButton();

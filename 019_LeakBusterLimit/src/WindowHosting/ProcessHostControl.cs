@@ -50,7 +50,7 @@ namespace WindowHosting
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public ProcessHostControl()
 		{
-			Startup2.StartupHelper.nO3suaMiFjUZi();
+			Bootstrapper.AppInitializer.Initialize();
 			this.hostedProcess = null;
 			this.hostedWindowHandle = System.IntPtr.Zero;
 			this.embedded = false;
@@ -191,7 +191,7 @@ namespace WindowHosting
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		static ProcessHostControl()
 		{
-			Startup2.StartupHelper.nO3suaMiFjUZi();
+			Bootstrapper.AppInitializer.Initialize();
 			ProcessHostControl.IsDiagnosticsEnabled = false;
 		}
 	}

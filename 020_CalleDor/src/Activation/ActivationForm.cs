@@ -114,13 +114,13 @@ mail=CalleDor.@_.Mainf.instance.GetRegisteredMail();}image=null;
 // A mode outside 2 to 5 leaves the image null; the save in UploadImage then throws and the user
 // gets the generic error.
 condition=!(mode==2);if(!condition){image
-=App.Forms.StatsPanel.Instance.CaptureReport(includeDetails,includeAccount);}else
+=App.Forms.StatsPanel.Instance.RenderReport(includeDetails,includeAccount);}else
 {condition=!(mode==3);if(!condition)
 {image=Dashboard.Views.StatisticsPanel.Instance.RenderReport(includeAccount);
 }else{condition=!(mode==4);if(!condition)
 {image=CalleDor.@_.Mainf.instance.ChartView.RenderReport(includeAccount);}else
 {condition=!(mode==5);if(!condition)
-{image=CalleDor.@_.Mainf.instance.SessionView.RenderReport(includeAccount);
+{image=CalleDor.@_.Mainf.instance.SessionView.RenderSnapshotImage(includeAccount);
 }}}}checksum=RemoteChecksum.ChecksumBuilder.ComputeChecksum(serial);
 e.Result=(object)UploadImage(image,serial,mail,checksum);}[MethodImpl(MethodImplOptions.NoInlining)]private void OnWorkCompleted(object sender
 ,RunWorkerCompletedEventArgs

@@ -7,7 +7,7 @@ using System.Threading;
 
 namespace Busy
 {
-    class LocaleSwitcher
+    partial class LocaleSwitcher
     {
         /// <summary>
         /// LOCALE_SLIST, the Win32 locale field that holds the list separator.

@@ -14,7 +14,7 @@ using Helpers;
 
 namespace DateRanges
 {
-    internal class DateRangeDialog : Form
+    internal partial class DateRangeDialog : Form
     {
 
         public bool Confirmed = false;

@@ -1,4 +1,5 @@
 using ImageResources.Properties;
+using Leaks;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,5 @@
 using System;
+using Leaks;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -136,7 +136,7 @@ namespace HandHistory
             }
             catch (NpgsqlException ex)
             {
-                if (ex.Code != StringTable.StringTable.Get(352104))
+                if ((ex as Npgsql.PostgresException)?.SqlState != StringTable.StringTable.Get(352104))
                 {
                     throw ex;
                 }

@@ -14,7 +14,7 @@ namespace HandHistory
 	/// Holds one row of hand data. The per-hand fields are filled from an IHM2PlayerHand, and
 	/// HandCount with TotalBigBlindsWon supply the weights for WeightedAverageWinPercent.
 	/// </summary>
-	internal class HandSummary
+	internal partial class HandSummary
 	{
 		internal string Label;
 
@@ -256,18 +256,6 @@ namespace HandHistory
 			// summaries whose Label appears in ids are returned, in the order the hands were
 			// selected.
 			return list2.Where(new Func<HandSummary, bool>(holeCardFilter.Matches)).ToList<HandSummary>();
-		}
-
-		private sealed class HoleCardFilter
-		{
-			internal bool Matches(HandSummary hand)
-			{
-				// List.Contains uses case-sensitive string equality. A null Label matches only
-				// when the list holds a null entry, and duplicate ids have no extra effect.
-				return this.AllowedHoleCards.Contains(hand.Label);
-			}
-
-			public List<string> AllowedHoleCards;
 		}
 
 		public int HandCount;

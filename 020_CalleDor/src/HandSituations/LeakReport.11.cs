@@ -387,7 +387,7 @@ namespace HandSituations
 			List<LeakReport> result;
 			if (flag)
 			{
-				list.Add(ChoosePreflopSituation(stake, option, firstGameFlag, secondGameFlag, filterName, ignoreDates, fromDate, toDate, extraFilter));
+				list.Add(PickBestCandidate(stake, option, firstGameFlag, secondGameFlag, filterName, ignoreDates, fromDate, toDate, extraFilter));
 				list.Add(SelectBestCandidate2(stake, option, firstGameFlag, secondGameFlag, filterName, ignoreDates, fromDate, toDate, extraFilter));
 				list.Add(SelectWorstLeak(stake, option, firstGameFlag, secondGameFlag, filterName, ignoreDates, fromDate, toDate, extraFilter));
 				list.Add(EvaluateStakeHand(stake, option, firstGameFlag, secondGameFlag, filterName, ignoreDates, fromDate, toDate, extraFilter));

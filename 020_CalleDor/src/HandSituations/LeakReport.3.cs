@@ -7,7 +7,7 @@ namespace HandSituations
     internal partial class LeakReport
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool IsCalledThreeBetOutOfPosition(IHM2PlayerHand c)
+        internal static bool MatchesFirstSpot(IHM2PlayerHand c)
         {
             string holeCards = c.HoleCardString;
 

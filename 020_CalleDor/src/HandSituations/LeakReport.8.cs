@@ -6,6 +6,7 @@ using PokerHandRules;
 
 namespace HandSituations
 {
+    using StringTable = global::StringTable.StringTable;
     internal partial class LeakReport
     {
 

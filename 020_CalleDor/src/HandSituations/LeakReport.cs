@@ -213,7 +213,7 @@ namespace HandSituations
 			Logger.LogAdvanced(StringTable.StringTable.Get(294470));
 			// The two candidates share one title and category and differ only in description, so
 			// callers can't tell them apart by title.
-			LeakReport report = BuildSituation(MatchesBaseRange, stake, optionA, optionB, optionC, filterText, optionD, startDate, endDate, value);
+			LeakReport report = BuildSituation(MatchesThreeBetCallRange, stake, optionA, optionB, optionC, filterText, optionD, startDate, endDate, value);
 			report.Title = title;
 			report.Category = category;
 			report.Description = text;

@@ -11,6 +11,7 @@ using RWvRYYSf3ddrU3tm0Ev;
 using ColorBar;
 namespace Iw8HkZ7KmsyK1mf0Xw
 {
+    using gpML5OSRk1vRUYPKr0g = CalleDor._5.Hand;
     class QctUii8i8amExNegRH : UserControl
     {
         public delegate void OZn9kIrRGrwW6R0Ear(object sender, EventArgs e);

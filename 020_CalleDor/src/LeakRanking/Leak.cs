@@ -223,7 +223,7 @@ namespace LeakRanking
 		}
 		#endregion
 
-		internal static void AssignPositions(List<Leak> orderedLeaks, bool flag, Models.ElementSelector selector) {
+		internal static void AssignPositions(List<Leak> orderedLeaks, bool flag, CalleDor._5.Stake selector) {
 			List<string> adviceOrder = Storage.RankingHelper.LoadAdviceOrder(flag , selector);
 			int i = 0;
 			// Only the first leak whose trimmed label matches each advice entry gets its index;

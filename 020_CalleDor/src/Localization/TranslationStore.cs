@@ -1,4 +1,5 @@
 using System;
+using Log = CalleDor._;
 using System.Collections.Generic;
 using System.IO;
 using System.Collections;
@@ -7,8 +8,8 @@ using System.Threading;
 using System.Security.Cryptography;
 using System.Xml;
 namespace Localization {
-    internal class TranslationStore {
-        static TranslationStore() {
+    internal partial class Localizer {
+        static Localizer() {
             CryptoKey = Strings.StringTable.Get(919056);
             CurrentLanguage = Strings.StringTable.Get(919076);
         }
@@ -286,7 +287,7 @@ namespace Localization {
             Hashtable records = new Hashtable();
             XmlDocument document = new XmlDocument();
             document.XmlResolver = null;
-            string xml = DecryptFile( Config.AppPaths.DataFolder + Strings.StringTable.Get(917596)
+            string xml = DecryptFile( Options.AppEnvironment.DataFolder + Strings.StringTable.Get(917596)
                                    + (secondary ? Strings.StringTable.Get(917626) : Strings.StringTable.Get(917602)),CryptoKey);
             // DecryptFile returns null on failure, and that failure is not caught here; it reaches
             // the caller.
@@ -464,7 +465,7 @@ namespace Localization {
         {
             XmlDocument document = new XmlDocument();
             document.XmlResolver = null;
-            string xml = DecryptFile( Config.AppPaths.DataFolder + Strings.StringTable.Get(918780)
+            string xml = DecryptFile( Options.AppEnvironment.DataFolder + Strings.StringTable.Get(918780)
                                    + (secondary ? Strings.StringTable.Get(918810) : Strings.StringTable.Get(918786)),CryptoKey);
             document.LoadXml(xml);
             string names = GetAttributeValue(document, Strings.StringTable.Get(918840), Strings.StringTable.Get(918858));

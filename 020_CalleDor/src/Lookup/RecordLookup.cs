@@ -14,7 +14,7 @@ using System.Runtime.CompilerServices;
 
 namespace Lookup
 {
-internal class RecordLookup
+internal partial class RecordLookup
 {
     public static string[] LookupKeys = new string[13] { StringTable.StringTable.Get(410392), 
         StringTable.StringTable.Get(410398), StringTable.StringTable.Get(410404), StringTable.StringTable.Get(410410), 

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace Overlays
 {
-	internal class WaitForm : Form
+	internal partial class WaitForm : Form
 	{
 		private IContainer components;
 

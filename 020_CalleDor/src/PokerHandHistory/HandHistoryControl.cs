@@ -12,7 +12,6 @@ using HoldemManager.Infrastructure.Enums.Services.Poker;
 using HoldemManager.Infrastructure.Interfaces.Services.Poker.Filters;
 using KjcVLQoFZQnQVCE4xOX;
 using JpifotWNckcZPQDAwhA;
-using Formatting;
 using OJU5QqrUaY90BYigEp;
 using GqejRACa2xWKutvCAPI;
 using iZbsVZSyQ56dlBnRuF;
@@ -23,6 +22,8 @@ using fNLJ9toBZpnT5Xbj15N;
 using System.Data;
 namespace PokerHandHistory
 {
+    using HandSummary = CalleDor._5.Opponent; using DailyStat = CalleDor._.HEMData; using ScoreData = CalleDor._5.ConfigSection; using HandGridView = CalleDor._5.LBGrid;
+    using FilterDialog = HandHistoryViews.FilterDialog; using LoadingPopup = CalleDor._5.DataLoading; using ShellLauncher = CalleDor._; using Localizer = Localization.Localizer;
     /// <summary>
     /// Two-grid panel. The top grid lists per-opponent summary rows with out-of-range stats shaded.
     /// The bottom grid lists the hands of the selected summary row.

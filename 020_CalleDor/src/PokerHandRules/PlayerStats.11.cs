@@ -3,7 +3,7 @@ using Helpers;
 
 namespace PokerHandRules
 {
-    internal class PlayerStats
+    internal partial class PlayerStats
     {
         internal static bool MatchesThreeBetRange(IHM2PlayerHand hand)
         {

@@ -3,6 +3,7 @@ using Helpers;
 
 namespace PokerHandRules
 {
+    using StringTable = global::StringTable.StringTable;
     partial class PlayerStats
     {
         /// <summary>

@@ -20,14 +20,14 @@ namespace PokerHandRules
             }
             // Both checks must hold: the hole cards must be in the looked-up set, and the player
             // must have raised a preflop three-bet.
-            return Helpers.ArrayMatcher.FormHelpers.ContainsItem(holeCards, holdings) && hand.RaisedPreflopThreeBet;
+            return Helpers.FormHelpers.ContainsItem(holeCards, holdings) && hand.RaisedPreflopThreeBet;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsFlopContinuationRaise(IHM2PlayerHand hand)
         {
             // 0 appears in every value set here along with 10 and 11, so a made-hand value of 0
             // passes the check.
-            return PreflopFacingIndex(hand) == 3 && Helpers.ArrayMatcher.FormHelpers.ContainsItem((object)hand.FlopMadeHandValueInt, new object[]
+            return PreflopFacingIndex(hand) == 3 && Helpers.FormHelpers.ContainsItem((object)hand.FlopMadeHandValueInt, new object[]
                 {
                 10,
                 11,
@@ -37,19 +37,19 @@ namespace PokerHandRules
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool HasFlopDrawCombo(IHM2PlayerHand hand)
         {
-            return PreflopFacingIndex(hand) == 3 && Helpers.ArrayMatcher.FormHelpers.ContainsItem((object)hand.FlopMadeHandValueInt, new object[]
+            return PreflopFacingIndex(hand) == 3 && Helpers.FormHelpers.ContainsItem((object)hand.FlopMadeHandValueInt, new object[]
                 {
                 10,
                 11,
                 0
-                }) && Helpers.ArrayMatcher.FormHelpers.ContainsItem((object)(int)hand.FlopFlushDrawValue, new object[]
+                }) && Helpers.FormHelpers.ContainsItem((object)(int)hand.FlopFlushDrawValue, new object[]
                 {
                 6,
                 7,
                 8,
                 9,
                 0
-                }) && Helpers.ArrayMatcher.FormHelpers.ContainsItem((object)(int)hand.FlopStraightDrawValue, new object[]
+                }) && Helpers.FormHelpers.ContainsItem((object)(int)hand.FlopStraightDrawValue, new object[]
                 {
                 2,
                 4,
@@ -60,7 +60,7 @@ namespace PokerHandRules
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsRiverMediumHand(IHM2PlayerHand hand)
         {
-            return Helpers.ArrayMatcher.FormHelpers.ContainsItem((object)hand.RiverMadeHandValueInt, new object[]
+            return Helpers.FormHelpers.ContainsItem((object)hand.RiverMadeHandValueInt, new object[]
                 {
                 10,
                 11,
@@ -72,7 +72,7 @@ namespace PokerHandRules
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsRiverStrongHand(IHM2PlayerHand hand)
         {
-            return Helpers.ArrayMatcher.FormHelpers.ContainsItem((object)hand.RiverMadeHandValueInt, new object[]
+            return Helpers.FormHelpers.ContainsItem((object)hand.RiverMadeHandValueInt, new object[]
                 {
                 10,
                 11,
@@ -86,7 +86,7 @@ namespace PokerHandRules
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsFlopCalledCbetHand(IHM2PlayerHand hand)
         {
-            return Helpers.ArrayMatcher.FormHelpers.ContainsItem((object)hand.FlopMadeHandValueInt, new object[]
+            return Helpers.FormHelpers.ContainsItem((object)hand.FlopMadeHandValueInt, new object[]
                 {
                 10,
                 11,
@@ -103,7 +103,7 @@ namespace PokerHandRules
         public static bool HasStrongHoleCards(IHM2PlayerHand hand)
         {
             // Only these four hole-card strings count, and the whole string must match.
-            return Helpers.ArrayMatcher.FormHelpers.ContainsItem((object)hand.HoleCardString, new object[]
+            return Helpers.FormHelpers.ContainsItem((object)hand.HoleCardString, new object[]
                 {
                 StringTable.StringTable.GetString(243368),
                 StringTable.StringTable.GetString(243376),

@@ -2,10 +2,10 @@ using System;
 using HoldemManager.Infrastructure.Enums.Poker;
 using HoldemManager.Infrastructure.Interfaces.Services.Poker;
 using System.Runtime.CompilerServices;
-using Strings = StringTable.StringTable;
 
 namespace PokerHandRules
 {
+    using Strings = StringTable.StringTable;
     internal partial class PlayerStats
     {
         #region Public Methods

@@ -303,7 +303,7 @@ namespace PokerHandRules {
             } catch (NpgsqlException ex) {
                 // Only a database exception with this specific error code is propagated. Any other
                 // NpgsqlException falls through and returns the partly filled record.
-                if (ex.Code == StringTable.StringTable.G5uvKZJvJ(163866)) {
+                if ((ex as Npgsql.PostgresException)?.SqlState == StringTable.StringTable.G5uvKZJvJ(163866)) {
                     throw ex;
                 }
             } catch (Exception ex2) {

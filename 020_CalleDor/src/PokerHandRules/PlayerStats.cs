@@ -383,7 +383,7 @@ namespace PokerHandRules
             // then DateTime.MinValue.
             DateTime tomorrow = DateTime.Today.AddDays(1);
             DateTime earliest = DateTime.MinValue;
-            List<PlayerStats> rows = GetPlayerRows(primary, secondary, extra, include, tomorrow, earliest, filter, count, stake);
+            List<PlayerStats> rows = LoadStats(primary, secondary, extra, include, tomorrow, earliest, filter, count, stake);
             return rows;
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using Dialogs3 = StakePicker;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -13,9 +14,9 @@ using CalleDor.Controls;
 using LeakReports;
 using Leaks;
 using Localization;
-using Strings = StringTable.StringTable;
 
 namespace PokerStatistics {
+    using Strings = StringTable.StringTable;
     internal class StakeHistoryPanel : UserControl {
         
         private EquityBarControl[] positionBars;
@@ -1001,7 +1002,7 @@ namespace PokerStatistics {
                 return;
             }
             HandSummary hand = (handsGrid.Rows[e.RowIndex].Tag as HandSummary);
-            CalleDor._5.ZalvoTraControl.Instance.ReplayHand2(hand.PlayerHand.GameNumber);
+            CalleDor._5.LeakBusterControl.Instance.ReplayHand2(hand.PlayerHand.GameNumber);
         }
         
         private void OnHelpMouseEnter(object sender, System.EventArgs e) {

@@ -20,7 +20,7 @@ namespace ReportAnalysis
         /// (or the selector's element), or null when any element is absent or the document cannot
         /// be read.
         /// </summary>
-        static internal string ReadTitle(bool isHero, Models.ElementSelector selector)
+        static internal string ReadTitle(bool isHero, CalleDor._5.Stake selector)
         {
             try
             {
@@ -43,7 +43,7 @@ namespace ReportAnalysis
             return null;
         }
 
-        static internal void SaveTitle(bool isHero, string title, Models.ElementSelector selector)
+        static internal void SaveTitle(bool isHero, string title, CalleDor._5.Stake selector)
         {
             // A failed load or write resets the stored document once and tries again; a second
             // failure is rethrown to the caller.
@@ -86,7 +86,7 @@ namespace ReportAnalysis
         /// Any parse or lookup failure yields an empty step rather than an exception, so callers
         /// cannot tell a missing step from a step with no points.
         /// </summary>
-        static internal AnalysisStep LoadStep(string title, string elementName, bool isHero, Models.ElementSelector selector)
+        static internal AnalysisStep LoadStep(string title, string elementName, bool isHero, CalleDor._5.Stake selector)
         {
             try
             {
@@ -137,7 +137,7 @@ namespace ReportAnalysis
         /// Returns an empty list when the leaks element or document is unavailable, so a first save
         /// merges nothing.
         /// </summary>
-        static internal List<LeakRanking.Leak> LoadLeaks(bool isHero, Models.ElementSelector selector)
+        static internal List<LeakRanking.Leak> LoadLeaks(bool isHero, CalleDor._5.Stake selector)
         {
             try
             {
@@ -160,7 +160,7 @@ namespace ReportAnalysis
             return new List<LeakRanking.Leak>();
         }
 
-        static internal void MergeLeakValues(List<LeakRanking.Leak> allLeaks, bool isHero, Models.ElementSelector selector, XmlDocument document, XmlElement parent)
+        static internal void MergeLeakValues(List<LeakRanking.Leak> allLeaks, bool isHero, CalleDor._5.Stake selector, XmlDocument document, XmlElement parent)
         {
             List<LeakRanking.Leak> storedLeaks = LoadLeaks(isHero, selector);
 
@@ -181,7 +181,7 @@ namespace ReportAnalysis
         /// Returns the translated advice texts ordered by ascending score, or an empty list on any
         /// failure.
         /// </summary>
-        static internal List<string> LoadSortedLabels(string title, bool isHero, Models.ElementSelector selector)
+        static internal List<string> LoadSortedLabels(string title, bool isHero, CalleDor._5.Stake selector)
         {
             try
             {
@@ -200,7 +200,7 @@ namespace ReportAnalysis
 
                 foreach (XmlNode node in titleElement.GetElementsByTagName(Strings.StringResources.Get(288568)))
                 {
-                    entries.Add(new object[] { double.Parse(node.Attributes[0].Value), Formatting.Localizer.Translate(node.InnerText) });
+                    entries.Add(new object[] { double.Parse(node.Attributes[0].Value), Localization.Localizer.Translate(node.InnerText) });
                 }
 
                 // This is a selection sort ascending on the score in element 0. It is not stable,
@@ -239,7 +239,7 @@ namespace ReportAnalysis
             return new List<string>();
         }
 
-        static internal void SaveReport(List<AnalysisStep> step4Infos, List<object[]> allAdvices, bool isHero, Models.ElementSelector selector)
+        static internal void SaveReport(List<AnalysisStep> step4Infos, List<object[]> allAdvices, bool isHero, CalleDor._5.Stake selector)
         {
             // Same retry rule as SaveTitle: one reset of the stored document, then a second
             // failure propagates.

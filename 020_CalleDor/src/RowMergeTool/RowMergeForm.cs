@@ -9,9 +9,13 @@ using System.Threading;
 using CalleDor._;
 using CalleDor.Controls;
 using Bootstrap;
+using Options;
+using ExportOptions;
+using StakePicker;
 
 namespace RowMergeTool
 {
+    using MasterShowDistribution = CalleDor._5.CulminStakeDialog; using ShowDistributionForm = Graphs.GraphForm;
     internal class RowMergeForm : Form
     {
 

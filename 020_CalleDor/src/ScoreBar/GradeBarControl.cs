@@ -2,6 +2,7 @@ using System;
 
 namespace ScoreBar
 {
+	using ScoreData = Measurements.ChartQuery;
 	internal class GradeBarControl : System.Windows.Forms.UserControl
 	{
 		public GradeBarControl() : base()

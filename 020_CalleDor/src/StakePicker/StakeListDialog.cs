@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Assets;
+using CalleDor._5;
 using CalleDor.Controls;
 
 namespace StakePicker
@@ -12,7 +12,7 @@ namespace StakePicker
 	/// One-stake picker. OK copies the combo text to SelectedText, and fills SelectedStake only
 	/// when built from Stake objects.
 	/// </summary>
-	internal class StakeListDialog : Form
+	internal partial class StakeListDialog : Form
 	{
 		public string SelectedText;
 

@@ -1,5 +1,6 @@
 using CalleDor._5;
-using CalleDor._5.Translations;
+using Dialogs3 = StakePicker;
+using static CalleDor._5.Translations;
 using Localization;
 using System;
 using System.Collections.Generic;
@@ -1124,7 +1125,7 @@ namespace StakeReports
                         // list dialog.
                         if (!includeMTT)
                         {
-                            O5lFoqbi0MihXD5mF9V.ExportOptionsDialog exportDialog = new O5lFoqbi0MihXD5mF9V.ExportOptionsDialog(false);
+                            ExportOptions.ExportOptionsDialog exportDialog = new ExportOptions.ExportOptionsDialog(false);
                             if (exportDialog.ShowDialog() == DialogResult.OK)
                             {
                                 is6Max = exportDialog.c1dQvSfgu;
@@ -1173,7 +1174,7 @@ namespace StakeReports
                         CalleDor._.Mainf.instance.OnPageChanged(4, true);
                         UpdateProgress("GetIpAddress");
                         Application.DoEvents();
-                        PokerStatistics.StakeHistoryPanel.Jpbh2UuaF.dOKrICisa(stake, siteName, usesPreset, is6Max, isCustom, from, to);
+                        PokerStatistics.StakeHistoryPanel.Instance.AnalyzeAllActionFilters(stake, siteName, usesPreset, is6Max, isCustom, from, to);
                         Application.DoEvents();
 
                         CalleDor._.Mainf.instance.OnPageChanged(5, true);
@@ -1575,7 +1576,7 @@ namespace StakeReports
         }
         internal void PersistSettings()
         {
-            PokerStatistics.StakeHistoryPanel.Jpbh2UuaF.zu();
+            PokerStatistics.StakeHistoryPanel.Instance.RedrawBars();
             PokerStats.Views.StatsPanel.instance.FormatResultCells();
             App.ColumnGrid.GridPanel.Instance.RefreshLabelTexts();
         }

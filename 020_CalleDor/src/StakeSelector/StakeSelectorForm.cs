@@ -1,4 +1,5 @@
 using System;
+using Dialogs3 = StakePicker;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;

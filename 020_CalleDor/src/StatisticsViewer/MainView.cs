@@ -48,7 +48,6 @@ using deJcHvC1JOArBUG0oDQ;
 using tGIWHEbOhq97o2wyS6;
 using Storage;
 using Strings;
-using Formatting;
 using Models;
 
 namespace StatisticsViewer

@@ -1,4 +1,5 @@
 using System;
+using StakeReports;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -10,10 +11,10 @@ using mlWqweJb2JxOQQ59qU1;
 using ReportItems;
 using TukESedbBiCyxxKq4J;
 using wDRnAHJmpJnJYpvF8Sf;
-using Strings = yFhtasJWjh7Qt5S5K44.StringTable;
 
 namespace StatsTicker
 {
+    using Strings = yFhtasJWjh7Qt5S5K44.StringTable; using StakeMarkerControl = StakeControls.StakeMarkerControl; using Localizer = Localization.Localizer;
     internal class StatsTickerControl : UserControl
     {
         private System.ComponentModel.IContainer components = null;

@@ -9,14 +9,14 @@ using Options;
 using ReportItems;
 using Dashboard.Views;
 using CalleDor._5;
-using Strings = StringTable.StringTable;
 namespace TukESedbBiCyxxKq4J
 {
+    using Strings = StringTable.StringTable;
     /// <summary>
     /// One stats report with its entries and totals, plus static helpers that read and write the
     /// stored document.
     /// </summary>
-    class StatReport
+    partial class StatReport
     {
         internal List<ReportItem> Entries;
         internal double Balance;

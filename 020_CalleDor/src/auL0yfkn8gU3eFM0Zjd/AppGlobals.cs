@@ -2,7 +2,7 @@ namespace auL0yfkn8gU3eFM0Zjd
 {
   using System.Reflection;
   using System.Runtime.CompilerServices;
-  using CalleDor._5.LeakBusterModule;
+  using static CalleDor._5.LeakBusterModule;
   using Leaks;
   using System.Collections.Concurrent;
   internal static class AppGlobals

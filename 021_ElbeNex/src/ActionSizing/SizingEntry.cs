@@ -28,7 +28,7 @@ namespace ActionSizing
         {
              try
             {
-                XmlDocument document = bOj6AbqdmdVTabMig2T.LoadDocument();
+                XmlDocument document = StakeSettingsStorage.LoadDocument();
 
                 XmlElement stakeElement;
 
@@ -38,7 +38,7 @@ namespace ActionSizing
                 }
                 else
                 {
-                    stakeElement = bOj6AbqdmdVTabMig2T.FindStakeElement(document, stake);
+                    stakeElement = StakeSettingsStorage.FindStakeElement(document, stake);
                 }
 
                 XmlElement sizingsElement = (XmlElement)stakeElement.GetElementsByTagName(StringTable.StringTable.n6IpLpbJd(428090))[0];
@@ -71,7 +71,7 @@ namespace ActionSizing
             {
                 List<object[]> advices = new List<object[]>();
 
-                XmlDocument document = bOj6AbqdmdVTabMig2T.LoadDocument();
+                XmlDocument document = StakeSettingsStorage.LoadDocument();
 
                 XmlElement stakeElement;
 
@@ -81,7 +81,7 @@ namespace ActionSizing
                 }
                 else
                 {
-                    stakeElement = bOj6AbqdmdVTabMig2T.FindStakeElement(document, stake);
+                    stakeElement = StakeSettingsStorage.FindStakeElement(document, stake);
                 }
 
                 XmlElement sizingsElement = (XmlElement)stakeElement.GetElementsByTagName(StringTable.StringTable.n6IpLpbJd(428142))[0];
@@ -145,10 +145,10 @@ namespace ActionSizing
                     if (stake != null)
                     {
                         // Ensures the stake's entry exists before the lookup.
-                        bOj6AbqdmdVTabMig2T.AddStakeEntry(stake);
+                        StakeSettingsStorage.AddStakeEntry(stake);
                     }
 
-                    XmlDocument document = bOj6AbqdmdVTabMig2T.LoadDocument();
+                    XmlDocument document = StakeSettingsStorage.LoadDocument();
 
                     XmlElement stakeElement;
 
@@ -158,7 +158,7 @@ namespace ActionSizing
                     }
                     else
                     {
-                        stakeElement = bOj6AbqdmdVTabMig2T.FindStakeElement(document, stake);
+                        stakeElement = StakeSettingsStorage.FindStakeElement(document, stake);
                     }
 
                     XmlElement sizingsElement = (XmlElement)stakeElement.GetElementsByTagName(StringTable.StringTable.n6IpLpbJd(428194))[0];
@@ -215,7 +215,7 @@ namespace ActionSizing
                         sizingElement.AppendChild(adviceElement);
                     }
 
-                    bOj6AbqdmdVTabMig2T.SaveDocument(document);
+                    StakeSettingsStorage.SaveDocument(document);
 
                     break;
                 }
@@ -229,7 +229,7 @@ namespace ActionSizing
                     {
                         // On the first failure the default document is recreated and the whole
                         // save is retried once; the second failure propagates.
-                        bOj6AbqdmdVTabMig2T.CreateDefaultDocument();
+                        StakeSettingsStorage.CreateDefaultDocument();
                         continue;
                     }
                 }

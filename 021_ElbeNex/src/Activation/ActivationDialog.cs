@@ -5,7 +5,7 @@ namespace Activation
     using System.Drawing;
     using System.Windows.Forms;
     using Widgets;
-    using DateFilter;
+    using Filters;
 
     /// <summary>
     /// Asks the user for an analysis period. Read Confirmed, StartDate, NextCheckDate and the other

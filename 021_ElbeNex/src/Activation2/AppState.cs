@@ -29,6 +29,7 @@ namespace Activation2
         public static bool UseCompression;
         public static bool ShowHints;
         public static bool IsTrialMode;
+        public static bool IsDebugMode;
 
         static bool isLoaded;
 

@@ -1,6 +1,6 @@
-using b;
-using d1jV7UqkT3ciwUbE1aa;
-using Hy8Bq8qyaJbaZW1GTR8;
+using Bootstrapper;
+using Guards;
+using Dialogs;
 using ElbeNex;
 using LocaleSettings;
 using PokerStats;
@@ -16,13 +16,14 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Utilities;
 using uXKQdLGIcuI3q3fnCL;
-using VYqqbR5VEtny8fh7fLE;
-using xdTPUhqg9XiaESfpyNn;
+using PokerRecords;
+using ErrorHandling;
 using xnUFey56tuCMmBRVrod;
 using Point = System.Drawing.Point;
 
 namespace ChartDashboard
 {
+    using StringTable = xnUFey56tuCMmBRVrod.StringTable;
     internal partial class ChartDashboardControl : UserControl
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -39,7 +40,7 @@ namespace ChartDashboard
             isExpanded = false;
             isLoading = false;
             ActiveRecords = new List<ScoreGaugeControl>();
-            iCApsgT5cb = new List<ScoreGaugeControl>();
+            SmoothedRecords = new List<ScoreGaugeControl>();
             hiddenPreviews = new List<ScoreGaugeControl>();
             GridHost = new RowListForm();
             ShowDetails = true;
@@ -62,7 +63,7 @@ namespace ChartDashboard
                     GridHost.MainGrid.Columns.Add(text, text);
                 }
 
-                bk3porauTy.Size = GaugeImage.Size;
+                GaugeChart.Size = GaugeImage.Size;
                 Instance = this;
                 UpdateChart(null);
                 InitializeToolTips();
@@ -256,7 +257,7 @@ namespace ChartDashboard
             // Create a filter for the Edit Choose Data form results.
             bool buttonChipStack = true;
             bool buttonSPR = true;
-            DateTime buttonStartDate = SessionManager.AREQYRedL;
+            DateTime buttonStartDate = SessionManager.StartDate;
             DateTime buttonEndDate = SessionManager.NextCheckDate;
             string buttonStakes = null;
             int buttonMultipleTables = -1;
@@ -267,7 +268,7 @@ namespace ChartDashboard
                 return;
             }
             buttonChipStack = SessionManager.Confirmed;
-            buttonStartDate = SessionManager.AREQYRedL;
+            buttonStartDate = SessionManager.StartDate;
             buttonEndDate = SessionManager.NextCheckDate;
             buttonSPR = SessionManager.IsRegistered;
             buttonStakes = SessionManager.StatusText;

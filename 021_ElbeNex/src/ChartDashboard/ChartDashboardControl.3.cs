@@ -13,7 +13,7 @@ using PokerStats2;
 using ScoreGauge;
 using Activation2;
 using SettingsStore;
-using Diagnostics;
+using ErrorHandling;
 using Navigation;
 using Utilities;
 using ElbeNex;
@@ -205,7 +205,7 @@ namespace ChartDashboard
                 // Unavailable and neutralised gauges always come last. hiddenPreviews[0] is
                 // clicked at the end, so an empty statistic list throws there.
                 hiddenPreviews.AddRange ( unavailableRecords );
-                ShowGauges ( hiddenPreviews );
+                LayoutPreviews ( hiddenPreviews );
                 ShowDetails = isSixMax;
                 isFirstRun = true;
                 // Saved sessions show their stored counts rather than the ones just counted from
@@ -280,7 +280,7 @@ namespace ChartDashboard
                     StatConfig.SaveConfig ( config, true, isSixMax, isAlternateGame, stake );
                     ElbeNex.UCStep1.Instance.LoadStep ( false, 2 );
                 }
-                Gauge_Click ( hiddenPreviews[0], null );
+                OnPreviewMouseClick ( hiddenPreviews[0], null );
             }
             catch ( Exception ex )
             {

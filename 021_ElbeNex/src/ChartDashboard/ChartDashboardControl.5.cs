@@ -52,7 +52,7 @@ namespace ChartDashboard
             while (index < rows.Count)
             {
                 PlayerStats row = rows[index];
-                double[] stats = new[]
+                double[] stats = new double[]
                 {
                     row.PfrPercent,
                     row.ThreeBetPercent,
@@ -345,7 +345,7 @@ namespace ChartDashboard
         internal void RunChecks()
         {
             // Reports open only when a filter has produced at least one active or inactive record.
-            if (ActiveRecords.Count <= 0 && InactiveRecords.Count <= 0)
+            if (ActiveRecords.Count <= 0 && SmoothedRecords.Count <= 0)
             {
                 MessageBox.Show("You need to run a filter to see reports", "Error",
                     MessageBoxButtons.OK, MessageBoxIcon.Hand);

@@ -42,7 +42,7 @@ namespace ChartDashboard
         /// over them without a null check.
         /// </summary>
         private List<ScoreGaugeControl> ActiveRecords = new List<ScoreGaugeControl>();
-        private List<ScoreGaugeControl> visibleRecords = new List<ScoreGaugeControl>();
+        private List<ScoreGaugeControl> SmoothedRecords = new List<ScoreGaugeControl>();
         private List<ScoreGaugeControl> hiddenPreviews = new List<ScoreGaugeControl>();
         internal GridExport.RowListForm GridHost;
         internal bool ShowDetails;
@@ -102,7 +102,7 @@ namespace ChartDashboard
         private Label countLabel;
         private ZedGraph.ZedGraphControl ReportChart;
         private PanelEx legendPanel;
-        private ZedGraph.ZedGraphControl TrendChart;
+        private ZedGraph.ZedGraphControl GaugeChart;
         private PictureBox GaugeImage;
         private Label GaugeValueLabel;
         private Label gaugeCaptionLabel;

@@ -13,7 +13,7 @@ namespace CustomControls
         /// Only the container is disposed in Dispose; the tooltip and label are never added to it.
         /// </summary>
         IContainer components = null;
-        HelpTips toolTip;
+        Tooltips.StyledToolTip toolTip;
         Label textLabel;
 
         public bool IsActive = true;
@@ -32,7 +32,7 @@ namespace CustomControls
         private void InitializeComponent()
         {
             components = new Container();
-            toolTip = new HelpTips();
+            toolTip = new Tooltips.StyledToolTip();
             SuspendLayout();
             ResumeLayout(false);
         }

@@ -24,9 +24,9 @@ namespace DataAccess
             // later instance too.
             ConnectionSettings.OS3qWWqPUU = ConnectionSettings.OS3qWWqPUU.Replace("dbserver.example", "203.0.113.10");
 
-            // Pooling is on with lifetime 0, so closed connections return to the pool rather than
-            // being torn down.
-            string strConn = @"port=5432; host=" + ConnectionSettings.eoXqxTsuYc + ";user id=" + ConnectionSettings.u93qcBJsrB + "; password=" + ConnectionSettings.Xfiq8eBlRn + "; database=" + ConnectionSettings.whIqqC0123 + "; pooling = true; Connection Lifetime = 0; Connection Reset=False; SSL=true; Application Name=" + ConnectionSettings.OS3qWWqPUU + ";";
+            // Pooling is on (in Npgsql 4 terms: no reset on close, SSL when the server offers it), so closed
+            // connections return to the pool rather than being torn down.
+            string strConn = @"port=5432; host=" + ConnectionSettings.eoXqxTsuYc + ";user id=" + ConnectionSettings.u93qcBJsrB + "; password=" + ConnectionSettings.Xfiq8eBlRn + "; database=" + ConnectionSettings.whIqqC0123 + "; pooling = true; No Reset On Close=true; SSL Mode=Prefer; Trust Server Certificate=true; Application Name=" + ConnectionSettings.OS3qWWqPUU + ";";
 
             Connection = new NpgsqlConnection(strConn);
         }
@@ -88,9 +88,9 @@ namespace DataAccess
         /// </summary>
         internal static void ResetConnection()
         {
-            LastCommand.Connection.ClearPool();
+            NpgsqlConnection.ClearPool(LastCommand.Connection);
             LastCommand.Cancel();
-            LastCommand.Connection.ClearPool();
+            NpgsqlConnection.ClearPool(LastCommand.Connection);
             LastCommand.Connection.Dispose();           
             // The command gets a fresh, unopened connection, so the ProcessID read below comes
             // from that new object.

@@ -36,8 +36,8 @@ namespace ElbeNex
         {
             // Both grids are cleared before the file check, so a missing file leaves them empty
             // rather than stale.
-            CertificateControl.Instance.GridHolder.StatsGrid.Rows.Clear();
-            ChartDashboardControl.Instance.GridHost.StatsGrid.Rows.Clear();
+            CertificateControl.Instance.GridHolder.MainGrid.Rows.Clear();
+            ChartDashboardControl.Instance.GridHost.MainGrid.Rows.Clear();
 
             if (File.Exists(LHfile))
             {
@@ -123,12 +123,12 @@ namespace ElbeNex
                             // columns 5 and 6. Rows with fewer fields throw here. The file is then
                             // left open, because Close is not in a finally block.
                             if ((NewValColl[14] is DateTime) && (NewValColl[15] is DateTime))
-                                CertificateControl.Instance.GridHolder.StatsGrid.Rows.Add(NewValColl.ToArray());
+                                CertificateControl.Instance.GridHolder.MainGrid.Rows.Add(NewValColl.ToArray());
                         }
                         else
                         {
                             if ((NewValColl[5] is DateTime) && (NewValColl[6] is DateTime))
-                                ChartDashboardControl.Instance.GridHost.StatsGrid.Rows.Add(NewValColl.ToArray());
+                                ChartDashboardControl.Instance.GridHost.MainGrid.Rows.Add(NewValColl.ToArray());
                         }
                     }
                 }
@@ -418,7 +418,7 @@ namespace ElbeNex
                 // Saves the computed figures for the selected stake, then reloads step 7 so it
                 // picks them up.
                 HandRange range = new HandRange(ServerComboBox.SelectedIndex, net, bbPer100, post, wtsd, new List<PlayerStats>());
-                HandRange.Save(range, Is6Max, stake);
+                HandRange.SaveRange(range, Is6Max, stake);
                 UCStep1.Instance.LoadStep(false, 7);
             }
             else

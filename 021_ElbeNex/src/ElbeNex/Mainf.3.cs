@@ -1,4 +1,5 @@
 namespace ElbeNex {
+    using StringTable = global::StringTable.StringTable;
 	using System;
 	using System.IO;
 	using System.Windows.Forms;
@@ -99,10 +100,10 @@ namespace ElbeNex {
 			} else {
 				if (e == CurrentStage) {
 					if (e == 5) {
-						ThemeSettings.pxnA17mKa();
+						ThemeSettings.ShowOmahaStatistics();
 					} else {
 						if (e == 9) {
-							ProgressTracker.naG5tEGYx();
+							ProgressTracker.ApplyFilterAndLoad();
 						}
 					}
 				} else {
@@ -148,7 +149,7 @@ namespace ElbeNex {
 						ThemeSettings.Show();
 						if (!IsLicenseValid && !@as) {
 							Application.DoEvents();
-							ThemeSettings.pxnA17mKa();
+							ThemeSettings.ShowOmahaStatistics();
 						}
 					} else {
 						ThemeSettings.Hide();
@@ -164,7 +165,7 @@ namespace ElbeNex {
 						SecondaryConfigSource.Show();
 						Application.DoEvents();
 						if (!IsCancelled && !@as) {
-							SecondaryConfigSource.USfAYic2W();
+							SecondaryConfigSource.RefreshStats();
 						}
 					} else {
 						SecondaryConfigSource.Hide();
@@ -197,7 +198,7 @@ namespace ElbeNex {
 					}
 					if (e == 9) {
 						Application.DoEvents();
-						IsUpdating = ProgressTracker.naG5tEGYx();
+						IsUpdating = ProgressTracker.ApplyFilterAndLoad();
 					}
 					VersionLabel.Visible = e == 1;
 					DescriptionLabel.Visible = e == 1;
@@ -241,7 +242,7 @@ namespace ElbeNex {
 		private void PaintStatusCell(object e, DataGridViewCellPaintingEventArgs @as) {
 			try {
 				if (@as.ColumnIndex >= 0) {
-					System.Drawing.Image by = YDI5JpanHO.Image;
+					System.Drawing.Image by = CloseIcon.Image;
 					try {
 						float @do = 0.0f;
 						List<Label[]> @if = handsGrid.Tag as List<Label[]>;
@@ -249,7 +250,7 @@ namespace ElbeNex {
 							if (@do > 0.0f) {
 								by = RightIcon.Image;
 							} else {
-								by = woU53tNrey.Image;
+								by = CornerIcon.Image;
 							}
 						}
 					} catch (Exception) {
@@ -357,7 +358,7 @@ namespace ElbeNex {
 			}
 			string @do = ((System.Collections.Specialized.StringDictionary)LicenseStore.RegistrationInfo)["username"];
 			string @if = LicenseStore.SerialNumber;
-			string @in = Hashing.RemoteHashClient.ComputeRemoteHash(@if);
+			string @in = ReverseHashing.RemoteHashFetcher.FetchHash(@if);
 			ActivationService = new EmbeddedBrowser.BrowserForm();
 			ActivationService.Size = new System.Drawing.Size(848, 523);
 			MelleVo.EnhancedWebBrowser @is = ActivationService.Browser;

@@ -9,9 +9,12 @@ using ElbeNex.HM2;
 using ElbeNex.Logic;
 using PromptDialogs;
 using UpdateService;
+using Access;
+using uXKQdLGIcuI3q3fnCL;
 
 namespace ElbeNex
 {
+    using StringTable = global::StringTable.StringTable;
 	partial class Mainf : UserControl
 	{
 		#region Verion
@@ -35,7 +38,7 @@ namespace ElbeNex
 				{
 					// The current version is passed on the command line so the started process
 					// knows which version is being replaced.
-					var process = Process.Start("notepad.exe", "UPDATER_KEY_PLACEHOLDER" + currentVersion);
+					var process = Process.Start("Updater.exe", "currentVersion=" + currentVersion);
 					// Busy-waits, re-requesting focus until the started process owns the
 					// foreground window, so it is not left behind this host.
 					while (GetForegroundWindow() != process.MainWindowHandle)

@@ -80,7 +80,7 @@ namespace ElbeNex
             this.HelpButton = new Glass.GlassButton();
             this.ContentPanel = new DevComponents.DotNetBar.Controls.GroupPanel();
             this.StepOnePanel = new ElbeNex.UCStep1();
-            this.ThemeSettings = new HandStatistics.HandStatisticsPanel();
+            this.ThemeSettings = new Controls.ValueGrid.DateSelectionPanel();
             this.DefaultConfig = new ReportViewer.ResultsPanel();
             this.SecondaryConfigSource = new PositionStatsUi.PositionStatsView();
             this.ResultModel = new App.Selection.DateRangePanel();
@@ -225,7 +225,7 @@ namespace ElbeNex
             this.BackButton.Tag = "1";
             this.BackButton.Text = "Spot 9 vs 2 Players";
             this.BackButton.Visible = false;
-            this.BackButton.Click += new System.EventHandler(this.OnSpotButtonClick);
+            this.BackButton.Click += new System.EventHandler(this.OnInfoButtonClick);
             // 
             // ButtonX6
             // 
@@ -239,7 +239,7 @@ namespace ElbeNex
             this.SpotButton.Tag = "2";
             this.SpotButton.Text = "Spot 5 vs 6 Players";
             this.SpotButton.Visible = false;
-            this.SpotButton.Click += new System.EventHandler(this.OnSpotButtonClick);
+            this.SpotButton.Click += new System.EventHandler(this.OnInfoButtonClick);
             // 
             // ButtonX5
             // 
@@ -253,7 +253,7 @@ namespace ElbeNex
             this.NextButton.Tag = "0";
             this.NextButton.Text = "Spot 1 vs 6 Players";
             this.NextButton.Visible = false;
-            this.NextButton.Click += new System.EventHandler(this.OnSpotButtonClick);
+            this.NextButton.Click += new System.EventHandler(this.OnInfoButtonClick);
             // 
             // GroupPanel7
             // 
@@ -405,7 +405,7 @@ namespace ElbeNex
             this.Slot17.TabIndex = 77;
             this.Slot17.Text = "View Selected Player";
             this.Slot17.UseVisualStyleBackColor = true;
-            this.Slot17.Click += new System.EventHandler(this.OnViewSelectedPlayerClick);
+            this.Slot17.Click += new System.EventHandler(this.OnPeriodClick);
             // 
             // TextBox1
             // 
@@ -429,7 +429,7 @@ namespace ElbeNex
             this.FilterComboBox.Name = "ComboBox1";
             this.FilterComboBox.Size = new System.Drawing.Size(175, 21);
             this.FilterComboBox.TabIndex = 75;
-            this.FilterComboBox.SelectedIndexChanged += new System.EventHandler(this.OnFilterChanged);
+            this.FilterComboBox.SelectedIndexChanged += new System.EventHandler(this.OnFilterSelectedIndexChanged);
             // 
             // Label11
             // 
@@ -481,7 +481,7 @@ namespace ElbeNex
             this.ExportService.ShowCellToolTips = false;
             this.ExportService.Size = new System.Drawing.Size(209, 151);
             this.ExportService.TabIndex = 73;
-            this.ExportService.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnExportGridCellDoubleClick);
+            this.ExportService.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnHandsGridCellDoubleClick);
             // 
             // DataGridViewTextBoxColumn38
             // 
@@ -555,7 +555,7 @@ namespace ElbeNex
             this.handsGrid.TabIndex = 27;
             this.handsGrid.Visible = false;
             this.handsGrid.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.PaintStatusCell);
-            this.handsGrid.VisibleChanged += new System.EventHandler(this.OnHandsGridVisibleChanged);
+            this.handsGrid.VisibleChanged += new System.EventHandler(this.OnHudButtonClick);
             // 
             // DataGridViewTextBoxColumn24
             // 
@@ -654,7 +654,7 @@ namespace ElbeNex
             this.Slot16.Tag = "3";
             this.Slot16.Text = "View Summary";
             this.Slot16.UseVisualStyleBackColor = true;
-            this.Slot16.Click += new System.EventHandler(this.OnSummaryClick);
+            this.Slot16.Click += new System.EventHandler(this.OnMenuItemClick);
             // 
             // Esqa5Af63
             // 
@@ -995,7 +995,7 @@ namespace ElbeNex
             this.Slot1.IsActivated = false;
             this.Slot1.Size = new System.Drawing.Size(80, 45);
             this.Slot1.TabIndex = 56;
-            this.Slot1.Tag = "0";
+            this.Slot1.Tag = "1";
             this.Slot1.Text = "Home";
             this.Slot1.UseVisualStyleBackColor = true;
             this.Slot1.Click += new System.EventHandler(this.OnMenuItemClick);
@@ -1008,7 +1008,7 @@ namespace ElbeNex
             this.Slot15.IsActivated = false;
             this.Slot15.Size = new System.Drawing.Size(79, 45);
             this.Slot15.TabIndex = 65;
-            this.Slot15.Tag = "2";
+            this.Slot15.Tag = "3";
             this.Slot15.Text = "Spot Check";
             this.Slot15.UseVisualStyleBackColor = true;
             this.Slot15.Click += new System.EventHandler(this.OnMenuItemClick);
@@ -1021,7 +1021,7 @@ namespace ElbeNex
             this.Slot2.IsActivated = false;
             this.Slot2.Size = new System.Drawing.Size(80, 45);
             this.Slot2.TabIndex = 57;
-            this.Slot2.Tag = "1";
+            this.Slot2.Tag = "2";
             this.Slot2.Text = "Perform Study";
             this.Slot2.UseVisualStyleBackColor = true;
             this.Slot2.Click += new System.EventHandler(this.OnMenuItemClick);
@@ -1034,7 +1034,7 @@ namespace ElbeNex
             this.Slot3.IsActivated = false;
             this.Slot3.Size = new System.Drawing.Size(80, 45);
             this.Slot3.TabIndex = 58;
-            this.Slot3.Tag = "5";
+            this.Slot3.Tag = "6";
             this.Slot3.Text = "Social Media Assessment";
             this.Slot3.UseVisualStyleBackColor = true;
             this.Slot3.Click += new System.EventHandler(this.OnMenuItemClick);
@@ -1048,7 +1048,7 @@ namespace ElbeNex
             this.Slot7.IsActivated = false;
             this.Slot7.Size = new System.Drawing.Size(80, 45);
             this.Slot7.TabIndex = 61;
-            this.Slot7.Tag = "8";
+            this.Slot7.Tag = "9";
             this.Slot7.Text = "Profiler";
             this.Slot7.UseVisualStyleBackColor = true;
             this.Slot7.Click += new System.EventHandler(this.OnMenuItemClick);
@@ -1062,7 +1062,7 @@ namespace ElbeNex
             this.Slot5.IsActivated = false;
             this.Slot5.Size = new System.Drawing.Size(79, 45);
             this.Slot5.TabIndex = 60;
-            this.Slot5.Tag = "7";
+            this.Slot5.Tag = "8";
             this.Slot5.Text = "Player Reporting";
             this.Slot5.UseVisualStyleBackColor = true;
             this.Slot5.Click += new System.EventHandler(this.OnMenuItemClick);
@@ -1076,7 +1076,7 @@ namespace ElbeNex
             this.Slot13.IsActivated = false;
             this.Slot13.Size = new System.Drawing.Size(80, 45);
             this.Slot13.TabIndex = 64;
-            this.Slot13.Tag = "9";
+            this.Slot13.Tag = "10";
             this.Slot13.Text = "Report Builder";
             this.Slot13.UseVisualStyleBackColor = true;
             this.Slot13.Click += new System.EventHandler(this.OnMenuItemClick);
@@ -1089,7 +1089,7 @@ namespace ElbeNex
             this.Slot4.IsActivated = false;
             this.Slot4.Size = new System.Drawing.Size(85, 45);
             this.Slot4.TabIndex = 59;
-            this.Slot4.Tag = "6";
+            this.Slot4.Tag = "7";
             this.Slot4.Text = "Switch Players Reporting";
             this.Slot4.UseVisualStyleBackColor = true;
             this.Slot4.Click += new System.EventHandler(this.OnMenuItemClick);
@@ -1103,7 +1103,7 @@ namespace ElbeNex
             this.Slot6.IsActivated = false;
             this.Slot6.Size = new System.Drawing.Size(80, 45);
             this.Slot6.TabIndex = 62;
-            this.Slot6.Tag = "3";
+            this.Slot6.Tag = "4";
             this.Slot6.Text = "About";
             this.Slot6.UseVisualStyleBackColor = true;
             this.Slot6.Click += new System.EventHandler(this.OnMenuItemClick);
@@ -1117,7 +1117,7 @@ namespace ElbeNex
             this.Slot8.IsActivated = false;
             this.Slot8.Size = new System.Drawing.Size(80, 45);
             this.Slot8.TabIndex = 63;
-            this.Slot8.Tag = "4";
+            this.Slot8.Tag = "5";
             this.Slot8.Text = "Support and Feedback";
             this.Slot8.UseVisualStyleBackColor = true;
             this.Slot8.Click += new System.EventHandler(this.OnMenuItemClick);

@@ -40,9 +40,9 @@ namespace ElbeNex
 		    {
                 CultureHelper.ReadLocaleSeparators();
                 CultureHelper.ApplyLocaleOverrides();
-                Logger.Log("Leak Buster " + StepOnePanel.GetBuildLabel() + " " + this.currentVersion.ToString() + " ", false);
+                Logger.Log("Leak Buster " + StepOnePanel.GetBuildLabel() + " " + currentVersion.ToString() + " ", false);
                 this.DoubleBuffered = true;
-                DefaultConfig.Owner = this;
+                DefaultConfig.Host = this;
                 Control.CheckForIllegalCrossThreadCalls = false;
                 this.Slot1.Text = "Smart Strat" + Environment.NewLine + "GUI";
                 this.Slot2.Text = "HM2-1000" + Environment.NewLine + "Converter";
@@ -55,7 +55,7 @@ namespace ElbeNex
                 this.Slot8.Text = "Table" + Environment.NewLine + "Pinger";
                 this.Slot13.Text = "Preflop" + Environment.NewLine + "Ranges";
                 this.TitleLabel.BackColor = Color.Transparent;
-                this.Slot1.SetActive(true);
+                this.Slot1.IsActivated = true;
                 int num = 0;
                 for (;;)
                 {
@@ -124,17 +124,17 @@ namespace ElbeNex
                 this.LoadDatabaseConfig();
                 HandRecord.LoadCardImages();
                 Logger.LogMessage("__bottom InitDBHM3");
-                this.LHfile = AppState.AppDirectory + "\\GameSpecific\\NoLimitHoldem\\LH3 Character Stats.txt";
-                CertificateControl.Instance.InitializeComponent();
-                ChartDashboardControl.Instance.GridHost.SetTabStyle(true, CertificateControl.Instance.GridHolder.PlayerStatus);
-                this.LoadHandHistory();
-                ProgressTracker.Reset();
-                ThemeSettings.Apply();
-                ResultModel.Initialize();
-                StepTwoPanel.InitControls();
-                this.FilterComboBox.SelectedIndexChanged -= this.FilterComboBox_SelectedIndexChanged;
+                LHfile = AppState.AppDirectory + "\\GameSpecific\\NoLimitHoldem\\LH3 Character Stats.txt";
+                CertificateControl.Instance.InitializeGrid();
+                ChartDashboardControl.Instance.GridHost.SetGridSource(true, CertificateControl.Instance.GridHolder.MainGrid);
+                LoadHandHistory();
+                ProgressTracker.InitializeStatsColumns();
+                ThemeSettings.RebuildGrid();
+                ResultModel.RefreshTable();
+                StepTwoPanel.LoadStatRows();
+                this.FilterComboBox.SelectedIndexChanged -= this.OnFilterSelectedIndexChanged;
                 this.FilterComboBox.SelectedIndex = 0;
-                this.FilterComboBox.SelectedIndexChanged += this.FilterComboBox_SelectedIndexChanged;
+                this.FilterComboBox.SelectedIndexChanged += this.OnFilterSelectedIndexChanged;
                 StartupChecks.KeyRecords = new ConfirmationForm[]
                 {
                     ServiceLocator,
@@ -241,16 +241,16 @@ namespace ElbeNex
 		[MethodImpl(MethodImplOptions.NoInlining)]
 	    internal void ShowResultLabels()
 	    {
-            this.Slot1.startstop(true);
-            this.Slot2.startstop(true);
-            this.Slot3.startstop(true);
-            this.Slot15.startstop(true);
-            this.Slot4.startstop(true);
-            this.Slot5.startstop(AppState.GetIsActive());
-            this.Slot7.startstop(AppState.GetIsActive());
-            this.Slot6.startstop(AppState.GetIsActive());
-            this.Slot8.startstop(AppState.GetIsActive());
-            this.Slot13.startstop(AppState.GetIsActive());
+            this.Slot1.SetInteractive(true);
+            this.Slot2.SetInteractive(true);
+            this.Slot3.SetInteractive(true);
+            this.Slot15.SetInteractive(true);
+            this.Slot4.SetInteractive(true);
+            this.Slot5.SetInteractive(AppState.GetIsActive());
+            this.Slot7.SetInteractive(AppState.GetIsActive());
+            this.Slot6.SetInteractive(AppState.GetIsActive());
+            this.Slot8.SetInteractive(AppState.GetIsActive());
+            this.Slot13.SetInteractive(AppState.GetIsActive());
             this.Slot1.Enabled = true;
             this.Slot2.Enabled = true;
             this.Slot3.Enabled = true;
@@ -321,6 +321,14 @@ namespace ElbeNex
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void LoadDatabaseConfig()
 		{
+			// The host's connection string (from its config) gives the database the stats queries read.
+			string connectionString = ElbeNexModule.configurationService?.ConnectionString;
+			if (connectionString == null) return;
+			NpgsqlConnectionStringBuilder builder = new NpgsqlConnectionStringBuilder(connectionString);
+			ConnectionSettings.eoXqxTsuYc = builder.Host;
+			ConnectionSettings.u93qcBJsrB = builder.Username;
+			ConnectionSettings.Xfiq8eBlRn = builder.Password;
+			ConnectionSettings.whIqqC0123 = builder.Database;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
         private void OnAboutClicked(object sender, EventArgs e)
@@ -486,13 +494,13 @@ namespace ElbeNex
 				if (finishedScreenShot)
 				{
 					Mainf.ActivationService = new BrowserForm();
-					Mainf.ActivationService.setPopUpMsg(popUpMsg);
+					Mainf.ActivationService.ShowStatus(popUpMsg, null, false);
 					Mainf.ActivationService.Show();
 				}
 				else
 				{
 					Mainf.ActivationService = new BrowserForm();
-					Mainf.ActivationService.setPopUpMsg(popUpMsg);
+					Mainf.ActivationService.ShowStatus(popUpMsg, null, false);
 					Mainf.ActivationService.Show();
 					Mainf.ActivationService.WindowState = FormWindowState.Maximized;
 				}

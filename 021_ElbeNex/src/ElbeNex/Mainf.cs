@@ -17,7 +17,7 @@ using App.Selection;
 using Catalog;
 using ConfigDialogs;
 using Connections;
-using DateRanges;
+using Filters;
 using Docking;
 using EmbeddedBrowser;
 using ErrorHandling;
@@ -25,7 +25,7 @@ using FileCleanup;
 using Grid;
 using Guards;
 using HandHistory;
-using HandStatistics;
+using Controls.ValueGrid;
 using LicenseNotices;
 using LocaleSettings;
 using PositionStatsUi;
@@ -33,10 +33,10 @@ using PromptDialogs;
 using Prompts;
 using ReportViewer;
 using Widgets;
-using Strings = StringTable.StringTable;
 
 namespace ElbeNex
 {
+    using Strings = global::StringTable.StringTable;
     public partial class Mainf : UserControl
     {
         #region Version Control
@@ -48,7 +48,7 @@ namespace ElbeNex
         internal static Mainf Instance;
         internal ResultsPanel PrimaryConfig;
         internal PositionStatsView SecondaryConfig;
-        internal HandStatisticsPanel StatisticsView;
+        internal DateSelectionPanel StatisticsView;
         private int HeaderHeight;
         private int LayoutPadding;
         internal List<string> ComboTexts;
@@ -120,7 +120,7 @@ namespace ElbeNex
         private Label TitleLabel;
         private DevComponents.DotNetBar.ButtonX NextButton;
         private DevComponents.DotNetBar.ButtonX BackButton;
-        private DevComponents.DotNetBar.ButtonX CloseButton;
+        private DevComponents.DotNetBar.ButtonX SpotButton;
         private BackgroundWorker DownloadWorker;
         private DevComponents.DotNetBar.Controls.GroupPanel ContentPanel;
         private ComboBox ServerComboBox;
@@ -128,9 +128,9 @@ namespace ElbeNex
         private Glass.GlassButton HelpButton;
         private ResultsPanel DefaultConfig;
         private DataGridView handsGrid;
-        private PictureBox LeftIcon;
+        private PictureBox CloseIcon;
         private PictureBox RightIcon;
-        private PictureBox TopIcon;
+        private PictureBox CornerIcon;
         private PictureBox BottomIcon;
         private PictureBox CheckMark;
         private PictureBox WarningIcon;
@@ -150,7 +150,7 @@ namespace ElbeNex
         private HoverButton Slot12;
         private HandHistoryView ProgressTracker;
         private HoverButton Slot13;
-        private HandStatisticsPanel ThemeSettings;
+        private DateSelectionPanel ThemeSettings;
         private Label SubtitleLabel;
         private Label DescriptionLabel;
         private LinkLabel SupportLink;
@@ -310,7 +310,7 @@ namespace ElbeNex
                 // The process name is compared against a fixed name to tell a runtime host from a
                 // designer host. This flag is set before anything else that checks for design
                 // mode.
-                DesignModeChecker.IsRuntime = !Process.GetCurrentProcess().ProcessName.Equals(Strings.Get(484208));
+                DesignModeChecker.Runtime = !Process.GetCurrentProcess().ProcessName.Equals(Strings.Get(484208));
 
                 // The static instance is set before anything else that might reach code using
                 // Mainf.Instance during construction. A second Mainf replaces it.

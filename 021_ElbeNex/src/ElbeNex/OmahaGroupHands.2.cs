@@ -159,7 +159,7 @@ namespace ElbeNex
             string groupsName = GetName(hh);
 
             // Check if the card combination is one of that group
-            return (groupsToCheck.Any(x => (groupsName.Contains(x.Title()) && x.Context() == gameOptions)));
+            return (groupsToCheck.Any(x => (groupsName.Contains(x.Title) && x.Context == gameOptions)));
 
         }
     }

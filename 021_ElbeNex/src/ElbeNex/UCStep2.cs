@@ -746,7 +746,7 @@ namespace ElbeNex
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void panelHeader_Click(object sender, EventArgs e)
     {
-      this.AllStatsPreviewControl_DataGridViewColumns.ResetView();
+      this.AllStatsPreviewControl_DataGridViewColumns.LoadFromStatConfig();
       // Selecting row 0 directly does not reliably move the current cell, so the panel is
       // refreshed by hand; this also needs at least one row.
       this.dgPlayers.Rows[0].Selected = true;
@@ -756,7 +756,7 @@ namespace ElbeNex
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void GoHomeHandler(object sender, EventArgs e)
     {
-      this.AllStatsPreviewControl_DataGridViewColumns.switchRNGroups();
+      this.AllStatsPreviewControl_DataGridViewColumns.ChooseData();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

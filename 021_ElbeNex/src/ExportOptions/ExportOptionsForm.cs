@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Ric3MrqN5rZxil8yBIl;
+using Filters;
 using LocaleSettings;
 using xnUFey56tuCMmBRVrod;
 using Widgets;
@@ -10,6 +10,7 @@ using ElbeNex.Properties;
 
 namespace ExportOptions
 {
+    using StringTable = xnUFey56tuCMmBRVrod.StringTable;
 	internal class ExportOptionsForm : Form
 	{
 		public ExportOptionsForm()

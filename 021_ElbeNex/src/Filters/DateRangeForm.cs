@@ -6,10 +6,10 @@ using DevComponents.Editors.DateTimeAdv;
 using System.Windows.Forms;
 using Widgets;
 using Startup2;
-using Strings = StringTable.StringTable;
 
 namespace Filters
 {
+    using Strings = global::StringTable.StringTable;
     /// <summary>
     /// Dialog that turns the chosen game type and time window into RangeStart, RangeEnd and
     /// PeriodDescription. Its choices go to and from the StartupChecks settings.

@@ -66,7 +66,7 @@ namespace GradeReportUi
         private System.Windows.Forms.Label gaugeLabel;
         private System.Windows.Forms.Label gaugeTitleLabel;
         private System.Windows.Forms.LinkLabel helpLinkLabel;
-        private HelpTips helpTips;
+        private Tooltips.StyledToolTip helpTips;
 
         private List<string> lPositionNames = new List<string>
         { TextResources.lteveJY1T1(4924), TextResources.lteveJY1T1(4940), TextResources.lteveJY1T1(4946) };
@@ -165,7 +165,7 @@ namespace GradeReportUi
             this.historyGraph = new ZedGraph.ZedGraphControl();
             this.gaugeGraph = new ZedGraph.ZedGraphControl();
             this.helpLinkLabel = new System.Windows.Forms.LinkLabel();
-            this.helpTips = new HelpTips();
+            this.helpTips = new Tooltips.StyledToolTip();
             this.gradePanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gradePictureBox)).BeginInit();
             this.handsPanel.SuspendLayout();
@@ -1279,14 +1279,14 @@ namespace GradeReportUi
             // the stored number.
             foreach (int pn in stat.FwknpxBgAS)
             {
-                lbPosition.Items.Add(Mainf.WlEcoyBM5O.FNGcUGyYCO[pn + 1]);
+                lbPosition.Items.Add(Mainf.Instance.FNGcUGyYCO[pn + 1]);
             }
 
             foreach (int pn in stat.xVRnYUlxcl)
             {
                 if (stat.FwknpxBgAS.Contains(pn))
                     continue;
-                lbPosition.Items.Add(Mainf.WlEcoyBM5O.FNGcUGyYCO[pn + 1]);
+                lbPosition.Items.Add(Mainf.Instance.FNGcUGyYCO[pn + 1]);
             }
 
             Point noBest = new Point(220, 102);
@@ -2578,7 +2578,7 @@ namespace GradeReportUi
         {
             ListBox listBox = sender as ListBox;
             if (listBox.SelectedIndex >= 0)
-                Mainf.WlEcoyBM5O.RunFilter(lbPosition.Text);
+                Mainf.Instance.RunFilter(lbPosition.Text);
         }
 
         /// <summary>
@@ -2762,8 +2762,8 @@ namespace GradeReportUi
             g.DrawImage(ElbeNex.Properties.Resources.Step2_Back, 0, 0, image.Width, ElbeNex.Properties.Resources.Step2_Back.Height);
             g.DrawString(TextResources.lteveJY1T1(8330), titleFont, Brushes.White, 320f, 65f);
 
-            if (includeMail && Mainf.WlEcoyBM5O.GetRegisteredMail() != null)
-                g.DrawString(Mainf.WlEcoyBM5O.GetRegisteredMail(), mailFont, Brushes.White, 350f, 89f);
+            if (includeMail && Mainf.Instance.GetRegisteredMail() != null)
+                g.DrawString(Mainf.Instance.GetRegisteredMail(), mailFont, Brushes.White, 350f, 89f);
 
             List<StatEntry> leaks = new List<StatEntry>();
             foreach (StatPreviewPanel op in TORDERED1)

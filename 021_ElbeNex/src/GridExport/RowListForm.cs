@@ -19,6 +19,7 @@ using Widgets;
 
 namespace GridExport
 {
+    using StringTable = global::StringTable.StringTable;
 	internal class RowListForm : Form
 	{
 		private bool cancelNextClose = false;

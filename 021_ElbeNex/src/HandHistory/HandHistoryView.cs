@@ -25,6 +25,7 @@ using ErrorHandling;
 using Strings;
 namespace HandHistory
 {
+    using StringTable = global::StringTable.StringTable;
     internal class HandHistoryView : UserControl
     {
 		/// <summary>
@@ -138,7 +139,7 @@ namespace HandHistory
 				// than the dialog.
 				m_include_preflop_allin = filters.IsAllSelected;
 				m_skip_preflop_sitout = filters.IncludeHidden;
-				m_beginDate = filters.BeginDate;
+				m_beginDate = filters.StartDate;
 				m_endDate = filters.EndDate;
 
 				PopulateStatsGrid(filters.PageSize);
@@ -200,7 +201,7 @@ namespace HandHistory
 
 					int rowindex = dataGridViewPlayerStats.Rows.Add(
 							opponent.OpponentName,
-							opponent.AmountHands,
+							opponent.HandCount,
 							opponent.WinCount,
 							opponent.MinAmountWon,
 							opponent.TotalAmountWon,

@@ -6,6 +6,9 @@ using System.Windows.Forms;
 using ColorBar;
 using ElbeNex;
 using ElbeNex.UI.Controls;
+using Guards;
+using HandGroupKey = HandGrouping.StatNode;
+using RangeSummary = Caching.ValueLookup;
 
 namespace HandRangeChart
 {
@@ -204,14 +207,14 @@ namespace HandRangeChart
         {
             List<RangeSummary> summaries = new List<RangeSummary>();
             for (int i = 0; i < handRanges.Count; i++)
-                if (handRanges[i].zc0cIXKHu9() >= 0.0)
+                if (handRanges[i].GetPercent() >= 0.0)
                     break;
                 else
                 {
-                    RangeSummary summary = new RangeSummary(handRanges[i].lGZca9axMX());
-                    summary.GHEsefl5SP = handRanges[i].clTctcqnAH;
-                    summary.osIsh88sZi = handRanges[i].fiEc2c2vdx;
-                    summary.G3Js6PBNOL = Math.Round(handRanges[i].pfScUmb5Wd, 2);
+                    RangeSummary summary = new RangeSummary(handRanges[i].GetFullName());
+                    summary.Amount = handRanges[i].Weight;
+                    summary.Count = handRanges[i].Total;
+                    summary.Total = Math.Round(handRanges[i].Count, 2);
                     summaries.Add(summary);
                     if (summaries.Count == 5)
                         break;
@@ -227,10 +230,10 @@ namespace HandRangeChart
         {
             double sum = 0;
             for (int i = 0; i < handRanges.Count; i++)
-                if (handRanges[i].zc0cIXKHu9() >= 0.0)
+                if (handRanges[i].GetPercent() >= 0.0)
                     break;
                 else
-                    sum = handRanges[i].clTctcqnAH;
+                    sum = handRanges[i].Weight;
             return sum;
         }
 
@@ -244,11 +247,11 @@ namespace HandRangeChart
             double percentage = 0;
             int controlVariable = 0;
             for (int i = 0; i < handRanges.Count; i++)
-                if (handRanges[i].zc0cIXKHu9() >= 0.0)
+                if (handRanges[i].GetPercent() >= 0.0)
                     break;
                 else
                 {
-                    percentage = handRanges[i].pfScUmb5Wd;
+                    percentage = handRanges[i].Count;
                     controlVariable++;
                 }
             return (double)percentage * 100 / controlVariable;
@@ -308,8 +311,8 @@ namespace HandRangeChart
             sortByExploitAbsOrBAC();
             foreach (HandGroupKey handRange in handRanges)
             {
-                double percentageRounded = Math.Round(handRange.zc0cIXKHu9(), 2);
-                double bettingActionRounded = UCStep1.UseBigBlinds ? percentageRounded : Math.Round(handRange.clTctcqnAH, 2);
+                double percentageRounded = Math.Round(handRange.GetPercent(), 2);
+                double bettingActionRounded = UCStep1.UseBigBlinds ? percentageRounded : Math.Round(handRange.Weight, 2);
                 // Bar colour is red below 0, yellow from 0 to 0.5 inclusive, and green above 0.5.
                 // The rounded value is used, so a value such as -0.004 counts as 0.
                 if (bettingActionRounded < 0)
@@ -322,13 +325,13 @@ namespace HandRangeChart
                 g.DrawLine(pen, tempWeWantPowerCW - tickLength, tmpY, tempWeWantPowerCW, tmpY);
                 if (fill)
                 {
-                    TransparentLabel handLabel = new TransparentLabel { Font = new Font(f.FontFamily, 6.2f, FontStyle.Bold), AutoSize = false, Text = handRange.lGZca9axMX(), Size = new System.Drawing.Size(colorBarLoseRate.Left - tickLength, LabelHeight) };
+                    TransparentLabel handLabel = new TransparentLabel { Font = new Font(f.FontFamily, 6.2f, FontStyle.Bold), AutoSize = false, Text = handRange.GetFullName(), Size = new System.Drawing.Size(colorBarLoseRate.Left - tickLength, LabelHeight) };
                     handLabel.Location = new Point(leftTickX - 40, tmpY - handLabel.Height / 2);
                     handLabel.BackColor = Color.Transparent;
                     handLabel.TextAlign = ContentAlignment.MiddleCenter;
                     // The value label is centred on the tick using handLabel.Height. Both labels
                     // are LabelHeight tall, so they line up.
-                    TransparentLabel valueLabel = new TransparentLabel { Font = f, AutoSize = false, Text = UCStep1.UseBigBlinds ? percentageRounded.ToString() : Math.Round(handRange.clTctcqnAH, 2).ToString(), Location = new Point(tempWeWantPowerCW, tmpY - handLabel.Height / 2) };
+                    TransparentLabel valueLabel = new TransparentLabel { Font = f, AutoSize = false, Text = UCStep1.UseBigBlinds ? percentageRounded.ToString() : Math.Round(handRange.Weight, 2).ToString(), Location = new Point(tempWeWantPowerCW, tmpY - handLabel.Height / 2) };
                     // Labels follow the same bands as the bar, except that the middle band is
                     // black instead of yellow.
                     if (bettingActionRounded < 0)
@@ -432,10 +435,10 @@ namespace HandRangeChart
                 int j = i;
                 for (int z = i + 1; z < handRanges.Count; z++)
                 {
-                    double candidateExploit = handRanges[z].zc0cIXKHu9();
-                    double candidateBettingAction = handRanges[z].clTctcqnAH;
-                    double currentExploit = handRanges[j].zc0cIXKHu9();
-                    double currentBettingAction = handRanges[j].clTctcqnAH;
+                    double candidateExploit = handRanges[z].GetPercent();
+                    double candidateBettingAction = handRanges[z].Weight;
+                    double currentExploit = handRanges[j].GetPercent();
+                    double currentBettingAction = handRanges[j].Weight;
                     if (UCStep1.UseBigBlinds && candidateExploit < currentExploit || !UCStep1.UseBigBlinds && candidateBettingAction < currentBettingAction)
                         j = z;
                 }

@@ -8,6 +8,7 @@ using xnUFey56tuCMmBRVrod;
 
 namespace LocaleSettings
 {
+    using StringTable = xnUFey56tuCMmBRVrod.StringTable;
 	/// <summary>
 	/// Switches the user's decimal and date separators for the whole user account, not just this
 	/// process, so RestoreLocale must run to undo it.

@@ -95,6 +95,7 @@ namespace Mail
 		public string SourceUrl;
 		public string ResultLabel;
 		public string StatusMessage;
+		public bool IsHidden;
 
 		/// <summary>
 		/// True returns PrimaryVectorSeries and false returns SecondaryVectorSeries. The same list

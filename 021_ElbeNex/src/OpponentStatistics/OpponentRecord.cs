@@ -101,7 +101,7 @@ namespace OpponentStatistics
             // so the stats describe the opponent's whole game within the same filters.
             ElbeNexModule.pokerManager.DatabaseContext.GetPlayerHands(oneOpp.player, new StringBuilder(), hands);
 
-            var reportService = PlayerStats.CreateReport();
+            var reportService = PlayerStats.GetSummaryReport();
             reportService.ProcessPlayerHands(HandSelector.SelectHands(is6Max, is5Max, !is6Max, false, dateFrom, dateTo, TreeviewNodes.AllHands, null, 0, hands.ToList()));
 
             System.Data.DataTable dt = reportService.Results;

@@ -3,6 +3,7 @@ using System.Drawing;
 
 namespace PokerHandRecords
 {
+    using StringTable = global::StringTable.StringTable;
   using Activation2;
   using Database;
   using HandFiltering;
@@ -977,6 +978,7 @@ namespace PokerHandRecords
       Group8,
       Group9,
       Unknown,
+      One = Group1, Two = Group2, Three = Group3, Four = Group4, Five = Group5, Six = Group6, Seven = Group7, Eight = Group8, Nine = Group9,
     }
   }
 }

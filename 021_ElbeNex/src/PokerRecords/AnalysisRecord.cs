@@ -28,5 +28,7 @@ namespace PokerRecords
 		internal double Bet;
 
 		internal bool IsWinner;
+
+		internal string Description, Message, StatusText, QkhAmsinm;
 	}
 }

@@ -220,6 +220,7 @@ namespace PokerStats2
 		public float CallFacingBetPercent;
 
 		public float CallLimpPercent;
+		public float LimpPercent;
 
 		public float AllInPercent;
 
@@ -258,6 +259,7 @@ namespace PokerStats2
 		public float CbetSuccessPercent;
 
 		public float FlopRaisedContinuationBetPercent2;
+		public float FlopRaisedContinuationBetPercent;
 
 		public float ShowdownWinPercent;
 
@@ -1162,7 +1164,7 @@ namespace PokerStats2
 			}
 			catch (NpgsqlException ex)
 			{
-				if (ex.Code == StringTable.StringTable.Get(445484))
+				if ((ex as PostgresException)?.SqlState == StringTable.StringTable.Get(445484))
 				{
 					throw ex;
 				}

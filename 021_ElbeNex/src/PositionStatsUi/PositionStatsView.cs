@@ -6,6 +6,7 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
+using PanelControl = DevComponents.DotNetBar.Controls.GroupPanel; // the stand-in GroupPanel holds the PanelControl members itself
 using HoldemManager.Infrastructure.Interfaces.Services.Poker.Filters;
 using ElbeNex;
 using ElbeNex.Logic;
@@ -17,14 +18,14 @@ using PokerHandRecords;
 using PokerRangeViewer;
 using StepRecords;
 using Widgets;
-using Ric3MrqN5rZxil8yBIl;
+using Filters;
 using uXKQdLGIcuI3q3fnCL;
-using xdTPUhqg9XiaESfpyNn;
-using d1jV7UqkT3ciwUbE1aa;
-using Strings = xnUFey56tuCMmBRVrod.StringTable;
+using ErrorHandling;
+using Guards;
 
 namespace PositionStatsUi
 {
+    using Strings = xnUFey56tuCMmBRVrod.StringTable;
 	internal class PositionStatsView : UserControl
 	{
 		protected override void Dispose(bool disposing)
@@ -681,9 +682,9 @@ namespace PositionStatsUi
 			graphics.DrawString(vsGameType, bigBFont, Brushes.White, 100 + (image.Width - 100) / 2 - sizeF.Width / 2f, 65f);
 			// The registered mail is drawn on a second line only when requested and when one
 			// exists.
-			if (includeMail && Mainf.RegistrationInfo.GetRegisteredMail() != null)
+			if (includeMail && Mainf.Instance.GetRegisteredMail() != null)
 			{
-				vsGameType = Mainf.RegistrationInfo.GetRegisteredMail();
+				vsGameType = Mainf.Instance.GetRegisteredMail();
 				sizeF = graphics.MeasureString(vsGameType, bigFont);
 				graphics.DrawString(vsGameType, bigFont, Brushes.White, 100 + (image.Width - 100) / 2 - sizeF.Width / 2f, 89f);
 			}
@@ -787,9 +788,9 @@ namespace PositionStatsUi
 						// The node list is also stored in Tag, which CountLosingHands and
 						// CountNegativeWinRates read back. Those methods count only when Tag holds
 						// a List<ExHm2PlayerHand>, and return 0 for anything else.
-						List<StatNode> list4 = HandRecord.GetPositionNodes(stake, periodLabel, isAllTime, allStakes, includeHidden, rangeStart, rangeEnd, gameType, positionTypes[num2], true, null);
+						List<StatNode> list4 = HandRecord.BuildHandGroups(stake, periodLabel, isAllTime, allStakes, includeHidden, rangeStart, rangeEnd, gameType, positionTypes[num2], true, null);
 						positionPanels[num2].Tag = list4;
-						positionPanels[num2].LoadHands(positionNames[num2], list4);
+						positionPanels[num2].LoadRanges(positionNames[num2], list4);
 						StepInfo item = new StepInfo
 						{
 							StepName = gameType,
@@ -1821,7 +1822,7 @@ namespace PositionStatsUi
 			{
 				handsGrid.Rows.Clear();
 				StatNode node = label.Tag as StatNode;
-				List<StatNode> list = HandRecord.GetPositionNodes(selectedStake, dateRangeForm.PeriodLabel, dateRangeForm.IsAllTime, stakeComboBox.SelectedIndex == 0, dateRangeForm.IncludeHidden, dateRangeForm.RangeStart, dateRangeForm.RangeEnd, gameTypeComboBox.Text, node.Position, false, node);
+				List<StatNode> list = HandRecord.BuildHandGroups(selectedStake, dateRangeForm.PeriodLabel, dateRangeForm.IsAllTime, stakeComboBox.SelectedIndex == 0, dateRangeForm.IncludeHidden, dateRangeForm.RangeStart, dateRangeForm.RangeEnd, gameTypeComboBox.Text, node.Position, false, node);
 				bool flag2 = list.Count != 0;
 				if (flag2)
 				{

@@ -3,13 +3,14 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using Ric3MrqN5rZxil8yBIl;
+using Filters;
 using LocaleSettings;
 using Widgets;
 using xnUFey56tuCMmBRVrod;
 
 namespace PromptDialogs
 {
+    using StringTable = xnUFey56tuCMmBRVrod.StringTable;
 	internal class ConfirmationForm : Form
 	{
 		protected override void Dispose(bool disposing)

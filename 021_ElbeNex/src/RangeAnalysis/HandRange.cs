@@ -43,7 +43,7 @@ namespace RangeAnalysis
         {
             try
             {
-                XmlDocument document = bOj6AbqdmdVTabMig2T.LoadDocument();
+                XmlDocument document = StakeSettingsStorage.LoadDocument();
 
                 XmlElement stakeElement;
 
@@ -55,7 +55,7 @@ namespace RangeAnalysis
                 }
                 else
                 {
-                    stakeElement = bOj6AbqdmdVTabMig2T.FindStakeElement(document, stake);
+                    stakeElement = StakeSettingsStorage.FindStakeElement(document, stake);
                 }
 
                 XmlElement rangesElement = (XmlElement)stakeElement.GetElementsByTagName(StringTable.StringTable.n6IpLpbJd(427786))[0];
@@ -104,7 +104,7 @@ namespace RangeAnalysis
                 // external entity resolution is disabled.
                 document.LoadXml(SettingsLoader.DecryptFile(AppState.AppDirectory + StringTable.StringTable.n6IpLpbJd(427800), SettingsLoader.EncryptionKey));
                 
-                XmlElement rootElement = bOj6AbqdmdVTabMig2T.FindElementByFirstAttribute(document);
+                XmlElement rootElement = StakeSettingsStorage.FindElementByFirstAttribute(document);
 
                 XmlElement combinationsElement = (XmlElement)rootElement.GetElementsByTagName(StringTable.StringTable.n6IpLpbJd(427826))[0];
 
@@ -241,10 +241,10 @@ namespace RangeAnalysis
                     if (stake != null)
                     {
                         // Makes sure the stake's entry exists before it is looked up below.
-                        bOj6AbqdmdVTabMig2T.AddStakeEntry(stake);
+                        StakeSettingsStorage.AddStakeEntry(stake);
                     }
 
-                    XmlDocument document = bOj6AbqdmdVTabMig2T.LoadDocument();
+                    XmlDocument document = StakeSettingsStorage.LoadDocument();
 
                     XmlElement stakeElement;
 
@@ -254,7 +254,7 @@ namespace RangeAnalysis
                     }
                     else
                     {
-                        stakeElement = bOj6AbqdmdVTabMig2T.FindStakeElement(document, stake);
+                        stakeElement = StakeSettingsStorage.FindStakeElement(document, stake);
                     }
             
                     XmlElement rangesElement = (XmlElement)stakeElement.GetElementsByTagName(StringTable.StringTable.n6IpLpbJd(427972))[0];
@@ -294,7 +294,7 @@ namespace RangeAnalysis
                         rangeElement.Attributes[1].Value = range.Frequency.ToString() + StringTable.StringTable.n6IpLpbJd(428050) + range.UpperLimit.ToString() + StringTable.StringTable.n6IpLpbJd(428056) + range.LowerLimit.ToString() + StringTable.StringTable.n6IpLpbJd(428062) + range.Score.ToString();
                     }
 
-                    bOj6AbqdmdVTabMig2T.SaveDocument(document);
+                    StakeSettingsStorage.SaveDocument(document);
 
                     break;
                 }
@@ -308,7 +308,7 @@ namespace RangeAnalysis
                     {
                         // Recreating the default document may discard entries saved earlier before
                         // the retry.
-                        bOj6AbqdmdVTabMig2T.CreateDefaultDocument();
+                        StakeSettingsStorage.CreateDefaultDocument();
                         continue;
                     }
                 }

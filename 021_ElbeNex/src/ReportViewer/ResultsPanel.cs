@@ -94,7 +94,7 @@ namespace ReportViewer
                 // without being reported; the others are reported.
                 if (!ex.ToString().Contains(StringTable.StringTable.Get(411850)))
                 {
-                    Diagnostics.ErrorReporter.Report(ex, StringTable.StringTable.Get(411930));
+                    ErrorHandling.ErrorReporter.Report(ex, StringTable.StringTable.Get(411930));
                 }
             }
 
@@ -152,12 +152,12 @@ namespace ReportViewer
                     // (80 + 60) / 3 ≈ 46.7, not 70.
                     if (preview.Reading.IsHidden) continue;
 
-                    scoreSum += preview.Reading.Score;
+                    scoreSum += preview.Reading.WeightC;
 
                     // Unavailable readings still add to the score; only their advice is left out.
                     if (preview.IsUnavailable) continue;
 
-                    string advice = preview.Reading.Advice;
+                    string advice = preview.Reading.ResultLabel;
 
                     if (advice == null || advice.Equals("")) continue;
 

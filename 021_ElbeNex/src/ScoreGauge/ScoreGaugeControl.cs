@@ -457,7 +457,7 @@ namespace ScoreGauge
                     }
                 }
 
-                List<double[]> lowerBands = ((Reading.UseAlternateSeries == true) ? Reading.PrimaryLowerBands : Reading.SecondaryLowerBands);
+                List<double[]> lowerBands = ((Reading.UseAlternateSeries == true) ? Reading.PrimaryLowerBands : Reading.AlternateBands);
                 List<double> lowerValues = ((Reading.UseAlternateSeries == true) ? Reading.AlternateSmoothedValues : Reading.AlternateNormalizedValues);
 
                 if (lowerBands.Count == 4 && lowerValues.Count == 4)

@@ -12,10 +12,10 @@ using System.Xml;
 using Activation2;
 using ElbeNex;
 using Mail;
-using Strings = StringTable.StringTable;
 
 namespace SettingsStore
 {
+    using Strings = global::StringTable.StringTable;
     internal class SettingsLoader
     {
         public static string EncryptionKey;
@@ -503,7 +503,7 @@ namespace SettingsStore
                                 while (k < array6.Length)
                                 {
                                     key2 = array6[k];
-                                    List<double[]> series = seriesData.TertiaryVectorSeries;
+                                    List<double[]> series = seriesData.AlternateBands;
                                     double[] array12 = new double[2];
                                     array12[0] = double.Parse(key2.Split(new char[]
                                     {

@@ -33,7 +33,7 @@ internal class StakeSelectionForm : Form
 	/// One period selector shared by every instance, so a period chosen here persists across
 	/// dialogs.
 	/// </summary>
-	internal static Ric3MrqN5rZxil8yBIl.DateRangeForm Session;
+	internal static Filters.DateRangeForm Session;
 	private int previousIndex;
 	internal ElbeNex.Stake SelectedStake;
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -281,6 +281,6 @@ internal class StakeSelectionForm : Form
 	static StakeSelectionForm()
 	{
 		Bootstrapper.AppInitializer.f0Xb9ZgTAurJZ();
-		Session = new Ric3MrqN5rZxil8yBIl.DateRangeForm(StringTable.StringTable.n6IpLpbJd(241392), false, true);
+		Session = new Filters.DateRangeForm(StringTable.StringTable.n6IpLpbJd(241392), false, true);
 	}
 }

@@ -8,10 +8,10 @@ using DevComponents.DotNetBar;
 using ElbeNex;
 using ElbeNex.Properties;
 using StepRecords;
-using Strings = StringTable.StringTable;
 
 namespace StakeViewer
 {
+    using Strings = global::StringTable.StringTable;
     /// <summary>
     /// Shows one stake's stats per table position for the selected breakdown, with the same values
     /// as tooltips, plus a pager over that breakdown's advice texts.

@@ -6,7 +6,7 @@ namespace Startup2
     /// Process-wide mutable state with no locking. Every field starts at its type default (false,
     /// zero, DateTime.MinValue, null) until some other code assigns it.
     /// </summary>
-    internal static class StartupChecks
+    internal static partial class StartupChecks
     {
 		public static bool IsLicensed;
 
@@ -77,12 +77,12 @@ namespace Startup2
         /// </summary>
         public static void RefreshAllViews()
         {
-            ChartDashboard.ChartDashboardControl.Instance.RefreshSession();
+            ChartDashboard.ChartDashboardControl.Instance.LoadFromStatConfig();
             App.Shared.CertificateControl.Instance.RequestRefresh();
             PositionStatsUi.PositionStatsView.Instance.ReloadFilters();
-            HandStatistics.HandStatisticsPanel.Instance.ResetFilters();
+            Controls.ValueGrid.DateSelectionPanel.Instance.RefreshDates();
             App.Selection.DateRangePanel.Instance.RefreshRange();
-            ElbeNex.Mainf.Instance.UpdateStatus();
+            ElbeNex.Mainf.Instance.ReloadPeriod();
             HandHistory.HandHistoryView.Instance.RefreshFilter();
         }
     }

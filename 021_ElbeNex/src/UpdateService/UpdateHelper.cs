@@ -7,7 +7,8 @@ namespace UpdateService
     internal class UpdateHelper
     {
 
-        internal static string BaseUrl = "http://updates.example/";
+        // The update server; the appSettings key "UpdateBaseUrl" of the program's config points it elsewhere (e.g. this machine).
+        internal static string BaseUrl = System.Configuration.ConfigurationManager.AppSettings["UpdateBaseUrl"] ?? "http://updates.example/";
 
         internal static ManifestEntry FindManifestEntry(string key)
         {

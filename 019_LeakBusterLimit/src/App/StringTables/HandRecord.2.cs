@@ -12,6 +12,7 @@ using Npgsql;
 
 namespace App.StringTables
 {
+    using Filters = HoldemManager.Infrastructure.Interfaces.Services.Poker.Filters;
     internal partial class HandRecord
     {
         /// <summary>
@@ -37,8 +38,8 @@ namespace App.StringTables
             DateTime fromDate = new DateTime(1900, 1, 1);
             DateTime toDate = DateTime.Now;
             // The selection flag and its negation are passed together, so exactly one of the two
-            // selection modes is always requested. The date filter is on, but starting in 1900 it
-            // covers every hand up to now.
+            // selection modes is always requested. All dates are taken, as the range from 1900
+            // to now would give.
             IHM2PlayerHand[] hands = HandSelector.SelectHands(selectionFlag, !selectionFlag, true, fromDate, toDate, filterText, null, -1, playerHands.ToList()).ToArray();
             List<HandRecord> records = new List<HandRecord>();
 

@@ -56,7 +56,7 @@ namespace App.StringTables
                     total = total + double.Parse(reader[Resources2.StringTable.GetString(227108)].ToString());
                 }
             }
-            catch (NpgsqlException me) { if (me.Code != Resources2.StringTable.GetString(227122)) throw; }
+            catch (PostgresException me) { if (me.SqlState != Resources2.StringTable.GetString(227122)) throw; }
             reader.Close();
             db.Disconnect();
 

@@ -72,7 +72,7 @@ namespace CalleDor._ {
 
         public static string FilterText;
 
-        internal static Dialogs.Prompts.PromptForm[] CachedFilters;
+        internal static global::RecordFilter.RecordFilterForm[] CachedFilters;
 
         #endregion
 
@@ -83,7 +83,7 @@ namespace CalleDor._ {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void RefreshAllFilters() {
             HandReview.HandReviewPanel.FilterDialog.RefreshRange();
-            LeakBusterLimit.UI.MainfLimit.ProcessMonitor.UpdateLabel();
+            LeakBusterLimit.UI.MainfLimit.ProcessMonitor.LoadFromFilter();
         }
     }
 }

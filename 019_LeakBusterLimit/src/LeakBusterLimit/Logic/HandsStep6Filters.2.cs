@@ -31,7 +31,7 @@ namespace LeakBusterLimit.Logic
             // Flags only a three-bet made facing a raise, after an opener from one of the listed
             // positions, with a hand in the wider set; all four conditions must hold, so a
             // three-bet in any other spot is left to the narrower hand check.
-            bool n = (e.PreflopActionFacingPlayer == PreflopActionFacingPlayerType.Raisers) && firstRaiserPositions.Contains(e.FirstRaiserPositionType) && Wg6qeAkomt.Contains(e.HoleCardString) && e.DidThreeBet;
+            bool n = (e.PreflopActionFacingPlayer == PreflopActionFacingPlayerType.Raisers) && firstRaiserPositions.Contains((PositionType)e.FirstRaiserPositionType) && stringSetC.Contains(e.HoleCardString) && e.DidThreeBet;
             return n;
         }
 

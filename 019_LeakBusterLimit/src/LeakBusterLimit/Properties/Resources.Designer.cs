@@ -4,7 +4,7 @@ namespace LeakBusterLimit.Properties
 	///   A strongly-typed resource class, for looking up localized strings, etc.
 	/// </summary>
 	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0"), global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-	internal class Resources
+	internal partial class Resources
 	{
 
 		private static global::System.Resources.ResourceManager resourceMan;
@@ -26,7 +26,7 @@ namespace LeakBusterLimit.Properties
 			{
 				if ((object.ReferenceEquals(resourceMan, null)))
 				{
-					global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("LeakBusterLimit.Properties.Resources", typeof(Resources).Assembly);
+					global::System.Resources.ResourceManager temp = new BlankArt(typeof(Resources));
 					resourceMan = temp;
 				}
 				return resourceMan;

@@ -24,15 +24,16 @@ namespace LeakBusterLimit.UI
         static MainfLimit()
         {
             currentVersion = 67;
-            ProcessMonitor = new SettingsForm();
-            ActiveFilter = new PromptForm();
+            ProcessMonitor = new DateRangeFilter.DateFilterForm(true, true, true);
+            ActiveFilter = new RecordFilter.RecordFilterForm();
         }
     }
 }
 
 namespace RuntimeSettings
 {
-    internal static class AppSettings
+    using StringTable = Resources2.StringTable;
+    internal static partial class AppSettings
     {
         public static bool IsEnabled;
         public static string ServerAddress;
@@ -75,6 +76,7 @@ namespace RuntimeSettings
 
 namespace Controls
 {
+    using StringTable = Resources2.StringTable;
     internal class PokerGridView : DataGridViewX
     {
         private IContainer components;
@@ -108,7 +110,7 @@ namespace Controls
 
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
-            if (!DesignTimeHelper.RhD5kswZx(this))
+            if (!Guards.DesignModeChecker.IsDesignMode(this))
             {
                 base.OnCellPainting(e);
                 Graphics graphics = e.Graphics;
@@ -211,6 +213,7 @@ namespace Controls
 
 namespace Buttons
 {
+    using StringTable = Resources2.StringTable;
     internal class StateButton : System.Windows.Forms.Button
     {
         private System.Windows.Forms.Label textLabel;

@@ -13,6 +13,8 @@ using Microsoft.Win32;
 using RecordManager;
 using RuntimeSettings;
 using Support;
+using ConfigLoading;
+using ErrorHandling;
 
 
 namespace LeakBusterLimit.UI
@@ -136,7 +138,7 @@ namespace LeakBusterLimit.UI
             Wizard.OpenStatsWindow(this);
             Session.ConfigureGrids(true, Wizard.StatsWindow.RecordsGrid);
             RefreshGrid();
-            PromptForm[] arrFilter = new PromptForm[2];
+            RecordFilter.RecordFilterForm[] arrFilter = new RecordFilter.RecordFilterForm[2];
             arrFilter[0] = ActiveFilter;
             arrFilter[1] = Wizard.GetFilterDialog();
             CalleDor._.DefaultFilter.CachedFilters = arrFilter;
@@ -154,7 +156,7 @@ namespace LeakBusterLimit.UI
                 SetupDialog setupDialog = new SetupDialog();
                 setupDialog.ShowDialog();
             }
-            AppServices.Start();
+            Bootstrapper.AppInitializer.Initialize();
             InitWorker.RunWorkerAsync();
         }
 
@@ -259,15 +261,15 @@ namespace LeakBusterLimit.UI
                     sSettingText = File.ReadAllText(HEMConfigPathForTester);
                 }
                 string sDBInfo = ConfigCrypto.ExtractBetween(sSettingText, "|DB|", "<>", false);
-                AppSettings.ServerAddress = ConfigCrypto.ExtractBetween(sDBInfo, "\r|DATABASE|", "\n|", false);
-                AppSettings.ReplayFolder = ConfigCrypto.ExtractBetween(sDBInfo, "\uEF7C|USER|", "\n", false);
-                AppSettings.ProfileName = ConfigCrypto.ExtractBetween(sDBInfo, "|HOST|", "\f|", false);
+                AppSettings.ServerAddress = ConfigCrypto.ExtractBetween(sDBInfo, "\n|DATABASE|", "\n|", false);
+                AppSettings.ReplayFolder = ConfigCrypto.ExtractBetween(sDBInfo, "\n|USER|", "\n", false);
+                AppSettings.ProfileName = ConfigCrypto.ExtractBetween(sDBInfo, "|HOST|", "\n|", false);
                 AppSettings.SkinName = ConfigCrypto.ExtractBetween(sDBInfo, "\n|PASSWORD|", string.Empty, false);
                 AppSettings.HelpUrl = ConfigCrypto.ExtractBetween(sSettingText, "|scriptLocation|", "<>", false);
             }
             catch (Exception e)
             {
-                ErrorReporter.Report(e);
+                ErrorReporter.HandleError(e);
             }
 
             Logger.TextToLog("Host =" + AppSettings.ServerAddress + "\nDATABASENAME=" + AppSettings.ProfileName + "\nLOGINID=" + AppSettings.ReplayFolder + "\nPASSWORD=" + "****" + "\nScriptloader=" + AppSettings.HelpUrl);

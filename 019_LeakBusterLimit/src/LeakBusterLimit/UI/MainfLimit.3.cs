@@ -20,9 +20,11 @@ using Resources2;
 using RuntimeSettings;
 using Security;
 using Support;
+using ConfigLoading;
 
 namespace LeakBusterLimit.UI
 {
+    using StringTable = Resources2.StringTable;
     public partial class MainfLimit : System.Windows.Forms.UserControl
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -121,7 +123,7 @@ namespace LeakBusterLimit.UI
             }
             catch (Exception E)
             {
-                ErrorReporter.Report(E);
+                ErrorReporter.HandleError(E);
             }
 
             ResultsGrid.ColumnHeadersDefaultCellStyle.Font = new Font(ResultsGrid.ColumnHeadersDefaultCellStyle.Font, FontStyle.Bold);
@@ -182,7 +184,7 @@ namespace LeakBusterLimit.UI
                     isCancelled = false;
                     Logger.DoTrace("DoTrace - end of UpdateStat() - no results from GetPlayerGroupsWithConnection()");
                     this.Focus();
-                    PromoForm.ShowPromo();
+                    new LimitNotice.LimitNoticeDialog().ShowDialog();
                     return;
                 }
 
@@ -309,7 +311,7 @@ namespace LeakBusterLimit.UI
             }
             catch (Exception ex)
             {
-                ErrorReporter.Report(ex);
+                ErrorReporter.HandleError(ex);
             }
             Logger.DoTrace("DoTrace - End of UpdateStat()");
             isCancelled = false;

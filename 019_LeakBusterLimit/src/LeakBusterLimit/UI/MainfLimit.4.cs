@@ -14,9 +14,12 @@ using Resources2;
 using RuntimeSettings;
 using SJdc3UscNGtSO7ObXd;
 using Support;
+using ErrorHandling;
+using Options;
 
 namespace LeakBusterLimit.UI
 {
+    using StringTable = Resources2.StringTable;
 	public partial class MainfLimit : UserControl
 	{
 		/// <summary>
@@ -136,7 +139,7 @@ namespace LeakBusterLimit.UI
 					}
 					else if (v > fLeak_GreenH || v < fLeak_GreenL)
 					{
-						ResultsGrid.Rows[e.RowIndex].Cells[1].Style.BackColor = hh8qRrea0R;
+						ResultsGrid.Rows[e.RowIndex].Cells[1].Style.BackColor = errorColor;
 						ResultsGrid.Rows[e.RowIndex].Cells[3].Value = bitmap2;
 						stageNine++;
 					}
@@ -506,7 +509,7 @@ namespace LeakBusterLimit.UI
 				retryCount = 0;
 				pendingCount = 0;
 				isPaused = true;
-				Wg6qeAkomt = true;
+				isSuspended = true;
 				currentStep = 0;
 				// The print width is the sum of the visible text columns. Image columns are left
 				// out of the printed table.
@@ -520,7 +523,7 @@ namespace LeakBusterLimit.UI
 			}
 			catch (Exception e2)
 			{
-				ErrorReporter.pFw53K8oX(e2);
+				ErrorReporter.HandleError(e2);
 			}
 		}
 

@@ -14,7 +14,7 @@ namespace LeakBusterLimit.UI
 		{
 			// The prompt is shown only when an update is reported. The background check passes
 			// true, while the click handler passes false.
-			if (LicenseChecker.IsUpdateAvailable(Resources2.StringTable.GetString(21576), true) && MessageBox.Show(Resources2.StringTable.GetString(21616), Resources2.StringTable.GetString(21918), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+			if (CalleDor._5.UpdateFuncs.ShouldUpdate(Resources2.StringTable.GetString(21576), true) && MessageBox.Show(Resources2.StringTable.GetString(21616), Resources2.StringTable.GetString(21918), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
 				Process process = Process.Start(AppSettings.BaseDirectory + Resources2.StringTable.GetString(21954), Resources2.StringTable.GetString(22014) + currentVersion);
 				// Repeats until the updater's main window is in front, and only then does this
@@ -33,7 +33,7 @@ namespace LeakBusterLimit.UI
 		{
 			// The wait cursor covers the check, which runs on the UI thread.
 			base.Cursor = Cursors.WaitCursor;
-			bool flag = LicenseChecker.IsUpdateAvailable(Resources2.StringTable.GetString(22088), false);
+			bool flag = CalleDor._5.UpdateFuncs.ShouldUpdate(Resources2.StringTable.GetString(22088), false);
 			base.Cursor = Cursors.Default;
 			if (flag)
 			{

@@ -33,7 +33,7 @@ namespace LeakBusterLimit.UI
 			DataGridViewCellStyle expr7 = new DataGridViewCellStyle();
 			DataGridViewCellStyle expr8 = new DataGridViewCellStyle();
 			DataGridViewCellStyle expr9 = new DataGridViewCellStyle();
-			ComponentResourceManager resources = new ComponentResourceManager(typeof(MainfLimit));
+			ComponentResourceManager resources = new BlankArt(typeof(MainfLimit));
 			this.gridContextMenu = new ContextMenuStrip(this.components);
 			this.copyMenuItem = new ToolStripMenuItem();
 			this.LoadWorker = new BackgroundWorker();

@@ -25,6 +25,9 @@ using System.Threading;
 using System.Windows.Forms;
 using WindowHosting;
 using LeakBusterLimit.Logic;
+using j;
+using B1abRw3Nj4IGrjw292;
+using Options;
 
 #endregion
 
@@ -69,9 +72,9 @@ namespace LeakBusterLimit.UI
 
 		private SessionLog sessionTracker;
 
-		internal static SettingsForm ProcessMonitor;
+		internal static DateRangeFilter.DateFilterForm ProcessMonitor;
 
-		internal static PromptForm ActiveFilter;
+		internal static RecordFilter.RecordFilterForm ActiveFilter;
 
 		private bool isScanning = false;
 
@@ -150,7 +153,7 @@ namespace LeakBusterLimit.UI
 
 		private int selectedIndex = 0;
 
-		private RangeTableModel rangeTable = new RangeTableModel();
+		private LimitNotice.LimitNoticeDialog rangeTable = new LimitNotice.LimitNoticeDialog();
 
 		private bool isTableVisible = false;
 
@@ -280,7 +283,7 @@ namespace LeakBusterLimit.UI
 
 		private StateButton Step8Button;
 
-		private StateButton extraStepButton;
+		private StateButton statCell09;
 
 		private StateButton statCell10;
 
@@ -342,7 +345,7 @@ namespace LeakBusterLimit.UI
 
 		private DataGridViewTextBoxColumn profitColumn;
 
-		private DataGridViewTextBoxColumn totalColumn;
+		private DataGridViewTextBoxColumn scoreColumn;
 
 		private DataGridViewTextBoxColumn pfrColumn;
 
@@ -463,8 +466,8 @@ namespace LeakBusterLimit.UI
 			});
 			// The app services are set up before InitializeComponent, so they already exist when
 			// the designer code builds the child controls.
-			AppServices.Initialize();
-			AppServices.Configure();
+			Bootstrapper.AppInitializer.Initialize();
+			Bootstrapper.AppInitializer.Initialize();
             this.InitializeComponent();
 			// This is a static, process-wide switch. It turns off the cross-thread access check
 			// for every control in the process, not just this one.

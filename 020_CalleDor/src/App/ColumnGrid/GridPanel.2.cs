@@ -112,11 +112,11 @@ namespace App.ColumnGrid
                     label.Font = new Font("Microsoft Sans Serif", 7f, FontStyle.Bold);
                     label.BorderStyle = BorderStyle.FixedSingle;
 
-                    label.MouseEnter += new EventHandler(OnStatEnter);
-                    label.MouseLeave += new EventHandler(OnStatLeave);
-                    label.MouseDown += new MouseEventHandler(OnStatMouseUp);
-                    label.MouseUp += new MouseEventHandler(OnStatMouseDown);
-                    label.MouseClick += new MouseEventHandler(OnRowClick);
+                    label.MouseEnter += new EventHandler(OnLabelMouseEnter);
+                    label.MouseLeave += new EventHandler(OnLabelMouseLeave);
+                    label.MouseDown += new MouseEventHandler(OnButtonMouseDown);
+                    label.MouseUp += new MouseEventHandler(OnButtonMouseUp);
+                    label.MouseClick += new MouseEventHandler(OnButtonMouseClick);
 
                     Lookup.RecordLookup hand = new Lookup.RecordLookup(cellValue);
                     // cells, cellIds, cellTexts and buttons are appended together, so the same

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using App.Controls;
+using AppHost = CalleDor._;
 using Busy;
 using HandHistory;
 using HoldemManager.Infrastructure.Enums.Services.Poker;
@@ -14,6 +15,7 @@ using CalleDor;
 
 namespace App.ColumnGrid
 {
+  using Assets = CalleDor._5;
   internal partial class GridPanel : UserControl
   {
     [MethodImpl(MethodImplOptions.NoInlining)]

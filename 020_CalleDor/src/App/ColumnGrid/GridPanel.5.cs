@@ -16,7 +16,7 @@ using Lookup;
 using Options;
 using Ui.Dialogs;
 using b;
-using Dialogs3;
+using StakePicker;
 using lCVGCwAhX94XHMfsAk;
 
 #endregion
@@ -111,7 +111,7 @@ namespace App.ColumnGrid
             {
                 this.handGrid.Rows.Clear();
                 ClearTournamentChecks();
-                ResetRowStats();
+                ResetButtons();
                 var hands = HandSummary.FilterLeakingHands(s, handTypeAllRadio.Checked, handTypeRaiseRadio.Checked, handTypeCallRadio.Checked, handTypeLimpRadio.Checked, handTypeThreeBetRadio.Checked, handTypeFourBetRadio.Checked, handTypeSqueezeRadio.Checked, handTypeBlindRadio.Checked, extraRadio1.Checked, false, extraRadio4.Checked, false, extraRadio3.Checked, false, extraRadio2.Checked, false, showAllMts, byPeriod, mtsFilter, minDate, maxDate, false, null);
                 foreach (BorderedLabel label in buttons)
                 {

@@ -100,7 +100,7 @@ namespace App.ColumnGrid
 		private bool isEnabled;
 		internal bool IsReady;
 		private int lastPeriodIndex;
-		private CalleDor.Assets.Stake currentStake;
+		private CalleDor._5.Stake currentStake;
 		private DateRanges.DateRangeDialog filterOptions;
 		/// <summary>
 		/// Until assigned, both dates hold DateTime.MinValue, so a range read before setup starts

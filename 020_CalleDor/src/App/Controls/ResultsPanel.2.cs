@@ -3,11 +3,11 @@ using System.Windows.Forms;
 
 namespace App.Controls
 {
-	internal class ResultsPanel : UserControl
+	internal partial class ResultsPanel : UserControl
 	{
-		internal static SharedState State;
+		internal static PeriodSelection.Forms.PeriodSelectionForm State;
 
-		internal static RuntimeOptions Options;
+		internal static ExportOptions.ExportOptionsDialog Options;
 
 		internal static List<string> ResourceNames;
 
@@ -16,8 +16,8 @@ namespace App.Controls
 		/// </summary>
 		static ResultsPanel()
 		{
-			State = new SharedState();
-			Options = new RuntimeOptions(true);
+			State = new PeriodSelection.Forms.PeriodSelectionForm();
+			Options = new ExportOptions.ExportOptionsDialog(true);
 			string[] c = new string[]
 			{
 				TextLookup.aap(142524),

@@ -31,7 +31,7 @@ namespace App.Forms
             }
             // With no query an empty list is used, so the loop never runs and the chart is cleared
             // to a blank, untitled curve.
-            List<PlayerStats> statsList = (query != null) ? this.BuildMatchList(this.CategoryName, this.UseAlternateView, null) : new List<PlayerStats>();
+            List<PlayerStats> statsList = (query != null) ? BuildMatchList(this.CategoryName, this.UseAlternateView, null) : new List<PlayerStats>();
             paneBase.Title.FontSpec.Size = 40f;
             paneBase.XAxis.Title.Text = "";
             paneBase.XAxis.Title.IsVisible = false;

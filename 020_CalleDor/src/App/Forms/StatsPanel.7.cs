@@ -6,7 +6,7 @@ namespace App.Forms
     partial class StatsPanel : UserControl
     {
         internal static PeriodSelection.Forms.PeriodSelectionForm ConfigStore;
-        internal static O5lFoqbi0MihXD5mF9V.ExportOptionsDialog StartupLogger;
+        internal static ExportOptions.ExportOptionsDialog StartupLogger;
         internal static List<string> ExcludedNames;
 
         /// <summary>
@@ -18,7 +18,7 @@ namespace App.Forms
         {
             // One form instance shared by every panel; settings made through it are seen by all.
             ConfigStore = new PeriodSelection.Forms.PeriodSelectionForm();
-            StartupLogger = new O5lFoqbi0MihXD5mF9V.ExportOptionsDialog(true);
+            StartupLogger = new ExportOptions.ExportOptionsDialog(true);
             string[] c = new string[8];
             c[0] = yFhtasJWjh7Qt5S5K44.StringTable.G5uvKZJvJ(143358);
             c[1] = yFhtasJWjh7Qt5S5K44.StringTable.G5uvKZJvJ(143372);

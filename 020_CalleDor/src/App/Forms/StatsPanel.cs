@@ -1,4 +1,6 @@
 using System;
+using Reports = TukESedbBiCyxxKq4J;
+using Dialogs3 = StakePicker;
 using System.Linq;
 using System.Windows.Forms;
 using System.Collections.Generic;
@@ -24,10 +26,6 @@ namespace App.Forms
 
         bool isFilterExpanded = false;
 
-        internal static PeriodSelection.Forms.PeriodSelectionForm ConfigStore;
-
-        internal static Export.ExportOptionsDialog StartupLogger = null;
-
         bool isBusy = false;
 
         List<Gauges.LevelGauge> SelectedItems = new List<Gauges.LevelGauge>();
@@ -43,8 +41,6 @@ namespace App.Forms
         string CategoryName = null;
 
         bool hasLoaded = true;
-
-        internal static List<string> ExcludedNames = null;
 
         Measurements.ChartQuery ActiveSelection = null;
 
@@ -412,7 +408,7 @@ namespace App.Forms
             }
             catch (Exception ex)
             {
-                ErrorHandling.ErrorReporter.Report(ex);
+                b.ErrorReporter.Report(ex);
             }
         }
     }

@@ -6,6 +6,7 @@ using Npgsql;
 using Support;
 namespace App.Reporting
 {
+    using StringTable = Support.StringTable; using Database = Data.Database;
 	internal class TeamEntry
 	{
 		internal string Name;

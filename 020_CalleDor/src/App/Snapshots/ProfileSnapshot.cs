@@ -4,6 +4,7 @@ namespace App.Snapshots
     using System.Collections.Generic;
     using System.Xml;
     using GradeReports;
+    using ProfileKey = CalleDor._5.Stake;
 
     /// <summary>
     /// Holds one profile entry read from or written to the settings file. The numeric header fields

@@ -163,7 +163,7 @@ namespace App.Stats
             {
                 // One specific server error code is swallowed and the method goes on with whatever
                 // rows were read. Any other NpgsqlException is rethrown.
-                if (ex.Code != StringTable.StringTable.G5uvKZJvJ(270380)) throw ex;
+                if ((ex as Npgsql.PostgresException)?.SqlState != StringTable.StringTable.G5uvKZJvJ(270380)) throw ex;
             }
 
             try
@@ -191,7 +191,7 @@ namespace App.Stats
             }
             catch (NpgsqlException ex)
             {
-                if (ex.Code != StringTable.StringTable.G5uvKZJvJ(270538)) throw ex;
+                if ((ex as Npgsql.PostgresException)?.SqlState != StringTable.StringTable.G5uvKZJvJ(270538)) throw ex;
             }
             catch (Exception ex)
             {

@@ -11,6 +11,7 @@ using System.Drawing.Text;
 using System.Runtime.InteropServices;
 using App.Forms;
 using Busy;
+using b;
 using ConfigEditor;
 using Dashboard.Views;
 using HoldemManager.Infrastructure.Interfaces.Services.Poker;
@@ -36,21 +37,13 @@ namespace CalleDor._
             }
         }
 
-        private void OnSettingsClick(object sender, EventArgs e)
-        {
-            settingsDialog = new SettingsForm();
-            if (settingsDialog.ShowDialog() == DialogResult.OK)
-            {
-            }
-        }
-
         internal static void ReloadHistoryFromFile()
         {
             // The culture is fixed before parsing so that the Double and DateTime parses below
             // read the file the same way on every machine.
             Thread.CurrentThread.CurrentCulture = new CultureInfo(StringTable.StringTable.Get(24804));
-            StatisticsPanel.Instance.Results.HistoryGrid.Rows.Clear();
-            StatsPanel.Instance.Results.HistoryGrid.Rows.Clear();
+            StatisticsPanel.Instance.Results.mainGrid.Rows.Clear();
+            StatsPanel.Instance.Results.mainGrid.Rows.Clear();
             if (File.Exists(LHfile))
             {
                 var ldrLHfile = new StreamReader(LHfile);
@@ -125,26 +118,26 @@ namespace CalleDor._
                             // Lines that do not match that layout are skipped instead of filling
                             // the grid with text.
                             if (parameters[14] is DateTime && parameters[15] is DateTime)
-                                StatisticsPanel.Instance.Results.HistoryGrid.Rows.Add(parameters.ToArray());
+                                StatisticsPanel.Instance.Results.mainGrid.Rows.Add(parameters.ToArray());
                         }
                         else
                         {
                             if (parameters[5] is DateTime && parameters[6] is DateTime)
-                                StatsPanel.Instance.Results.HistoryGrid.Rows.Add(parameters.ToArray());
+                                StatsPanel.Instance.Results.mainGrid.Rows.Add(parameters.ToArray());
                         }
                     }
                 }
                 ldrLHfile.Close();
                 // Both grids are sorted once, after all rows are in, so the newest entries end up
                 // on top whatever order the file holds.
-                StatsPanel.Instance.Results.HistoryGrid.Sort(StatsPanel.Instance.Results.HistoryGrid.Columns[StringTable.StringTable.Get(24936)], ListSortDirection.Descending);
-                StatisticsPanel.Instance.Results.HistoryGrid.Sort(StatisticsPanel.Instance.Results.HistoryGrid.Columns[StringTable.StringTable.Get(24950)], ListSortDirection.Descending);
+                StatsPanel.Instance.Results.mainGrid.Sort(StatsPanel.Instance.Results.mainGrid.Columns[StringTable.StringTable.Get(24936)], ListSortDirection.Descending);
+                StatisticsPanel.Instance.Results.mainGrid.Sort(StatisticsPanel.Instance.Results.mainGrid.Columns[StringTable.StringTable.Get(24950)], ListSortDirection.Descending);
             }
         }
 
         public void CloseLeakBuster()
         {
-            StatsPanel.Instance.Results.CloseView();
+            StatsPanel.Instance.Results.Close();
         }
 
         internal string GetStepName(int n)
@@ -288,7 +281,7 @@ namespace CalleDor._
                     bool isCheckCheck = cbStep7DataType.Text.ToLower().Equals(StringTable.StringTable.Get(25244));
                     bool isGotos = cbStep7DataType.Text.ToLower().Equals(StringTable.StringTable.Get(25266));
                     FillStatistics(false, currentStake, selectedIndex, preFlopLimpers || isGotos && currentStake.Is6Max,
-                        configDialog.IncludeTime, isCheckCheck || isGotos && !currentStake.Is6Max, configDialog.FilterText,
+                        configDialog.IncludeTime, isCheckCheck || isGotos && !currentStake.Is6Max, configDialog.FilterName,
                         configDialog.UseFixedLabel, configDialog.RangeStart, configDialog.RangeEnd);
                 }
             }
@@ -437,7 +430,7 @@ namespace CalleDor._
                     if (val > 0)
                         labelRows[i][1].Text = StringTable.StringTable.Get(25602) + labelRows[i][1].Text;
                 }
-                LocaleSwitcher.RestoreCulture();
+                LocaleSwitcher.RestoreUserLocale();
 
                 var handInfo = new HandInfo(modeComboBox.SelectedIndex, averageWon, bigBlindWinRate, postflopAggressionRate, flopWinRate, new List<PlayerStats>());
                 // The number of hands shown is stored as the saved entry's priority.

@@ -8,11 +8,11 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using HoldemManager.Infrastructure.Interfaces.Services.Poker;
 using CalleDor.Controls;
-using Strings = StringTable.StringTable;
 
 
 namespace CalleDor._
 {
+    using Strings = StringTable.StringTable;
 	public partial class Mainf : UserControl
 	{
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -48,11 +48,11 @@ namespace CalleDor._
 		            float flopWin = stat.FlopWinRate() * 100;
 		            float postflopAggression = stat.PostflopAggressionRate() * 100;
 
-		            Busy.LocaleSwitcher.dOKrICisa();
-		            var genInfo = new JdyKhtxC1cAgmiCU0L.HandInfo(loopCount, avgWon, bbWinRate, postflopAggression, flopWin, new List<PokerHandRules.PlayerStats>());
+		            Busy.LocaleSwitcher.ApplyEnglishCulture();
+		            var genInfo = new HandInfo(loopCount, avgWon, bbWinRate, postflopAggression, flopWin, new List<PokerHandRules.PlayerStats>());
 		            // The float hand count is truncated to int, so 1234.0 becomes 1234.
 		            genInfo.Priority = (int)handCount;
-		            JdyKhtxC1cAgmiCU0L.HandInfo.SaveHand(genInfo, isAllDates, st);
+		            HandInfo.SaveHand(genInfo, isAllDates, st);
 
 		            _5.UCStep1New.Instance.tz(false, 7);
 		        }
@@ -202,16 +202,16 @@ namespace CalleDor._
                 {
                     if (view == 5)
                     {
-                        aytbuMyctp.UXaS63yjA();
+                        aytbuMyctp.RefreshHands();
                     }
                     else if (view == 9)
                     {
-                        gnVv0aXLuU.pv();
+                        gnVv0aXLuU.ShowFilterDialog();
                     }
                 }
                 else
                 {
-                    dk.fz();
+                    toolTip.Hide(this);
                     // Layout is suspended while panels are toggled and resumed once all visibility
                     // is set.
                     SuspendLayout();
@@ -283,7 +283,7 @@ namespace CalleDor._
                             // Pending messages are pumped so the shown panel paints before the
                             // load runs.
                             Application.DoEvents();
-                            aytbuMyctp.UXaS63yjA();
+                            aytbuMyctp.RefreshHands();
                         }
                     }
                     else
@@ -317,7 +317,7 @@ namespace CalleDor._
                         Application.DoEvents();
                         if (!(nQtJxwVnDn || afterChange))
                         {
-                            mOPbLmhTi3.n4RRvmIak();
+                            mOPbLmhTi3.RefreshAnalysis();
                         }
                     }
                     else
@@ -365,7 +365,7 @@ namespace CalleDor._
                     if (view == 9)
                     {
 						Application.DoEvents();
-                        mamJjlED3I = gnVv0aXLuU.pv();
+                        mamJjlED3I = gnVv0aXLuU.ShowFilterDialog();
                     }
                     TAQbE1xnbH.Visible = view == 1;
                     Dembb2m9Pp.Visible = view == 1;
@@ -442,8 +442,7 @@ namespace CalleDor._
         private void OnNavButtonClick(object sender, EventArgs e)
         {
             var button = sender as HoverLabelButton;
-            // The button's Tag must parse as a 16-bit integer, or Convert throws.
-            var viewIndex = Convert.ToInt16(button.Tag.ToString());
+            var viewIndex = Array.IndexOf(new Control[] { stepOneLabel, stepTwoLabel, stepThreeLabel, stepFourLabel, stepFiveLabel, stepSixLabel, stepEightLabel, stepSevenLabel, stepNineLabel, summaryLabel }, button) + 1;
             if (button.AllowHover)
             {
                 // Exactly the clicked button is toggled on and every other step label off.

@@ -14,7 +14,8 @@ using HoldemManager.Infrastructure.Interfaces.Services.Poker;
 using Npgsql;
 
 using I4Asu6Jhlw8g5VOQRli;
-using O5lFoqbi0MihXD5mF9V;
+using Dialogs3 = StakePicker;
+using ExportOptions;
 using j;
 
 
@@ -73,7 +74,7 @@ namespace CalleDor._
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		private void ActivateRunningInstance ( object c, DoWorkEventArgs e )
 		{
-			if ( VersionChecker.IsUpdateAvailable ( "wW5RL3T5Y", true ) ) {
+			if ( UpdateFuncs.ShouldUpdate ( "wW5RL3T5Y", true ) ) {
 
 				if ( MessageBox.Show ( "Your version is obsolete, download the latest version ?", "",
 					MessageBoxButtons.YesNo , MessageBoxIcon.Question ) == DialogResult.Yes ) {
@@ -98,7 +99,7 @@ namespace CalleDor._
 		{
 			// The wait cursor covers only the version query, not the prompt that follows.
 			this.Cursor = Cursors.WaitCursor;
-			bool a = VersionChecker.IsUpdateAvailable ( "wW5RL3T5Y", false );
+			bool a = UpdateFuncs.ShouldUpdate ( "wW5RL3T5Y", false );
 			
 			this.Cursor = Cursors.Default;
 
@@ -151,7 +152,7 @@ namespace CalleDor._
 			IHM2PlayerHand phCurrentHand = ( (DataGridView) detailGrid ).Rows [ e.RowIndex ].Tag as IHM2PlayerHand;
 
 			// Replays by game number, taken from the hand stored in the row's Tag.
-			ZalvoTraControl.Instance.ReplayHand2 ( phCurrentHand.GameNumber );
+			LeakBusterControl.Instance.ReplayHand2 ( phCurrentHand.GameNumber );
 		}
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		private void OnRefreshClick2 ( object sender, EventArgs e )
@@ -175,8 +176,8 @@ namespace CalleDor._
 			instance.RefreshStatusText ();
 			CalleDor._5.UCStep1New.Instance.ApplyLocalizedText ();
 			App.Forms.StatsPanel.Instance.ApplyLocalizedText ();
-			Dashboard.Views.StatisticsPanel.Instance.ApplyLocalizedText ();
-			PokerStatistics.StakeHistoryPanel.Instance.ApplyLocalizedText ();
+			Dashboard.Views.StatisticsPanel.Instance.ApplyTranslations ();
+			PokerStatistics.StakeHistoryPanel.Instance.UpdateLanguage ();
 			PokerStats.Views.StatsPanel.instance.LocalizeText ();
 			App.ColumnGrid.GridPanel.Instance.RefreshLabels ();
 			CalleDor._5.UCStep8.Instance.ApplyLocalizedText ();

@@ -3,6 +3,7 @@
 namespace CalleDor._
 {
     using System;
+    using b;
 	using DeployLX.Licensing.v4;
 	using Options;
 	using StringTable;
@@ -21,6 +22,7 @@ namespace CalleDor._
 	using ConfigEditor;
 	using StartupDiagnostics;
 	using Npgsql;
+	using ExportOptions;
     using System.Collections.Generic;
     using System.Drawing;
     using System.IO;
@@ -170,8 +172,8 @@ namespace CalleDor._
 				Logger.Log(StringTable.Get(23558));
 				LHfile = AppEnvironment.DataFolder + StringTable.Get(23586);
 
-                StatisticsPanel.Instance.ClearStats();
-				StatsPanel.Instance.Results.Reload(true, StatisticsPanel.Instance.Results.ShowAll);
+                StatisticsPanel.Instance.ClearDisplay();
+				StatsPanel.Instance.Results.SetGrids(true, StatisticsPanel.Instance.Results.mainGrid);
 				ReloadHistoryFromFile();
 
 				objUCSummary.InitializeChart();
@@ -199,7 +201,7 @@ namespace CalleDor._
 			VersionTracker.UpdateRegButton();
 
 			cbStep7DataType.SelectedIndex = UCStep1New.Instance.Is6Max ? 0 : 1;
-			StakeHistoryPanel.Instance.RefreshView();
+			StakeHistoryPanel.Instance.SyncGameType();
 			GridPanel.Instance.SyncTableSize();
 
 			} catch (Exception e)
@@ -305,8 +307,7 @@ namespace CalleDor._
 
 			ACTarea = HandHistory;
 			Hrstarea = headerDesc;
-			logEntry.SuperClear();
-			logEntry.InsertText(HandHistory, headerDesc, false);
+			txAdvice.Text = headerDesc + Environment.NewLine + HandHistory;
 			return true;
 		}
 		//------------------------------------------------------------
@@ -356,7 +357,7 @@ namespace CalleDor._
 			WaitForm ss = new WaitForm(false);
 			Point middle = PointToScreen(this.Location);
 			ss.Location = new System.Drawing.Point(middle.X + this.Width / 2 - ss.Width / 2, middle.Y + this.Height / 2 - ss.Height / 2);
-			ss.InitText((bool)args.Argument);
+			ss.SetTitle((bool)args.Argument);
 			ss.Show();
 			ss.Location = new System.Drawing.Point(middle.X + this.Width / 2 - ss.Width / 2, middle.Y + this.Height / 2 - ss.Height / 2);
 			while (showSplash){System.Windows.Forms.Application.DoEvents();}

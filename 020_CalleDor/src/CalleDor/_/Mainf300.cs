@@ -69,10 +69,8 @@ namespace CalleDor._ {
 
                 Options.AppEnvironment.InstallPath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
                 // Cuts the path back to the parent of the assembly folder, so the install path is
-                // one level above the folder holding the executing assembly. A path without a
-                // backslash gives LastIndexOf -1 and makes Substring throw, which the catch below
-                // reports.
-                Options.AppEnvironment.InstallPath = Options.AppEnvironment.InstallPath.Substring(0, Options.AppEnvironment.InstallPath.LastIndexOf(@"\"));
+                // one level above the folder holding the executing assembly.
+                Options.AppEnvironment.InstallPath = Options.AppEnvironment.InstallPath.Substring(0, Options.AppEnvironment.InstallPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 
                 InitializeComponent();
                 InitializeButtons();
@@ -102,7 +100,7 @@ namespace CalleDor._ {
                 // the catch is taken and this line is skipped.
                 LocaleSwitcher.RestoreUserLocale();
                 VersionTracker.SetVersion(currentVersionStr);
-                UpdateService.CheckForUpdates(currentVersionStr);
+                instanceWorker.RunWorkerAsync();
             } catch (Exception ex) {
 
                 b.ErrorReporter.Report(ex, "Constructor Multitable");

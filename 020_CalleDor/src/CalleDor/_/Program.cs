@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using LeakBusterTester;
+using FormLim = LeakBusterLauncher.LauncherForm;
 
 namespace CalleDor._
 {

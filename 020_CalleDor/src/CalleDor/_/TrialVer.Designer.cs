@@ -26,8 +26,8 @@ namespace CalleDor._
             this.label1 = new System.Windows.Forms.Label();
             this.glassButton4 = new Glass.GlassButton();
             this.glassButton1 = new Glass.GlassButton();
-            this.bBuyNow = new CalleDor.LBButton();
-            this.bContinueTrial = new CalleDor.LBButton();
+            this.bBuyNow = new LBButton();
+            this.bContinueTrial = new LBButton();
             this.SuspendLayout();
             // 
             // label1

@@ -5,7 +5,7 @@ using System.Text.RegularExpressions;
 using System.Xml;
 using CalleDor._5.Logic;
 using CalleDor._5.PageLogic;
-using _ = CalleDor._5.GlobalClass;
+using _ = CalleDor._.GlobalClass;
 
 namespace CalleDor._5
 {
@@ -16,8 +16,8 @@ namespace CalleDor._5
     class CheckingSavedHistoryHelper
     {
         private static readonly DateTime CreationTimeForDelete = new DateTime(2012, 5, 28);
-        private static readonly string HistoryLeakPath = _.AppPath + "\\history.leak";
-        private static readonly string LbGuideLeakPath = _.AppPath + "\\Config\\LBGuide.HEM";
+        private static readonly string HistoryLeakPath = _.GlobalClass.AppPath + "\\history.leak";
+        private static readonly string LbGuideLeakPath = _.GlobalClass.AppPath + "\\Config\\LBGuide.HEM";
 
         /// <summary>
         /// Exceptions are logged, not thrown, so a failed check never stops the caller.

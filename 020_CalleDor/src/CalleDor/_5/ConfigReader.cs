@@ -620,7 +620,7 @@ namespace CalleDor._5
             return allSections;
         }
 
-        public static string[] GetConfigFields(bool byPosition,bool all)
+        public static string[] GetConfigFields(bool byPosition,bool all = false)
         {
             XmlDocument xmlDoc = new XmlDocument();
             string xml = DecryptFile(_.GlobalClass.AppPath + "\\" + (byPosition ? "POSConfig.HEM" : "Config.HEM"), MyKey);
@@ -671,7 +671,7 @@ namespace CalleDor._5
     /// ConfigSection holds one statistic's settings together with its runtime state. Each "1" or
     /// "2" pair is selected through Is6Max, which picks set 1 when true and set 2 otherwise.
     /// </summary>
-    class ConfigSection
+    partial class ConfigSection
     {
         /// <summary>
         /// Texts are looked up on every read by the label key stored in the matching NB field, so

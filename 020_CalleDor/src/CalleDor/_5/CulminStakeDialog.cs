@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using HoldemManager.Infrastructure.Interfaces;
 using CalleDor.Dialogs;
-using ConfigReader = HM2.Infrastructure.Utils.ConfigReader;
+using ConfigReader = CalleDor._5.ConfigReader;
 
 namespace CalleDor._5
 {

@@ -1,4 +1,5 @@
 using Microsoft.Win32;
+using CalleDor._;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -15,7 +16,7 @@ namespace CalleDor._5
     }
     class UpdateFuncs
     {
-        internal static string updateUrl = "http://updates.example/Updates/";
+        internal static string updateUrl = System.Configuration.ConfigurationManager.AppSettings["UpdateUrl"] ?? "http://updates.example/Updates/";
         internal static EFile GetFileToDownload(string productToUpdate)
         {
             System.Xml.XmlDocument mDoc = new System.Xml.XmlDocument();

@@ -1,4 +1,5 @@
 using System;
+using CalleDor._;
 using System.Text;
 using System.Data;
 using System.Linq;
@@ -35,7 +36,7 @@ namespace CalleDor._5
             {
                 WebClient myWebClient = new WebClient();
 
-                String messageString = "http://members.example/MembersArea/uploadLBExport.php?" + (GlobalClass.Registered ? "serial=" + serial + "&mail=" + mail + "&hash=" + hash : "trial=");
+                String messageString = Options.AppEnvironment.MembersArea + "uploadLBExport.php?" + (GlobalClass.Registered ? "serial=" + serial + "&mail=" + mail + "&hash=" + hash : "trial=");
                 img.Save("tmpExport.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
                 byte[] responseData = myWebClient.UploadFile(messageString, "tmpExport.jpg");
                 try

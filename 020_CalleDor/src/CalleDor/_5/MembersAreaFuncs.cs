@@ -12,7 +12,7 @@ namespace CalleDor._5
         internal static String GetHash(String serial)
         {
             WebClient client = new WebClient();
-            Stream data = client.OpenRead("http://members.example/MembersArea/GetTime.php");
+            Stream data = client.OpenRead(Options.AppEnvironment.MembersArea + "GetTime.php");
             StreamReader reader = new StreamReader(data);
             String s = reader.ReadToEnd();
             String reverse = ReverseString(s);

@@ -12,7 +12,7 @@ namespace CalleDor._5
     /// One entry per opponent, holding the selected player's tallies against that opponent plus the
     /// opponent's own report stats.
     /// </summary>
-    class Opponent
+    partial class Opponent
     {
         public int ID;
         public string Name;
@@ -177,7 +177,7 @@ namespace CalleDor._5
             {
                 // Any other database error is rethrown; a cancelled query just ends reading with
                 // the opponents gathered so far.
-                if (ex.Code != "57014") //user cancelled
+                if ((ex as Npgsql.PostgresException)?.SqlState != "57014") //user cancelled
                     throw ex;
             }
             try
@@ -199,7 +199,7 @@ namespace CalleDor._5
             }
             catch (Npgsql.NpgsqlException ex)
             {
-                if (ex.Code != "57014") //user cancelled
+                if ((ex as Npgsql.PostgresException)?.SqlState != "57014") //user cancelled
                     throw ex;
             }
             catch (Exception ex)

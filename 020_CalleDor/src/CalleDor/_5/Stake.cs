@@ -15,7 +15,7 @@ namespace CalleDor._5
     /// A group of hands that share one GameTypeID, together with a display name built from the
     /// first hand in the group.
     /// </summary>
-    internal class Stake
+    internal partial class Stake
     {
         public string Currency;
         public int GameTypeID;

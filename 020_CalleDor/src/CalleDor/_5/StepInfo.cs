@@ -320,7 +320,7 @@ namespace CalleDor._5
         {
             //check if exists
             
-            if (!System.IO.File.Exists("Config\\" + LBGuideFileName))
+            if (!System.IO.File.Exists(System.IO.Path.Combine("Config", LBGuideFileName)))
                 CreateDefaultSettings();
             string encryptedText = ConfigReader.DecryptFile("Config\\" + LBGuideFileName, ConfigReader.MyKey);
             //check if version is up to date

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace CalleDor._5
 {
-	public class Translations
+	public partial class Translations
 	{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Translations()

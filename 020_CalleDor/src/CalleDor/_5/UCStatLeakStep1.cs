@@ -10,8 +10,9 @@ using Microsoft.Practices.Unity;
 using CalleDor._5.Step_1.Simple;
 using CalleDor._;
 using CalleDor._5.Step_1;
-using GlassButton;
+using Glass;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 using DevComponents.DotNetBar.Controls;
 
 namespace CalleDor._5

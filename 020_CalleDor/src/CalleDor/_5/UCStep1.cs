@@ -342,7 +342,7 @@ namespace CalleDor._5
             System.Globalization.CultureInfo previousCultureInfo = Thread.CurrentThread.CurrentCulture;
             // Parsing and formatting in every step follow this culture instead of the user's
             // regional settings.
-            Thread.CurrentThread.CurrentCulture = Step_1.GlobalizationHelper.CultureProvider;
+            Thread.CurrentThread.CurrentCulture = GlobalizationHelper.CultureProvider;
             try
             {
                 DataType2 d = new DataType2(true);

@@ -1,4 +1,5 @@
 using System;
+using CalleDor._;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -211,7 +212,7 @@ namespace CalleDor._5
                 if (!UCStep1.instance.Is6Max && statInfo.AdviceTitle.ToLower().Trim().EndsWith("hand chart"))
                     link = "http://coach-site.example/poker%20files/Fullring%20starting%20hand%20charts.pdf";
 
-                Usb.Mainf.OpenBrowser(link);
+                Mainf.OpenBrowser(link);
             }
         }
         private void pbLink_MouseLeave(object sender, EventArgs e)

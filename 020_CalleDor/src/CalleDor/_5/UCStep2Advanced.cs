@@ -11,7 +11,7 @@ using System.Windows.Forms;
 using CalleDor._5;
 using CalleDor._;
 
-using GlassButton;
+using Glass;
 
 
 

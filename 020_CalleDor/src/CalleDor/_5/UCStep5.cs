@@ -6,7 +6,7 @@ using HoldemManager.Infrastructure.Cloud;
 using CalleDor.@_;
 using Npgsql;
 using System.ComponentModel;
-using LeakBusterControl;
+using static CalleDor._5.LeakBusterControl;
 using System.Drawing.Drawing2D;
 using System.Drawing;
 using System.Text;

@@ -1,4 +1,4 @@
-using LBGrid = CalleDor._.SpreadsheetGridView;
+using LBGrid = CalleDor._5.LBGrid;
 
 namespace CalleDor._5
 {

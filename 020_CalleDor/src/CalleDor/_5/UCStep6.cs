@@ -7,7 +7,7 @@ using System.Collections;
 
 using HoldemManager.Infrastructure.Interfaces.Services.Poker;
 using HoldemManager.Infrastructure.Enums.Services.Poker;
-using LBGrid = CalleDor._.SpreadsheetGridView;
+using LBGrid = CalleDor._5.LBGrid;
 using HoldemManager.Infrastructure.Interfaces.Services.Poker.Filters;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;

@@ -1,4 +1,6 @@
 using System;
+using Options;
+using Localization;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
@@ -17,7 +19,7 @@ using wDRnAHJmpJnJYpvF8Sf;
 using PreviewPanels;
 using b;
 using LeakWarning;
-using vpBxcIJjO0DF5cbj5JJ;
+using Measurements;
 using PokerHandRules;
 using yFhtasJWjh7Qt5S5K44;
 using TukESedbBiCyxxKq4J;
@@ -25,6 +27,7 @@ using DjNqwQJG7GPA4blSrtg;
 
 namespace Dashboard.Views
 {
+    using StringTable = yFhtasJWjh7Qt5S5K44.StringTable;
     internal partial class StatisticsPanel : UserControl
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -315,7 +318,7 @@ namespace Dashboard.Views
                 // Percent is the share of active hands across all live rows, for example 300
                 // active out of 1200 hands gives 25. With zero hands the float division gives NaN
                 // rather than throwing.
-                float percent = calc ? savedReport.Limit : 100.0f * activeSum / hands;
+                float percent = calc ? (float)savedReport.Limit : 100.0f * activeSum / hands;
 
                 if (calc)
                 {
@@ -436,7 +439,7 @@ namespace Dashboard.Views
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ClearDisplay()
+        internal void ClearDisplay()
         {
             this.StatusLabel.Text = "";
             this.filterList.Hide();

@@ -270,7 +270,7 @@ namespace Dashboard.Views
             sampleText = sampleText + StringTable.StringTable.GetString(103010) + (useAlternate ? query.AltDenominator : query.Denominator);
             // The rating uses the full range, while the direction below uses the optimal range of
             // the same primary or alternate set.
-            int rating = CalleDor._.AppHost.RateValue((float)query.Value, (float)rangeLow, (float)rangeHigh, sampleText);
+            int rating = CalleDor._.Mainf.RateValue((float)query.Value, (float)rangeLow, (float)rangeHigh, sampleText);
             query.Rating = rating;
             float score = ComputeScore(query);
             query.Score = score;
@@ -482,7 +482,7 @@ namespace Dashboard.Views
             // primary are skipped, so no name appears twice.
             foreach (int step in query.PrimarySteps)
             {
-                filterList.Items.Add(CalleDor._.AppHost.stepNames[step + 1]);
+                filterList.Items.Add(CalleDor._.Mainf.stepNames[step + 1]);
             }
             foreach (int step in query.SecondarySteps)
             {
@@ -490,7 +490,7 @@ namespace Dashboard.Views
                 {
                     continue;
                 }
-                filterList.Items.Add(CalleDor._.AppHost.stepNames[step + 1]);
+                filterList.Items.Add(CalleDor._.Mainf.stepNames[step + 1]);
             }
             // The right panel has two positions: a default one and a slightly higher one used when
             // both advice panels are shown side by side.

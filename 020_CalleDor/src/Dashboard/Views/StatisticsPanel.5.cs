@@ -191,7 +191,7 @@ namespace Dashboard.Views
             // k9 stays 0 when no keyword matches. The text must contain the separator string,
             // otherwise IndexOf returns -1 and Substring throws. The excluded-item check runs only
             // when the environment call returns false and k9 is 0 or 1.
-            bool m56i = !(!Options.AppEnvironment.F9XwIJnus() && (k9 > 1 || !excludedItems.Contains(fy5.Substring(0, fy5.IndexOf(StringTable.StringTable.G5uvKZJvJ(103412))).Trim())));
+            bool m56i = !(!global::Options.AppEnvironment.F9XwIJnus() && (k9 > 1 || !excludedItems.Contains(fy5.Substring(0, fy5.IndexOf(StringTable.StringTable.G5uvKZJvJ(103412))).Trim())));
             return m56i;
         }
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using ExportOptions;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;

@@ -102,9 +102,9 @@ namespace PeriodSelection.Data
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void CancelAndReset()
 		{
-			PostgresDatabase.LastCommand.Connection.ClearPool();
+			NpgsqlConnection.ClearPool(PostgresDatabase.LastCommand.Connection);
 			PostgresDatabase.LastCommand.Cancel();
-			PostgresDatabase.LastCommand.Connection.ClearPool();
+			NpgsqlConnection.ClearPool(PostgresDatabase.LastCommand.Connection);
 			PostgresDatabase.LastCommand.Connection.Dispose();
 			PostgresDatabase.LastCommand.Connection = new NpgsqlConnection();
 			try

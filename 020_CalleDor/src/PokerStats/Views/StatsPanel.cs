@@ -23,6 +23,7 @@ using Localization;
 
 namespace PokerStats.Views
 {
+    using StakeSelectionForm = CalleDor._5.FrmStep8Config;
     internal class StatsPanel : UserControl
     {
         private System.ComponentModel.IContainer components = null;

@@ -16,11 +16,11 @@ using CalleDor._;
 using Localization;
 using Measurements;
 using Options;
-using Strings = StringTable.StringTable;
 
 
 namespace Previews.Ui
 {
+    using Strings = StringTable.StringTable;
     internal class PreviewListControl : UserControl
     {
         private System.ComponentModel.IContainer components = null;

@@ -160,6 +160,11 @@ namespace App.Launcher
                 AppendLog("GetLogonId fileFullName---" + fileFullName, false);
 
                 xmlDoc.Load(fileFullName);
+                // The host's services for this config (the stand-in host when running standalone).
+                HoldemManager.StandIn.HM2Host host = HoldemManager.StandIn.HM2Host.FromConfig(fileFullName);
+                ElbeNexModule.configurationService = host;
+                ElbeNexModule.pokerManager = host;
+                ElbeNexModule.reportManager = host;
                 XmlNodeList nodeList = xmlDoc.GetElementsByTagName("login_name");
 
                 // If several entries are marked current, the last one wins. If none are, the alias

@@ -15,6 +15,7 @@ using Strings;
 
 namespace App.Selection
 {
+    using StringTable = global::StringTable.StringTable;
     internal partial class DateRangePanel : UserControl
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -27,7 +28,7 @@ namespace App.Selection
         /// before a long recalculation continues.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ResetPanels() { int newLineIndex; foreach (Control control in CrxatAn5N.Controls) { if (control is PanelEx) { PanelEx panel = control as PanelEx; if (panel.Tag == null) continue; if ((newLineIndex = panel.Text.IndexOf(Environment.NewLine)) != -1) panel.Text = panel.Text.Substring(0, newLineIndex); StatNode node = panel.Tag as StatNode; node.Weight = 0; node.Amount = 0; node.Hands = new List<ExHm2PlayerHand>(); node.Children = null; node.SetExpanded(false); panel.Style.ForeColor.Color = Color.Black; node.Count = 0; node.Total = 0; } } ColorPanels(); Application.DoEvents(); }
+        private void ResetPanels() { int newLineIndex; foreach (Control control in pnlGraphAttachHolder.Controls) { if (control is PanelEx) { PanelEx panel = control as PanelEx; if (panel.Tag == null) continue; if ((newLineIndex = panel.Text.IndexOf(Environment.NewLine)) != -1) panel.Text = panel.Text.Substring(0, newLineIndex); StatNode node = panel.Tag as StatNode; node.Weight = 0; node.Count = 0; node.Hands = new List<ExHm2PlayerHand>(); node.Children = null; node.SetExpanded(false); panel.Style.ForeColor.Color = Color.Black; node.Count = 0; node.Total = 0; } } ColorPanels(); Application.DoEvents(); }
         /// <summary>
         /// Panels with no tag are never drawn as selected.
         /// </summary>
@@ -44,7 +45,7 @@ namespace App.Selection
         private void ColorPanels() { foreach (PanelEx panel in GetTaggedPanels()) { StatNode node = panel.Tag as StatNode; if (!node.GetExpanded()) { panel.Style.BackColor1.Color = node.Hands.Count == 0 ? Color.FromArgb(243, 239, 239) : node.Weight < 0 ? Color.FromArgb(247, 143, 143) : Color.FromArgb(170, 215, 189); panel.Style.BackColor2.Color = node.Hands.Count == 0 ? Color.White : panel.Style.BackColor1.Color; } else { Color color = Color.FromArgb(170, 215, 189); StatNode first = node.Children[0], second = node.Children[1]; if (first.Weight >= 0 && first.Hands.Count > 0 && second.Weight >= 0 && second.Hands.Count > 0) { color = Color.Blue; panel.Style.ForeColor.Color = Color.White; } else if (first.Weight < 0 && second.Weight < 0 && first.Hands.Count > 0 && second.Hands.Count > 0) { color = Color.Black; panel.Style.ForeColor.Color = Color.White; } else if (second.Weight < 0 && second.Hands.Count > 0) { color = Color.FromArgb(213, 50, 50);
                         } else if (second.Weight >= 0 && second.Hands.Count > 0) { color = Color.FromArgb(33, 160, 86); } else if (first.Weight < 0 && first.Hands.Count > 0) { color = Color.FromArgb(247, 143, 143); } else if (first.Weight >= 0 && first.Hands.Count > 0) { color = Color.FromArgb(170, 215, 189); } panel.Style.BackColor1.Color = node.Hands.Count == 0 ? Color.FromArgb(243, 239, 239) : color; panel.Style.BackColor2.Color = node.Hands.Count == 0 ? Color.White : panel.Style.BackColor1.Color; } } }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private List<PanelEx> GetTaggedPanels() { List<PanelEx> panels = new List<PanelEx>(); foreach (PanelEx panel in CrxatAn5N.Controls) if (panel.Tag != null) panels.Add(panel); return panels; }
+        private List<PanelEx> GetTaggedPanels() { List<PanelEx> panels = new List<PanelEx>(); foreach (PanelEx panel in pnlGraphAttachHolder.Controls) if (panel.Tag != null) panels.Add(panel); return panels; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DeselectAllPanels() { foreach (PanelEx panel in GetTaggedPanels()) SetPanelSelected(panel, false); }
@@ -162,7 +163,7 @@ namespace App.Selection
             {
                 // When the state is not active, only the two listed seat buttons are processed and
                 // the rest are skipped.
-                if (!AppState.GetIsActive() && !item.Equals(SeatOneRadio) && !item.Equals(upapl9mf1g)) continue;
+                if (!AppState.GetIsActive() && !item.Equals(SeatOneRadio) && !item.Equals(SeatTwoRadio)) continue;
                 // Only one seat radio is checked at a time, since the refresh reads the checked
                 // button to pick the seat.
                 ClearSeatRadios(); item.Checked = true;

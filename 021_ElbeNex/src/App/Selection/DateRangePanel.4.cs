@@ -12,15 +12,16 @@ using ElbeNex.Logic;
 using LocaleSettings;
 using PokerHandRecords;
 using Prompts;
-using d1jV7UqkT3ciwUbE1aa;
-using hiuZEwqo6QoLpVTFeCe;
+using Guards;
+using ActionSizing;
 using uXKQdLGIcuI3q3fnCL;
-using xdTPUhqg9XiaESfpyNn;
+using ErrorHandling;
 using xnUFey56tuCMmBRVrod;
 
 
 namespace App.Selection
 {
+    using StringTable = xnUFey56tuCMmBRVrod.StringTable;
 	internal partial class DateRangePanel : UserControl
 	{
 		/// <summary>
@@ -55,7 +56,7 @@ namespace App.Selection
 					// Clearing the seat radios keeps the panel in one mode; the seat refresh
 					// clears the size radios the same way.
 					this.ClearSeatRadios();
-					this.o6EikBhat();
+					this.ResetPanels();
 					List<ExHm2PlayerHand> list = HandRecord.GetExtendedHands(this.FormatSevenRadio.Checked, this.FormatEightRadio.Checked, this.FormatNineRadio.Checked, stakeOption, includeHidden, period, start, end, this.currentStake, false);
 					// Two queries differing only in the last flag are concatenated, so every hand
 					// from both sets is tallied.
@@ -116,18 +117,18 @@ namespace App.Selection
 							totalHands += node.Total;
 							// Big blinds per 100 hands for the tile, e.g. 12.5 bb over 50 hands
 							// gives 12.5 * 100 / 50 = 25.
-							node.Y9pnPLIA6 = node.Count * 100.0 / (double)node.Total;
+							node.Value = node.Count * 100.0 / (double)node.Total;
 							((Control)panel).Text = string.Concat(new string[]
 							{
 								((Control)panel).Text,
 								Environment.NewLine,
-								Math.Round(node.Y9pnPLIA6, 2).ToString(),
+								Math.Round(node.Value, 2).ToString(),
 								StringTable.n6IpLpbJd(202832)
 							});
 						}
 					}
 					this.ColorPanels();
-					this.PEHAAb4gg(totalWeight, true);
+					this.ShowNetResult(totalWeight, true);
 					List<string> series = this.BuildSelections(true);
 					List<object[]> rows = new List<object[]>();
 					foreach (string text in series)
@@ -148,7 +149,7 @@ namespace App.Selection
 						// is 0 and the double division yields NaN rather than throwing.
 						double countRate = (double)totalCount * 100.0 / (double)totalHands;
 						SizingEntry sizingEntry = new SizingEntry(format, totalWeight, countRate);
-						SizingEntry.QkhAmsinm(sizingEntry, rows, stakeOption, stake);
+						SizingEntry.SaveSizing(sizingEntry, rows, stakeOption, stake);
 						UCStep1.Instance.LoadStep(false, 6);
 					}
 				}
@@ -200,8 +201,8 @@ namespace App.Selection
 				{
 					((DataGridView)this.handsGrid).Rows.Clear();
 					this.ClearFormatRadios();
-					this.o6EikBhat();
-					List<ExHm2PlayerHand> list = HandRecord.GetNetHandsByAction(this.SeatOneRadio.Checked, this.upapl9mf1g.Checked, this.SeatThreeRadio.Checked, this.SeatFourRadio.Checked, this.SeatSixRadio.Checked, this.jalp5YMPMS.Checked, stakeOption, includeHidden, period, start, end, stake);
+					this.ResetPanels();
+					List<ExHm2PlayerHand> list = HandRecord.GetNetHandsByAction(this.SeatOneRadio.Checked, this.SeatTwoRadio.Checked, this.SeatThreeRadio.Checked, this.SeatFourRadio.Checked, this.SeatSixRadio.Checked, this.SeatFiveRadio.Checked, stakeOption, includeHidden, period, start, end, stake);
 					this.DeselectAllPanels();
 					foreach (ExHm2PlayerHand hand in list)
 					{
@@ -233,18 +234,18 @@ namespace App.Selection
 							totalWeight += node.Weight;
 							totalCount += node.Count;
 							totalHands += node.Total;
-							node.Y9pnPLIA6 = node.Count * 100.0 / (double)node.Total;
+							node.Value = node.Count * 100.0 / (double)node.Total;
 							((Control)panel).Text = string.Concat(new string[]
 							{
 								((Control)panel).Text,
 								Environment.NewLine,
-								Math.Round(node.Y9pnPLIA6, 2).ToString(),
+								Math.Round(node.Value, 2).ToString(),
 								StringTable.n6IpLpbJd(202904)
 							});
 						}
 					}
 					this.ColorPanels();
-					this.PEHAAb4gg(totalWeight, false);
+					this.ShowNetResult(totalWeight, false);
 					List<string> series = this.BuildSelections(false);
 					List<object[]> rows = new List<object[]>();
 					foreach (string text in series)
@@ -257,13 +258,13 @@ namespace App.Selection
 					}
 					// Any other state falls through to 6, so seat is never 0 and this check always
 					// passes. SeatSixRadio is passed to the query but is not tested here.
-					int seat = this.SeatOneRadio.Checked ? 1 : (this.upapl9mf1g.Checked ? 2 : (this.SeatThreeRadio.Checked ? 3 : (this.SeatFourRadio.Checked ? 4 : (this.jalp5YMPMS.Checked ? 5 : 6))));
+					int seat = this.SeatOneRadio.Checked ? 1 : (this.SeatTwoRadio.Checked ? 2 : (this.SeatThreeRadio.Checked ? 3 : (this.SeatFourRadio.Checked ? 4 : (this.SeatFiveRadio.Checked ? 5 : 6))));
 					bool flag4 = seat != 0;
 					if (flag4)
 					{
 						double countRate = (double)totalCount * 100.0 / (double)totalHands;
 						SizingEntry sizingEntry = new SizingEntry(seat, totalWeight, countRate);
-						SizingEntry.QkhAmsinm(sizingEntry, rows, stakeOption, stake);
+						SizingEntry.SaveSizing(sizingEntry, rows, stakeOption, stake);
 						UCStep1.Instance.LoadStep(false, 6);
 					}
 				}
@@ -280,7 +281,7 @@ namespace App.Selection
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void RefreshPanelLabels()
 		{
-			foreach (object obj in this.CrxatAn5N.Controls)
+			foreach (object obj in this.pnlGraphAttachHolder.Controls)
 			{
 				PanelEx panelEx = (PanelEx)obj;
 				bool flag = ((Control)panelEx).Tag == null;
@@ -293,7 +294,7 @@ namespace App.Selection
 					if (flag2)
 					{
 						((Control)panelEx).Text = node.Label;
-						((Control)panelEx).Text = ((Control)panelEx).Text + Environment.NewLine + (UCStep1.snipRlMUm6 ? (Math.Round(node.Y9pnPLIA6, 1) + StringTable.n6IpLpbJd(202984)) : Math.Round(node.Weight, 2).ToString(StringTable.n6IpLpbJd(202970)));
+						((Control)panelEx).Text = ((Control)panelEx).Text + Environment.NewLine + (UCStep1.snipRlMUm6 ? (Math.Round(node.Value, 1) + StringTable.n6IpLpbJd(202984)) : Math.Round(node.Weight, 2).ToString(StringTable.n6IpLpbJd(202970)));
 					}
 					else
 					{
@@ -345,11 +346,11 @@ namespace App.Selection
 		private void ClearSeatRadios()
 		{
 			this.SeatOneRadio.Checked = false;
-			this.upapl9mf1g.Checked = false;
+			this.SeatTwoRadio.Checked = false;
 			this.SeatThreeRadio.Checked = false;
 			this.SeatFourRadio.Checked = false;
 			this.SeatSixRadio.Checked = false;
-			this.jalp5YMPMS.Checked = false;
+			this.SeatFiveRadio.Checked = false;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -406,7 +407,7 @@ namespace App.Selection
 			{
 				// When AppState reports inactive, only the first two seat radios load data; the
 				// others show the confirm form and load nothing.
-				bool flag2 = !AppState.GetIsActive() && !sender.Equals(this.SeatOneRadio) && !sender.Equals(this.upapl9mf1g);
+				bool flag2 = !AppState.GetIsActive() && !sender.Equals(this.SeatOneRadio) && !sender.Equals(this.SeatTwoRadio);
 				if (flag2)
 				{
 					ConfirmForm confirmForm = new ConfirmForm();

@@ -1,5 +1,6 @@
 namespace App.Selection
 {
+    using StringTable = global::StringTable.StringTable;
     using DevComponents.DotNetBar;
     using HandGrouping;
     using ElbeNex;

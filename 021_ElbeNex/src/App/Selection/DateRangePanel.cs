@@ -6,11 +6,11 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using System.Text;
-using DevComponents;
+using DotNetBar = DevComponents.DotNetBar;
 using Grid;
 using HandGrouping;
 using PokerHandRecords;
-using Ric3MrqN5rZxil8yBIl;
+using Filters;
 using Widgets;
 
 namespace App.Selection
@@ -40,7 +40,7 @@ namespace App.Selection
 		private DotNetBar.Controls.GroupPanel filterGroupPanel;
 		private RadioButton SeatTwoRadio;
 		private StickyGrid handsGrid;
-		private RadioButton SeatExtraRadio;
+		private RadioButton SeatFiveRadio;
 		private RadioButton SeatSixRadio;
 		private RadioButton SeatThreeRadio;
 		private RadioButton FormatSevenRadio;
@@ -157,7 +157,7 @@ namespace App.Selection
 			filterOptions = new DateRangeForm(true, false, true);
 			components = null;
 			InitializeComponent();
-			SeatRadioButtons = new[] { SeatOneRadio, SeatTwoRadio, SeatThreeRadio, SeatFourRadio, SeatSixRadio, SeatExtraRadio };
+			SeatRadioButtons = new[] { SeatOneRadio, SeatTwoRadio, SeatThreeRadio, SeatFourRadio, SeatSixRadio, SeatFiveRadio };
 			FormatRadioButtons = new[] { FormatSevenRadio, FormatEightRadio, FormatNineRadio };
 			// Instance is set only outside the designer, so designer-hosted copies never replace
 			// the live panel. The most recently built panel wins.

@@ -323,7 +323,7 @@ namespace App.Shared
                 this.iconBox.Image = GetRatingImage(vpipRate, totalWeight, reducedMode);
                 Utilities.Formatting.FitLabelText(Math.Round(vpipRate, 2).ToString(), 27f, this.minLabel);
                 Utilities.Formatting.FitLabelText(Math.Round(totalWinnings, 2).ToString(), 21f, this.amountLabel);
-                Utilities.Formatting.FitLabelText(totalHands.ToString(), 21f, this.totalHandsLabel);
+                Utilities.Formatting.FitLabelText(totalHands.ToString(), 21f, this.previewValueLabel);
                 if (!fromSaved)
                 {
                     string modeText = expanded ? StringTable.StringTable.GetString(120114) : StringTable.StringTable.GetString(120092);

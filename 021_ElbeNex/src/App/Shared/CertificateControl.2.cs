@@ -298,12 +298,12 @@ namespace App.Shared
                for (var i = 0; i < 4; i++)
                { data.PrimaryLowerBands.Add(new double[2]); data.AlternateSmoothedValues.Add(0); }
             }
-            if (data.AlternateVectorSeries.Count < 4)
+            if (data.AlternateBands.Count < 4)
             {
-               data.AlternateVectorSeries = new List<double[]>();
+               data.AlternateBands = new List<double[]>();
                data.AlternateNormalizedValues = new List<double>();
                for (var i = 0; i < 4; i++)
-               { data.AlternateVectorSeries.Add(new double[2]); data.AlternateNormalizedValues.Add(0); }
+               { data.AlternateBands.Add(new double[2]); data.AlternateNormalizedValues.Add(0); }
             }
 
             var rawAverage = (data.SelectRawValues()[0] + data.SelectRawValues()[1] + data.SelectRawValues()[2]) / 3d;

@@ -11,10 +11,10 @@ namespace App.Shared
         /// added, since a column must exist before it can be indexed by name.
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void InitializeComponent()
+        public void InitializeGrid()
         {
             this.GridHolder = new global::GridExport.RowListForm();
-            this.GridHolder.InitializeLayout();
+            this.GridHolder.PerformLayout();
             this.GridHolder.SetGridSource(false, global::ChartDashboard.ChartDashboardControl.Instance.GridHost.MainGrid);
             this.GridHolder.MainGrid.Columns.Clear();
             this.GridHolder.MainGrid.Columns.Add(global::StringTable.StringTable.Get(120896), global::StringTable.StringTable.Get(120904));

@@ -11,6 +11,7 @@ using DevComponents.DotNetBar;
 using System.Windows.Controls;
 namespace App.Shared
 {
+    using StringTable = global::StringTable.StringTable;
     internal partial class CertificateControl : System.Windows.Forms.UserControl
     {
         /// <summary>

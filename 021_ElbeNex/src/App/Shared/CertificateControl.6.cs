@@ -5,6 +5,10 @@ namespace App.Shared
 {
     internal partial class CertificateControl : UserControl
     {
+        // Without a licence only the names in CrxatAn5N (the free stats) are open.
+        internal static bool IsAllowed(string name) => CrxatAn5N.Contains(name);
+        internal static bool mMivi4l4K(string name) => IsAllowed(name);
+
         /// <summary>
         /// Builds the shared dialogs and the string lists once per process, before any instance is
         /// used.

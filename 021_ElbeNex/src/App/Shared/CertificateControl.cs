@@ -23,14 +23,14 @@ namespace App.Shared
         internal GridExport.RowListForm GridHolder;
         private bool isExpanded;
         private string displayTitle;
-        internal static List<string> StatNames;
+        internal static List<string> CrxatAn5N;
         private Mail.SeriesData currentState;
         private bool dialogAccepted;
         internal static string[] ColumnHeaders;
         private IContainer components;
-        private Splitter splitterTop;
+        private Splitter splitterGauge;
         private Label titleLabel;
-        private DevComponents.DotNetBar.PanelEx topPanel;
+        private DevComponents.DotNetBar.PanelEx valuePanel;
         private Splitter splitterHeader;
         private Label valueLabel;
         private Label captionLabel;
@@ -57,7 +57,7 @@ namespace App.Shared
         private DevComponents.DotNetBar.ExpandablePanel detailsPanel;
         private DevComponents.DotNetBar.PanelEx summaryPanel;
         private Label avgPerHandLabel;
-        private Label totalLabel;
+        private Label previewValueLabel;
         private Label amountLabel;
         private Label caseNumberLabel;
         private Label minLabel;
@@ -415,7 +415,7 @@ namespace App.Shared
                 this.Cursor = Cursors.WaitCursor;
                 // Loading the stakes can take time, so the wait cursor is shown while the list is
                 // built.
-                Stakes.StakeSelectionDialog stakeDialog = new Stakes.StakeSelectionDialog(ElbeNex.Stake.GetAllStakes(isRegistered, absoluteDateFrom, absoluteDateTo, tournamentTypeID, gameNumberToWin, isTrialExpired));
+                uXKQdLGIcuI3q3fnCL.StakeSelectionDialog stakeDialog = new uXKQdLGIcuI3q3fnCL.StakeSelectionDialog(ElbeNex.Stake.GetAllStakes(isRegistered, absoluteDateFrom, absoluteDateTo, tournamentTypeID, gameNumberToWin, isTrialExpired));
                 this.Cursor = Cursors.Default;
                 // A stake dialog that has already disposed itself is treated like a cancel.
                 if (!stakeDialog.IsDisposed && stakeDialog.ShowDialog() == DialogResult.OK)

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Session;
 using DevComponents.DotNetBar;
 using Evaluation;
-using TBqYcr4hKDrqGlH4UC4;
+using Guards;
 using Cards;
 using Kjakor6phiZ7jJN8t7;
 using T1H5eg4S2IQMhlkSEFT;
@@ -56,7 +56,7 @@ namespace Controls.ValueGrid
             activeIndex = 0;
 
             currentFilter = null;
-            datePicker = new DatePickerDialog(true, false, true);
+            datePicker = new Filters.DateRangeForm(true, false, true);
 
             InitializeComponent();
 
@@ -189,11 +189,11 @@ namespace Controls.ValueGrid
         void ShowValue(double value, bool detailed)
         {
 
-            oj7thpaMXm.Text = Math.Round(value, 2).ToString(TextResources.lteveJY1T1(128138));
+            hintLabel.Text = Math.Round(value, 2).ToString(TextResources.lteveJY1T1(128138));
             // A value of exactly zero is shown in red, because only values above zero are green.
-            oj7thpaMXm.ForeColor = (value > 0) ? Color.DarkGreen : Color.DarkRed;
+            hintLabel.ForeColor = (value > 0) ? Color.DarkGreen : Color.DarkRed;
             captionLabel.Show();
-            oj7thpaMXm.Show();
+            hintLabel.Show();
 
             string forStatus = TextResources.lteveJY1T1(128152);
 

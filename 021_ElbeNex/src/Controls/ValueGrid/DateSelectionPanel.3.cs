@@ -20,30 +20,30 @@ namespace Controls.ValueGrid
           // Each CalculateValue call sets exactly one of the first eleven flags, so value1 to
           // value11 each cover one category. The last argument is true here and false for the
           // altValue set, which gives the two measures that compare mode sets against each other.
-          double value1 = CalculateValue(true, false, false, false, false, false, false, false, false, false, false, compare, true);
-          double value2 = CalculateValue(false, true, false, false, false, false, false, false, false, false, false, compare, true);
-          double value3 = CalculateValue(false, false, true, false, false, false, false, false, false, false, false, compare, true);
-          double value4 = CalculateValue(false, false, false, true, false, false, false, false, false, false, false, compare, true);
-          double value5 = CalculateValue(false, false, false, false, true, false, false, false, false, false, false, compare, true);
-          double value6 = CalculateValue(false, false, false, false, false, true, false, false, false, false, false, compare, true);
-          double value7 = CalculateValue(false, false, false, false, false, false, true, false, false, false, false, compare, true);
-          double value8 = CalculateValue(false, false, false, false, false, false, false, true, false, false, false, compare, true);
-          double value9 = CalculateValue(false, false, false, false, false, false, false, false, true, false, false, compare, true);
-          double value10 = CalculateValue(false, false, false, false, false, false, false, false, false, true, false, compare, true);
-          double value11 = CalculateValue(false, false, false, false, false, false, false, false, false, false, true, compare, true);
+          double value1 = GetNetWonForHandGroup(true, false, false, false, false, false, false, false, false, false, false, compare, true);
+          double value2 = GetNetWonForHandGroup(false, true, false, false, false, false, false, false, false, false, false, compare, true);
+          double value3 = GetNetWonForHandGroup(false, false, true, false, false, false, false, false, false, false, false, compare, true);
+          double value4 = GetNetWonForHandGroup(false, false, false, true, false, false, false, false, false, false, false, compare, true);
+          double value5 = GetNetWonForHandGroup(false, false, false, false, true, false, false, false, false, false, false, compare, true);
+          double value6 = GetNetWonForHandGroup(false, false, false, false, false, true, false, false, false, false, false, compare, true);
+          double value7 = GetNetWonForHandGroup(false, false, false, false, false, false, true, false, false, false, false, compare, true);
+          double value8 = GetNetWonForHandGroup(false, false, false, false, false, false, false, true, false, false, false, compare, true);
+          double value9 = GetNetWonForHandGroup(false, false, false, false, false, false, false, false, true, false, false, compare, true);
+          double value10 = GetNetWonForHandGroup(false, false, false, false, false, false, false, false, false, true, false, compare, true);
+          double value11 = GetNetWonForHandGroup(false, false, false, false, false, false, false, false, false, false, true, compare, true);
           // The alternate measure is computed for every category here, before the compare flag is
           // checked.
-          double altValue1 = CalculateValue(true, false, false, false, false, false, false, false, false, false, false, compare, false);
-          double altValue2 = CalculateValue(false, true, false, false, false, false, false, false, false, false, false, compare, false);
-          double altValue3 = CalculateValue(false, false, true, false, false, false, false, false, false, false, false, compare, false);
-          double altValue4 = CalculateValue(false, false, false, true, false, false, false, false, false, false, false, compare, false);
-          double altValue5 = CalculateValue(false, false, false, false, true, false, false, false, false, false, false, compare, false);
-          double altValue6 = CalculateValue(false, false, false, false, false, true, false, false, false, false, false, compare, false);
-          double altValue7 = CalculateValue(false, false, false, false, false, false, true, false, false, false, false, compare, false);
-          double altValue8 = CalculateValue(false, false, false, false, false, false, false, true, false, false, false, compare, false);
-          double altValue9 = CalculateValue(false, false, false, false, false, false, false, false, true, false, false, compare, false);
-          double altValue10 = CalculateValue(false, false, false, false, false, false, false, false, false, true, false, compare, false);
-          double altValue11 = CalculateValue(false, false, false, false, false, false, false, false, false, false, true, compare, false);
+          double altValue1 = GetNetWonForHandGroup(true, false, false, false, false, false, false, false, false, false, false, compare, false);
+          double altValue2 = GetNetWonForHandGroup(false, true, false, false, false, false, false, false, false, false, false, compare, false);
+          double altValue3 = GetNetWonForHandGroup(false, false, true, false, false, false, false, false, false, false, false, compare, false);
+          double altValue4 = GetNetWonForHandGroup(false, false, false, true, false, false, false, false, false, false, false, compare, false);
+          double altValue5 = GetNetWonForHandGroup(false, false, false, false, true, false, false, false, false, false, false, compare, false);
+          double altValue6 = GetNetWonForHandGroup(false, false, false, false, false, true, false, false, false, false, false, compare, false);
+          double altValue7 = GetNetWonForHandGroup(false, false, false, false, false, false, true, false, false, false, false, compare, false);
+          double altValue8 = GetNetWonForHandGroup(false, false, false, false, false, false, false, true, false, false, false, compare, false);
+          double altValue9 = GetNetWonForHandGroup(false, false, false, false, false, false, false, false, true, false, false, compare, false);
+          double altValue10 = GetNetWonForHandGroup(false, false, false, false, false, false, false, false, false, true, false, compare, false);
+          double altValue11 = GetNetWonForHandGroup(false, false, false, false, false, false, false, false, false, false, true, compare, false);
           // Without compare, a line is added only for a negative value; zero counts as
           // non-negative and adds nothing.
           if (!compare)

@@ -260,7 +260,7 @@ namespace Controls.ValueGrid
         // The cursor is reset here and again after the catch, so an error still leaves the default
         // cursor and stops progress.
         Cursor = global::System.Windows.Forms.Cursors.Default;
-        global::ErrorReporter.Report(ex, null);
+        global::ErrorHandling.ErrorReporter.Report(ex, null);
       }
       global::ProgressIndicator.Stop();
       Cursor = global::System.Windows.Forms.Cursors.Default;
@@ -336,7 +336,7 @@ namespace Controls.ValueGrid
     [global::System.Runtime.CompilerServices.MethodImpl(
     global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal void SetSelectedFilter(
-      global::GameFilter selectedPlayer, bool usingGroupBy,
+      global::ElbeNex.Stake selectedPlayer, bool usingGroupBy,
       bool mixedGames, string unregisteredGameType, global::System.DateTime startDate,
       global::System.DateTime endDate)
     {
@@ -385,7 +385,7 @@ namespace Controls.ValueGrid
       ClearFilterRadios();
       ClearSortOptions();
       ClearGroupSelection();
-      oj7thpaMXm.Text = "";
+      hintLabel.Text = "";
       statusLabel.Text = "";
     }
 
@@ -395,15 +395,15 @@ namespace Controls.ValueGrid
     {
       // The filter combo showing "Always Include" is passed as the mixedGames argument.
       PopulateOmahaStatistics(false, currentFilter,
-        filterCombo.Text.Equals("Always Include"), datePicker.UsingGroupBy,
-        datePicker.UnregisteredGameType, datePicker.StartDate, datePicker.EndDate);
+        filterCombo.Text.Equals("Always Include"), datePicker.IncludeHidden,
+        datePicker.PeriodLabel, datePicker.RangeStart, datePicker.RangeEnd);
       isInitialized = true;
     }
 
     [global::System.Runtime.CompilerServices.MethodImpl(
     global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     private void PopulateOmahaStatistics(bool forceRedraw,
-      global::GameFilter selectedPlayer, bool mixedGames,
+      global::ElbeNex.Stake selectedPlayer, bool mixedGames,
       bool usingGroupBy, string unregisteredGameType, global::System.DateTime startDate,
       global::System.DateTime endDate)
     {
@@ -538,9 +538,9 @@ namespace Controls.ValueGrid
           // The overall rate is weighted by hands across all tiles, not averaged per tile. For
           // example, tiles of 10 BB over 20 hands and 0 BB over 80 hands give 10.
           double num7 = (double)num4 * 100.0 / (double)num5;
-          global::StatisticsExport showEVGraphParams =
-            new global::StatisticsExport(num6, num, num7);
-          global::StatisticsExport.Export(
+          global::ActionSizing.SizingEntry showEVGraphParams =
+            new global::ActionSizing.SizingEntry(num6, num, num7);
+          global::ActionSizing.SizingEntry.SaveSizing(
             showEVGraphParams, hands, mixedGames, selectedPlayer);
           global::ElbeNex.UCStep1.ProgressTracker.Advance(false, 6);
         }
@@ -548,7 +548,7 @@ namespace Controls.ValueGrid
       catch (global::System.Exception ex)
       {
         Cursor = global::System.Windows.Forms.Cursors.Default;
-        global::ErrorReporter.Report(ex, null);
+        global::ErrorHandling.ErrorReporter.Report(ex, null);
       }
       global::ProgressIndicator.Stop();
       Cursor = global::System.Windows.Forms.Cursors.Default;
@@ -559,8 +559,8 @@ namespace Controls.ValueGrid
     private void ShowHoldemStatistics()
     {
       PopulateHoldemStatistics(false, currentFilter,
-        filterCombo.Text.Equals("Always Include"), datePicker.UsingGroupBy,
-        datePicker.UnregisteredGameType, datePicker.StartDate, datePicker.EndDate);
+        filterCombo.Text.Equals("Always Include"), datePicker.IncludeHidden,
+        datePicker.PeriodLabel, datePicker.RangeStart, datePicker.RangeEnd);
       // This flag is set to false after a Hold'em load and to true after an Omaha load.
       isInitialized = false;
     }
@@ -568,7 +568,7 @@ namespace Controls.ValueGrid
     [global::System.Runtime.CompilerServices.MethodImpl(
     global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     private void PopulateHoldemStatistics(bool forceRedraw,
-      global::GameFilter selectedPlayer, bool mixedGames,
+      global::ElbeNex.Stake selectedPlayer, bool mixedGames,
       bool usingGroupBy, string unregisteredGameType, global::System.DateTime startDate,
       global::System.DateTime endDate)
     {
@@ -665,9 +665,9 @@ namespace Controls.ValueGrid
         if (num4 != 0)
         {
           double num5 = (double)num2 * 100.0 / (double)num3;
-          global::StatisticsExport showEVGraphParams =
-            new global::StatisticsExport(num4, num, num5);
-          global::StatisticsExport.Export(
+          global::ActionSizing.SizingEntry showEVGraphParams =
+            new global::ActionSizing.SizingEntry(num4, num, num5);
+          global::ActionSizing.SizingEntry.SaveSizing(
             showEVGraphParams, hands, mixedGames, selectedPlayer);
           global::ElbeNex.UCStep1.ProgressTracker.Advance(false, 6);
         }
@@ -675,7 +675,7 @@ namespace Controls.ValueGrid
       catch (global::System.Exception ex)
       {
         Cursor = global::System.Windows.Forms.Cursors.Default;
-        global::ErrorReporter.Report(ex, null);
+        global::ErrorHandling.ErrorReporter.Report(ex, null);
       }
       Cursor = global::System.Windows.Forms.Cursors.Default;
       global::ProgressIndicator.Stop();

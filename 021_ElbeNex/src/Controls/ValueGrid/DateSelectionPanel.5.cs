@@ -1,5 +1,6 @@
 using System;
 using DevComponents.DotNetBar;
+using Guards;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
@@ -28,7 +29,7 @@ namespace Controls.ValueGrid
 
             var t = ((System.Windows.Forms.DataGridView)this.dataGrid).Rows[o.RowIndex].Tag as 
                 ElbeNex.Logic.ExHm2PlayerHand;
-            ElbeNex.HM2.AppEnv.Instance.LeakBusterCallback.ReplayHand2(t.Hm2PlayerHand.ID);
+            ElbeNex.HM2.AppEnv.Instance.LeakBusterCallback.ReplayHand2(t.Hm2PlayerHand.GameNumber);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -55,14 +56,14 @@ namespace Controls.ValueGrid
         {
             if (this.filterCombo.SelectedIndex == 2)
             {
-                var u = new HandFilterDialog(
-                    GameFilter.UEQVS4Gsvv(
-                          datePicker.IVb54q64lh,
-                          datePicker.X0a5hSSkNj,
-                          datePicker.RFZ53f7cGK,
-                          datePicker.Qqq5mUBRm4,
-                          datePicker.NXD57exPh6,
-                          datePicker.hst5ANqbxr));
+                var u = new uXKQdLGIcuI3q3fnCL.StakeSelectionDialog(
+                    ElbeNex.Stake.GetAllStakes(
+                          datePicker.IsAllTime,
+                          datePicker.RangeStart,
+                          datePicker.RangeEnd,
+                          datePicker.PeriodLabel,
+                          datePicker.LastNumber,
+                          datePicker.IncludeHidden));
                 // Cancelling or closing the dialog puts the combo back on the previous choice, so
                 // the custom filter is applied only when the dialog returns OK.
                 if (u.IsDisposed || u.ShowDialog() != System.Windows.Forms.DialogResult.OK)
@@ -74,7 +75,7 @@ namespace Controls.ValueGrid
                     this.filterCombo.SelectedIndexChanged += new System.EventHandler(this.OnFilterComboChanged);
                     return;
                 }
-                this.currentFilter = u.h0Hb34wBEB;
+                this.currentFilter = u.bz;
             }
             else this.currentFilter = null;
             this.RefreshFilter();
@@ -103,7 +104,7 @@ namespace Controls.ValueGrid
             if (!ConnectionSettings.Registered && 
                 !e.Equals(this.freeAllRadio) && !e.Equals(this.freeTopRadio))
             {
-                var f = new RegistrationDialog();
+                var f = new Prompts.ConfirmForm();
                 f.ShowDialog();
             }
             else

@@ -16,7 +16,7 @@ namespace Controls.ValueGrid
             // registration dialog and stays unchecked.
             if (!ConnectionSettings.Registered && !who.Equals(primaryRadio))
             {
-                RegistrationDialog rh = new RegistrationDialog();
+                Prompts.ConfirmForm rh = new Prompts.ConfirmForm();
                 rh.ShowDialog();
             }
             else
@@ -41,7 +41,7 @@ namespace Controls.ValueGrid
 
         internal void RefreshDates()
         {
-            datePicker.Ro4iqtLiWc();
+            datePicker.LoadFromSettings();
             ApplyDates();
         }
 
@@ -49,17 +49,17 @@ namespace Controls.ValueGrid
         {
             // In this mode the range is 10 January 1970 up to tomorrow, so everything through
             // today is included.
-            if (datePicker.IVb54q64lh)
+            if (datePicker.IsAllTime)
             {
                 hfifY4Ugvg = new DateTime(1970, 1, 10);
                 endDate = DateTime.Today.AddDays(1);
-                dateButton.Text = datePicker.lUs5L3QKSx;
+                dateButton.Text = datePicker.PeriodDescription;
             }
             else
             {
-                hfifY4Ugvg = datePicker.X0a5hSSkNj;
-                endDate = datePicker.RFZ53f7cGK;
-                dateButton.Text = datePicker.lUs5L3QKSx;
+                hfifY4Ugvg = datePicker.RangeStart;
+                endDate = datePicker.RangeEnd;
+                dateButton.Text = datePicker.PeriodDescription;
             }
 
             // Font shrinks with label length: under 30 characters 7pt, 30 to 39 6.5pt, 40 or more
@@ -72,10 +72,10 @@ namespace Controls.ValueGrid
 
         private void OnReportClick(object s, EventArgs e)
         {
-            ReportForm HUD = new ReportForm();
+            EmbeddedBrowser.BrowserForm HUD = new EmbeddedBrowser.BrowserForm();
             HUD.Show();
             
-            HUD.jsFKeu1nS3("https://reports.example/huds", "HUDnew", false);
+            HUD.OpenUrl("https://reports.example/huds");
         }
 
         private void OnNoOpClick(object s, EventArgs e) {

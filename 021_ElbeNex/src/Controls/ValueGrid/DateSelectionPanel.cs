@@ -98,7 +98,7 @@ namespace Controls.ValueGrid
             this.captionLabel = new System.Windows.Forms.Label();
             this.statusLabel = new System.Windows.Forms.Label();
             this.mainSplit = new System.Windows.Forms.SplitContainer();
-            this.dataGrid = new GridControl();
+            this.dataGrid = new Grid.StickyGrid();
             this.tableColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.seatColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dealerCaColumn = new System.Windows.Forms.DataGridViewImageColumn();

@@ -5,7 +5,7 @@ namespace ElbeNex.Properties {
     /// </summary>
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
-    internal class Resources {
+    internal partial class Resources {
         
         /// <summary>
         /// Stays null until the first read of ResourceManager and is then reused for every lookup.
@@ -36,10 +36,9 @@ namespace ElbeNex.Properties {
                 // requested.
                 if (object.ReferenceEquals(resourceMan, null)) {
                     // The base name must match the name of the embedded .resources file exactly,
-                    // including namespace and case. If the namespace or file is renamed without
-                    // updating this string, the manager is still created, but the first GetObject
-                    // call throws MissingManifestResourceException.
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("ElbeNex.Properties.Resources", typeof(Resources).Assembly);
+                    // including namespace and case. No such file ships, so BlankArtResourceManager
+                    // answers every lookup with a blank placeholder image.
+                    global::System.Resources.ResourceManager temp = new BlankArtResourceManager("ElbeNex.Properties.Resources", typeof(Resources).Assembly);
                     resourceMan = temp;
                 }
                 // Returns the cached manager from the second call onwards.

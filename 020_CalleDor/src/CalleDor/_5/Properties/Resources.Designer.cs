@@ -8,7 +8,7 @@ namespace CalleDor._5.Properties {
     // with the /str option, or rebuild your VS project.
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    internal class Resources {
+    internal partial class Resources {
         private static global::System.Resources.ResourceManager resourceMan;
         private static global::System.Globalization.CultureInfo resourceCulture;
         
@@ -46,7 +46,7 @@ namespace CalleDor._5.Properties {
         
         private static System.Drawing.Bitmap GetBitmap(int keyId) {
             object obj = ResourceManager.GetObject(StringTable.StringTable.Get(keyId), resourceCulture);
-            return ((System.Drawing.Bitmap)(obj));
+            return ((System.Drawing.Bitmap)(obj)) ?? Blank;
         }
         
         internal static System.Drawing.Bitmap BitmapResource001() { return GetBitmap(46116); }

@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace j
+{
+    // A full-size page of the control that no step shows; its content is not in the tree.
+    internal class PlayerSelector : UserControl
+    {
+        internal void StructTypeBooleanSetting() { }
+    }
+}

@@ -1,0 +1,231 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+using App.ColumnGrid;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+using ExternalWindowHost;
+using GridControls;
+using HandHistoryViews;
+using CalleDor._5;
+using CalleDor.Controls;
+using PokerStatistics;
+using PokerStats.Views;
+using PreviewPanels;
+using Previews.Ui;
+using StakeReports;
+using Components.Design;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.InteropServices;
+using DateRanges;
+
+namespace CalleDor._
+{
+	public partial class Mainf
+	{
+		private IContainer components;
+		internal static Mainf instance, MainWindow;
+		internal static Mainf dUPDpBWgFx => instance;
+		internal static Mainf teAWpwyuRh => instance;
+		internal static Mainf LAUdWN7A8g => instance;
+		internal static int currentVersion;
+		internal static DateTime currentVersionReleaseDate;
+		internal static string currentVersionStr, DefaultText, LHfile, FilterReadError, LastDebugFunction;
+		public static string HEMConfigPathForTester;
+		internal static string[] stepNames;
+		internal static string[] Step7Filters => stepNames;
+		internal static string[] EaYWc3DLOZ => stepNames;
+		internal static PeriodSelection.Forms.PeriodSelectionForm Session;
+		internal static ExportOptions.ExportOptionsDialog Tracking;
+		internal static BrowserHost.BrowserForm textViewer;
+		internal bool IsDetailView;
+		private DeployLX.Licensing.v4.SecureLicense license;
+		private object licensedComponent => this;
+		private object cim => this;
+		private DeployLX.Licensing.v4.LicenseValidationRequestInfo validationInfo = new DeployLX.Licensing.v4.LicenseValidationRequestInfo();
+		private DeployLX.Licensing.v4.LicenseValidationRequestInfo lvi => validationInfo;
+		private string startupState, startupTag, selectedDataType = "None", ACTarea, Hrstarea, vc0JAYrwMs, rxBJiTGXKM;
+		private bool showSplash, vreJIimWts, nQtJxwVnDn;
+		private int leftPanelHeight, titleIndex = 1, ZqvJt4qSxs, BvLJoomak8;
+		private object mamJjlED3I;
+		private Stake currentStake;
+		private string[] buttonTargets = new string[3];
+		private string[] OFrJqeCljl => BuildInfoLines();
+		private BackgroundWorker splashWorker = new BackgroundWorker();
+		private BackgroundWorker startupWorker => mainWorker;
+		private BackgroundWorker worker => mainWorker;
+		private BackgroundWorker dr => mainWorker;
+		private SettingsForm settingsDialog;
+		private DateRangeDialog configDialog = new DateRangeDialog(true, false, false);
+		private SupportMailForm cRBJRIWS0l = new SupportMailForm();
+		private Form nl3Jpgt2pN => new Ui.Dialogs.AboutDialog();
+		private ExportOptions.ExportOptionsDialog MainFormCmd => Tracking;
+		private Control Panel_Left_Buttons => contentPanel;
+		private Control panel_ABC => playerRegisterPanel;
+		private Control btnUpdate => settingsButton;
+		private Control panel2 => optionsPanel;
+		private Control panelTopGrid => genderPanel;
+		private Control tbChanceToCloseActionMarker => getVoteBackButton;
+		private Control datPathLabel => notesTextLabel;
+		private Label lblInitiatingPlayerName => genMessageLabel;
+		private Label Lekv7JwaBs => genMessageLabel;
+		private DataGridView dgV_2_HUDs => resultsGrid;
+		private Control cv => statPreviewPanel;
+		private Control vAIbXTcMsT => previewListControl;
+		private UCStep1New gLpJbvERUF => step1Control;
+		private StakeHistoryPanel mOPbLmhTi3 => stakeHistoryPanel;
+		private GridPanel aytbuMyctp => gridPanel;
+		private Control eVcbs8VpI9 => statsPanel;
+		private Control dl => step8Control;
+		private HandHistoryPanel gnVv0aXLuU => handHistoryPanel;
+		private Control WAWbRYhjQ7 => step4Panel;
+		private Control Kq4vBJSJbb => handsGrid;
+		private Control ebBvWiCyxx => advicePanel;
+		private Control TAQbE1xnbH => step1Button;
+		private Control Dembb2m9Pp => step3Button;
+		private Control db => step5Button;
+		private Control DHKvCYb7VT => step9LockedPicture;
+		private Control DXGvQuXwYq => step7LockedPicture;
+		private Control cy => step5LockedPicture;
+		private Control WWtvlP55aY => step4LockedPicture;
+		private Control LJdvXyKhtC => step3UnlockedPicture;
+		private Control pbYvL5NZNn => infoPicture;
+		private Control dc => closePicture;
+		private Control YLkbSywwLu => lockMenuButton;
+		private List<string> m_HandRangeHands = new List<string>(), m_BorderlineRangeHands = new List<string>(), m_ReasonableRangeHands = new List<string>();
+		private List<string> m_CALCULATE_Hand_RangeHands, m_CALCULATE_Borderline_RangeHands, m_CALCULATE_Reasonable_RangeHands;
+
+		[DllImport("user32.dll")]
+		private static extern IntPtr GetForegroundWindow();
+
+		internal static int GetScore(float stat, float avg, float lowerBound, string instruction) => GetMultiplierIndex(stat, avg, lowerBound, instruction);
+		internal static int eb(float stat, float avg, float lowerBound, string instruction) => GetMultiplierIndex(stat, avg, lowerBound, instruction);
+		internal static int sqRgUPlJiD(float stat, float avg, float lowerBound, string instruction) => GetMultiplierIndex(stat, avg, lowerBound, instruction);
+		internal static int RateValue(float stat, float avg, float lowerBound, string instruction) => GetMultiplierIndex(stat, avg, lowerBound, instruction);
+		internal static void OpenBrowser(string url) => OpenItem(url);
+		internal static void yl9gGgrETH(string url) => OpenItem(url);
+		private void OpenLink(string url) => System.Diagnostics.Process.Start(url);
+		internal string[] GetFiltersTitles() => stepNames.Skip(1).ToArray();
+		internal string[] Gci12HGAy() => GetFiltersTitles();
+		internal string[] GetLeakNames() => GetFiltersTitles();
+		private UCStep1New VersionTracker => step1Control;
+		// The readable step screens that UCStep1's complete analysis and DefaultFilter drive through their instances; the designer
+		// places the later copies of those steps, so nothing else creates these, and they work unseen.
+		private readonly Control[] readableSteps = CreateReadableSteps();
+
+		private static Control[] CreateReadableSteps()
+		{
+			UCStep5 step5 = new UCStep5();
+			UCStep6 step6 = new UCStep6();
+			step5.Init();
+			step6.Init();
+			return new Control[] { new UCStep2Advanced(), new UCStep3Advanced(), new _5Limit.UCStep4(), step5, step6, new UCStep9() };
+		}
+		private SummaryChart objUCSummary = new SummaryChart(), handsChart = new SummaryChart(), stakesChart = new SummaryChart(), positionsChart = new SummaryChart();
+		internal StakeHistoryPanel ChartView => stakeHistoryPanel;
+		internal StatsPanel SessionView => statsPanel;
+		internal _5Limit.UCStep4 UCStep4 => _5Limit.UCStep4.instance;
+		internal UCStep5 UCStep5 => _5.UCStep5.instance;
+		private void NuHGJ03nD() => FreeDBAccessBlock();
+		private bool TBMLF2Dp4(string htmlDesc, string handHistory, int style, int statIndex) => SaveLog(htmlDesc, handHistory, style, statIndex);
+
+		private void OnStep1Load(object sender, EventArgs e)
+		{
+			step1Control.SetVersion(currentVersionStr);
+			step1Control.RefreshRegistrationState();
+			step1Control.Init();
+		}
+
+		internal void RunStep(int step, bool silent)
+		{
+			HoverLabelButton[] buttons = { stepOneLabel, stepTwoLabel, stepThreeLabel, stepFourLabel, stepFiveLabel, stepSixLabel, stepEightLabel, stepSevenLabel, stepNineLabel, summaryLabel };
+			foreach (HoverLabelButton b in buttons) b.SetToggled(b == buttons[step - 1]);
+			ShowView(step, silent, silent);
+		}
+		internal void ShowStep(int step, bool silent) => RunStep(step, silent);
+		internal void euuaIXAhLP(int step, bool silent) => RunStep(step, silent);
+		internal void ShowOptions() => OnSettingsClick(null, null);
+		internal void ShowAdvanced() => RunStep(1, false);
+		internal void ApplyLanguage() => RefreshAll();
+		internal void RefreshAllLanguages() => RefreshAll();
+		internal void FillFilterFromDefault() => configDialog.LoadSettings();
+		internal void CheckForUpdatesManually() => CheckVersionAndRelaunch();
+		internal void OpenMembersArea() => OpenItem(Options.AppEnvironment.MembersArea + "?hash=" + MembersAreaFuncs.GetHash(GetRegisteredSerial()));
+
+		internal void RunStep1CompleteAnalysis_Step7Filters(Stake st, string gameType, bool is6Max, bool is5Max, bool showAll, DateTime from, DateTime to)
+			=> RunAllSteps(st, gameType, is6Max, is6Max, showAll, from, to);
+		internal void ShowStep7Results(Stake st, string gameType, bool is6Max, bool showAll, bool useDates, DateTime from, DateTime to)
+			=> RunAllSteps(st, gameType, is6Max, is6Max, !useDates, from, to);
+		internal void Ss6aWIoYZi(Stake st, string gameType, bool is6Max, bool useDates, bool showAll, DateTime from, DateTime to)
+			=> RunAllSteps(st, gameType, is6Max, is6Max, !useDates, from, to);
+
+		private void RunStepsForCollection(bool isExCalled, Stake stake, ComboBox.ObjectCollection items, bool isLag, bool is6Max, bool applied,
+			string targetEqCount, bool applyPost, DateTime from, DateTime to)
+		{
+			for (int i = 1; i < items.Count; i++)
+			{
+				modeComboBox.SelectedIndex = i;
+				FillStatistics(isExCalled, stake, i, isLag, is6Max, applied, targetEqCount, applyPost, from, to);
+			}
+		}
+
+		internal static string GetFilterVideoUrl(int filter) => "http://videos.example/videos/Step7Filter" + filter + ".flv";
+		private BackgroundWorker mainWorker, instanceWorker;
+		private Button lockMenuButton;
+		private ButtonX step5Button, step3Button, step1Button;
+		private CellBadgeGrid detailGrid;
+		private ComboBox cbStep7DataType, modeComboBox;
+		private ContextMenuStrip gridContextMenu;
+		private DataGridView handsGrid, resultsGrid;
+		private DataGridViewImageColumn urlColumn;
+		private DataGridViewTextBoxColumn handColumn, handSelectedColumn, handTotalColumn, monthLabelColumn, dayCounterColumn, recordCountColumn, gridHandColumn, streetColumn, actionColumn, flagColumn, daysOffsetColumn, sessionIdColumn, sessionIndexColumn, profitColumn, multiwayColumn, openReraise1Column, openReraise2Column, openReraise3Column, openReraise4Column, superReraiseColumn, riverRoundColumn, holeInOneColumn, checkRaiseColumn, checkFoldColumn, threeBetColumn, auxColumn1, auxColumn2, bb100Column, handRecordColumn, auxColumn3, auxColumn4;
+		private EmbeddedWindowHost embeddedHost;
+		private ExpandablePanel votePanel, losingHandsPanel, winningHandsPanel;
+		private Glass.GlassButton returnToStep3Button, returnToStep5Button;
+		private GridPanel gridPanel;
+		private GroupPanel playerRegisterPanel, step2Panel, step4Panel, optionsPanel, contentPanel, bestSelectPanel, advicePanel, mainShowPanel;
+		private HandHistoryPanel handHistoryPanel;
+		private HoverLabelButton settingsButton, versionLabel, playerLabel, handLabel, sessionLabel, stakeLabel, dataLabel, statusLabel, bugReportButton, trophyAwardButton, clearButton, getVoteBackButton, stepLinkButton, stepOneLabel, stepTwoLabel, stepThreeLabel, stepFourLabel, stepFiveLabel, stepSixLabel, summaryLabel, stepEightLabel, stepNineLabel, stepSevenLabel;
+		private Label columnHeaderLabel, footerLabel, ageGroupHeadLabel, subtitleLabel, titleLabel, notesLabel, notesTextLabel, counterLabel, optionsHeaderLabel, riverGradeLabel, tournamentGradeLabel, limitGradeLabel, gameGradeLabel, riverTitleLabel, tournamentTitleLabel, limitTitleLabel, gameTitleLabel, genMessageLabel;
+		private LabelX txAdvice;
+		private LinkLabel computerNotWellLink;
+		private ListBox voteInfoList, losingList, winningList;
+		private Panel genderPanel, leftPanel;
+		private PictureBox stageOnePicture, greenShinePicture, folderOpenPicture, step9LockedPicture, step7LockedPicture, step5LockedPicture, step4LockedPicture, step3UnlockedPicture, infoPicture, closePicture;
+		private PreviewListControl previewListControl;
+		private StakeHistoryPanel stakeHistoryPanel;
+		private StakeReportView sessionController;
+		private StatPreviewPanel statPreviewPanel;
+		private StatsPanel statsPanel;
+		private TextBox selectedDataTextBox;
+		private ToolStripMenuItem tsmiMaxDBName_VS;
+		private ToolTip toolTip;
+		private UCStep1New step1Control;
+		private UCStep8 step8Control;
+	}
+}
+
+namespace CalleDor._
+{
+    // The summary, hands, stakes and positions charts of the main control.
+    internal class SummaryChart : ZedGraph.ZedGraphControl
+    {
+        internal void InitializeChart()
+        {
+            GraphPane.Title.IsVisible = false;
+            GraphPane.Fill.Type = ZedGraph.FillType.Solid;
+            GraphPane.Chart.Fill.Color = System.Drawing.Color.FromArgb(247, 248, 250);
+            Reset();
+        }
+
+        internal void Reset()
+        {
+            GraphPane.CurveList.Clear();
+            AxisChange();
+            Invalidate();
+        }
+
+        internal void Clear() => Reset();
+    }
+}

@@ -1,0 +1,7 @@
+namespace CalleDor._5
+{
+    internal partial class CulminStakeDialog
+    {
+        internal bool ns => IsCulmin;
+    }
+}

@@ -1,0 +1,9 @@
+namespace EYMJ6OCqSI5sGgN0Vd
+{
+    // StakeReports.StakeReportView's name for the complete-analysis progress window.
+    internal class ProgressForm : CalleDor._5.Step_1.Step1CompleteAnalysisProgress
+    {
+        internal ProgressForm(bool completeAnalysis) : base(completeAnalysis) { }
+        internal void Xr1Ubsvv0(string text) => ReportProgress(text);
+    }
+}

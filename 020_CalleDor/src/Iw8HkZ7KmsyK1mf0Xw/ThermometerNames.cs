@@ -1,0 +1,19 @@
+namespace Iw8HkZ7KmsyK1mf0Xw
+{
+    // QctUii8i8amExNegRH is a renamed copy of CalleDor._5Limit.GraphThermometer; these are its names for that control's helpers.
+    internal class Hu3at0Sx1v1munMhBI9 : CalleDor._5.Card
+    {
+        internal Hu3at0Sx1v1munMhBI9(string value) : base(value) { }
+        internal double WinLoss { get => Amount; set => Amount = value; }
+        internal double RealBB { get => BB100; set => BB100 = value; }
+        internal double BBperOneHundredHands { get => TotalBBs; set => TotalBBs = value; }
+    }
+    internal static class cWH5gDbEoHmjp7hdIyP { internal static bool JOj2ZQi011X(System.ComponentModel.IComponent c) => CalleDor._5.UCIDE.IsInRuntimeMode(c); }
+    internal static class IQtKKbG12vcDn1RRdFY { internal static bool k775ZAeIWw => CalleDor._5.UCStep1New.ShowBB100; }
+}
+
+namespace l38WGnb4e0E2whoIBbG
+{
+    // The obfuscator's start-up hook the control calls first; with the strings in the clear there is nothing to set up.
+    internal static class fK2AINborl8lRRHbYe2 { internal static void RrkZeFfzUO1sD() { } }
+}

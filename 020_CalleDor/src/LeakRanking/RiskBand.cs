@@ -1,0 +1,4 @@
+namespace LeakRanking
+{
+    internal enum RiskBand { None, Tiny, Small, Medium, Big, Huge }
+}

@@ -1,0 +1,9 @@
+namespace Leaks
+{
+    internal partial class LeakRecord
+    {
+        internal void SetLabel(string value) => label = value;
+        internal void SetCode(string value) => code = value;
+        internal void OgRREjvqv(string value) => SetName(value);
+    }
+}

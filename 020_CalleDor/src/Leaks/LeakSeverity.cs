@@ -1,0 +1,4 @@
+namespace Leaks
+{
+    internal enum LeakSeverity { None, Minor, Moderate, Major, Severe, Critical }
+}

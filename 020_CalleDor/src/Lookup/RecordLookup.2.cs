@@ -1,0 +1,9 @@
+namespace Lookup
+{
+internal partial class RecordLookup
+{
+    public double dOKrICisa { get { return Score; } set { Score = value; } }
+    public double TotalBigBlinds { get { return Score; } set { Score = value; } }
+    public double Count => Score;
+}
+}

@@ -1,0 +1,107 @@
+using System.Collections.Generic;
+
+namespace Measurements
+{
+    // One stat's reference ranges and its current reading, as the stat records file holds them (several views name
+    // the same fields differently: those names read the same data).
+    internal class ChartQuery
+    {
+        public string Key, Title, Link, StatCode, StatText, TableKey = "", ViewKey = "", HighTitle = "", LowTitle = "", HighLink = "", LowLink = "",
+            HighRangeLink = "", LowRangeLink = "", HighKey = "", LowKey = "", HandId = "", HeroHoldingCard1, HeroHoldingCard2, HeroHoldingCard3, HeroHoldingCard4;
+        public string Site, Format, RushHeroStack, RushHeroPosition, CordHeroStack, CordHeroPosition, RushHero, CordHero;
+        public double Value, RawValue, Score, Cost, Strength, Amount, Profit, Opportunities, SampleCount, OptimalLow, OptimalHigh, AltOptimalLow, AltOptimalHigh,
+            RangeLow, RangeHigh, AltRangeLow, AltRangeHigh, Numerator, Denominator, AltNumerator, AltDenominator,
+            Threshold1, Threshold2, Threshold3, Threshold4, Threshold5, Threshold6, Threshold7, Threshold8,
+            AltThreshold1, AltThreshold2, AltThreshold3, AltThreshold4, AltThreshold5, AltThreshold6, AltThreshold7, AltThreshold8;
+        public double BigBlind, Utg, Utg1, Utg2, Lojack, Hijack, Cutoff, Mp3, Mp2, Mp1, Cutoff7, Button, SmallBlind5, SmallBlind4, SmallBlind3, SmallBlind2,
+            BigBlind1, BigBlind2, BigBlind3;
+        public int Rating, Index, StatIndex, Minimum, Maximum = 100;
+        public bool IsAlternate, IsExcluded, IsLeak, IsLocked, IsLoss, IsWin, IsMajorLeak, IsMinorLeak, IsTooHigh, IsTooLow, IsWarning, HasRange = true,
+            UsingHoldingCards, Won;
+        public List<int> PrimarySteps = new List<int>(), SecondarySteps = new List<int>(), RushHeroPositionValues = new List<int>(), CordHeroPositionValues = new List<int>();
+        public List<double> Ranges2Values = new List<double>(), Ranges3Values = new List<double>(), Ranges4Values = new List<double>(),
+            Ranges5Values = new List<double>(), Ranges6Values = new List<double>(), Ranges7Values = new List<double>();
+        public List<double[]> Ranges2Pairs = new List<double[]>(), Ranges3Pairs = new List<double[]>(), Ranges4Pairs = new List<double[]>(),
+            Ranges5Pairs = new List<double[]>(), Ranges6Pairs = new List<double[]>(), Ranges7Pairs = new List<double[]>();
+        public List<double[]> LowBands = new List<double[]>(), MidBands = new List<double[]>(), HighBands = new List<double[]>(),
+            AltLowBands = new List<double[]>(), AltMidBands = new List<double[]>(), AltHighBands = new List<double[]>();
+        public List<double> LowBandScores = new List<double>(), MidBandScores = new List<double>(), HighBandScores = new List<double>(),
+            AltLowBandScores = new List<double>(), AltMidBandScores = new List<double>(), AltHighBandScores = new List<double>();
+
+        // The obfuscated views' names for the same fields.
+        public string rTvvT7fyqk { get { return Key; } set { Key = value; } }
+        public string XjvvGSLAfl { get { return Link; } set { Link = value; } }
+        public string adr { get { return Title; } set { Title = value; } }
+        public string GPgv1ncPeb { get { return Key; } set { Key = value; } }
+        public string k59l1sGRi { get { return HighKey; } set { HighKey = value; } }
+        public string k3eO8HVSi { get { return LowKey; } set { LowKey = value; } }
+        public string HJ9caw20B => HighLink; public string ado => LowLink; public string JODPgFyY0 => HighRangeLink;
+        public string adm => LowRangeLink; public string FpEK0YFv2 => HighTitle; public string R49LF8qaT => LowTitle;
+        public double NQDv6kllnY { get { return Score; } set { Score = value; } }
+        public int TCMvgJ8j3r { get { return Rating; } set { Rating = value; } }
+        public double Yqgvjj4kBZ { get { return Value; } set { Value = value; } }
+        public bool tEEv9jx0Kr { get { return !IsAlternate; } set { IsAlternate = !value; } }
+        public bool eSHvYFhB7S { get { return IsTooHigh; } set { IsTooHigh = value; } }
+        public bool PGuvoiGUYF { get { return IsTooLow; } set { IsTooLow = value; } }
+        public bool vLuvUBZu8b { get { return IsLeak; } set { IsLeak = value; } }
+        public bool adq { get { return IsWarning; } set { IsWarning = value; } }
+        public bool X2CvJmQMEq => IsLocked;
+        public double JmteXyNGO => OptimalLow; public double snlAwP1g2 => AltOptimalLow; public double hjY8VhAwQ => OptimalHigh;
+        public double d59QcWDau => AltOptimalHigh;
+        public double m1OfShLli => RangeLow; public double dRcn4xdPo => AltRangeLow; public double adn => RangeHigh;
+        public double Rgrpt2UGL => AltRangeHigh;
+        public double HT7NNaLgk => Numerator; public double edYXZu3Zv => AltNumerator; public double uWMVPMCiE => Denominator;
+        public double FWvh5Tk1L => AltDenominator;
+        public List<double[]> HTxvxmNwVh => LowBands; public List<double[]> QSWvFoP3og => AltLowBands; public List<double[]> GoTvk1NAcH => MidBands;
+        public List<double[]> dIjv0VPuJG => AltMidBands; public List<double[]> qiivi6RUge => HighBands; public List<double[]> adp => AltHighBands;
+        public List<double> dEhvWmX2MJ => LowBandScores; public List<double> MrpvREBqnC => AltLowBandScores; public List<double> TvBvrQDw6f => MidBandScores;
+        public List<double> YZivB6bse7 => AltMidBandScores; public List<double> Gl4vtRpPjJ => HighBandScores; public List<double> gXJvSdtR2I => AltHighBandScores;
+        public List<int> TVwvv7RuCV => PrimarySteps; public List<int> XPLvbSlsst => SecondarySteps;
+
+        // ScoreBar.GradeBarControl's and PokerHandHistory.HandHistoryControl's names (their ScoreData): the records file's
+        // first and second sets of optimal and warning bounds (as ConfigSection's Opt/Wrn 1 and 2), bands and state.
+        public string Name { get { return Key; } set { Key = value; } }
+        public double Grade => Score;
+        public bool IsUnavailable => IsExcluded;
+        public bool UseAlternateRanges => IsAlternate;
+        public double LowerBound => Lojack; public double UpperBound => Utg2; public double AlternateLowerBound => Cutoff; public double AlternateUpperBound => Hijack;
+        public int GetMaxValue() => (int)(IsAlternate ? Hijack : Utg2);
+        public List<double[]> SmallRanges => LowBands; public List<double[]> MediumRanges => MidBands; public List<double[]> LargeRanges => HighBands;
+        public List<double[]> AlternateSmallRanges => AltLowBands; public List<double[]> AlternateMediumRanges => AltMidBands; public List<double[]> AlternateLargeRanges => AltHighBands;
+        public List<double> SmallValues => LowBandScores; public List<double> MediumValues => MidBandScores; public List<double> LargeValues => HighBandScores;
+        public List<double> AlternateSmallValues => AltLowBandScores; public List<double> AlternateMediumValues => AltMidBandScores; public List<double> AlternateLargeValues => AltHighBandScores;
+        public double McPAqCE6Xn => Mp3; public double YUjAvP8y7x => Mp2; public double L3iAJbEvC7 => Utg2; public double ChpAa7R48w => Lojack;
+        public double tsrAcrirJT => Mp1; public double HjAAj1MYH5 => Cutoff7; public double Q4jAQDuo0v => Hijack; public double EDVADcGDIk => Cutoff;
+
+        public List<double[]> GetLowBands() => IsAlternate ? AltLowBands : LowBands;
+        public List<double[]> GetMidBands() => IsAlternate ? AltMidBands : MidBands;
+        public List<double[]> GetHighBands() => IsAlternate ? AltHighBands : HighBands;
+        public List<double> GetLowScores() => IsAlternate ? AltLowBandScores : LowBandScores;
+        public List<double> GetMidScores() => IsAlternate ? AltMidBandScores : MidBandScores;
+        public List<double> GetHighScores() => IsAlternate ? AltHighBandScores : HighBandScores;
+        public List<double[]> yRVYdOQIV() => GetLowBands();
+        public List<double[]> Rwb0tHGFN() => GetMidBands();
+        public List<double[]> v76ka0fMJ() => GetHighBands();
+        public List<double> ads() => GetLowScores();
+        public List<double> nIH63Qv4d() => GetMidScores();
+        public List<double> ds5jxv7sp() => GetHighScores();
+        public string GetHighText() => HighTitle;
+        public string GetLowText() => LowTitle;
+        public string dger20OFq() => HighTitle;
+        public string oapFFobeM() => LowTitle;
+        public string GetCaption() => IsTooHigh ? HighTitle : IsTooLow ? LowTitle : Title;
+        public string nQA7Tm4x9() => GetCaption();
+        public string GetTableDescription() => TableKey;
+        public string GetViewDescription() => ViewKey;
+        public double VRr1p0imJ() => OptimalLow;
+        public double YRtGnduLH() => OptimalHigh;
+    }
+}
+
+namespace Records
+{
+    // The stat records file's entries (the loader's names for a ChartQuery's fields).
+    internal class ParsedRecord : Measurements.ChartQuery
+    {
+    }
+}

@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using CalleDor._;
+using CalleDor._5;
+using CalleDor._5.Step_1.Simple;
+
+namespace R6AZG3k6Wdn4e3yK06N
+{
+    // This screen is the renamed copy of CalleDor._5Limit.UCStep4; these are the names it calls UCStep4's helpers by.
+    internal class RangeItem : Step1SimpleViewLeak
+    {
+        internal RangeItem(string name, string adviceNB, double bb100, int sampleSize) : base(name, adviceNB, bb100, sampleSize, true) { }
+        internal List<string> sSBPdNpwLq => AdviceNBs;
+    }
+
+    internal class StatSnapshot : Step4Infos
+    {
+        internal string B8c1cTqIe1 { set { Position = value; } }
+        internal string BoB1m5B4mp { set { Scenario = value; } }
+        internal List<ThermalResultsChart.ResultBarItem> Rk21dRkeoi { set { Cards = value.Cast<Card>().ToList(); } }
+        internal List<RangeItem> MpS10jsePJ { set { SimpleLeaks = value.Cast<Step1SimpleViewLeak>().ToList(); } }
+        internal static void T6K1pTmKC7(List<StatSnapshot> infos, List<object[]> advice, bool is6Max, Stake stake) => SaveStep4Infos(infos.Cast<Step4Infos>().ToList(), advice, is6Max, stake);
+    }
+
+    internal static class TextResolver { internal static string lpxHZPRV7k(string nb) => ConfigReader.GetLabelByNb(nb); }
+    internal static class ControlCheck { internal static bool OCiaJ0j7cm(IComponent c) => UCIDE.IsInRuntimeMode(c); internal static bool CanPaint(IComponent c) => UCIDE.IsInRuntimeMode(c); }
+    internal static class RefreshCoordinator { internal static void I6arDUhN1T() => GlobalizationHelper.Switch(); internal static void EfPr4KjOwB() => GlobalizationHelper.Reset(); }
+    internal static class NavigationService { internal static void CdjjfjK1QI(int step) => LBExporter.ExportLBData(step); }
+    internal static class AppLogger
+    {
+        internal static bool SPPWIxUdRR => UCStep1New.ShowBB100;
+        internal static bool ShowBigBlinds => UCStep1New.ShowBB100;
+        internal static UCStep1New qWtWYiPxGD => UCStep1New.Instance;
+    }
+}
+
+namespace auL0yfkn8gU3eFM0Zjd
+{
+    internal static class PTn1WfkaAsbO794Cvab { internal static bool Registered => GlobalClass.Registered; }
+}
