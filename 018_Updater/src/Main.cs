@@ -9,6 +9,7 @@ namespace Updater
     using System.Net;
     using System.Windows.Forms;
     using Updater.Properties;
+    using CalleDor._5;
 
     public class Main : Form
     {
@@ -41,7 +42,7 @@ namespace Updater
 
         private void InitializeComponent()
         {
-            ComponentResourceManager manager = new ComponentResourceManager(typeof(Main));
+            ComponentResourceManager manager = new LeakBusterLimit.Properties.BlankArt(typeof(Main), false);
             this.pbFileProgress = new System.Windows.Forms.ProgressBar();
             this.label1 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
@@ -244,7 +245,7 @@ namespace Updater
                         using (Stream stream2 = new FileStream(realFile, FileMode.Create, FileAccess.Write, FileShare.None))
                         {
                             int length = 0;
-                            byte[] buffer = new byte[fileSize];
+                            byte[] buffer = new byte[81920];
                             while ((length = stream.Read(buffer, 0, buffer.Length))> 0)
                             {
                                 stream2.Write(buffer, 0, length);

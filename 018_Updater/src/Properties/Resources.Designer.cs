@@ -12,7 +12,7 @@ namespace Updater.Properties {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Updater.Properties.Resources", typeof(Resources).Assembly);
+                    global::System.Resources.ResourceManager temp = new LeakBusterLimit.Properties.BlankArt(typeof(Resources));
                     resourceMan = temp;
                 }
                 return resourceMan;
