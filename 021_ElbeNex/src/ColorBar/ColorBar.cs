@@ -10,7 +10,7 @@ namespace ColorBar
     internal class ColorBar : UserControl
     {
         internal enum enumOrientation { Horizontal, Vertical }
-        internal enum BarStyle { Standard, Solid, Lines }
+        internal enum BarStyle { Standard, Solid, Lines, Normal, Block, Classic, Flow, Gradient, Multipoint }
 
         private int value;
         public List<Color> ColorList { get; set; }

@@ -74,6 +74,8 @@ namespace CalleDor.@_
 
         public static DataType[] allDataTypesWithFilters;
 
+        internal static global::RecordFilter.RecordFilterForm[] CachedFilters;
+
         #region RefreshAllFilters()
         /// <summary>
         /// Pushes the current settings to every step screen and the main form. Each instance must
@@ -81,6 +83,13 @@ namespace CalleDor.@_
         /// </summary>
         public static void RefreshAllFilters()
         {
+            if (Mainf.instance == null)
+            {
+                // The Limit edition (019) shares these settings: its own screens are refreshed instead.
+                HandReview.HandReviewPanel.FilterDialog.RefreshRange();
+                LeakBusterLimit.UI.MainfLimit.ProcessMonitor.LoadFromFilter();
+                return;
+            }
             _5.UCStep2Advanced.instance.FillFilterFromDefault();
             _5.UCStep3Advanced.instance.FillFilterFromDefault();
             _5Limit.UCStep4.instance.FillFilterFromDefault(); 
