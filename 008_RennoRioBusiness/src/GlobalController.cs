@@ -172,20 +172,6 @@ namespace RennoRio.Business
         public int PlayerID { get; set; }
     }
 
-    // What the note cache is asked to load for a player at a table.
-    public class CacheRequest
-    {
-        public int PlayerID { get; set; }
-        public int NumberOfPlayers { get; set; }
-        public int PokerGameType { get; set; }
-        public long TourneyNumber { get; set; }
-        public decimal AverageStackSize { get; set; }
-        public bool IsAllowHoldem { get; set; }
-        public bool IsAllowOmaha { get; set; }
-        public bool IsCritical { get; set; }
-        public bool IsForLiveTable { get; set; }
-    }
-
     public enum SelectionMode { DefinitionOnly, TestMode, StackSize }
 
     public class ErrorEventArgs : EventArgs

@@ -16,7 +16,7 @@ namespace DevExpress.Xpf.Core
 
 namespace DevExpress.Xpf.LayoutControl
 {
-    public enum GroupBoxView { GroupBox, Group, Tabs }
+    public enum GroupBoxView { GroupBox }
     public class GroupBox : System.Windows.Controls.GroupBox
     {
         public GroupBoxView View { get; set; }
@@ -25,6 +25,6 @@ namespace DevExpress.Xpf.LayoutControl
 
 namespace DevExpress.Data
 {
-    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
-    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+    public enum SummaryItemType { Sum }
+    public enum UnboundColumnType { Bound, String }
 }

@@ -147,17 +147,7 @@ namespace DevExpress.Xpf.Grid
             summary.Visibility = view?.ShowTotalSummary == true && TotalSummary.Count > 0 ? Visibility.Visible : Visibility.Collapsed;
             summary.Text = string.Join("   ", TotalSummary.Select(s =>
             {
-                var values = rows.Select(r => Field(r, s.FieldName)).Where(v => v != null).Select(Convert.ToDecimal).ToList();
-                object total;
-                switch (s.SummaryType)
-                {
-                    case SummaryItemType.Sum: total = values.Sum(); break;
-                    case SummaryItemType.Min: total = values.Count == 0 ? 0 : values.Min(); break;
-                    case SummaryItemType.Max: total = values.Count == 0 ? 0 : values.Max(); break;
-                    case SummaryItemType.Average: total = values.Count == 0 ? 0 : values.Average(); break;
-                    case SummaryItemType.Count: total = rows.Count; break;
-                    default: return "";
-                }
+                var total = rows.Select(r => Field(r, s.FieldName)).Where(v => v != null).Sum(Convert.ToDecimal);
                 return string.Format(s.DisplayFormat ?? "{0}", total);
             }));
         }

@@ -109,7 +109,6 @@ namespace HoldemManager.Infrastructure.Interfaces.Services.Poker
         int RiverMadeHandValueInt { get; }
         FlushDrawType FlopFlushDrawValue { get; }
         FlushDrawType TurnFlushDrawValue { get; }
-        int FlopFlushDrawValueInt { get; }
         int TurnFlushDrawValueInt { get; }
         StraightDrawType FlopStraightDrawValue { get; }
         StraightDrawType TurnStraightDrawValue { get; }

@@ -54,9 +54,9 @@ namespace HoldemManager.Infrastructure.Enums.Services.Poker
         Limpers = 2, TwoOrMoreLimpers = 2, TwoPlayersLimp = 2, LimpMultiway = 2, MultiLimp = 2, HeroDidNotActYet = 2, PlayerInTheSmallBlindIsFacingTheAction = 2, Player3 = 2, Mp = 2,
         Raise = 3, Raised = 3, Raiser = 3, OneRaiser = 3, OnePlayerRaise = 3, OpenRaise = 3, Raise2Bet = 3, PlayerInTheBigBlindIsFacingTheAction = 3, Player4 = 3, Co = 3,
         RaiserAndCallers = 4, RaiseCall = 4, RaiseWithColdCallers = 4, OnePlayerRaiseOnePlayerCallMinimum = 4, Squeeze = 4, BBvsBBandCalls = 4, Called = 4, Player5 = 4, Button = 4,
-        ThreeBet = 5, Raise3Bet = 5, Raisers = 5, TwoOrMoreRaisers = 5, TwoPlayersRaise = 5, MultiRaise = 5, MultiSqueeze = 5, Heroo = 5, Hero = 5, PlayerSameAsPreviousRaiserButWantsThirdAction = 5, Sb = 5,
+        ThreeBet = 5, Raise3Bet = 5, Raisers = 5, TwoOrMoreRaisers = 5, TwoPlayersRaise = 5, MultiRaise = 5, Heroo = 5, Hero = 5, PlayerSameAsPreviousRaiserButWantsThirdAction = 5, Sb = 5,
         FourBet = 6, FiveBet = 7, AllIn = 8, RaiseAllin = 8,
-        NodecisionNonvoluntarilyInvestedAllin = 9, Voluntarilyinvested = 10, Voluntarilyinvestedallin = 11, Bigblind = 12, Smallblind = 13,
+        NodecisionNonvoluntarilyInvestedAllin = 9, Voluntarilyinvested = 10, Voluntarilyinvestedallin = 11, Bigblind = 12, Smallblind = 13, MultiSqueeze = 14,
     }
 
     // gametypes.currency

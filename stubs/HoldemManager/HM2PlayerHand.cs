@@ -141,9 +141,8 @@ namespace HoldemManager.StandIn
         public int FlopMadeHandValueInt => I("flopmadehand_id", -1);
         public int TurnMadeHandValueInt => I("turnmadehand_id", -1);
         public int RiverMadeHandValueInt => I("rivermadehand_id", -1);
-        public FlushDrawType FlopFlushDrawValue => (FlushDrawType)FlopFlushDrawValueInt;
+        public FlushDrawType FlopFlushDrawValue => (FlushDrawType)I("flopflushdraw_id");
         public FlushDrawType TurnFlushDrawValue => (FlushDrawType)TurnFlushDrawValueInt;
-        public int FlopFlushDrawValueInt => I("flopflushdraw_id");
         public int TurnFlushDrawValueInt => I("turnflushdraw_id");
         public StraightDrawType FlopStraightDrawValue => (StraightDrawType)FlopStraightDrawValueInt;
         public StraightDrawType TurnStraightDrawValue => (StraightDrawType)TurnStraightDrawValueInt;

@@ -3,7 +3,7 @@
 -- card = suit * 13 + rank (rank 0 = ace, 1 = deuce ... 12 = king). Ids follow the enums in Enums.cs:
 -- positiontype_id 0 SB, 1 BB, 2 EP, 3 MP, 4 CO, 5 BTN; streets -1 none, 0 preflop, 1 flop, 2 turn, 3 river, 4 showdown;
 -- preflopaction_id = PreflopActionFacingPlayerType (-1 no decision, 0 unopened, 1 one limper, 2 limpers, 3 one raiser,
--- 4 raiser and callers, 5 3-bet, 6 4-bet ...); first*actiontype_id 0 check, 1 fold, 2 call, 3 raise;
+-- 4 raiser and callers, 5 3-bet, 6 4-bet ..., 14 3-bet and callers); first*actiontype_id 0 check, 1 fold, 2 call, 3 raise;
 -- *responsetype_id -1 not faced, 1 fold, 2 call, 3 raise; gametypes.pokergametype = GameType (0 NL, 1 PL, 2 rush, 3 zoom,
 -- 4 limit hold'em, 5 PLO, 6 cap ...).
 CREATE TABLE players (

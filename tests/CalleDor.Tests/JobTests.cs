@@ -45,7 +45,7 @@ public partial class CalleDorTests
     {
         Main();
         typeof(UCStep1).GetField("step1CA", All).SetValue(UCStep1New.Instance, new CalleDor._5.Step_1.Step1CompleteAnalysisProgress(true));
-        a();
+        Modal(a);
     }
 
     [Fact] // job 1

@@ -7,7 +7,7 @@ using HoldemManager.Infrastructure.Interfaces.Services.Poker.Filters;
 
 namespace HandQueries
 {
-    // Picks the hands a Limit screen works on: by stake, or by table size, dates, game and count (as 021's HandSelector).
+    // Picks the hands a Limit screen works on: by stake (021's HandSelector), or by table size, dates, game and count with the Limit trial filter.
     internal static class HandSelector
     {
         internal static BlockingCollection<IHM2PlayerHand> SelectHands(bool shortHanded, bool fullRing, bool allDates, DateTime start, DateTime end, string gameName, LeakBusterLimit.Stake stake, int maxHands, List<IHM2PlayerHand> hands)
@@ -17,13 +17,9 @@ namespace HandQueries
                 start = DateTime.MinValue;
                 end = DateTime.Now;
             }
-            var selected = new BlockingCollection<IHM2PlayerHand>();
             if (stake != null)
-            {
-                foreach (var hand in hands.Where(h => stake.IsStakeSutisfied(h) && h.HandTimestamp > start && h.HandTimestamp < end))
-                    selected.Add(hand);
-                return selected;
-            }
+                return HandFiltering.HandSelector.SelectHands(false, false, false, false, start, end, gameName, stake, maxHands, hands);
+            var selected = new BlockingCollection<IHM2PlayerHand>();
             GameType game;
             bool known = Enum.TryParse(gameName, true, out game);
             if (maxHands > 0)
