@@ -7,6 +7,7 @@ using System.IO;
 using Npgsql;
 using System.Globalization;
 using System.Threading;
+using GameInfo = CalleDor._5.Stake;
 
 namespace JalsaTec
 {
@@ -405,7 +406,7 @@ namespace JalsaTec
             }
 
             //It doesn't exit, so we must add the game...
-            String newinnerXml = xmlDoc.FirstChild.InnerXml;
+            String newinnerXml = xmlDoc.DocumentElement.InnerXml;
             newinnerXml += "<" + LEAK_RETENTION_GAME_DIRECTORY;
             newinnerXml += " " + LEAK_RETENTION_GAME_NAME + "=\"" + gamename + "\"";
             newinnerXml += ">";
@@ -436,7 +437,7 @@ namespace JalsaTec
             newinnerXml += "<immediate name=\"" + LEAK_RETENTION_LEAKS + "\">";
             newinnerXml += "<" + LEAK_RETENTION_LEAK_TYPE + "></" + LEAK_RETENTION_LEAK_TYPE + ">";
             newinnerXml += "</immediate></" + LEAK_RETENTION_6MAX_DIRECTORY + "></" + LEAK_RETENTION_GAME_DIRECTORY + ">";
-            xmlDoc.FirstChild.InnerXml = newinnerXml;
+            xmlDoc.DocumentElement.InnerXml = newinnerXml;
 
             saveRetentionDocument(xmlDoc);
         }
@@ -446,7 +447,7 @@ namespace JalsaTec
         /// </summary>
         internal static XmlDocument fetchRetentionFile()
         {
-            if (!File.Exists(LEAK_RETENTION_LOCATION + "\\" + retentionFileName))
+            if (!File.Exists(Path.Combine(LEAK_RETENTION_LOCATION, retentionFileName)))
                 writeDefaultRetentionFile();
 
             string xml = Cryptographer.decryptFileToString(LEAK_RETENTION_LOCATION + "\\" + retentionFileName, Cryptographer.UltraBasicKey);
