@@ -1,5 +1,10 @@
 using System;
-using Leaks;
+using LeakRecord = CalleDor._5.Step_2.StatPreview;
+using EntryStatus = CalleDor._5.ConfigSection;
+using CourseResult = CalleDor._.HEMData;
+using App.Snapshots;
+using AppRuntime = CalleDor._;
+using SettingsDialogs;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.CompilerServices;

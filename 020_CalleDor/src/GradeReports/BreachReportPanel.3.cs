@@ -1,5 +1,9 @@
-using ImageResources.Properties;
-using Leaks;
+using CalleDor._5.Properties;
+using LeakRecord = CalleDor._5.Step_2.StatPreview;
+using EntryStatus = CalleDor._5.ConfigSection;
+using AppRuntime = CalleDor._;
+using HistoryStore = CalleDor._5.LeakHistory;
+using App.Snapshots;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,5 +1,14 @@
 using System;
-using Leaks;
+using LeakRecord = CalleDor._5.Step_2.StatPreview;
+using EntryStatus = CalleDor._5.ConfigSection;
+using CourseResult = CalleDor._.HEMData;
+using ProfileKey = CalleDor._5.Stake;
+using ImageResources = CalleDor._5;
+using AppRuntime = CalleDor._;
+using ReportSelectionForm = CalleDor._5.LeakHistoryStakeLevels;
+using HistoryStore = CalleDor._5.LeakHistory;
+using Overlays;
+using b;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;

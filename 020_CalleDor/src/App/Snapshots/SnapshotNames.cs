@@ -6,7 +6,7 @@ using CalleDor._5.Step_1.Simple;
 namespace App.Snapshots
 {
     // ProfileSnapshot is the renamed copy of CalleDor._5.Step23Info; these are its names for Step23Info's helpers and records.
-    internal class PreviewItem : Step1UserStatInfo
+    internal partial class PreviewItem : Step1UserStatInfo
     {
         internal string NameLower { get => Name; set => Name = value; }
         internal double Stat { get => Score; set => Score = value; }
@@ -45,7 +45,7 @@ namespace App.Snapshots
         internal static List<string> ListNames() => StepInfo.GetAllStakeLevelsFromConfig();
     }
 
-    internal static class Cipher
+    internal static partial class Cipher
     {
         internal static string DefaultKey => ConfigReader.MyKey;
         internal static string DecryptFile(string path, string key) => ConfigReader.DecryptFile(path, key);
@@ -58,5 +58,5 @@ namespace App.Snapshots
         internal static bool Registered => CalleDor._.GlobalClass.Registered;
     }
 
-    internal static class PrimaryRules { internal static bool IsAllowed(string name) => UCStep2Advanced.StatNameIsRegistered(name); }
+    internal static partial class PrimaryRules { internal static bool IsAllowed(string name) => UCStep2Advanced.StatNameIsRegistered(name); }
 }

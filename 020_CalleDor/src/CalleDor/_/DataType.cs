@@ -5,7 +5,7 @@ using CalleDor._5;
 namespace CalleDor._
 {
     // Asks for the table size the analysis runs on: 6-max or full ring.
-    internal class DataType : Form
+    internal partial class DataType : Form
     {
         public bool Is6Max = true;
 

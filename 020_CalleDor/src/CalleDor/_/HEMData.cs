@@ -7,7 +7,7 @@ using CalleDor._5;
 
 namespace CalleDor._
 {
-    internal class HEMData
+    internal partial class HEMData
     {
         public int totalhands;
         public float netamountwon, totalbbs, Score;

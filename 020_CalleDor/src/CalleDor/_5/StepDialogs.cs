@@ -100,7 +100,7 @@ namespace CalleDor._5
     }
 
     // The saved step 2 / step 3 history: the row merge form, whose rows go to Mainf.LHfile.
-    internal class LeakHistory : RowMergeTool.RowMergeForm
+    internal partial class LeakHistory : RowMergeTool.RowMergeForm
     {
         internal static CultureInfo HistoryOperationsCulture = GetAppCulture();
         internal DataGridView dgLeakHistory => mainGrid;
