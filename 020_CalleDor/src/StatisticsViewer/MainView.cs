@@ -12,7 +12,7 @@ using DevComponents.DotNetBar.Controls;
 using ZedGraph;
 using CalleDor;
 using CalleDor._5;
-using CalleDor._5.Translations;
+using static CalleDor._5.Translations;
 using CalleDor._5.Step_1.Simple;
 using MaU6oZfwgHqBZibOFm;
 using cQH1P1CVfTS3qnIsNDN;
@@ -49,6 +49,11 @@ using tGIWHEbOhq97o2wyS6;
 using Storage;
 using Strings;
 using Models;
+using ShellLauncher = CalleDor._;
+using Localizer = Localization.Localizer;
+using ElementSelector = CalleDor._5.Stake;
+using ListItemData = CalleDor._5.Step1UserStatInfo;
+using KwYgdMoCfrRCJVLQ21K = CalleDor._.GlobalClass;
 
 namespace StatisticsViewer
 {

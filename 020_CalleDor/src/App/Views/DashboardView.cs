@@ -7,8 +7,12 @@ using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using CalleDor._5;
-using CalleDor._5.Translations;
+using static CalleDor._5.Translations;
 using App.Controls;
+using AppHost = CalleDor._;
+using ResultsPanel = App.Views.Step2ResultsPanel;
+using StatPoint = CalleDor._5.Step1UserStatInfo;
+using SettingsForm = CalleDor._.SettingsForm;
 
 namespace App.Views
 {
