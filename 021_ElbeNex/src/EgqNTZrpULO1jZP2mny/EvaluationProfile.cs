@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using System.Linq;
+using StatInfo = PokerRecords.AnalysisRecord;
+using DocumentStore = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage;
 
 namespace EgqNTZrpULO1jZP2mny
 {
@@ -47,7 +49,7 @@ namespace EgqNTZrpULO1jZP2mny
             ref int interval,
             ref string text,
             bool winning,
-            HandFilters.ElementSelector potTextConfig
+            ElbeNex.Stake potTextConfig
         )
         {
             XmlDocument xmldoc = new XmlDocument();
@@ -60,7 +62,7 @@ namespace EgqNTZrpULO1jZP2mny
                         winning ? Localization.StringResolver.Resolve(856028) : Localization.StringResolver.Resolve(856020)
                     )[0];
                 else
-                    potTextConfigElement = DocumentStore.FindProfileElement(xmldoc, potTextConfig);
+                    potTextConfigElement = DocumentStore.FindStakeElement(xmldoc, potTextConfig);
                 XmlElement node = (XmlElement)potTextConfigElement.GetElementsByTagName(Localization.StringResolver.Resolve(856042))[0];
 
                 interval = int.Parse(node.Attributes[Localization.StringResolver.Resolve(856088)].Value);
@@ -104,7 +106,7 @@ namespace EgqNTZrpULO1jZP2mny
         internal static void SetAttributeValue(
             string text,
             bool winning,
-            HandFilters.ElementSelector potTextConfig
+            ElbeNex.Stake potTextConfig
         )
         {
             XmlDocument xmldoc = new XmlDocument();
@@ -117,7 +119,7 @@ namespace EgqNTZrpULO1jZP2mny
                         winning ? Localization.StringResolver.Resolve(856204) : Localization.StringResolver.Resolve(856196)
                     )[0];
                 else
-                    potTextConfigElement = DocumentStore.FindProfileElement(xmldoc, potTextConfig);
+                    potTextConfigElement = DocumentStore.FindStakeElement(xmldoc, potTextConfig);
                 XmlElement node = (XmlElement)potTextConfigElement.GetElementsByTagName(Localization.StringResolver.Resolve(856218))[0];
 
                 node.Attributes[Localization.StringResolver.Resolve(856264)].Value = text;
@@ -134,7 +136,7 @@ namespace EgqNTZrpULO1jZP2mny
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static List<StatInfo> GetChangedStats(
             bool showndown,
-            HandFilters.ElementSelector heroHandEvaluateConfig
+            ElbeNex.Stake heroHandEvaluateConfig
         )
         {
             List<StatInfo> list = new List<StatInfo>();
@@ -148,20 +150,20 @@ namespace EgqNTZrpULO1jZP2mny
                         showndown ? Localization.StringResolver.Resolve(856294) : Localization.StringResolver.Resolve(856286)
                     )[0];
                 else
-                    heroConfigElement = DocumentStore.FindProfileElement(xmldoc, heroHandEvaluateConfig);
+                    heroConfigElement = DocumentStore.FindStakeElement(xmldoc, heroHandEvaluateConfig);
                 XmlElement node = (XmlElement)heroConfigElement.GetElementsByTagName(Localization.StringResolver.Resolve(856308))[0];
                 StatInfo item;
                 foreach (XmlElement including in node.ChildNodes)
                 {
                     item = new StatInfo();
-                    item.Name = including.Attributes[Localization.StringResolver.Resolve(856354)].Value;
-                    item.StatValue = float.Parse(
+                    item.HeroCards = including.Attributes[Localization.StringResolver.Resolve(856354)].Value;
+                    item.Pot = float.Parse(
                         including.Attributes[Localization.StringResolver.Resolve(856366)].Value
                     );
-                    item.ButtonValue = float.Parse(
+                    item.Stack = float.Parse(
                         including.Attributes[Localization.StringResolver.Resolve(856380)].Value
                     );
-                    if (item.StatValue != item.ButtonValue)
+                    if (item.Pot != item.Stack)
                         list.Add(item);
                 }
             }
@@ -182,7 +184,7 @@ namespace EgqNTZrpULO1jZP2mny
             List<StatInfo> allStatInfos,
             bool showndown,
             int id,
-            HandFilters.ElementSelector heroHandEvaluateConfig
+            ElbeNex.Stake heroHandEvaluateConfig
         )
         {
             // Two attempts at most. The break after a successful save stops the loop, and continue
@@ -192,7 +194,7 @@ namespace EgqNTZrpULO1jZP2mny
                 try
                 {
                     if (heroHandEvaluateConfig != null)
-                        DocumentStore.EnsureProfile(heroHandEvaluateConfig);
+                        DocumentStore.AddStakeEntry(heroHandEvaluateConfig);
 
                     XmlDocument xmldoc = DocumentStore.LoadDocument();
                     XmlElement potTextConfigElement;
@@ -201,12 +203,12 @@ namespace EgqNTZrpULO1jZP2mny
                             showndown ? Localization.StringResolver.Resolve(856408) : Localization.StringResolver.Resolve(856400)
                         )[0];
                     else
-                        potTextConfigElement = DocumentStore.FindProfileElement(xmldoc, heroHandEvaluateConfig);
+                        potTextConfigElement = DocumentStore.FindStakeElement(xmldoc, heroHandEvaluateConfig);
                     XmlElement xmlNode = (XmlElement)potTextConfigElement.GetElementsByTagName(
                         Localization.StringResolver.Resolve(856422)
                     )[0];
                     xmlNode.Attributes[Localization.StringResolver.Resolve(856468)].Value =
-                        StringMetrics.GetPrefix() +
+                        Utilities.Formatting.GetTimestamp() +
                         Localization.StringResolver.Resolve(856490) +
                         id.ToString();
                     // Clearing InnerText drops all previous stat children before the new ones are
@@ -222,19 +224,19 @@ namespace EgqNTZrpULO1jZP2mny
                         attr_oName = xmldoc.CreateAttribute(
                             Localization.StringResolver.Resolve(856516)
                         );
-                        attr_oName.Value = stat.Name.ToString();
+                        attr_oName.Value = stat.HeroCards.ToString();
                         item.Attributes.Append(attr_oName);
                         attr_btnValue = xmldoc.CreateAttribute(
                             Localization.StringResolver.Resolve(856528)
                         );
                         // Numbers are written with the current culture's formatting, which is the
                         // same culture float.Parse uses when GetChangedStats reads them back.
-                        attr_btnValue.Value = stat.ButtonValue.ToString();
+                        attr_btnValue.Value = stat.Stack.ToString();
                         item.Attributes.Append(attr_btnValue);
                         attr_statValue = xmldoc.CreateAttribute(
                             Localization.StringResolver.Resolve(856548)
                         );
-                        attr_statValue.Value = stat.StatValue.ToString();
+                        attr_statValue.Value = stat.Pot.ToString();
                         item.Attributes.Append(attr_statValue);
                         xmlNode.AppendChild(item);
                     }
@@ -246,7 +248,7 @@ namespace EgqNTZrpULO1jZP2mny
                         throw e;
                     else
                     {
-                        DocumentStore.ResetDocument();
+                        DocumentStore.CreateDefaultDocument();
                         continue;
                     }
                 }
@@ -265,7 +267,7 @@ namespace EgqNTZrpULO1jZP2mny
             bool tournament,
             bool hero,
             bool enabled,
-            HandFilters.ElementSelector heroHandEvaluateConfig
+            ElbeNex.Stake heroHandEvaluateConfig
         )
         {
             try
@@ -277,7 +279,7 @@ namespace EgqNTZrpULO1jZP2mny
                         hero ? Localization.StringResolver.Resolve(856570) : Localization.StringResolver.Resolve(856562)
                     )[0];
                 else
-                    potTextConfigElement = DocumentStore.FindProfileElement(xmldoc, heroHandEvaluateConfig);
+                    potTextConfigElement = DocumentStore.FindStakeElement(xmldoc, heroHandEvaluateConfig);
                 XmlElement hAdvisorySetupElement = eval
                     ? (XmlElement)potTextConfigElement.GetElementsByTagName(
                         tournament ? Localization.StringResolver.Resolve(856682) : Localization.StringResolver.Resolve(856650)
@@ -325,19 +327,19 @@ namespace EgqNTZrpULO1jZP2mny
                 bestConfig = result;
             else
                 bestConfig =
-                    StringMetrics.Measure(result.Name) > StringMetrics.Measure(config.Name)
+                    Utilities.Formatting.ParseDate(result.Name) > Utilities.Formatting.ParseDate(config.Name)
                         ? result
                         : config;
             configName = null;
-            List<string> configNames = DocumentStore.GetProfileNames();
-            HandFilters.ElementSelector heroHandEvaluateConfig;
+            List<string> configNames = DocumentStore.GetStakeNames();
+            ElbeNex.Stake heroHandEvaluateConfig;
             EvaluationProfile configNew;
             // Named profiles replace the current best only with a strictly greater measure, so on
             // ties the earlier candidate is kept. configName stays null when the winner came from
             // the default slots.
             foreach (string cfgName in configNames)
             {
-                heroHandEvaluateConfig = new HandFilters.ElementSelector(
+                heroHandEvaluateConfig = new ElbeNex.Stake(
                     cfgName
                 );
                 if (bestConfig == null)
@@ -361,7 +363,7 @@ namespace EgqNTZrpULO1jZP2mny
                         );
                     if (
                         configNew != null &&
-                        StringMetrics.Measure(configNew.Name) > StringMetrics.Measure(bestConfig.Name)
+                        Utilities.Formatting.ParseDate(configNew.Name) > Utilities.Formatting.ParseDate(bestConfig.Name)
                     )
                     {
                         bestConfig = configNew;
@@ -391,7 +393,7 @@ namespace EgqNTZrpULO1jZP2mny
             bool showndown,
             bool tournament,
             bool hero,
-            HandFilters.ElementSelector heroHandEvaluateConfig,
+            ElbeNex.Stake heroHandEvaluateConfig,
             bool byEnabled
         )
         {
@@ -406,7 +408,7 @@ namespace EgqNTZrpULO1jZP2mny
                         hero ? Localization.StringResolver.Resolve(856748) : Localization.StringResolver.Resolve(856740)
                     )[0];
                 else
-                    potTextConfigElement = DocumentStore.FindProfileElement(xmldoc, heroHandEvaluateConfig);
+                    potTextConfigElement = DocumentStore.FindStakeElement(xmldoc, heroHandEvaluateConfig);
                 XmlElement hAdvisoryEvaluateConfigElement = tournament
                     ? (XmlElement)potTextConfigElement.GetElementsByTagName(
                         showndown ? Localization.StringResolver.Resolve(856860) : Localization.StringResolver.Resolve(856828)
@@ -484,13 +486,13 @@ namespace EgqNTZrpULO1jZP2mny
                 foreach (XmlNode statInfo_node in allStatInfosElement.ChildNodes)
                 {
                     statInfo = new StatInfo();
-                    statInfo.Name = statInfo_node.ChildNodes[0].InnerText;
-                    statInfo.InPosition = bool.Parse(statInfo_node.ChildNodes[1].InnerText);
-                    statInfo.OutOfPosition = bool.Parse(statInfo_node.ChildNodes[2].InnerText);
-                    statInfo.StatValue = double.Parse(
+                    statInfo.HeroCards = statInfo_node.ChildNodes[0].InnerText;
+                    statInfo.IsAllIn = bool.Parse(statInfo_node.ChildNodes[1].InnerText);
+                    statInfo.IsPreflop = bool.Parse(statInfo_node.ChildNodes[2].InnerText);
+                    statInfo.Pot = double.Parse(
                         statInfo_node.ChildNodes[3].InnerText
                     );
-                    statInfo.Weight = double.Parse(
+                    statInfo.Bet = double.Parse(
                         statInfo_node.ChildNodes[4].InnerText
                     );
                     statInfo.Description = statInfo_node
@@ -498,18 +500,18 @@ namespace EgqNTZrpULO1jZP2mny
                             Localization.StringResolver.Resolve(857084),
                             Localization.StringResolver.Resolve(857090)
                         );
-                    statInfo.EnabledText = statInfo_node.ChildNodes[6].InnerText;
-                    statInfo.IsCustom = bool.Parse(
+                    statInfo.BoardCards = statInfo_node.ChildNodes[6].InnerText;
+                    statInfo.IsFolded = bool.Parse(
                         statInfo_node.ChildNodes[7].InnerText
                     );
-                    statInfo.Exclusive = bool.Parse(
+                    statInfo.IsBlind = bool.Parse(
                         statInfo_node.ChildNodes[8].InnerText
                     );
                     // A missing or unparsable enable child keeps the stat. Only an explicit false,
                     // when byEnabled is false, drops it.
                     try
                     {
-                        statEnableNode = DocumentStore.FindChildElement(xmldoc, (XmlElement)statInfo_node, Localization.StringResolver.Resolve(857100));
+                        statEnableNode = DocumentStore.FindChild(xmldoc, (XmlElement)statInfo_node, Localization.StringResolver.Resolve(857100));
                         if (statEnableNode != null)
                         {
                             if (!bool.Parse(statEnableNode.InnerText))
@@ -542,14 +544,14 @@ namespace EgqNTZrpULO1jZP2mny
         {
             try
             {
-                string HAdvisoryExClusiveXML = FileReader.ReadText(
-                    LicenseState.DataFolder +
+                string HAdvisoryExClusiveXML = SettingsStore.SettingsLoader.DecryptFile(
+                    Activation2.AppState.AppDirectory +
                     Localization.StringResolver.Resolve(857124),
-                    FileReader.DefaultKey
+                    SettingsStore.SettingsLoader.EncryptionKey
                 );
                 XmlDocument xmldoc = new XmlDocument();
                 xmldoc.LoadXml(HAdvisoryExClusiveXML);
-                XmlElement mainNode = DocumentStore.GetRootElement(xmldoc);
+                XmlElement mainNode = DocumentStore.FindElementByFirstAttribute(xmldoc);
                 XmlElement headerElement = (XmlElement)mainNode.GetElementsByTagName(
                     Localization.StringResolver.Resolve(857150))[0]
                     ;
@@ -623,7 +625,7 @@ namespace EgqNTZrpULO1jZP2mny
                             StatInfo stat in info.Stats
                         )
                         {
-                            if (stat.Name.ToLower().Equals(preflopAction.ToLower()))
+                            if (stat.HeroCards.ToLower().Equals(preflopAction.ToLower()))
                             {
                                 bool suffixed = position.EndsWith(
                                     Localization.StringResolver.Resolve(857252));
@@ -633,16 +635,16 @@ namespace EgqNTZrpULO1jZP2mny
                                 // suffixed position matches, and Exclusive with a plain position
                                 // does not.
                                 if (
-                                    (stat.InPosition || stat.OutOfPosition) &&
-                                    !((!stat.Exclusive || !suffixed) &&
-                                        (stat.Exclusive ? true : suffixed))
+                                    (stat.IsAllIn || stat.IsPreflop) &&
+                                    !((!stat.IsBlind || !suffixed) &&
+                                        (stat.IsBlind ? true : suffixed))
                                 )
                                 {
                                     // Without registration, only items that ItemRegistry reports
                                     // as free can satisfy a position. Any other item leaves the
                                     // position unmatched.
-                                    if (LicenseState.Registered ||
-                                        ItemRegistry.IsFreeItem(
+                                    if (Activation2.AppState.GetIsActive() ||
+                                        ChartDashboard.ChartDashboardControl.IsNameAllowed(
                                             preflopAction))
                                     {
                                         actionTaken = true;
@@ -650,7 +652,7 @@ namespace EgqNTZrpULO1jZP2mny
                                         // Every position must match a stat or the criterion is
                                         // dropped, so the score sums exactly one stat per
                                         // position.
-                                        nRaiseAmount += stat.StatValue;
+                                        nRaiseAmount += stat.Pot;
                                         break;
                                     }
                                 }
@@ -742,14 +744,14 @@ namespace EgqNTZrpULO1jZP2mny
         {
             try
             {
-                string HAdvisoryExClusiveXML = FileReader.ReadText(
-                    LicenseState.DataFolder +
+                string HAdvisoryExClusiveXML = SettingsStore.SettingsLoader.DecryptFile(
+                    Activation2.AppState.AppDirectory +
                     Localization.StringResolver.Resolve(857294),
-                    FileReader.DefaultKey
+                    SettingsStore.SettingsLoader.EncryptionKey
                 );
                 XmlDocument xmldoc = new XmlDocument();
                 xmldoc.LoadXml(HAdvisoryExClusiveXML);
-                XmlElement mainNode = DocumentStore.GetRootElement(xmldoc);
+                XmlElement mainNode = DocumentStore.FindElementByFirstAttribute(xmldoc);
                 XmlElement exclusiveListNode = (XmlElement)mainNode.GetElementsByTagName(
                     Localization.StringResolver.Resolve(857326)
                 )[0];
@@ -792,7 +794,7 @@ namespace EgqNTZrpULO1jZP2mny
                             // The replacement order matters if one replacement's output contains
                             // another's input.
                             if (
-                                stat.Name
+                                stat.HeroCards
                                     .ToLower()
                                     .Replace(
                                         Localization.StringResolver.Resolve(857380),
@@ -830,28 +832,28 @@ namespace EgqNTZrpULO1jZP2mny
                                 // Exclusive and the action has no trailing marker. With a position
                                 // flag set, it passes only when Exclusive equals the marker test.
                                 if (
-                                    !((!stat.InPosition && !stat.OutOfPosition ||
-                                        (!stat.Exclusive || !pos)) &&
+                                    !((!stat.IsAllIn && !stat.IsPreflop ||
+                                        (!stat.IsBlind || !pos)) &&
                                     (
-                                        stat.Exclusive
+                                        stat.IsBlind
                                             ? true
                                             : pos
                                     ))
                                 )
                                 {
                                     bool isRaiseAction =
-                                        NameValidator.IsFreeName(
+                                        App.Shared.CertificateControl.IsAllowed(
                                             action_e
                                         );
                                     // Without registration, only names accepted by
-                                    // NameValidator.IsFreeName count toward a match.
+                                    // App.Shared.CertificateControl.IsAllowed count toward a match.
                                     if (
-                                        LicenseState.Registered ||
+                                        Activation2.AppState.GetIsActive() ||
                                         isRaiseAction
                                     )
                                     {
                                         actionTaken = true;
-                                        nRaiseAmount += stat.StatValue;
+                                        nRaiseAmount += stat.Pot;
                                         break;
                                     }
                                 }
@@ -944,10 +946,10 @@ namespace EgqNTZrpULO1jZP2mny
             bool tournament,
             bool hero,
             bool enabled,
-            HandFilters.ElementSelector heroHandEvaluateConfig
+            ElbeNex.Stake heroHandEvaluateConfig
         )
         {
-            ElbeNex.Logger.Write(
+            ElbeNex.Logger.LogMessage(
                 Localization.StringResolver.Resolve(857588) +
                 (tournament
                     ? Localization.StringResolver.Resolve(857622)
@@ -960,7 +962,7 @@ namespace EgqNTZrpULO1jZP2mny
                     // The named profile is created before loading so that FindProfileElement can
                     // find it on the fresh document.
                     if (heroHandEvaluateConfig != null)
-                        DocumentStore.EnsureProfile(heroHandEvaluateConfig);
+                        DocumentStore.AddStakeEntry(heroHandEvaluateConfig);
                     XmlDocument xmldoc = DocumentStore.LoadDocument();
                     bool template = false;
                     // This probes the showdown variant. If it cannot be read, the profile counts
@@ -980,8 +982,8 @@ namespace EgqNTZrpULO1jZP2mny
                             hero ? Localization.StringResolver.Resolve(857672) : Localization.StringResolver.Resolve(857664)
                         )[0];
                     else
-                        potTextConfigElement = DocumentStore.FindProfileElement(xmldoc, heroHandEvaluateConfig);
-                    ElbeNex.Logger.Write(
+                        potTextConfigElement = DocumentStore.FindStakeElement(xmldoc, heroHandEvaluateConfig);
+                    ElbeNex.Logger.LogMessage(
                         Localization.StringResolver.Resolve(857686) +
                         potTextConfigElement.OuterXml
                     );
@@ -1050,7 +1052,7 @@ namespace EgqNTZrpULO1jZP2mny
                             Localization.StringResolver.Resolve(858024)
                         )[0]
                             .InnerText = info.Ratio.ToString();
-                    ElbeNex.Logger.Write(
+                    ElbeNex.Logger.LogMessage(
                         Localization.StringResolver.Resolve(858052) +
                         info.Name +
                         Localization.StringResolver.Resolve(858068) +
@@ -1086,27 +1088,27 @@ namespace EgqNTZrpULO1jZP2mny
                         node = xmldoc.CreateElement(
                             Localization.StringResolver.Resolve(858278)
                         );
-                        node.InnerText = statInfo.Name;
+                        node.InnerText = statInfo.HeroCards;
                         heroStatInfo_node.AppendChild(node);
                         node1 = xmldoc.CreateElement(
                             Localization.StringResolver.Resolve(858290)
                         );
-                        node1.InnerText = statInfo.InPosition.ToString();
+                        node1.InnerText = statInfo.IsAllIn.ToString();
                         heroStatInfo_node.AppendChild(node1);
                         node2 = xmldoc.CreateElement(
                             Localization.StringResolver.Resolve(858306)
                         );
-                        node2.InnerText = statInfo.OutOfPosition.ToString();
+                        node2.InnerText = statInfo.IsPreflop.ToString();
                         heroStatInfo_node.AppendChild(node2);
                         node3 = xmldoc.CreateElement(
                             Localization.StringResolver.Resolve(858340)
                         );
-                        node3.InnerText = statInfo.StatValue.ToString();
+                        node3.InnerText = statInfo.Pot.ToString();
                         heroStatInfo_node.AppendChild(node3);
                         node4 = xmldoc.CreateElement(
                             Localization.StringResolver.Resolve(858354)
                         );
-                        node4.InnerText = statInfo.Weight.ToString();
+                        node4.InnerText = statInfo.Bet.ToString();
                         heroStatInfo_node.AppendChild(node4);
                         node5 = xmldoc.CreateElement(
                             Localization.StringResolver.Resolve(858368)
@@ -1116,38 +1118,38 @@ namespace EgqNTZrpULO1jZP2mny
                         node6 = xmldoc.CreateElement(
                             Localization.StringResolver.Resolve(858392)
                         );
-                        node6.InnerText = statInfo.EnabledText;
+                        node6.InnerText = statInfo.BoardCards;
                         heroStatInfo_node.AppendChild(node6);
                         node7 = xmldoc.CreateElement(
                             Localization.StringResolver.Resolve(858418)
                         );
-                        node7.InnerText = statInfo.IsCustom.ToString();
+                        node7.InnerText = statInfo.IsFolded.ToString();
                         heroStatInfo_node.AppendChild(node7);
                         node8 = xmldoc.CreateElement(
                             Localization.StringResolver.Resolve(858436)
                         );
-                        node8.InnerText = statInfo.Exclusive.ToString();
+                        node8.InnerText = statInfo.IsBlind.ToString();
                         heroStatInfo_node.AppendChild(node8);
                         heroStatInfos_node.AppendChild(heroStatInfo_node);
                         // Each written stat node is logged in full, which produces one log line
                         // per stat on every save.
-                        ElbeNex.Logger.Write(heroStatInfo_node.OuterXml);
+                        ElbeNex.Logger.LogMessage(heroStatInfo_node.OuterXml);
                     }
-                    ElbeNex.Logger.Write(
+                    ElbeNex.Logger.LogMessage(
                         Localization.StringResolver.Resolve(858452)
                     );
                     DocumentStore.SaveDocument(xmldoc);
                 }
                 catch (Exception ex)
                 {
-                    ElbeNex.Logger.Write(ex.ToString());
+                    ElbeNex.Logger.LogMessage(ex.ToString());
                     if (index == 2)
                         throw ex;
                     else
                     {
                         // Resets the stored document so that the second attempt starts from a
                         // fresh load.
-                        DocumentStore.ResetDocument();
+                        DocumentStore.CreateDefaultDocument();
                         continue;
                     }
                 }

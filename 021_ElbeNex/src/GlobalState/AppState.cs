@@ -1,4 +1,5 @@
 using System;
+using ConfigItem = PromptDialogs.ConfirmationForm;
 namespace GlobalState
 {
     internal static class AppState
@@ -89,19 +90,19 @@ namespace GlobalState
         {
             GradeReportUi.GradeReportView.instance.ResetDateRange();
 
-            YfnsLlPSrwusJZXG42.mvJYsSolQ6LLXJ1rv9.Dptsiu322d.P4AsOqEYr5();
+            App.Shared.CertificateControl.Instance.RequestRefresh();
 
-            SPQgiNK8Huup70H0MW5.KyOveEKl4iZk25iG87M.p5Jh4pgyRb.pGihUCt2kr();
+            PositionStatsUi.PositionStatsView.Instance.ReloadFilters();
 
-            klbP10K1ab9VUaTAyYA.VaOBPUKvAWTjOg5Ki5E.GKQa8erVST.U3UaANOn0J();
+            App.Selection.DateRangePanel.Instance.RefreshRange();
 
             // RefreshDates reapplies the picker's range, which also rebuilds the date button font
             // and reruns the filter.
             Controls.ValueGrid.DateSelectionPanel.Instance.RefreshDates();
 
-            ElbeNex.Mainf.WlEcoyBM5O.jKZciMRWEP();
+            ElbeNex.Mainf.Instance.ReloadPeriod();
 
-            uBPfFDHqSo9n1bUKr2.svCMjKakFdBFxRF7fc.cHSM5aigBD.YYGMrBpZqA();
+            HandHistory.HandHistoryView.Instance.RefreshFilter();
 
         }
 

@@ -8,6 +8,24 @@ using DevComponents.DotNetBar;
 using CustomControls;
 using Evaluation;
 using ElbeNex;
+using LocaleSettings;
+using Guards;
+using ErrorHandling;
+using StatEntry = Mail.SeriesData;
+using StatPreviewPanel = ScoreGauge.ScoreGaugeControl;
+using StatSummary = PokerRecords.AnalysisRecord;
+using StatRow = PokerStats2.PlayerStats;
+using GameFilter = ElbeNex.Stake;
+using SavedReport = PokerStats.StatConfig;
+using DateRangeDialog = Activation.ActivationDialog;
+using ConfigItem = PromptDialogs.ConfirmationForm;
+using ResultsGridDialog = GridExport.RowListForm;
+using HandFilterDialog = uXKQdLGIcuI3q3fnCL.StakeSelectionDialog;
+using LoadingOverlay = Dialogs.WaitDialog;
+using SettingsDialog = Dialogs.ModuleBrowserForm;
+using StatCatalog = SettingsStore.SettingsLoader;
+using FormatHelper = Utilities.Formatting;
+using UpgradePrompt = Navigation.UploadForm;
 
 namespace GradeReportUi
 {
@@ -1016,10 +1034,10 @@ namespace GradeReportUi
 
             Control.CheckForIllegalCrossThreadCalls = false;
 
-            string[] statNames = StatCatalog.jlsn0n6ltq(false, false);
+            string[] statNames = StatCatalog.ReadSettingLines(false, false);
             foreach (string statName in statNames)
             {
-                resultsDialog.Gw0FLq1LuG.Columns.Add(statName, statName);
+                resultsDialog.MainGrid.Columns.Add(statName, statName);
             }
 
             gaugeGraph.Size = gaugePictureBox.Size;
@@ -1037,18 +1055,18 @@ namespace GradeReportUi
 
         private void InitializeToolTips()
         {
-            helpTips.SetToolTip(helpLinkLabel, FormatHelper.OnFAqjZkh4(TextResources.lteveJY1T1(4962)));
-            helpTips.SetToolTip(resultsButton, FormatHelper.OnFAqjZkh4(TextResources.lteveJY1T1(5120)));
-            helpTips.SetToolTip(btnMenuBets, FormatHelper.OnFAqjZkh4(TextResources.lteveJY1T1(5216)));
-            helpTips.SetToolTip(btnBets, FormatHelper.OnFAqjZkh4(TextResources.lteveJY1T1(5318)));
-            helpTips.SetToolTip(runButton, FormatHelper.OnFAqjZkh4(TextResources.lteveJY1T1(5420)));
-            exportButton.SetTooltipText(FormatHelper.OnFAqjZkh4(TextResources.lteveJY1T1(5494)));
-            settingsButton.SetTooltipText(FormatHelper.OnFAqjZkh4(TextResources.lteveJY1T1(5840)));
-            helpTips.SetToolTip(gaugePictureBox, FormatHelper.OnFAqjZkh4(TextResources.lteveJY1T1(6316)));
-            helpTips.SetToolTip(columnTitleLabel2, FormatHelper.OnFAqjZkh4(TextResources.lteveJY1T1(6632)));
-            helpTips.SetToolTip(columnTitleLabel3, FormatHelper.OnFAqjZkh4(TextResources.lteveJY1T1(6796)));
-            helpTips.SetToolTip(columnTitleLabel1, FormatHelper.OnFAqjZkh4(TextResources.lteveJY1T1(7132)));
-            helpTips.SetToolTip(pictureBox1, FormatHelper.OnFAqjZkh4(TextResources.lteveJY1T1(7318)));
+            helpTips.SetToolTip(helpLinkLabel, FormatHelper.WrapText(TextResources.lteveJY1T1(4962)));
+            helpTips.SetToolTip(resultsButton, FormatHelper.WrapText(TextResources.lteveJY1T1(5120)));
+            helpTips.SetToolTip(btnMenuBets, FormatHelper.WrapText(TextResources.lteveJY1T1(5216)));
+            helpTips.SetToolTip(btnBets, FormatHelper.WrapText(TextResources.lteveJY1T1(5318)));
+            helpTips.SetToolTip(runButton, FormatHelper.WrapText(TextResources.lteveJY1T1(5420)));
+            exportButton.SetTooltipText(FormatHelper.WrapText(TextResources.lteveJY1T1(5494)));
+            settingsButton.SetTooltipText(FormatHelper.WrapText(TextResources.lteveJY1T1(5840)));
+            helpTips.SetToolTip(gaugePictureBox, FormatHelper.WrapText(TextResources.lteveJY1T1(6316)));
+            helpTips.SetToolTip(columnTitleLabel2, FormatHelper.WrapText(TextResources.lteveJY1T1(6632)));
+            helpTips.SetToolTip(columnTitleLabel3, FormatHelper.WrapText(TextResources.lteveJY1T1(6796)));
+            helpTips.SetToolTip(columnTitleLabel1, FormatHelper.WrapText(TextResources.lteveJY1T1(7132)));
+            helpTips.SetToolTip(pictureBox1, FormatHelper.WrapText(TextResources.lteveJY1T1(7318)));
         }
 
         /// <summary>
@@ -1058,22 +1076,22 @@ namespace GradeReportUi
         /// </summary>
         private void SetBestActionIndicator(StatEntry statPanel, bool isHU)
         {
-            statPanel.tf8TKDfnrb = isHU;
-            double dWeak = isHU ? statPanel.N7qnAOKTnx : statPanel.UpvncCl0eR;
-            double dStrong = isHU ? statPanel.LjjnxCCypt : statPanel.F5Gn83Gm1r;
-            double dBest = isHU ? statPanel.HefnnHddU1 : statPanel.OT4nhXa3jy;
-            double dWorst = isHU ? statPanel.l5YnTRuH1M : statPanel.Lssn3cmAhL;
+            statPanel.UseAlternateSeries = isHU;
+            double dWeak = isHU ? statPanel.StdDeviation : statPanel.MaximumBound;
+            double dStrong = isHU ? statPanel.MinimumBound : statPanel.SmoothingFactor;
+            double dBest = isHU ? statPanel.PrimaryBaseline : statPanel.PrimaryThreshold;
+            double dWorst = isHU ? statPanel.SecondaryBaseline : statPanel.SecondaryThreshold;
 
             // The key passed on below is the chosen first field, a separator, then the chosen
             // second field. The heads-up flag decides which pair is used.
-            string iprefix = (isHU ? statPanel.Jx0nqO82Pk : statPanel.X05n1HucaS).ToString();
-            iprefix = string.Concat(iprefix, TextResources.lteveJY1T1(8020), (isHU ? statPanel.n4knW1rtX3 : statPanel.FIWnIflrEp));
+            string iprefix = (isHU ? statPanel.DecayRate : statPanel.OffsetValue).ToString();
+            iprefix = string.Concat(iprefix, TextResources.lteveJY1T1(8020), (isHU ? statPanel.ScaleFactor : statPanel.RiskLimit));
 
             // The result is stored on the stat and read by ComputeGrade, so this call must come
             // before the grade is computed.
-            int i = Mainf.vL8xbOK6tH((float)statPanel.NIbTG6HYTn, (float)dWeak, (float)dStrong, iprefix);
+            int i = Mainf.ComputeRatingScore((float)statPanel.WeightA, (float)dWeak, (float)dStrong, iprefix);
                 
-            statPanel.BOOTlRlLk4 = i;
+            statPanel.WeightB = i;
 
             float mgrade;
 
@@ -1081,31 +1099,31 @@ namespace GradeReportUi
             // two lines cannot swap places.
             mgrade = ComputeGrade(statPanel);
 
-            statPanel.JMQToZCaCx = mgrade;
+            statPanel.WeightC = mgrade;
 
             // With a first score under 8, a grade under 8.5 is a minor leak and a grade under 7.0
             // is a major one. With a first score of 8 or more the limits drop to 7.0 and 5.0, so a
             // stronger first score needs a worse grade to count as a leak.
-            if (statPanel.BOOTlRlLk4 < 8 && statPanel.JMQToZCaCx < 8.5)
-                statPanel.RHaTsr2g9p = true;
+            if (statPanel.WeightB < 8 && statPanel.WeightC < 8.5)
+                statPanel.UseSmoothing = true;
 
-            if (statPanel.BOOTlRlLk4 < 8 && statPanel.JMQToZCaCx < 7.0)
-                statPanel.pUQTHUE5Rj = true;
+            if (statPanel.WeightB < 8 && statPanel.WeightC < 7.0)
+                statPanel.UseNormalization = true;
 
-            if (statPanel.BOOTlRlLk4 >= 8 && statPanel.JMQToZCaCx < 7.0)
-                statPanel.RHaTsr2g9p = true;
+            if (statPanel.WeightB >= 8 && statPanel.WeightC < 7.0)
+                statPanel.UseSmoothing = true;
 
-            if (statPanel.BOOTlRlLk4 >= 8 && statPanel.JMQToZCaCx < 5.0)
-                statPanel.pUQTHUE5Rj = true;
+            if (statPanel.WeightB >= 8 && statPanel.WeightC < 5.0)
+                statPanel.UseNormalization = true;
 
             // A stat that passed both limits keeps only the major flag. The counts in
             // PopulateReport rely on each stat having at most one of the two flags.
-            if (statPanel.RHaTsr2g9p && statPanel.pUQTHUE5Rj)
-                statPanel.RHaTsr2g9p = false;
+            if (statPanel.UseSmoothing && statPanel.UseNormalization)
+                statPanel.UseSmoothing = false;
 
             // Advice is only filled in for leaks. Stats that are not leaks keep whatever advice
             // text they already hold.
-            if (statPanel.pUQTHUE5Rj || statPanel.RHaTsr2g9p)
+            if (statPanel.UseNormalization || statPanel.UseSmoothing)
             {
                 // The middle of the worst to best span decides the side of the leak. For example,
                 // worst 10 and best 30 give a middle of 20, so a value of 25 counts as above and
@@ -1113,21 +1131,21 @@ namespace GradeReportUi
                 // then fall back to "".
                 double dMid = dWorst + (dBest - dWorst) / 2.0;
 
-                statPanel.O04T5vFwYj = statPanel.NIbTG6HYTn > dMid;
-                statPanel.pntTiwyqFh = statPanel.NIbTG6HYTn < dMid;
+                statPanel.IsEnabled = statPanel.WeightA > dMid;
+                statPanel.IsCalibrated = statPanel.WeightA < dMid;
 
 
                 // The range-specific text is used only when the value lies within worst to best.
                 // Outside that span, or when that text is empty, the general above or below text
                 // is used instead.
-                if (statPanel.NIbTG6HYTn >= dWorst && statPanel.NIbTG6HYTn <= dBest)
-                    statPanel.ceJTtMIbYa = statPanel.O04T5vFwYj ? statPanel.VyZnRhUVll : statPanel.tqanEoqIbl;
+                if (statPanel.WeightA >= dWorst && statPanel.WeightA <= dBest)
+                    statPanel.SourceUrl = statPanel.IsEnabled ? statPanel.SymbolName : statPanel.CurrencyCode;
 
-                if (statPanel.ceJTtMIbYa == null || statPanel.ceJTtMIbYa.Equals(""))
-                    statPanel.ceJTtMIbYa = statPanel.O04T5vFwYj ? statPanel.yHCnCDRdKq : statPanel.pntTiwyqFh ? statPanel.dbLnD2CG7D : "";
+                if (statPanel.SourceUrl == null || statPanel.SourceUrl.Equals(""))
+                    statPanel.SourceUrl = statPanel.IsEnabled ? statPanel.TitleText : statPanel.IsCalibrated ? statPanel.ExportPath : "";
 
-                statPanel.dahTfuUeHw = statPanel.O04T5vFwYj ? statPanel.nZGnVRvfYB : statPanel.pntTiwyqFh ? statPanel.dHinv4wKfV : "";
-                statPanel.QXuTUsqU4s = statPanel.O04T5vFwYj ? statPanel.x79nS09YoO : statPanel.pntTiwyqFh ? statPanel.PSAnBiUjWi : "";
+                statPanel.ResultLabel = statPanel.IsEnabled ? statPanel.LabelFormat : statPanel.IsCalibrated ? statPanel.ReportHeader : "";
+                statPanel.StatusMessage = statPanel.IsEnabled ? statPanel.NoteText : statPanel.IsCalibrated ? statPanel.FooterText : "";
 
             }
 
@@ -1145,17 +1163,17 @@ namespace GradeReportUi
                 // only by the first two range sets. At or under the upper edge of the first set it
                 // gets 8, at or under the upper edge of the second set it gets 9, and anything
                 // higher gets 10. This skips the averaging below.
-                if (stat.u4ITMK7gfa.Equals(TextResources.lteveJY1T1(8026)))
+                if (stat.ModelName.Equals(TextResources.lteveJY1T1(8026)))
                 {
-                    if (stat.NIbTG6HYTn >= stat.evxn6p3Xq1() &&
-                        stat.NIbTG6HYTn <= stat.yHSnN5hkG9())
+                    if (stat.WeightA >= stat.SelectThreshold() &&
+                        stat.WeightA <= stat.SelectBaseline())
                     {
 
-                        if (stat.NIbTG6HYTn <= stat.aLonG9VAr7()[0][1])
+                        if (stat.WeightA <= stat.SelectVectorSeriesA()[0][1])
                         {
                             return 8f;
                         }
-                        else if (stat.NIbTG6HYTn <= stat.aLonG9VAr7()[1][1])
+                        else if (stat.WeightA <= stat.SelectVectorSeriesA()[1][1])
                         {
                             return 9f;
                         }
@@ -1166,25 +1184,25 @@ namespace GradeReportUi
                     }
                 }
 
-                double dWeakAvg = (stat.F5OntWxZrE()[0] + stat.F5OntWxZrE()[1] + stat.F5OntWxZrE()[2]) / 3.0;
-                double dAvg = (stat.Fk6nUhkOH6()[0] + stat.Fk6nUhkOH6()[1] + stat.Fk6nUhkOH6()[2]) / 3.0;
-                double dStrongAvg = (stat.GAsndydG6W()[0] + stat.GAsndydG6W()[1] + stat.GAsndydG6W()[2]) / 3.0;
+                double dWeakAvg = (stat.SelectRawValues()[0] + stat.SelectRawValues()[1] + stat.SelectRawValues()[2]) / 3.0;
+                double dAvg = (stat.SelectSmoothedValues()[0] + stat.SelectSmoothedValues()[1] + stat.SelectSmoothedValues()[2]) / 3.0;
+                double dStrongAvg = (stat.SelectNormalizedValues()[0] + stat.SelectNormalizedValues()[1] + stat.SelectNormalizedValues()[2]) / 3.0;
 
                 // The two lists are built in step so that the range at index i pairs with the
                 // value at index i. Each starts with a reversed list and then appends two more.
                 // The 3-element average lists above assume each of these lists holds at least
                 // three items.
                 List<double[]> vRangeSets = new List<double[]>();
-                vRangeSets.AddRange(stat.rljnsYbytb());
+                vRangeSets.AddRange(stat.SelectLowerBands());
                 vRangeSets.Reverse();
-                vRangeSets.AddRange(stat.aLonG9VAr7());
-                vRangeSets.AddRange(stat.VbTnoyIbn5());
+                vRangeSets.AddRange(stat.SelectVectorSeriesA());
+                vRangeSets.AddRange(stat.SelectUpperBands());
 
                 List<double> dStatVals = new List<double>();
-                dStatVals.AddRange(stat.GAsndydG6W());
+                dStatVals.AddRange(stat.SelectNormalizedValues());
                 dStatVals.Reverse();
-                dStatVals.AddRange(stat.F5OntWxZrE());
-                dStatVals.AddRange(stat.Fk6nUhkOH6());
+                dStatVals.AddRange(stat.SelectRawValues());
+                dStatVals.AddRange(stat.SelectSmoothedValues());
 
                 List<double[]> dDifficulty = new List<double[]>();
                 double dHighest = Math.Max(Math.Max(dWeakAvg, dAvg), dStrongAvg);
@@ -1213,8 +1231,8 @@ namespace GradeReportUi
                 double dValue = double.NaN;
                 for (int i = 0; i < vRangeSets.Count; i++)
                 {
-                    if (stat.NIbTG6HYTn >= vRangeSets[i][0] &&
-                        stat.NIbTG6HYTn <= vRangeSets[i][1])
+                    if (stat.WeightA >= vRangeSets[i][0] &&
+                        stat.WeightA <= vRangeSets[i][1])
                     {
 
                         dValue = dStatVals[i];
@@ -1247,7 +1265,7 @@ namespace GradeReportUi
 
                 // The band grade is averaged with the first score. For example, a band grade of 9
                 // and a first score of 7 give 8. This is why grades can end in .5.
-                mgrade = (mgrade + (float)stat.BOOTlRlLk4) / 2;
+                mgrade = (mgrade + (float)stat.WeightB) / 2;
 
                 if (mgrade < 1)
                     mgrade = 1;
@@ -1256,7 +1274,7 @@ namespace GradeReportUi
             }
             catch (Exception )
             {
-                stat.cuhn9uHJbK = true;
+                stat.IsTrendUp = true;
             }
             return 0;
 
@@ -1277,16 +1295,16 @@ namespace GradeReportUi
             // Positions from the first list come first. The second list adds only positions not
             // already shown, so no name appears twice. The entry is looked up at pn + 1, one past
             // the stored number.
-            foreach (int pn in stat.FwknpxBgAS)
+            foreach (int pn in stat.PeakIndices)
             {
-                lbPosition.Items.Add(Mainf.Instance.FNGcUGyYCO[pn + 1]);
+                lbPosition.Items.Add(Mainf.Instance.ComboTexts[pn + 1]);
             }
 
-            foreach (int pn in stat.xVRnYUlxcl)
+            foreach (int pn in stat.TroughIndices)
             {
-                if (stat.FwknpxBgAS.Contains(pn))
+                if (stat.PeakIndices.Contains(pn))
                     continue;
-                lbPosition.Items.Add(Mainf.Instance.FNGcUGyYCO[pn + 1]);
+                lbPosition.Items.Add(Mainf.Instance.ComboTexts[pn + 1]);
             }
 
             Point noBest = new Point(220, 102);
@@ -1297,7 +1315,7 @@ namespace GradeReportUi
             int switchBestWorstButtonHeight = btnBets.Height;
 
 
-            lblTop.Text = stat.ceJTtMIbYa;
+            lblTop.Text = stat.SourceUrl;
 
             // Both buttons are hidden and the main button is put back at its single-button place
             // and height before either branch runs, so a layout left over from the last stat
@@ -1313,17 +1331,17 @@ namespace GradeReportUi
             // mode both sides are shown when both exist and point to different targets.
             if (!showAdvancedStats)
             {
-                if (stat.O04T5vFwYj)
+                if (stat.IsEnabled)
                 {
-                    btnMenuBets.Visible = !stat.nZGnVRvfYB.Equals("");
-                    FitAdviceText(btnMenuBets, stat.nZGnVRvfYB, 8, 238, 260);
-                    btnMenuBets.Tag = stat.x79nS09YoO;
+                    btnMenuBets.Visible = !stat.LabelFormat.Equals("");
+                    FitAdviceText(btnMenuBets, stat.LabelFormat, 8, 238, 260);
+                    btnMenuBets.Tag = stat.NoteText;
                 }
-                else if (stat.pntTiwyqFh)
+                else if (stat.IsCalibrated)
                 {
-                    btnMenuBets.Visible = !stat.dHinv4wKfV.Equals("");
-                    FitAdviceText(btnMenuBets, stat.dHinv4wKfV, 8, 238, 260);
-                    btnMenuBets.Tag = stat.PSAnBiUjWi;
+                    btnMenuBets.Visible = !stat.ReportHeader.Equals("");
+                    FitAdviceText(btnMenuBets, stat.ReportHeader, 8, 238, 260);
+                    btnMenuBets.Tag = stat.FooterText;
                 }
             
             }
@@ -1332,40 +1350,40 @@ namespace GradeReportUi
             {
                 // Two stacked buttons are used only when both texts are non-empty and their tags
                 // differ. Equal tags fall through to a single button.
-                if (!(stat.nZGnVRvfYB.Equals("")) &&
-                        !(stat.dHinv4wKfV.Equals("")) &&
-                        !(stat.x79nS09YoO.Equals(stat.PSAnBiUjWi)))
+                if (!(stat.LabelFormat.Equals("")) &&
+                        !(stat.ReportHeader.Equals("")) &&
+                        !(stat.NoteText.Equals(stat.FooterText)))
                 {
                     btnMenuBets.Show();
 
                     btnBets.Show();
                     btnMenuBets.Location = bestOnly;
                     btnMenuBets.Height = switchBestWorstButtonHeight;
-                    FitAdviceText(btnMenuBets, stat.nZGnVRvfYB, 8, 238, 260);
-                    btnMenuBets.Tag = stat.x79nS09YoO;
+                    FitAdviceText(btnMenuBets, stat.LabelFormat, 8, 238, 260);
+                    btnMenuBets.Tag = stat.NoteText;
 
-                    FitAdviceText(btnBets, stat.dHinv4wKfV, 8, 238, 260);
-                    btnBets.Tag = stat.PSAnBiUjWi;
+                    FitAdviceText(btnBets, stat.ReportHeader, 8, 238, 260);
+                    btnBets.Tag = stat.FooterText;
                 }
 
 
-                else if (!stat.nZGnVRvfYB.Equals(""))
+                else if (!stat.LabelFormat.Equals(""))
                 {
                     btnMenuBets.Show();
 
-                    FitAdviceText(btnMenuBets, stat.nZGnVRvfYB, 8, 238, 260);
-                    btnMenuBets.Tag = stat.x79nS09YoO;
+                    FitAdviceText(btnMenuBets, stat.LabelFormat, 8, 238, 260);
+                    btnMenuBets.Tag = stat.NoteText;
                 }
 
 
 
 
-                else if (!stat.dHinv4wKfV.Equals(""))
+                else if (!stat.ReportHeader.Equals(""))
                 {
                     btnMenuBets.Show();
 
-                    FitAdviceText(btnMenuBets, stat.dHinv4wKfV, 8, 238, 260);
-                    btnMenuBets.Tag = stat.PSAnBiUjWi;
+                    FitAdviceText(btnMenuBets, stat.ReportHeader, 8, 238, 260);
+                    btnMenuBets.Tag = stat.FooterText;
                 }
   
             }
@@ -1411,7 +1429,7 @@ namespace GradeReportUi
             {
                 // The row is prepared before it is placed and measured, since the next y position
                 // uses its height.
-                sp.BsolZLDD5o();
+                sp.RefreshDisplay();
 
                 sp.Location = new Point(0, yLoc);
                 sp.Width = Panel_CtrlClntCln.Width - 17;
@@ -1435,7 +1453,7 @@ namespace GradeReportUi
 
         void sp_MouseEnter(object sender, EventArgs e)
         {
-            if ((sender as StatPreviewPanel).ubjlWZQR1d || (sender as StatPreviewPanel).Y21lqQO1Bm.cuhn9uHJbK)
+            if ((sender as StatPreviewPanel).IsUnavailable || (sender as StatPreviewPanel).Reading.IsTrendUp)
                 this.Cursor = Cursors.No;
         }
 
@@ -1460,10 +1478,10 @@ namespace GradeReportUi
 
             // The same test is used for the no-entry cursor in sp_MouseEnter, so a row that shows
             // that cursor is also one that ignores clicks.
-            if (osp.ubjlWZQR1d || osp.Y21lqQO1Bm.cuhn9uHJbK)
+            if (osp.IsUnavailable || osp.Reading.IsTrendUp)
                 return;
 
-            osp.cBclRGt0Ch();
+            osp.ApplyDarkTheme();
 
             foreach (Control _control in Panel_CtrlClntCln.Controls)
             {
@@ -1472,12 +1490,12 @@ namespace GradeReportUi
 
                 StatPreviewPanel op = _control as StatPreviewPanel;
                 if (op != sender)
-                    op.CIZlEy1AUE();
+                    op.ApplyLightTheme();
             }
 
             SetListExpanded(false);
 
-            SetDataFromStatPreviewObj(osp.Y21lqQO1Bm);
+            SetDataFromStatPreviewObj(osp.Reading);
         }
 
         private void pictureBox1_Click(object sender, EventArgs e)
@@ -1565,26 +1583,26 @@ namespace GradeReportUi
         {
             bool bIsGroup;
             bool bHide2p = true;
-            DateTime dsAlias = dateRangeDialog.luK5BsYbjA;
-            DateTime deAlias = dateRangeDialog.yHs5QpAolM;
+            DateTime dsAlias = dateRangeDialog.StartDate;
+            DateTime deAlias = dateRangeDialog.NextCheckDate;
             string mlAlias;
             int iMMCId = -1;
 
             if (dateRangeDialog.ShowDialog() == DialogResult.OK)
             {
-                bIsGroup = dateRangeDialog.D8W5vUHUOt;
-                dsAlias = dateRangeDialog.luK5BsYbjA;
-                deAlias = dateRangeDialog.yHs5QpAolM;
-                bHide2p = dateRangeDialog.suL5YXLSBp;
-                mlAlias = dateRangeDialog.sUM5PDEJHm;
-                iMMCId = dateRangeDialog.f855XIeJ05;
+                bIsGroup = dateRangeDialog.Confirmed;
+                dsAlias = dateRangeDialog.StartDate;
+                deAlias = dateRangeDialog.NextCheckDate;
+                bHide2p = dateRangeDialog.IsRegistered;
+                mlAlias = dateRangeDialog.StatusText;
+                iMMCId = dateRangeDialog.DaysRemaining;
             }
             else
                 return;
 
             bool bPercentMode = true;
 
-            bool bHideHU = dateRangeDialog.YCf5pV6c8P;
+            bool bHideHU = dateRangeDialog.IsTrialExpired;
 
             int iAdHandSelect = -1;
 
@@ -1595,7 +1613,7 @@ namespace GradeReportUi
             if (!bIsGroup)
             {
                 if (selectionDialog.ShowDialog() == DialogResult.OK)
-                    bPercentMode = selectionDialog.zH7uU8rssh;
+                    bPercentMode = selectionDialog.Confirmed;
                 else
                     return;
             }
@@ -1604,7 +1622,7 @@ namespace GradeReportUi
                 // The wait cursor is shown only while the filter dialog loads its data.
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
-                HandFilterDialog AGW = new HandFilterDialog(GameFilter.UEQVS4Gsvv(bHide2p, dsAlias, deAlias, mlAlias, iMMCId, bHideHU));
+                HandFilterDialog AGW = new HandFilterDialog(GameFilter.GetAllStakes(bHide2p, dsAlias, deAlias, mlAlias, iMMCId, bHideHU));
 
                 this.Cursor = System.Windows.Forms.Cursors.Default;
 
@@ -1613,13 +1631,13 @@ namespace GradeReportUi
                 if (AGW.IsDisposed || AGW.ShowDialog() != DialogResult.OK)
                     return;
 
-                SelsctedDaysAliases = AGW.h0Hb34wBEB;
+                SelsctedDaysAliases = AGW.bz;
 
-                sStatName = TextResources.lteveJY1T1(7470) + AGW.h0Hb34wBEB.SnsVyYRcqe;
+                sStatName = TextResources.lteveJY1T1(7470) + AGW.bz.GameTypeDescription;
 
-                iAdHandSelect = AGW.h0Hb34wBEB.nbJVXoFunu;
+                iAdHandSelect = AGW.bz.GameTypeID;
 
-                bPercentMode = AGW.h0Hb34wBEB.vvaVPRLgAr;
+                bPercentMode = AGW.bz.Is6Max;
             }
 
             Application.DoEvents();
@@ -1631,7 +1649,7 @@ namespace GradeReportUi
 
             bw.RunWorkerAsync(false);
 
-            ProgressIndicator.fm34foSyWD();
+            CultureHelper.ApplyLocaleOverrides();
             PopulateReport(false,
                     bHide2p,
                     bIsGroup,
@@ -1643,7 +1661,7 @@ namespace GradeReportUi
                     iMMCId,
                     iAdHandSelect.ToString(), sStatName, SelsctedDaysAliases, null, null, false);
 
-            ProgressIndicator.FGj4UMgrKE();
+            CultureHelper.RestoreLocale();
         }
 
         /// <summary>
@@ -1660,7 +1678,7 @@ namespace GradeReportUi
 
 
 
-            wForm.kJV8XZpTQ((bool)e.Argument);
+            wForm.naG5tEGYx((bool)e.Argument);
 
             wForm.Show();
             wForm.Location = new Point((position.X) + this.Width / 2 - wForm.Width / 2,
@@ -1688,7 +1706,7 @@ namespace GradeReportUi
                 string strCurrentShowingAliasCopy = null;
 
                 bool bContinue = false;
-                SavedReport Status = SavedReport.lDfUJW7e3Y(true, ref bHide2p, ref bHideHU, 
+                SavedReport Status = SavedReport.SelectBestConfig(true, ref bHide2p, ref bHideHU, 
                     ref strCurrentShowingAliasCopy);
 
                 if (Status == null)
@@ -1704,7 +1722,7 @@ namespace GradeReportUi
                             strCurrentShowingAliasCopy.IndexOf(TextResources.lteveJY1T1(7482))).Trim() :
                             strCurrentShowingAliasCopy;
 
-                string[] LAllPos = StatCatalog.jlsn0n6ltq(false, false);
+                string[] LAllPos = StatCatalog.ReadSettingLines(false, false);
 
                 List<object[]> savedStatsArray = new List<object[]>();
 
@@ -1717,11 +1735,11 @@ namespace GradeReportUi
                         continue;
                     }
 
-                    foreach (StatSummary summary in Status.LBdU5Hxhln)
+                    foreach (StatSummary summary in Status.Stats)
                     {
-                        if (summary.WI1eobcik5.Equals(sPos))
+                        if (summary.HeroCards.Equals(sPos))
                         {
-                            savedStatsArray.Add(new object[] { sPos, (float)summary.MkBeN0pqGP });
+                            savedStatsArray.Add(new object[] { sPos, (float)summary.Bet });
                             break;
                         }
                     }
@@ -1764,13 +1782,13 @@ namespace GradeReportUi
                 {
                     StatsArray.AddRange(savedStatsArray);
                     
-                    handCount = Status.lKhUs8xAgo;
-                    winLoss = (float)Status.yrVUlhXvRt;
-                    bb100 = (float)Status.T3IUG7CbQO;
+                    handCount = Status.Rounds;
+                    winLoss = (float)Status.Weight;
+                    bb100 = (float)Status.Limit;
                 }
                 else
                 {
-                    Logger.v8xoD6hB6c(TextResources.lteveJY1T1(7488));
+                    Logger.LogMessage(TextResources.lteveJY1T1(7488));
 
                     // A fixed culture is set on this thread, which is also the UI thread, before
                     // the numbers are computed.
@@ -1782,7 +1800,7 @@ namespace GradeReportUi
 
                     try
                     {
-                        pObj = StatRow.gKHbqJa8fX(bPercentMode,
+                        pObj = StatRow.ParseStatsFromReport(bPercentMode,
                                 bHideHU, bHide2p,
                                 dsAlias, deAlias,
                                 mlAlias, iMMCId,
@@ -1801,17 +1819,17 @@ namespace GradeReportUi
                     {
                         WaitToSendMsg = false;
 
-                        Logger.v8xoD6hB6c(TextResources.lteveJY1T1(7530));
+                        Logger.LogMessage(TextResources.lteveJY1T1(7530));
 
                         this.Focus();
 
                         if (!bSkipFallback)
-                            OUSYaKKgBZLHHhVlVsg.c9YHKuK3cYSwVPje5QN.YQkZXXIdP5();
+                            Navigation.ViewReset.Reset();
 
                         return;
                     }
 
-                    handCount = pObj.or4bk65uEL;
+                    handCount = pObj.Hands;
 
                     // This runs before the current figures are read. It may query the database
                     // again for earlier data.
@@ -1820,10 +1838,10 @@ namespace GradeReportUi
                         bHideHU, mlAlias,
                         strHandSelect, SelsctedDaysAliases);
 
-                    StatsArray = pObj.pqvbVrfw48(false);
+                    StatsArray = pObj.BuildStatPairs(false);
 
-                    winLoss = pObj.GXbbjCcyvF;
-                    bb100 = pObj.Ox3ZU7t2uR;
+                    winLoss = pObj.Winnings;
+                    bb100 = pObj.VpipPercent;
                 }
 
                 DrawScoreGauge(handCount);
@@ -1851,7 +1869,7 @@ namespace GradeReportUi
                 // mix.
                 Panel_CtrlClntCln.Controls.Clear();
 
-                Hashtable statTable = StatCatalog.SyPnJUxJpe();
+                Hashtable statTable = StatCatalog.GetSettings();
                 int majorCount = 0;
                 int minorCount = 0;
                 int gradedCount = 0;
@@ -1864,7 +1882,7 @@ namespace GradeReportUi
                     // Each stat name must exist in the catalog table. The same catalog objects are
                     // reused from run to run and overwritten here.
                     StatEntry pStat = statTable[statName] as StatEntry;
-                    pStat.NIbTG6HYTn = (float)StatsArray[i][1];
+                    pStat.WeightA = (float)StatsArray[i][1];
 
                     SetBestActionIndicator(pStat, bPercentMode);
 
@@ -1872,29 +1890,29 @@ namespace GradeReportUi
                     // are marked as failed with grade 0. They are then left out of the total and
                     // the leak counts, and they are listed last.
                     if (bHideHU && statName.Equals(TextResources.lteveJY1T1(7600)) ||
-                        pStat.evxn6p3Xq1() == 0 && pStat.yHSnN5hkG9() == 0)
+                        pStat.SelectThreshold() == 0 && pStat.SelectBaseline() == 0)
                     {
-                        pStat.JMQToZCaCx = 0;
-                        pStat.pUQTHUE5Rj = pStat.RHaTsr2g9p = false;
-                        pStat.cuhn9uHJbK = true;
+                        pStat.WeightC = 0;
+                        pStat.UseNormalization = pStat.UseSmoothing = false;
+                        pStat.IsTrendUp = true;
                     }
 
                     StatPreviewPanel op = new StatPreviewPanel(pStat);
-                    op.ubjlWZQR1d = !freeStatNames.Contains(statName) &&
+                    op.IsUnavailable = !freeStatNames.Contains(statName) &&
                         !ConnectionSettings.Registered;
 
                     allPreviews.Add(op);
 
                     // Only stats with a non-zero grade add to the total and the average.
-                    if (pStat.JMQToZCaCx != 0)
+                    if (pStat.WeightC != 0)
                     {
-                        totalGrade += pStat.JMQToZCaCx;
+                        totalGrade += pStat.WeightC;
                         gradedCount++;
                     }
 
-                    if (pStat.pUQTHUE5Rj)
+                    if (pStat.UseNormalization)
                         majorCount++;
-                    else if (pStat.RHaTsr2g9p)
+                    else if (pStat.UseSmoothing)
                         minorCount++;
                 }
 
@@ -1908,11 +1926,11 @@ namespace GradeReportUi
                 // TORDERED2.
                 foreach (StatPreviewPanel op in allPreviews)
                 {
-                    if (op.ubjlWZQR1d || op.Y21lqQO1Bm.cuhn9uHJbK)
+                    if (op.IsUnavailable || op.Reading.IsTrendUp)
                         lFStat2.Add(op);
-                    else if (op.Y21lqQO1Bm.pUQTHUE5Rj)
+                    else if (op.Reading.UseNormalization)
                         TORDERED1.Add(op);
-                    else if (op.Y21lqQO1Bm.RHaTsr2g9p)
+                    else if (op.Reading.UseSmoothing)
                         TORDERED2.Add(op);
                     else
                         lFStat.Add(op);
@@ -1927,7 +1945,7 @@ namespace GradeReportUi
                         int min = l;
                         for (int j = l + 1; j < group.Count; j++)
                         {
-                            if (group[j].Y21lqQO1Bm.JMQToZCaCx < group[min].Y21lqQO1Bm.JMQToZCaCx)
+                            if (group[j].Reading.WeightC < group[min].Reading.WeightC)
                                 min = j;
                         }
                         if (l != min)
@@ -1945,8 +1963,8 @@ namespace GradeReportUi
                         int min = l;
                         for (int j = l + 1; j < group.Count; j++) //among equal grades the higher second score comes first
                         {
-                            if (group[j].Y21lqQO1Bm.JMQToZCaCx == group[min].Y21lqQO1Bm.JMQToZCaCx &&
-                                group[j].Y21lqQO1Bm.BOOTlRlLk4 > group[min].Y21lqQO1Bm.BOOTlRlLk4)
+                            if (group[j].Reading.WeightC == group[min].Reading.WeightC &&
+                                group[j].Reading.WeightB > group[min].Reading.WeightB)
                             {
                                 min = j;
                             }
@@ -1975,8 +1993,8 @@ namespace GradeReportUi
                 // For a saved report the stored leak counts replace the counts made above.
                 if (bNoCalculationStatsObj)
                 {
-                    majorCount = Status.jERUoSJenC;
-                    minorCount = Status.Mt7UHvGJss;
+                    majorCount = Status.Seats;
+                    minorCount = Status.Players;
                 }
 
                 majorLeaksLabel.Text = majorCount.ToString();
@@ -1993,17 +2011,17 @@ namespace GradeReportUi
 
                 lblBB100.Text = Math.Round((double)bb100, 2).ToString();
 
-                FormatHelper.Fn7AWeJXjs(winLoss.ToString(), 21f, lblWinLoss);
-                FormatHelper.Fn7AWeJXjs(handCount.ToString(), 21f, lblNumberOfHands);
+                FormatHelper.FitLabelText(winLoss.ToString(), 21f, lblWinLoss);
+                FormatHelper.FitLabelText(handCount.ToString(), 21f, lblNumberOfHands);
 
-                ElbeNex.UCStep2.PreviewLoader.Lk7LY6h5fh(OrderedStatPreviews);
+                ElbeNex.UCStep2.Instance.RefreshGridRows(OrderedStatPreviews);
 
                 if (!bNoCalculationStatsObj)
                 {
-                    Logger.v8xoD6hB6c(TextResources.lteveJY1T1(7628));
+                    Logger.LogMessage(TextResources.lteveJY1T1(7628));
 
                     string gameType = bPercentMode ? TextResources.lteveJY1T1(7688) : TextResources.lteveJY1T1(7666);
-                    string tableName = bIsGroup ? SelsctedDaysAliases.SnsVyYRcqe : TextResources.lteveJY1T1(7706);
+                    string tableName = bIsGroup ? SelsctedDaysAliases.GameTypeDescription : TextResources.lteveJY1T1(7706);
 
                     List<object> insertParams = new List<object>();
                     insertParams.Add(tableName);
@@ -2013,8 +2031,8 @@ namespace GradeReportUi
                     // in the grid.
                     insertParams.Add(winLoss.ToString().Replace(TextResources.lteveJY1T1(7742), TextResources.lteveJY1T1(7748)));
                     insertParams.Add(bb100.ToString().Replace(TextResources.lteveJY1T1(7754), TextResources.lteveJY1T1(7760)));
-                    insertParams.Add(DateTime.Today.ToString(FormatHelper.EsBAIedJr8()));
-                    insertParams.Add(DateTime.Now.ToString(FormatHelper.EsBAIedJr8()));
+                    insertParams.Add(DateTime.Today.ToString(FormatHelper.CreateUsCulture()));
+                    insertParams.Add(DateTime.Now.ToString(FormatHelper.CreateUsCulture()));
                     insertParams.Add(majorCount);
                     insertParams.Add(minorCount);
                     insertParams.Add(totalGrade);
@@ -2032,28 +2050,28 @@ namespace GradeReportUi
                     }
 
                     // Index 0 puts the newest row at the top of the grid.
-                    resultsDialog.Gw0FLq1LuG.Rows.Insert(0, insertParams.ToArray());
+                    resultsDialog.MainGrid.Rows.Insert(0, insertParams.ToArray());
 
-                    resultsDialog.CffFFCPHWZ();
+                    resultsDialog.SaveGridToFile();
 
                     SavedReport pObj4 = new SavedReport();
-                    pObj4.jWiUM9nqNF = Math.Round(totalGrade, 2);
-                    pObj4.WxQUtRTfLR = FormatHelper.DyaAcyXWiQ();
-                    pObj4.jERUoSJenC = majorCount;
-                    pObj4.T3IUG7CbQO = Math.Round((double)bb100, 2);
-                    pObj4.Mt7UHvGJss = minorCount;
-                    pObj4.yrVUlhXvRt = winLoss;
-                    pObj4.lKhUs8xAgo = handCount;
+                    pObj4.BuyIn = Math.Round(totalGrade, 2);
+                    pObj4.Title = FormatHelper.GetTimestamp();
+                    pObj4.Seats = majorCount;
+                    pObj4.Limit = Math.Round((double)bb100, 2);
+                    pObj4.Players = minorCount;
+                    pObj4.Weight = winLoss;
+                    pObj4.Rounds = handCount;
 
-                    pObj4.LBdU5Hxhln = 
+                    pObj4.Stats = 
                        BuildStatSummaries(OrderedStatPreviews);
 
-                    Logger.v8xoD6hB6c(TextResources.lteveJY1T1(7778));
+                    Logger.LogMessage(TextResources.lteveJY1T1(7778));
 
-                    SavedReport.NjEUiZ0mpL(pObj4,
+                    SavedReport.SaveConfig(pObj4,
                         true, bPercentMode, bHideHU, SelsctedDaysAliases);
 
-                    ElbeNex.UCStep1.ProgressTracker.lUu4zLruI8(false, 2);
+                    ElbeNex.UCStep1.Instance.LoadStep(false, 2);
 
                 }
 
@@ -2066,7 +2084,7 @@ namespace GradeReportUi
                 ErrorReporter.db7ophP5bx(exc, TextResources.lteveJY1T1(7814));
             }
 
-            Logger.v8xoD6hB6c(TextResources.lteveJY1T1(7838));
+            Logger.LogMessage(TextResources.lteveJY1T1(7838));
 
             WaitToSendMsg = false;
         }
@@ -2147,7 +2165,7 @@ namespace GradeReportUi
             int iDuplicateMaxValue = 10000;
             string sLastEntry = null;
 
-            SavedReport.a4wfXrPt7Z(ref iDuplicateMaxValue, ref sLastEntry, bPercentMode, SelsctedDaysAliases);
+            SavedReport.ReadStatus(ref iDuplicateMaxValue, ref sLastEntry, bPercentMode, SelsctedDaysAliases);
 
             DateTime tsAlias = DateTime.MinValue;
 
@@ -2160,10 +2178,10 @@ namespace GradeReportUi
                 // DateTime.MinValue.
                 if (int.TryParse(sLastEntry.Substring(sLastEntry.IndexOf(TextResources.lteveJY1T1(7872)) + 1), out lastHandCount))
                 {
-                    if (lastHandCount - pObj.or4bk65uEL < iDuplicateMaxValue)
+                    if (lastHandCount - pObj.Hands < iDuplicateMaxValue)
                         return;
 
-                    tsAlias = FormatHelper.XOJAA85aAx(sLastEntry.Substring(0, sLastEntry.IndexOf(TextResources.lteveJY1T1(7878))));
+                    tsAlias = FormatHelper.ParseDate(sLastEntry.Substring(0, sLastEntry.IndexOf(TextResources.lteveJY1T1(7878))));
                 }
             }
 
@@ -2171,14 +2189,14 @@ namespace GradeReportUi
 
             DateTime de_Alias = DateTime.Now;
 
-            StatRow previous = StatRow.gKHbqJa8fX(SelsctedDaysAliases == null ? bPercentMode : SelsctedDaysAliases.vvaVPRLgAr,
+            StatRow previous = StatRow.ParseStatsFromReport(SelsctedDaysAliases == null ? bPercentMode : SelsctedDaysAliases.Is6Max,
                 bHideHU, bHide2p, ds_Alias, de_Alias, TextResources.lteveJY1T1(7884), -1, SelsctedDaysAliases);
 
             if (previous == null)
                 return;
 
-            List<object[]> previousStats = previous.pqvbVrfw48(false);
-            List<object[]> currentStats = pObj.pqvbVrfw48(false);
+            List<object[]> previousStats = previous.BuildStatPairs(false);
+            List<object[]> currentStats = pObj.BuildStatPairs(false);
 
             List<StatSummary> differences = new List<StatSummary>();
 
@@ -2187,13 +2205,13 @@ namespace GradeReportUi
             for (int i = 0; i < previousStats.Count; i++)
             {
                 StatSummary item = new StatSummary();
-                item.WI1eobcik5 = currentStats[i][0].ToString();
-                item.YsmedWOc99 = (float)previousStats[i][1];
-                item.iCmeeB3wSp = (float)currentStats[i][1];
+                item.HeroCards = currentStats[i][0].ToString();
+                item.Stack = (float)previousStats[i][1];
+                item.Pot = (float)currentStats[i][1];
                 differences.Add(item);
             }
 
-            SavedReport.CDrfjVPEdZ(differences, bPercentMode, pObj.or4bk65uEL, SelsctedDaysAliases);
+            SavedReport.SaveStats(differences, bPercentMode, pObj.Hands, SelsctedDaysAliases);
         }
 
         /// <summary>
@@ -2210,7 +2228,7 @@ namespace GradeReportUi
             if (filter != null)
             {
                 bPercentMode = filter.NameAndCurrencyAndGameType.ToLower().Contains(TextResources.lteveJY1T1(7906));
-                aliasName = filter.cOHVQOAq3f().ToLower()
+                aliasName = filter.Name.ToLower()
                     .Replace(TextResources.lteveJY1T1(7920), "")
                     .Replace(TextResources.lteveJY1T1(7934), "")
                     .Replace(TextResources.lteveJY1T1(7956), "").Trim();
@@ -2222,11 +2240,11 @@ namespace GradeReportUi
             }
 
             StatRow record;
-            foreach (DataGridViewRow DGR in instance.resultsDialog.Gw0FLq1LuG.Rows)
+            foreach (DataGridViewRow DGR in instance.resultsDialog.MainGrid.Rows)
             {
                 record = new StatRow();
-                record.Ox3ZU7t2uR = float.Parse(DGR.Cells[4].Value.ToString());
-                record.Jsub2USt0o = float.Parse(DGR.Cells[9].Value.ToString());
+                record.VpipPercent = float.Parse(DGR.Cells[4].Value.ToString());
+                record.Score = float.Parse(DGR.Cells[9].Value.ToString());
 
                 // Rows whose first two cells are both empty are skipped.
                 if (DGR.Cells[0].Value == null && DGR.Cells[1].Value == null)
@@ -2243,14 +2261,14 @@ namespace GradeReportUi
                 }
 
                 if (DGR.Cells[5].Value is DateTime)
-                    record.I2A9HSxXxu = (DateTime)DGR.Cells[5].Value;
+                    record.ImportedAt = (DateTime)DGR.Cells[5].Value;
                 else
-                    record.I2A9HSxXxu = FormatHelper.XOJAA85aAx(DGR.Cells[5].Value.ToString());
+                    record.ImportedAt = FormatHelper.ParseDate(DGR.Cells[5].Value.ToString());
 
                 // Stat values start at column 11, after the summary columns that PopulateReport
                 // inserts first. Offset k fills the k-th stat field.
                 int firstStatColumn = 11;
-                for (int i = firstStatColumn; i < instance.resultsDialog.Gw0FLq1LuG.Columns.Count; i++)
+                for (int i = firstStatColumn; i < instance.resultsDialog.MainGrid.Columns.Count; i++)
                 {
                     if (DGR.Cells[i].Value == null)
                         continue;
@@ -2263,131 +2281,131 @@ namespace GradeReportUi
                     float.TryParse(DGR.Cells[i].Value.ToString(), out value);
                     if (statIndex == 0)
                     {
-                        record.JUHZeyxr68 = value;
+                        record.PfrPercent = value;
                     }
                     else if (statIndex == 1)
                     {
-                        record.nCYZdYIs9B = value;
+                        record.ThreeBetPercent = value;
                     }
                     else if (statIndex == 2)
                     {
-                        record.nrLZwNaLfe = value;
+                        record.FourBetPercent = value;
                     }
                     else if (statIndex == 3)
                     {
-                        record.uRGZN3u29a = value;
+                        record.FoldToThreeBetPercent = value;
                     }
                     else if (statIndex == 4)
                     {
-                        record.kODZFrItjZ = value;
+                        record.SqueezePercent = value;
                     }
                     else if (statIndex == 5)
                     {
-                        record.BgMZ6hShe6 = value;
+                        record.AggressionPercent = value;
                     }
                     else if (statIndex == 6)
                     {
-                        record.eBsZakkhMD = value;
+                        record.StealPercent = value;
                     }
                     else if (statIndex == 7)
                     {
-                        record.d3sZR4bo1y = value;
+                        record.CbetPercent = value;
                     }
                     else if (statIndex == 8)
                     {
-                        record.ROlZEi8SDZ = value;
+                        record.FoldToCbetPercent = value;
                     }
                     else if (statIndex == 9)
                     {
-                        record.mpVZbGTNZq = value;
+                        record.DonkBetPercent = value;
                     }
                     else if (statIndex == 10)
                     {
-                        record.hyHZ9PSutQ = value;
+                        record.AggressionFactor = value;
                     }
                     else if (statIndex == 11)
                     {
-                        record.PtqZZ5j8Qf = value;
+                        record.FlopBetPercent = value;
                     }
                     else if (statIndex == 12)
                     {
-                        record.IPiZu69bsn = value;
+                        record.TurnBetPercent = value;
                     }
                     else if (statIndex == 13)
                     {
-                        record.kPEZncmtSY = value;
+                        record.RiverBetPercent = value;
                     }
                     else if (statIndex == 14)
                     {
-                        record.TG9ZTduftq = value;
+                        record.CallFacingBetPercent = value;
                     }
                     else if (statIndex == 15)
                     {
-                        record.GBeZh0mN7a = value;
+                        record.CallLimpPercent = value;
                     }
                     else if (statIndex == 16)
                     {
-                        record.TA8ZBR0qX3 = value;
+                        record.FlopRaisedContinuationBetPercent2 = value;
                     }
                     else if (statIndex == 17)
                     {
-                        record.pfGZ4ZVY6g = value;
+                        record.FlopRaisedContinuationBetPercent = value;
                     }
                     else if (statIndex == 18)
                     {
-                        record.Ig8ZmiXnMZ = value;
+                        record.PreflopRaisePercent = value;
                     }
                     else if (statIndex == 19)
                     {
-                        record.HmrZ7WFBpa = value;
+                        record.SqueezeBasePercent = value;
                     }
                     else if (statIndex == 20)
                     {
-                        record.rh6ZLAYGhD = value;
+                        record.FoldToSqueezePercent = value;
                     }
                     else if (statIndex == 21)
                     {
-                        record.WWaZAgR6IH = value;
+                        record.FoldToFourBetPercent = value;
                     }
                     else if (statIndex == 22)
                     {
-                        record.eLvZxtJdnq = value;
+                        record.FourBetBasePercent = value;
                     }
                     else if (statIndex == 23)
                     {
-                        record.wtgZcwwIYr = value;
+                        record.FoldToFourBetBasePercent = value;
                     }
                     else if (statIndex == 24)
                     {
-                        record.zMIZ8N8khX = value;
+                        record.FiveBetPercent = value;
                     }
                     else if (statIndex == 25)
                     {
-                        record.BKOZqHfqGM = value;
+                        record.ColdCallPercent = value;
                     }
                     else if (statIndex == 26)
                     {
-                        record.TY6ZWfAgls = value;
+                        record.SqueezeFoldRate = value;
                     }
                     else if (statIndex == 27)
                     {
-                        record.H6WZItpWyt = value;
+                        record.ShowdownRate = value;
                     }
                     else if (statIndex == 28)
                     {
-                        record.zkXZCivfTJ = value;
+                        record.WtsdPercent = value;
                     }
                     else if (statIndex == 29)
                     {
-                        record.gsnZVGVAw9 = value;
+                        record.TurnFoldPercent = value;
                     }
                     else if (statIndex == 30)
                     {
-                        record.JgwZSALHlQ = value;
+                        record.WtsdWinPercent = value;
                     }
                     else if (statIndex == 31)
                     {
-                        record.hOnZDkrHy0 = value;
+                        record.RiverFoldPercent = value;
                     }
                 }
 
@@ -2401,10 +2419,10 @@ namespace GradeReportUi
             {
                 record = item;
 
-                if (DuplicatedDates.Contains(record.I2A9HSxXxu))
+                if (DuplicatedDates.Contains(record.ImportedAt))
                     duplicatedRecords.Add(record);
                 else
-                    DuplicatedDates.Add(record.I2A9HSxXxu);
+                    DuplicatedDates.Add(record.ImportedAt);
             }
 
             while (duplicatedRecords.Count > 0)
@@ -2420,7 +2438,7 @@ namespace GradeReportUi
                 int min = i;
                 for (int j = i + 1; j < array.Count; j++)
                 {
-                    if (array[j].I2A9HSxXxu < array[min].I2A9HSxXxu)
+                    if (array[j].ImportedAt < array[min].ImportedAt)
                         min = j;
                 }
 
@@ -2450,18 +2468,18 @@ namespace GradeReportUi
             List<StatSummary> list = new List<StatSummary>();
             foreach (StatPreviewPanel onlineStatPreview in orderedStatPreviews)
             {
-                StatEntry statisticsParameterModel = onlineStatPreview.Y21lqQO1Bm;
+                StatEntry statisticsParameterModel = onlineStatPreview.Reading;
                 StatSummary item = new StatSummary();
-                item.txretWIlYZ = statisticsParameterModel.pUQTHUE5Rj;
-                item.UYhef9qM05 = statisticsParameterModel.RHaTsr2g9p;
-                item.iCmeeB3wSp = statisticsParameterModel.JMQToZCaCx;
-                item.WI1eobcik5 = statisticsParameterModel.u4ITMK7gfa;
-                item.MkBeN0pqGP = statisticsParameterModel.NIbTG6HYTn;
+                item.IsAllIn = statisticsParameterModel.UseNormalization;
+                item.IsPreflop = statisticsParameterModel.UseSmoothing;
+                item.Pot = statisticsParameterModel.WeightC;
+                item.HeroCards = statisticsParameterModel.ModelName;
+                item.Bet = statisticsParameterModel.WeightA;
                 // Marks whether the value is above the best bound, using the heads-up bound when
                 // the stat's heads-up flag is set.
-                item.thoeU9KTXT = (statisticsParameterModel.tf8TKDfnrb && statisticsParameterModel.NIbTG6HYTn > statisticsParameterModel.HefnnHddU1) || (!statisticsParameterModel.tf8TKDfnrb && statisticsParameterModel.NIbTG6HYTn > statisticsParameterModel.OT4nhXa3jy);
-                item.sBheHjYx7Q = statisticsParameterModel.dahTfuUeHw;
-                item.ne7esLvWDf = statisticsParameterModel.QXuTUsqU4s;
+                item.IsBlind = (statisticsParameterModel.UseAlternateSeries && statisticsParameterModel.WeightA > statisticsParameterModel.PrimaryBaseline) || (!statisticsParameterModel.UseAlternateSeries && statisticsParameterModel.WeightA > statisticsParameterModel.PrimaryThreshold);
+                item.BoardCards = statisticsParameterModel.ResultLabel;
+                item.Message = statisticsParameterModel.StatusMessage;
                 list.Add(item);
             }
             return list;
@@ -2504,18 +2522,18 @@ namespace GradeReportUi
                 StatRow row = rows[i];
                 double[] rowValues = new double[]
                 {
-                    row.JUHZeyxr68, row.nCYZdYIs9B, row.nrLZwNaLfe, row.uRGZN3u29a,
-                    row.kODZFrItjZ, row.BgMZ6hShe6, row.eBsZakkhMD, row.d3sZR4bo1y,
-                    row.ROlZEi8SDZ, row.mpVZbGTNZq, row.hyHZ9PSutQ, row.PtqZZ5j8Qf,
-                    row.IPiZu69bsn, row.kPEZncmtSY, row.TG9ZTduftq, row.GBeZh0mN7a,
-                    row.TLEZ3B2Htf, row.pfGZ4ZVY6g, row.Ig8ZmiXnMZ, row.HmrZ7WFBpa,
-                    row.rh6ZLAYGhD, row.WWaZAgR6IH, row.eLvZxtJdnq, row.wtgZcwwIYr,
-                    row.zMIZ8N8khX, row.BKOZqHfqGM, row.TY6ZWfAgls, row.H6WZItpWyt,
-                    row.zkXZCivfTJ, row.gsnZVGVAw9, row.JgwZSALHlQ, row.hOnZDkrHy0
+                    row.PfrPercent, row.ThreeBetPercent, row.FourBetPercent, row.FoldToThreeBetPercent,
+                    row.SqueezePercent, row.AggressionPercent, row.StealPercent, row.CbetPercent,
+                    row.FoldToCbetPercent, row.DonkBetPercent, row.AggressionFactor, row.FlopBetPercent,
+                    row.TurnBetPercent, row.RiverBetPercent, row.CallFacingBetPercent, row.CallLimpPercent,
+                    row.AllInPercent, row.FlopRaisedContinuationBetPercent, row.PreflopRaisePercent, row.SqueezeBasePercent,
+                    row.FoldToSqueezePercent, row.FoldToFourBetPercent, row.FourBetBasePercent, row.FoldToFourBetBasePercent,
+                    row.FiveBetPercent, row.ColdCallPercent, row.SqueezeFoldRate, row.ShowdownRate,
+                    row.WtsdPercent, row.TurnFoldPercent, row.WtsdWinPercent, row.RiverFoldPercent
                 };
 
-                double value = rowValues[stat.iQxnQBwvPg];
-                string label = rows[i].I2A9HSxXxu.Month.ToString() + TextResources.lteveJY1T1(8110) + rows[i].I2A9HSxXxu.Day.ToString();
+                double value = rowValues[stat.SampleCount];
+                string label = rows[i].ImportedAt.Month.ToString() + TextResources.lteveJY1T1(8110) + rows[i].ImportedAt.Day.ToString();
 
                 labels.Add(label);
                 values.Add(value);
@@ -2552,7 +2570,7 @@ namespace GradeReportUi
         {
             SettingsDialog dialog = new SettingsDialog(false, showAdvancedStats, isPercentMode);
             dialog.ShowDialog();
-            showAdvancedStats = dialog.i1HTyyXthe;
+            showAdvancedStats = dialog.advancedMode;
         }
 
         /// <summary>
@@ -2654,7 +2672,7 @@ namespace GradeReportUi
                 return;
 
             string target = button.Tag.ToString();
-            Mainf.KENxZfSqsH(target);
+            Mainf.ShowNote(target);
         }
 
         /// <summary>
@@ -2733,7 +2751,7 @@ namespace GradeReportUi
             if (TORDERED1.Count <= 0 && TORDERED2.Count <= 0)
                 MessageBox.Show(TextResources.lteveJY1T1(8254), TextResources.lteveJY1T1(8308), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             else
-                UpgradePrompt.QoYiaaI7Dl(2);
+                UpgradePrompt.ShowForMode(2);
         }
 
         private void exportButton_Click(object sender, EventArgs e)
@@ -2767,9 +2785,9 @@ namespace GradeReportUi
 
             List<StatEntry> leaks = new List<StatEntry>();
             foreach (StatPreviewPanel op in TORDERED1)
-                leaks.Add(op.Y21lqQO1Bm);
+                leaks.Add(op.Reading);
             foreach (StatPreviewPanel op in TORDERED2)
-                leaks.Add(op.Y21lqQO1Bm);
+                leaks.Add(op.Reading);
 
             g.FillRectangle(Brushes.Black, 0, image.Height - 5, image.Width, image.Height - 5);
 
@@ -2874,24 +2892,24 @@ namespace GradeReportUi
                 {
                     // The range shows the best and worst bounds, using the heads-up pair when the
                     // stat's heads-up flag is set.
-                    string range = stat.tf8TKDfnrb ?
-                        string.Concat(stat.HefnnHddU1, TextResources.lteveJY1T1(8762), stat.l5YnTRuH1M) :
-                        string.Concat(stat.OT4nhXa3jy, TextResources.lteveJY1T1(8752), stat.Lssn3cmAhL);
+                    string range = stat.UseAlternateSeries ?
+                        string.Concat(stat.PrimaryBaseline, TextResources.lteveJY1T1(8762), stat.SecondaryBaseline) :
+                        string.Concat(stat.PrimaryThreshold, TextResources.lteveJY1T1(8752), stat.SecondaryThreshold);
 
                     string text;
                     switch (j)
                     {
                         case 0:
-                            text = stat.u4ITMK7gfa;
+                            text = stat.ModelName;
                             break;
                         case 1:
-                            text = Math.Round(stat.NIbTG6HYTn, 2).ToString();
+                            text = Math.Round(stat.WeightA, 2).ToString();
                             break;
                         case 2:
                             text = range;
                             break;
                         case 4:
-                            text = stat.JMQToZCaCx.ToString();
+                            text = stat.WeightC.ToString();
                             break;
                         default:
                             text = "";
@@ -2910,10 +2928,10 @@ namespace GradeReportUi
                     }
                     else
                     {
-                        Image dropImage = stat.pUQTHUE5Rj ? ElbeNex.Properties.Resources.drop : ElbeNex.Properties.Resources.smallDrop;
+                        Image dropImage = stat.UseNormalization ? ElbeNex.Properties.Resources.drop : ElbeNex.Properties.Resources.smallDrop;
                         int dropWidth = 13;
                         int dropHeight = 13;
-                        if (stat.pUQTHUE5Rj)
+                        if (stat.UseNormalization)
                         {
                             dropWidth = 16;
                             dropHeight = 15;
@@ -2942,7 +2960,7 @@ namespace GradeReportUi
 
         internal void ResetDateRange()
         {
-            dateRangeDialog.INc51dZQeP();
+            dateRangeDialog.RefreshStatus();
         }
 
     }

@@ -1,0 +1,25 @@
+using System;
+using System.Runtime.Serialization;
+using GradeReportUi;
+using Mail;
+using Xunit;
+
+public class OmahaTests
+{
+    [Fact] // Job 19: the grade report grades a stat inside its range by its value bands (10 and 3 give 6.5: a minor leak) and
+    // picks the advice for the side of the target it falls on; the screen itself stops where it reads its hidden settings file.
+    public void GradeReportGradesStat()
+    {
+        var s = new SeriesData { WeightA = 25, MaximumBound = 30, SmoothingFactor = 20, PrimaryThreshold = 40, SecondaryThreshold = 20,
+            ModelName = "x", CurrencyCode = "below", ReportHeader = "bet less", FooterText = "note",
+            AlternateRawValues = { 10, 10, 10 }, NormalizedValues = { 30, 30, 30 }, AlternateNormalizedValues = { 0, 0, 0 },
+            SecondaryVectorSeries = { new double[] { 20, 30 }, new double[] { 30, 40 }, new double[] { 40, 50 } },
+            AlternateBands = { new double[] { 0, 1 }, new double[] { 1, 2 }, new double[] { 2, 3 } } };
+        var view = FormatterServices.GetUninitializedObject(typeof(GradeReportView));
+        typeof(GradeReportView).GetMethod("SetBestActionIndicator", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            .Invoke(view, new object[] { s, false });
+        Assert.Equal(new object[] { 10d, 6.5, true, false, "below", "bet less", "note" },
+            new object[] { s.WeightB, s.WeightC, s.UseSmoothing, s.UseNormalization, s.SourceUrl, s.ResultLabel, s.StatusMessage });
+        Assert.Throws<ArgumentNullException>(() => new GradeReportView());
+    }
+}
