@@ -7,6 +7,13 @@ using System.Collections;
 using System.Collections.Generic;
 using CalleDor._5;
 using DevComponents.DotNetBar;
+using b;
+using AppHost = CalleDor._;
+using SessionStats = CalleDor._.HEMData;
+using SessionRecord = CalleDor._5.Step23Info;
+using PlayerRow = CalleDor._5.ConfigSection;
+using RankedEntry = CalleDor._5.Step_2.StatPreview;
+using StatPoint = CalleDor._5.Step1UserStatInfo;
 
 namespace App.Controls
 {

@@ -3,7 +3,7 @@ using CalleDor;
 
 namespace CalleDor._5
 {
-    class Step1UserStatInfo
+    partial class Step1UserStatInfo
     {
         internal String Name;
         internal String AdviceTitleNB;

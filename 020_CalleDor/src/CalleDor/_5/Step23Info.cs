@@ -11,7 +11,7 @@ namespace CalleDor._5
     /// Holds one saved analysis (the First or Last record for one table type or stake) with its
     /// totals, per-stat results and advice list.
     /// </summary>
-    class Step23Info
+    partial class Step23Info
     {
         internal List<Step1UserStatInfo> StatsInfos = new List<Step1UserStatInfo>();
         internal double TotalScore = 0;

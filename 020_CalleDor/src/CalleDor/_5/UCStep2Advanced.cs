@@ -999,7 +999,7 @@ namespace CalleDor._5
         /// Captures each stat in display order. Score stores the LISScore. IsHigh uses the
         /// table-size-specific upper limit.
         /// </summary>
-        private List<Step1UserStatInfo> GetCurrentStatsInfos(List<Step_2.StatPreview> orderedStatPreviews)
+        internal static List<Step1UserStatInfo> GetCurrentStatsInfos(List<Step_2.StatPreview> orderedStatPreviews)
         {
             List<Step1UserStatInfo> res = new List<Step1UserStatInfo>();
             foreach (Step_2.StatPreview sp in orderedStatPreviews)
@@ -1025,7 +1025,7 @@ namespace CalleDor._5
         /// Sets the table-size flag, the raw score, the LISScore, the leak flags and the advice
         /// fields for one stat. The 6-max or full-ring limits are chosen by is6Max.
         /// </summary>
-        private void FillStatScoringInfo(ConfigSection configSection, bool is6Max)
+        internal static void FillStatScoringInfo(ConfigSection configSection, bool is6Max)
         {
             configSection.Is6Max = is6Max;
             double sclHigh = is6Max ? configSection.ScrHigh1 : configSection.ScrHigh2;
@@ -1088,7 +1088,7 @@ namespace CalleDor._5
         /// Score, never below 1. Example: if the value's range bucket lands on band 9 and Score is
         /// 7, the result is (9 + 7) / 2 = 8.
         /// </summary>
-        private float GetNewScore(ConfigSection configSection)
+        static float GetNewScore(ConfigSection configSection)
         {
             // Flop CBet% Success inside its optimal range skips the band scale. It compares
             // against the upper bounds of the first two ideal ranges: at or below the first gives
