@@ -139,6 +139,8 @@ namespace CalleDor._5
             // autoStart is passed as "True" or "False", from bool.ToString.
             flashAppProc = Process.Start("FlashApp.exe", "flvUrl=\"" + EscapeArg(URL) + "\" imgUrl=\"" + EscapeArg(imgUrl) + 
                 "\" captionUrl=\"" + EscapeArg(captionUrl) + "\" autoStart=" + autoStart.ToString());
+            // Mono on Unix hands out no window handle of another process: the player keeps its own window there.
+            if (Environment.OSVersion.Platform == PlatformID.Unix) return;
 
             flashAppProc.WaitForInputIdle();
 
