@@ -106,7 +106,7 @@ namespace CalleDor._
 		internal static void OpenBrowser(string url) => OpenItem(url);
 		internal static void yl9gGgrETH(string url) => OpenItem(url);
 		private void OpenLink(string url) => System.Diagnostics.Process.Start(url);
-		internal string[] GetFiltersTitles() => stepNames.Skip(1).ToArray();
+		internal string[] GetFiltersTitles() => stepNames;
 		internal string[] Gci12HGAy() => GetFiltersTitles();
 		internal string[] GetLeakNames() => GetFiltersTitles();
 		private UCStep1New VersionTracker => step1Control;
@@ -118,9 +118,11 @@ namespace CalleDor._
 		{
 			UCStep5 step5 = new UCStep5();
 			UCStep6 step6 = new UCStep6();
+			UCStep9 step9 = new UCStep9();
 			step5.Init();
 			step6.Init();
-			return new Control[] { new UCStep2Advanced(), new UCStep3Advanced(), new _5Limit.UCStep4(), step5, step6, new UCStep9() };
+			step9.InitGrid();
+			return new Control[] { new UCStep2Advanced(), new UCStep3Advanced(), new _5Limit.UCStep4(), step5, step6, step9 };
 		}
 		private SummaryChart objUCSummary = new SummaryChart(), handsChart = new SummaryChart(), stakesChart = new SummaryChart(), positionsChart = new SummaryChart();
 		internal StakeHistoryPanel ChartView => stakeHistoryPanel;
