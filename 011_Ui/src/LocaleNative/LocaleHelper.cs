@@ -32,40 +32,17 @@ namespace LocaleNative
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void ResetLocale()
 		{
-			if (localeChanged)
-			{
-				SetLocaleInfo(GetUserDefaultLCID(), LocaleDecimal, originalValue);
-				localeChanged = false;
-			}
 		}
 
-		/// <summary>
-		/// Reads the user's decimal separator into localeValue.
-		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void RefreshLocale()
 		{
-			StringBuilder lcData = new StringBuilder(8);
-			GetLocaleInfo(GetUserDefaultLCID(), LocaleDecimal, lcData, lcData.Capacity);
-			localeValue = lcData.ToString();
 		}
 
-		/// <summary>
-		/// Sets the decimal separator to "." for amounts written with one, keeping the old one for
-		/// ResetLocale.
-		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void ApplyLocale()
 		{
-			RefreshLocale();
-			if (localeValue != ".")
-			{
-				originalValue = localeValue;
-				localeChanged = SetLocaleInfo(GetUserDefaultLCID(), LocaleDecimal, ".");
-			}
 		}
-
-		private const uint LocaleDecimal = 14;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public LocaleHelper()
