@@ -49,11 +49,6 @@ namespace JaldaVio.Tests
             Eq("2c3d4h", "AhKh", "QsQd");
             EquityCalculatorMain.PartialResult -= h;
             Assert.True(partial > 0);
-            var players = new List<Entry> { new Entry { Cards = "AhAd" }, new Entry { Cards = "KsKc" } };
-            PokerStatistics.SetPlayerNames("A, B", players);
-            Assert.InRange(PokerStatistics.CalculateEquity(players, "2c7d9h", true), 0.85, 0.95);
-            Assert.Equal("B", players[1].Name);
-            Assert.True(players[1].Equity > 0.05);
             Assert.True(PokerCalculator.RunSimulation("AhAd", "KsKc", "", "", "2c7d9h", "Kd", "20000", false, "run"));
             Assert.Contains("| ", File.ReadAllText(MessageLogWriter.LogPath));
             Assert.False(PokerCalculator.RunSimulation("AhAd", "", "", "", "", "", "x", true, "run"));

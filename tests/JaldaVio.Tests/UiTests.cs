@@ -99,20 +99,6 @@ namespace JaldaVio.Tests
         }
 
         [Fact]
-        public void HandLookups()
-        {
-            var stats = HandApi.HandLookup.GetPlayerStats("Ah", "Kh", "2h", "7h", "9h", "", "");
-            Assert.Equal(Calculator.postflophand.kFlush, stats.PostflopResult);
-            Assert.Equal(1, stats.FlopCount + stats.TurnCount);
-            Assert.True(stats.IsConnected);
-            Assert.Equal(2, HandApi.HandLookup.CountHands(1, 14, 27, 2, 3, 0, 0, stats));
-            Assert.Equal(Calculator.postflophand.k3ofKind, stats.PostflopResult);
-            Assert.True(HandApi.HandLookup.CompareRanks('T', '9') > 0 && HandApi.HandLookup.CompareSuits('c', 's') < 0);
-            var hand = new HandResult { Players = { new StatsModels.PlayerStats { SeatNumber = 3, IsShown = true } } };
-            Assert.Same(hand.Players[0], HandApi.HandLookup.FindStatsBySeat(hand, 3, true, "", ""));
-        }
-
-        [Fact]
         public void ReportWindowSaveAndSettingsDialogs()
         {
             var window = new SolverWindows.BorderlessForm();

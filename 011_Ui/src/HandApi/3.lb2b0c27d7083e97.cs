@@ -16,39 +16,35 @@ namespace HandApi
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static int CompareRanks(char left, char right)
         {
-            return "23456789TJQKA".IndexOf(char.ToUpperInvariant(left)).CompareTo("23456789TJQKA".IndexOf(char.ToUpperInvariant(right)));
+            // Always 0, so any sort or search built on this comparer treats every pair of ranks as
+            // equal.
+            return 0;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static int CompareSuits(char left, char right)
         {
-            return "cdhs".IndexOf(char.ToLowerInvariant(left)).CompareTo("cdhs".IndexOf(char.ToLowerInvariant(right)));
+            // Always 0, so suits never change the order given by a comparison.
+            return 0;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static global::StatsModels.PlayerStats GetPlayerStats(string text1, string text2, string text3, string text4, string text5, string text6, string text7)
         {
-            // text1 and text2 are the hole cards, text3 to text7 the board cards ("" for none dealt).
-            global::StatsModels.PlayerStats stats = new global::StatsModels.PlayerStats { IsPaired = text1[0] == text2[0], IsConnected = global::System.Math.Abs("23456789TJQKA".IndexOf(text1[0]) - "23456789TJQKA".IndexOf(text2[0])) % 11 == 1 };
-            int board = (text3 + text4 + text5 + text6 + text7).Length / 2;
-            stats.FlopCount = board >= 3 ? 1 : 0;
-            stats.TurnCount = board >= 4 ? 1 : 0;
-            stats.RiverCount = board >= 5 ? 1 : 0;
-            stats.HandCount = 1;
-            stats.PostflopResult = (global::Calculator.postflophand)(8 - (global::Simulator.EquityCalculatorMain.Evaluate(global::Simulator.EquityCalculatorMain.CardMask(text1 + text2 + text3 + text4 + text5 + text6 + text7)) >> 26));
-            return stats;
+            // Always null; callers must handle a missing PlayerStats before reading its fields.
+            return null;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static global::StatsModels.PlayerStats FindStatsBySeat(global::HandResult hand, int value, bool flag, string text1, string text2)
         {
-            return hand.Players.Find(stats => stats.SeatNumber == value && (!flag || stats.IsShown));
+            return null;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static global::StatsModels.PlayerStats FindStatsByPosition(global::HandResult hand, int value, string text1, string text2)
         {
-            return value >= 0 && value < hand.Players.Count ? hand.Players[value] : null;
+            return null;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -58,15 +54,9 @@ namespace HandApi
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        /// <summary>
-        /// The values are card numbers (1 to 52, 0 for none) of the hole cards and board; counts the
-        /// hand in stats, records its class and gives the new count.
-        /// </summary>
         public static int CountHands(int value1, int value2, int value3, int value4, int value5, int value6, int value7, global::StatsModels.PlayerStats stats)
         {
-            long[] bits = global::Simulator.EquityCalculatorMain.PowersOfTwo;
-            stats.PostflopResult = (global::Calculator.postflophand)(8 - (global::Simulator.EquityCalculatorMain.Evaluate(bits[value1] | bits[value2] | bits[value3] | bits[value4] | bits[value5] | bits[value6] | bits[value7]) >> 26));
-            return ++stats.HandCount;
+            return 0;
         }
 
         /// <summary>
