@@ -230,15 +230,7 @@ namespace DorbeRex.Contents
 
         private void mnuLog_Click(object sender, RoutedEventArgs e) { new frmLogSubscriber().Show(); }
 
-        private void mnuErrors_Click(object sender, RoutedEventArgs e)
-        {
-            model.AnalyzeHM2Usage(null);
-            new ErrorViewer(model.BrokenNoteDefinitions.Concat(model.BrokenNoteDefinitionsImage).Concat(model.BrokenColorDefinitions).Concat(model.BrokenColorDefinitionsImage).ToList()).Show();
-        }
-
         private void mnuTags_Click(object sender, RoutedEventArgs e) { new frmTagEditor().ShowDialog(); }
-
-        private void mnuTutorial_Click(object sender, RoutedEventArgs e) { new Window { Title = "DorbeRex tutorial", Content = new Basic.BasicContainer(), Width = 800, Height = 600 }.Show(); }
 
         List<ReadDescription> SelectedDefinitions { get { return lbActiveNoteDefinitions.View.SelectedRows.OfType<ReadDescription>().ToList(); } }
 
@@ -248,33 +240,5 @@ namespace DorbeRex.Contents
         }
 
         private void mnuPartitions_Click(object sender, RoutedEventArgs e) { new frmPartitionOptions(SelectedDefinitions).ShowDialog(); }
-
-        // A player's timing chart, action scatter and tags: the player is typed as "name (site)".
-        private void mnuPlayerCharts_Click(object sender, RoutedEventArgs e)
-        {
-            var name = new TextBox { Width = 220 };
-            new AutoCompleteManager(name, false) { DataProvider = new AbstractGreDataProvider(model.Databases) };
-            var panel = new StackPanel { Margin = new Thickness(8), Children = { new Label { Content = "Player, as 'name (site)':" }, name } };
-            var window = new Window { Title = "Player charts", Content = panel, SizeToContent = SizeToContent.WidthAndHeight, Owner = Window.GetWindow(this) };
-            Player Find()
-            {
-                int open = name.Text.LastIndexOf('(');
-                var p = open < 0 || model.Databases.Count == 0 ? null : model.PlayerLibrary.GetPlayer(name.Text.Substring(0, open).Trim(), (Sites)Enum.Parse(typeof(Sites), name.Text.Substring(open + 1).TrimEnd(')'), true), model.Databases[0]);
-                if (p == null) MessageBox.Show("Player not found.");
-                return p;
-            }
-            void Add(string caption, Func<Player, object> show)
-            {
-                var b = new Button { Content = caption, Margin = new Thickness(0, 4, 0, 0) };
-                b.Click += (s, a) => { var p = Find(); if (p != null) new Window { Title = caption + ": " + p.Name, Content = show(p), Width = 500, Height = 400 }.Show(); };
-                panel.Children.Add(b);
-            }
-            Add("Timing chart", p => new CaddyClock(model, p.Id));
-            Add("Action scatter", p => new CaddyScatter(model, p.Id));
-            var tags = new Button { Content = "Tags", Margin = new Thickness(0, 4, 0, 0) };
-            tags.Click += (s, a) => { var p = Find(); if (p != null) new BadgeChooser(-1, p, 0).ShowDialog(); };
-            panel.Children.Add(tags);
-            window.Show();
-        }
     }
 }

@@ -11,16 +11,6 @@ namespace DorbeRex.Tests
 {
     public class ExportTests
     {
-        static object Run(BackgroundWorker w)
-        {
-            object rv = null;
-            var done = new ManualResetEvent(false);
-            w.RunWorkerCompleted += (s, e) => { rv = e.Error ?? e.Result; done.Set(); };
-            w.RunWorkerAsync();
-            Assert.True(done.WaitOne(60000));
-            return rv;
-        }
-
         [Fact]
         public void CsvExportAndSystemReportCarryThePreloadedNotes()
         {
@@ -29,18 +19,18 @@ namespace DorbeRex.Tests
             var taker = model.GetTaskNoteTaker(model.ActiveNoteDefinitions);
             taker.Start();
             Fixture.Wait(() => taker.PercentComplete == 100);
-            Run(new BulkPlayerLoader(model));
+            Fixture.Run(new BulkPlayerLoader(model));
             var cwd = Path.Combine(model.OutputPath, "a", "b", "c");
             Directory.CreateDirectory(cwd);
             Directory.CreateDirectory(Path.Combine(model.OutputPath, "Data"));
             var old = Environment.CurrentDirectory;
             Environment.CurrentDirectory = cwd;
-            Run(new NotesToCSVExporter());
+            Fixture.Run(new NotesToCSVExporter());
             Environment.CurrentDirectory = old;
             Assert.Contains("Hero;Stars;", File.ReadAllText(Path.Combine(model.OutputPath, "Data", "Export.csv")));
             Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             var report = new SystemReportGenerator(model);
-            Assert.Null(Run(report));
+            Assert.Null(Fixture.Run(report));
             Assert.Contains("NumberofNotes: 1", File.ReadAllText(Path.Combine(model.OutputPath, "SystemData.txt")));
             File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), report.FileName));
         }
@@ -52,7 +42,7 @@ namespace DorbeRex.Tests
             var folder = Path.Combine(model.OutputPath, "service");
             Fixture.Raiser("Served").SaveToFolder(folder);
             using (new AuthUpdateService.Server("http://127.0.0.1:18732/AuthUpdate/", folder))
-                Assert.Equal(true, Run(new DefinitionDownloader(model, new Dictionary<long, List<long>> { { 1, new List<long> { 1 } } })));
+                Assert.Equal(true, Fixture.Run(new DefinitionDownloader(model, new Dictionary<long, List<long>> { { 1, new List<long> { 1 } } })));
             Assert.Equal("Served", model.ActiveNoteDefinitions.Single().Name);
         }
 

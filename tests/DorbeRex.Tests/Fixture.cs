@@ -63,6 +63,16 @@ Total pot $6.50 | Rake $0";
             return rd;
         }
 
+        public static object Run(System.ComponentModel.BackgroundWorker w)
+        {
+            object rv = null;
+            var done = new ManualResetEvent(false);
+            w.RunWorkerCompleted += (s, e) => { rv = e.Error ?? e.Result; done.Set(); };
+            w.RunWorkerAsync();
+            Xunit.Assert.True(done.WaitOne(60000));
+            return rv;
+        }
+
         public static void Wait(Func<bool> done)
         {
             for (int i = 0; i < 300 && !done(); i++) Thread.Sleep(100);

@@ -16,16 +16,6 @@ namespace DorbeRex.Tests
 {
     public class WorkerTests
     {
-        static object Run(BackgroundWorker w)
-        {
-            object rv = null;
-            var done = new ManualResetEvent(false);
-            w.RunWorkerCompleted += (s, e) => { rv = e.Error ?? e.Result; done.Set(); };
-            w.RunWorkerAsync();
-            Assert.True(done.WaitOne(60000));
-            return rv;
-        }
-
         // The model with the raiser's note taken from the hand.
         static CaddyModel Noted()
         {
@@ -45,12 +35,12 @@ namespace DorbeRex.Tests
             model.SaveDefinition(Fixture.Raiser("Opener"), "Opener", true);
             db.ExecuteNonQuery("update PlayerDefinitions set Instances = 3");
             db.ExecuteNonQuery("insert into PlayerDefinitions (ReferenceID, PlayerID, PlayerName, Instances) values (@p0, 1, 'Hero', 1)", model.ActiveNoteDefinitions[1].DatabaseID);
-            Assert.Equal(true, Run(new GroupApplier(model.Databases, true, false, false, true)));
+            Assert.Equal(true, Fixture.Run(new GroupApplier(model.Databases, true, false, false, true)));
             Assert.Equal("Opener" + Environment.NewLine + "Raiser x3", db.GetPlayerNoteBlob(1));
             Assert.Equal("red", db.ExecuteScalar("select specialchar from player_notes where player_id = 1"));
-            Assert.Equal(true, Run(new NoteRemover(model, model.Databases, model.ActiveNoteDefinitions[0], false, false, false)));
+            Assert.Equal(true, Fixture.Run(new NoteRemover(model, model.Databases, model.ActiveNoteDefinitions[0], false, false, false)));
             Assert.Equal("Opener", db.GetPlayerNoteBlob(1));
-            Assert.Equal(true, Run(new BulkPlayerLoader(model)));
+            Assert.Equal(true, Fixture.Run(new BulkPlayerLoader(model)));
             var hero = model.PlayerLibrary.GetPlayer(1, db);
             Assert.Equal("Opener", hero.DbNotes.Single().Name);
         }
@@ -60,9 +50,9 @@ namespace DorbeRex.Tests
         {
             var model = Noted();
             var archiver = new NoteArchiver(model.Databases) { Folder = Path.Combine(model.OutputPath, "Export") };
-            Assert.Equal(true, Run(archiver));
+            Assert.Equal(true, Fixture.Run(archiver));
             Assert.StartsWith("Raiser", ExportedData.Load(archiver.FileName).Databases.Single().ExportedNotes.Single().Text);
-            Assert.Equal(true, Run(new VacuumCleaner(model, false)));
+            Assert.Equal(true, Fixture.Run(new VacuumCleaner(model, false)));
         }
 
         [Fact]
@@ -77,7 +67,7 @@ namespace DorbeRex.Tests
             licensed.LicenseKeys.Add("KEY-1");
             licensed.SaveToFolder(dir);
             var importer = new CoachingPackImporter(model, dir, null);
-            Assert.Equal(true, Run(importer));
+            Assert.Equal(true, Fixture.Run(importer));
             Assert.Contains("Licensed.xml: not licensed", importer.Errors);
             Assert.Equal(new[] { "Plain" }, model.AllNoteDefinitions.Select(d => d.Name));
         }
@@ -90,7 +80,7 @@ namespace DorbeRex.Tests
             new PokerStarsNotes().SaveFile(model.Settings.StarsNotes, false);
             var loose = new ColorDefinition { Description = "Loose", VpipMin = 45, StarsColorIndex = 3 };
             model.ColorManager.Definitions.Add(loose);
-            Assert.Contains("not authorized", ((Exception)Run(new CreateStarsColors(model))).Message);
+            Assert.Contains("not authorized", ((Exception)Fixture.Run(new CreateStarsColors(model))).Message);
             var db = model.Databases[0];
             db.ExecuteNonQuery("insert into compiledplayerresults (player_id, size, gametypeid, istournament, hands, vpiphands, pfrhands, sthands) values (2, '6mx6m', 1, 0, 200, 100, 20, 200), (1, '6mx6m', 1, 0, 200, 40, 30, 200)");
             var found = new Dictionary<string, string>();
@@ -109,7 +99,7 @@ namespace DorbeRex.Tests
             var stars = new PokerStarsNotes();
             stars.znotes.Add(new PokerStarsNotes.note { player = "Hero", label = "1", update = "0", Note = "my own note" });
             stars.SaveFile(file, false);
-            Assert.Equal(true, Run(new NoteSynchronizer(Sites.PokerStars, model.Databases, file, false, true, true, false, false, true, true, false, false)));
+            Assert.Equal(true, Fixture.Run(new NoteSynchronizer(Sites.PokerStars, model.Databases, file, false, true, true, false, false, true, true, false, false)));
             Assert.Equal("my own note" + Environment.NewLine + "®" + Environment.NewLine + "Raiser (100%)", PokerStarsNotes.LoadFile(file).znotes.Single().Note.Replace("\n", Environment.NewLine).Replace("\r\r", "\r"));
         }
     }
