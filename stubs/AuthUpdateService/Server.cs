@@ -11,20 +11,20 @@ using System.Xml.Linq;
 
 namespace AuthUpdateService
 {
-    public class Server : IDisposable
+    // Answers each SOAP 1.1 request posted to the prefix with the response element Respond makes for its operation.
+    public abstract class SoapServer : IDisposable
     {
-        static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/", T = "http://tempuri.org/";
+        protected static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/", T = "http://tempuri.org/";
         readonly HttpListener listener = new HttpListener();
-        readonly string definitionFolder;
-        public readonly List<XElement> Reports = new List<XElement>();
 
-        public Server(string prefix, string definitionFolder)
+        protected SoapServer(string prefix)
         {
-            this.definitionFolder = definitionFolder;
             listener.Prefixes.Add(prefix);
             listener.Start();
             new Thread(Loop) { IsBackground = true }.Start();
         }
+
+        protected abstract XElement Respond(XElement op);
 
         void Loop()
         {
@@ -33,13 +33,24 @@ namespace AuthUpdateService
                 HttpListenerContext context;
                 try { context = listener.GetContext(); }
                 catch (Exception) { return; }
-                var op = XDocument.Load(context.Request.InputStream).Root.Element(Soap + "Body").Elements().First();
-                var body = new XElement(T + (op.Name.LocalName + "Response"), Answer(op));
+                var body = Respond(XDocument.Load(context.Request.InputStream).Root.Element(Soap + "Body").Elements().First());
                 var envelope = new XDocument(new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "s", Soap), new XElement(Soap + "Body", body)));
                 context.Response.ContentType = "text/xml; charset=utf-8";
                 using (var w = new StreamWriter(context.Response.OutputStream)) w.Write(envelope.ToString(SaveOptions.DisableFormatting));
             }
         }
+
+        public void Dispose() { listener.Close(); }
+    }
+
+    public class Server : SoapServer
+    {
+        readonly string definitionFolder;
+        public readonly List<XElement> Reports = new List<XElement>();
+
+        public Server(string prefix, string definitionFolder) : base(prefix) { this.definitionFolder = definitionFolder; }
+
+        protected override XElement Respond(XElement op) { return new XElement(T + (op.Name.LocalName + "Response"), Answer(op)); }
 
         List<string> Files() { return Directory.GetFiles(definitionFolder, "*.xml").OrderBy(f => f).ToList(); }
 
@@ -72,7 +83,5 @@ namespace AuthUpdateService
                     return new XElement(result.Name, new XElement(T + "IsAuthorized", false), new XElement(T + "Message", "refused"));
             }
         }
-
-        public void Dispose() { listener.Close(); }
     }
 }

@@ -16,11 +16,7 @@ namespace DevExpress.Xpf.Core
 
 namespace DevExpress.Xpf.LayoutControl
 {
-    public enum GroupBoxView { GroupBox }
-    public class GroupBox : System.Windows.Controls.GroupBox
-    {
-        public GroupBoxView View { get; set; }
-    }
+    public class GroupBox : System.Windows.Controls.GroupBox { }
 }
 
 namespace DevExpress.Data

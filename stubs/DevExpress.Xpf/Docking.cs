@@ -17,8 +17,7 @@ namespace DevExpress.Xpf.Docking
         public static readonly DependencyProperty CaptionProperty = DependencyProperty.Register("Caption", typeof(string), typeof(BaseLayoutItem));
         public string Caption { get => (string)GetValue(CaptionProperty); set => SetValue(CaptionProperty, value); }
         // A closed item stays where it is, hidden, until it is opened again.
-        public bool Closed { get; private set; }
-        public void SetClosed(bool closed) { Closed = closed; Visibility = closed ? Visibility.Collapsed : Visibility.Visible; }
+        public void SetClosed(bool closed) { Visibility = closed ? Visibility.Collapsed : Visibility.Visible; }
     }
     public class LayoutPanel : BaseLayoutItem { }
     public class DocumentPanel : LayoutPanel { }

@@ -2,64 +2,33 @@
 // answers the SOAP 1.1 SelectTelneRoHand and SaveTelneRoHand operations over HTTP and keeps the saved hands in memory.
 using System;
 using System.Collections.Generic;
-using System.Linq;
-using System.Net;
-using System.Threading;
 using System.Xml.Linq;
 
 namespace TorveRioService
 {
-    public class Server : IDisposable
+    public class Server : AuthUpdateService.SoapServer
     {
-        static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/", Tempuri = "http://tempuri.org/", Xsi = "http://www.w3.org/2001/XMLSchema-instance";
-        readonly HttpListener listener = new HttpListener();
+        static readonly XNamespace Xsi = "http://www.w3.org/2001/XMLSchema-instance";
         readonly Dictionary<int, XElement> hands = new Dictionary<int, XElement>();
 
-        public Server(string prefix)
-        {
-            listener.Prefixes.Add(prefix);
-            listener.Start();
-            new Thread(Loop) { IsBackground = true }.Start();
-        }
+        public Server(string prefix) : base(prefix) { }
 
-        void Loop()
+        protected override XElement Respond(XElement operation)
         {
-            while (listener.IsListening)
-            {
-                HttpListenerContext context;
-                try { context = listener.GetContext(); }
-                catch (Exception) { return; }
-                Answer(context);
-            }
-        }
-
-        void Answer(HttpListenerContext context)
-        {
-            XElement operation = XDocument.Load(context.Request.InputStream).Root.Element(Soap + "Body").Elements().First();
-            XElement result;
             lock (hands)
             {
                 if (operation.Name.LocalName == "SaveTelneRoHand")
                 {
-                    XElement hand = operation.Element(Tempuri + "hand");
+                    XElement hand = operation.Element(T + "hand");
                     int id = hands.Count + 1;
-                    hand.SetElementValue(Tempuri + "HandID", id);
+                    hand.SetElementValue(T + "HandID", id);
                     hands[id] = hand;
-                    result = new XElement(Tempuri + "SaveTelneRoHandResponse", new XElement(Tempuri + "SaveTelneRoHandResult", id));
+                    return new XElement(T + "SaveTelneRoHandResponse", new XElement(T + "SaveTelneRoHandResult", id));
                 }
-                else
-                {
-                    hands.TryGetValue((int)operation.Element(Tempuri + "handID"), out XElement hand);
-                    result = new XElement(Tempuri + "SelectTelneRoHandResponse", new XElement(Tempuri + "SelectTelneRoHandResult", hand == null ? (object)new XAttribute(Xsi + "nil", true) : hand.Elements()));
-                }
+                hands.TryGetValue((int)operation.Element(T + "handID"), out XElement found);
+                return new XElement(T + "SelectTelneRoHandResponse", new XElement(T + "SelectTelneRoHandResult", found == null ? (object)new XAttribute(Xsi + "nil", true) : found.Elements()));
             }
-            byte[] body = System.Text.Encoding.UTF8.GetBytes(new XElement(Soap + "Envelope", new XElement(Soap + "Body", result)).ToString(SaveOptions.DisableFormatting));
-            context.Response.ContentType = "text/xml; charset=utf-8";
-            context.Response.OutputStream.Write(body, 0, body.Length);
-            context.Response.Close();
         }
-
-        public void Dispose() => listener.Close();
 
         public static void Main(string[] args)
         {
