@@ -16,7 +16,11 @@ namespace DevExpress.Xpf.Core
 
 namespace DevExpress.Xpf.LayoutControl
 {
-    public class GroupBox : System.Windows.Controls.GroupBox { }
+    public enum GroupBoxView { GroupBox }
+    public class GroupBox : System.Windows.Controls.GroupBox
+    {
+        public GroupBoxView View { get; set; }
+    }
 }
 
 namespace DevExpress.Data

@@ -39,8 +39,11 @@ namespace DevExpress.Xpf.Grid
         public string DisplayFormat { get; set; }
     }
 
+    public class RowData { public object Row { get; internal set; } }
+
     public class EditGridCellData
     {
+        public RowData RowData { get; set; }
         public RowTypeDescriptor Data { get; set; }
         public object Value { get; set; }
     }
@@ -52,8 +55,6 @@ namespace DevExpress.Xpf.Grid
         public GridColumn Column { get; internal set; }
         public int ListSourceRowIndex1 { get; internal set; }
         public int ListSourceRowIndex2 { get; internal set; }
-        public object Value1 { get; internal set; }
-        public object Value2 { get; internal set; }
         public int Result { get; set; }
         public bool Handled { get; set; }
     }
@@ -165,11 +166,10 @@ namespace DevExpress.Xpf.Grid
             {
                 var args = new CustomColumnSortEventArgs
                 {
-                    Column = column, ListSourceRowIndex1 = list.IndexOf(a), ListSourceRowIndex2 = list.IndexOf(b),
-                    Value1 = Field(a, column.FieldName), Value2 = Field(b, column.FieldName)
+                    Column = column, ListSourceRowIndex1 = list.IndexOf(a), ListSourceRowIndex2 = list.IndexOf(b)
                 };
                 CustomColumnSort(this, args);
-                int r = args.Handled ? args.Result : Comparer.Default.Compare(args.Value1, args.Value2);
+                int r = args.Handled ? args.Result : Comparer.Default.Compare(Field(a, column.FieldName), Field(b, column.FieldName));
                 return direction == ListSortDirection.Descending ? -r : r;
             });
         }
@@ -191,7 +191,7 @@ namespace DevExpress.Xpf.Grid
             }
         }
 
-        // A cell shows its field, or the column's CellTemplate over an EditGridCellData whose Data describes the row.
+        // A cell shows its field, or the column's CellTemplate over an EditGridCellData whose Data describes the row and RowData.Row is it.
         class Column : DataGridTemplateColumn
         {
             readonly GridControl grid;
@@ -205,7 +205,7 @@ namespace DevExpress.Xpf.Grid
                     if (!string.IsNullOrEmpty(Source.FieldName)) text.SetBinding(TextBlock.TextProperty, new Binding(Source.FieldName) { Mode = BindingMode.OneWay });
                     return text;
                 }
-                var data = new EditGridCellData { Data = new RowTypeDescriptor(grid.Table.Items.IndexOf(dataItem), dataItem), Value = Field(dataItem, Source.FieldName) };
+                var data = new EditGridCellData { RowData = new RowData { Row = dataItem }, Data = new RowTypeDescriptor(grid.Table.Items.IndexOf(dataItem), dataItem), Value = Field(dataItem, Source.FieldName) };
                 return new ContentPresenter { Content = data, ContentTemplate = Source.CellTemplate };
             }
         }
