@@ -1,31 +1,15 @@
-using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ElbeNex;
 
 namespace Selection
 {
-    // Picks one entry from a list (stake names here); SelectedStake holds the text chosen when the dialog closes with OK.
-    internal class StakeSelectionDialog : Form
+    // 020's one-stake picker over a list of names; SelectedStake is the name chosen with OK.
+    internal class StakeSelectionDialog : StakePicker.StakeListDialog
     {
-        internal string SelectedStake;
-        protected readonly ComboBox Choices = new ComboBox { Left = 10, Top = 12, Width = 260, DropDownStyle = ComboBoxStyle.DropDownList };
+        internal new string SelectedStake => SelectedText;
 
-        public StakeSelectionDialog(IEnumerable items)
-        {
-            foreach (object item in items) Choices.Items.Add(item);
-            if (Choices.Items.Count > 0) Choices.SelectedIndex = 0;
-            Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Left = 280, Top = 11 };
-            ok.Click += (s, e) => OnPicked();
-            Controls.Add(Choices);
-            Controls.Add(ok);
-            AcceptButton = ok;
-            ClientSize = new System.Drawing.Size(365, 45);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-        }
-
-        protected virtual void OnPicked() => SelectedStake = Choices.Text;
+        public StakeSelectionDialog(List<string> items) : base(items) { }
     }
 
     // Asks whether the chart takes all saved rows or the rows of one stake.
@@ -48,17 +32,20 @@ namespace Selection
 
 namespace uXKQdLGIcuI3q3fnCL
 {
-    // Picks one stake from a list; bz (also SelectedStake) holds the stake chosen when the dialog closes with OK.
-    internal class StakeSelectionDialog : Selection.StakeSelectionDialog
+    // 020's one-stake picker over the stakes' names; bz (also SelectedStake) is the stake chosen with OK. With no
+    // stakes it shows the about form and closes, as the picker does.
+    internal class StakeSelectionDialog : StakePicker.StakeListDialog
     {
-        internal Stake bz;
+        private readonly List<Stake> stakes;
+        internal Stake bz => stakes.Find(s => s.NameAndCurrencyAndGameType == SelectedText);
         internal new Stake SelectedStake => bz;
 
-        public StakeSelectionDialog(List<Stake> stakes) : base(stakes)
+        public StakeSelectionDialog(List<Stake> stakes) : base(stakes.Count > 0 ? stakes.ConvertAll(s => s.NameAndCurrencyAndGameType) : new List<string> { "" })
         {
-            Choices.Format += (s, e) => e.Value = ((Stake)e.ListItem).NameAndCurrencyAndGameType;
+            this.stakes = stakes;
+            if (stakes.Count > 0) return;
+            LeakWarning.AboutForm.ShowForm();
+            Close();
         }
-
-        protected override void OnPicked() => bz = Choices.SelectedItem as Stake;
     }
 }
