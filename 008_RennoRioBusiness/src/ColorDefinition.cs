@@ -139,17 +139,6 @@ namespace RennoRio.Business
             return VIPList.Contains(player.Name) || player.Stats.Any(s => IsStatsMeetCriteria(player.Name, player.Site, s, null, false, out d));
         }
 
-        // The note definitions the type requires: each must have matched within its frequency bounds.
-        public bool IsNotesMeetCriteria(IEnumerable<NoteDetails> notes)
-        {
-            foreach (var r in RequiredDorbeRex)
-            {
-                var n = notes.FirstOrDefault(x => x.Definition != null && (x.Definition.ID == r.DefinitionID || x.Definition.Name == r.DefinitionName));
-                if (n == null || n.Instances < r.MinimumInstances || n.Success < r.MinimumFrequency || r.MaximumFrequency > 0 && n.Success > r.MaximumFrequency) return false;
-            }
-            return true;
-        }
-
         // Evaluates the composite definitions for the player: {N name} stands for that note's success rate, {S stat} for a
         // statistic; & | ! and comparisons combine them. A composite whose sample expression fails is skipped.
         public static void SetCompositeNotes(Player player, IEnumerable<NoteDetails> notes, List<ReadDescription> definitions, string separator, ref string output, string prefix,

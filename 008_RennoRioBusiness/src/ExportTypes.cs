@@ -8,6 +8,5 @@ namespace RennoRio.Business
         TwoPlusTwo,
         RennorioForums,
         LiquidPoker
-        ,TipServer, OmaticPro, Pio
     }
 }

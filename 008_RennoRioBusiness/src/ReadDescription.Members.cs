@@ -276,7 +276,6 @@ namespace RennoRio.Business
         [XmlIgnore] public Dictionary<Guid, Guid> TurnFilterMappings { get; set; } = new Dictionary<Guid, Guid>();
         [XmlIgnore] public Dictionary<Guid, Guid> RiverFilterMappings { get; set; } = new Dictionary<Guid, Guid>();
 
-        public string TagDescription { get { return string.Join("|", Tags); } }
         public string TagDescriptionSpaces { get { return string.Join(" ", Tags); } }
 
         // A definition whose hand filters are all off: every holding passes ("air" included).

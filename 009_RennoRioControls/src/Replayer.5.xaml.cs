@@ -574,7 +574,7 @@ namespace RennoRio.Controls
             try
             {
                 // Exceptions, including a null ShadowTable, are swallowed without any report.
-                GlobalController.RequestExport(Hand, ShadowTable.CurrentHand, ExportTypes.TipServer);
+                GlobalController.RequestExport(Hand, ShadowTable.CurrentHand, ExportTypes.TwoPlusTwo);
             }
             catch
             {
@@ -586,7 +586,7 @@ namespace RennoRio.Controls
         {
             try
             {
-                GlobalController.RequestExport(Hand, ShadowTable.CurrentHand, ExportTypes.OmaticPro);
+                GlobalController.RequestExport(Hand, ShadowTable.CurrentHand, ExportTypes.RennorioForums);
             }
             catch
             {
@@ -598,7 +598,7 @@ namespace RennoRio.Controls
         {
             try
             {
-                GlobalController.RequestExport(Hand, ShadowTable.CurrentHand, ExportTypes.Pio);
+                GlobalController.RequestExport(Hand, ShadowTable.CurrentHand, ExportTypes.LiquidPoker);
             }
             catch
             {

@@ -297,13 +297,6 @@ namespace RennoRio.Business.Database
             return hand;
         }
 
-        // The hands of a player, newest first.
-        public List<Hand> GetHandsOfPlayer(Player player, int count)
-        {
-            return GetTable("select h.id from handhistories h join handplayers hp on hp.hand_id = h.id where hp.player_id = @p0 order by h.id desc limit @p1", player.Id, count)
-                .Rows.Cast<DataRow>().Select(r => GetHandByID(Convert.ToInt32(r[0]))).Where(h => h != null).ToList();
-        }
-
         // State is the definitions by ID: each gets the number of players whose notes carry its output.
         public void UpdateDefinitionMetricsFromDatabase(object state)
         {
