@@ -145,8 +145,6 @@ namespace ElbeNex
                 Report("Step " + step);
                 Instance?.LoadStep(true, step);
             }
-
-            internal void lUu4zLruI8(bool done, int step) => Advance(done, step);
         }
     }
 }

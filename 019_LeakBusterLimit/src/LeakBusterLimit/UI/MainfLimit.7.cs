@@ -92,26 +92,20 @@ namespace LeakBusterLimit.UI
 
         private void OnWaitLabelClick(object sender, EventArgs e) => OnActivateClick(sender, e);
 
-        // Step 6: the 50 numbered hand filters; a chosen filter shows its hands and its video.
-        private void InitStep6Grid()
-        {
-            profileComboBox.Items.Clear();
-            for (int i = 0; i < 50; i++)
-                profileComboBox.Items.Add(i.ToString());
-        }
+        // Step 6: the designer's numbered hand filters (profileComboBox); a chosen filter shows its hands and its video.
+        private void InitStep6Grid() => historyGrid.Rows.Clear();
 
         private void OnProfileSelected(object sender, EventArgs e)
         {
             int filterNo = profileComboBox.SelectedIndex;
-            if (filterNo < 0)
+            var hands = filterNo < 0 ? null : step6Filters.GetFilteredHands(filterNo, false, true);
+            if (hands == null)
                 return;
             historyGrid.Rows.Clear();
-            foreach (var hand in step6Filters.GetFilteredHands(filterNo, !lastSixMax, lastSixMax))
+            foreach (var hand in hands)
                 historyGrid.Rows[historyGrid.Rows.Add(hand.HoleCardString, hand.NetAmountWon)].Tag = hand;
             LoadMovie(null, MovieLinks[6], 6, filterNo);
         }
-
-        private bool lastSixMax = true;
 
         private void OnFilterListDoubleClick(object sender, EventArgs e) => RunFilter(filterList.Text);
 
