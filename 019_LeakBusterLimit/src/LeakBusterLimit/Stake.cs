@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace LeakBusterLimit
 {
-    // The Omaha edition's stake, gathered from the Limit module's hands.
+    // The Limit edition's stake (021's ElbeNex.Stake), gathered from the Limit module's hands.
     internal class Stake : ElbeNex.Stake
     {
         public override string ToString() => Name;
