@@ -10,12 +10,13 @@ namespace Options
     internal static class AppEnvironment
     {
         internal static string InstallPath = GlobalClass.AppPath, StartupPath = GlobalClass.AppPath + Path.DirectorySeparatorChar;
-        internal static bool NoMoreGitHUD, ShowErrorInStep5, evQom4OrZ, Trial, ExtendedMode, CompatibilityMode, ShowOptimizedPlayer;
+        internal static bool NoMoreGitHUD, ShowErrorInStep5, Trial, ExtendedMode, CompatibilityMode, ShowOptimizedPlayer;
         internal static string PlayerFilter = "", SchemaName = "public";
         // The members' site (export uploads, time for the hash); the program's .config appSettings "MembersArea" points it elsewhere.
         internal static string MembersArea = System.Configuration.ConfigurationManager.AppSettings["MembersArea"] ?? "http://members.example/MembersArea/";
         internal static string V2mZjM9ZV, jwDNW4FHr, abx, O4EXidya7, nvr2fR25r, FirstColumnName, SecondColumnName, ThirdColumnName, FourthColumnName, FifthColumnName;
 
+        internal static bool evQom4OrZ => GlobalClass.AdvancedLogging;
         internal static string DataFolder => InstallPath + Path.DirectorySeparatorChar;
         internal static string tgoD56ZE4 => DataFolder;
         internal static string DatabaseHost { get { return GlobalClass.HostName; } set { GlobalClass.HostName = value; } }

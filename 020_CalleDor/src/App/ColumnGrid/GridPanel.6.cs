@@ -74,7 +74,6 @@ namespace App.ColumnGrid
 			this.sessionCountLabel = new System.Windows.Forms.Label();
 			this.biggestWinLabel = new System.Windows.Forms.Label();
 			this.biggestLossLabel = new System.Windows.Forms.Label();
-			this.hintTooltip = new System.Windows.Forms.ToolTip();
 			this.chartPanel = new System.Windows.Forms.Panel();
 			this.summaryLabel = new System.Windows.Forms.Label();
 			this.detailLabel = new System.Windows.Forms.Label();
@@ -138,7 +137,7 @@ namespace App.ColumnGrid
 			{
 				r.Location = new Point(4, y += 22);
 				r.AutoSize = true;
-				r.CheckedChanged += r.Name.StartsWith("extra") || r == extraRadio1 || r == extraRadio2 || r == extraRadio3 || r == extraRadio4 ? new System.EventHandler(this.OnTournamentRadioChanged) : this.OnStakeRadioChanged;
+				r.CheckedChanged += r == extraRadio1 || r == extraRadio2 || r == extraRadio3 || r == extraRadio4 ? new System.EventHandler(this.OnTournamentRadioChanged) : this.OnStakeRadioChanged;
 				this.optionsPanel.Controls.Add(r);
 			}
 			y = 0;

@@ -157,12 +157,13 @@ namespace CalleDor._
 		internal void CheckForUpdatesManually() => CheckVersionAndRelaunch();
 		internal void OpenMembersArea() => OpenItem(Options.AppEnvironment.MembersArea + "?hash=" + MembersAreaFuncs.GetHash(GetRegisteredSerial()));
 
+		// Same arguments as UCStep1's call (the renamed copies give the 5-max and show-all flags other names).
 		internal void RunStep1CompleteAnalysis_Step7Filters(Stake st, string gameType, bool is6Max, bool is5Max, bool showAll, DateTime from, DateTime to)
-			=> RunAllSteps(st, gameType, is6Max, is6Max, showAll, from, to);
-		internal void ShowStep7Results(Stake st, string gameType, bool is6Max, bool showAll, bool useDates, DateTime from, DateTime to)
-			=> RunAllSteps(st, gameType, is6Max, is6Max, !useDates, from, to);
-		internal void Ss6aWIoYZi(Stake st, string gameType, bool is6Max, bool useDates, bool showAll, DateTime from, DateTime to)
-			=> RunAllSteps(st, gameType, is6Max, is6Max, !useDates, from, to);
+			=> RunAllSteps(st, gameType, is6Max, is5Max, showAll, from, to);
+		internal void ShowStep7Results(Stake st, string gameType, bool is6Max, bool is5Max, bool showAll, DateTime from, DateTime to)
+			=> RunAllSteps(st, gameType, is6Max, is5Max, showAll, from, to);
+		internal void Ss6aWIoYZi(Stake st, string gameType, bool is6Max, bool is5Max, bool showAll, DateTime from, DateTime to)
+			=> RunAllSteps(st, gameType, is6Max, is5Max, showAll, from, to);
 
 		private void RunStepsForCollection(bool isExCalled, Stake stake, ComboBox.ObjectCollection items, bool isLag, bool is6Max, bool applied,
 			string targetEqCount, bool applyPost, DateTime from, DateTime to)

@@ -12,7 +12,7 @@ namespace CalleDor._5
     // Step 5's query dialog: the step 8 dialog plus whether the result is saved for step 1.
     internal class frmTroubleConfig : FrmStep8Config
     {
-        internal ComboBox cbMethod => (ComboBox)Controls.Find("cbMethod", true)[0];
+        internal ComboBox cbMethod => ModeComboBox;
         internal bool SaveStep1 => cbMethod.SelectedIndex <= 1;
         internal bool SaveStep16Max => cbMethod.SelectedIndex == 0;
     }
