@@ -149,8 +149,8 @@ namespace CalleDor._
 		}
 		internal void ShowStep(int step, bool silent) => RunStep(step, silent);
 		internal void euuaIXAhLP(int step, bool silent) => RunStep(step, silent);
-		internal void ShowOptions() => OnSettingsClick(null, null);
-		internal void ShowAdvanced() => RunStep(1, false);
+		internal void ShowOptions() => CheckForUpdatesManually();
+		internal void ShowAdvanced() => OpenMembersArea();
 		internal void ApplyLanguage() => RefreshAll();
 		internal void RefreshAllLanguages() => RefreshAll();
 		internal void FillFilterFromDefault() => configDialog.LoadSettings();

@@ -128,21 +128,6 @@ namespace CalleDor._5
             }).Select(h => Single(h, comp)).ToList();
         }
 
-        internal static Image GetImageForCards(params string[] cards)
-        {
-            Bitmap bmp = new Bitmap(Math.Max(1, cards.Length * 26), 34);
-            using (Graphics g = Graphics.FromImage(bmp))
-            using (Font f = new Font(FontFamily.GenericSansSerif, 9f, FontStyle.Bold))
-                for (int i = 0; i < cards.Length; i++)
-                {
-                    int c;
-                    if (!int.TryParse(cards[i], out c) || c < 0 || c > 51) continue;
-                    Rectangle r = new Rectangle(i * 26, 0, 24, 33);
-                    g.FillRectangle(Brushes.White, r);
-                    g.DrawRectangle(Pens.Gray, r);
-                    g.DrawString(Ranks[c % 13] + "" + "cdhs"[c / 13], f, c / 13 == 1 || c / 13 == 2 ? Brushes.Red : Brushes.Black, r.X + 2, 8);
-                }
-            return bmp;
-        }
+        internal static Image GetImageForCards(params string[] cards) => PokerHandRecords.HandRecord.RenderHandImage(cards);
     }
 }
