@@ -253,7 +253,7 @@ namespace HandHistory
 				list2.Add(summary);
 			}
 			// Filtering runs after a summary has been built for every selected hand. Only
-			// summaries whose Label appears in ids are returned, in the order the hands were
+			// summaries whose GameNumber appears in ids are returned, in the order the hands were
 			// selected.
 			return list2.Where(new Func<HandSummary, bool>(holeCardFilter.Matches)).ToList<HandSummary>();
 		}
