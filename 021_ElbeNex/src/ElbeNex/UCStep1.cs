@@ -102,10 +102,10 @@ namespace ElbeNex
         {
             Action[] steps =
             {
-                () => ChartDashboard.ChartDashboardControl.Instance.DisplaySession(false, true, stake != null, maxSwitchOn, !c.IsCashGame, from, to, period, 0, null, stake?.NameAndCurrencyAndGameType, stake, null, null, false),
-                () => App.Shared.CertificateControl.Instance.ShowResults(true, false, stake != null, maxSwitchOn, !c.IsCashGame, from, to, period, 0, null, stake?.NameAndCurrencyAndGameType, stake, null, null, false),
+                () => ChartDashboard.ChartDashboardControl.Instance.DisplaySession(false, c.HasStoredValue, stake != null, maxSwitchOn, c.ShowAll, from, to, period, 0, null, stake?.NameAndCurrencyAndGameType, stake, null, null, false),
+                () => App.Shared.CertificateControl.Instance.ShowResults(true, c.HasStoredValue, stake != null, maxSwitchOn, c.ShowAll, from, to, period, 0, null, stake?.NameAndCurrencyAndGameType, stake, null, null, false),
                 () => PositionStatsUi.PositionStatsView.Instance.ApplyStakeFilter(stake, period, c.HasStoredValue, c.IsCashGame, c.ShowAll, from, to),
-                () => global::Controls.ValueGrid.DateSelectionPanel.Instance.SetSelectedFilter(stake, c.ShowAll, !c.IsCashGame, period, from, to),
+                () => global::Controls.ValueGrid.DateSelectionPanel.Instance.SetSelectedFilter(stake, c.IsCashGame, c.ShowAll, period, from, to),
                 () => App.Selection.DateRangePanel.Instance.ApplyFilters(stake, c.IsCashGame, c.ShowAll, period, from, to),
                 () => Mainf.Instance.RunAllFilters(stake, period, maxSwitchOn, c.ShowAll, c.HasStoredValue, from, to),
             };

@@ -28,7 +28,7 @@ namespace App.Selection
         /// before a long recalculation continues.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ResetPanels() { int newLineIndex; foreach (Control control in pnlGraphAttachHolder.Controls) { if (control is PanelEx) { PanelEx panel = control as PanelEx; if (panel.Tag == null) continue; if ((newLineIndex = panel.Text.IndexOf(Environment.NewLine)) != -1) panel.Text = panel.Text.Substring(0, newLineIndex); StatNode node = panel.Tag as StatNode; node.Weight = 0; node.Count = 0; node.Hands = new List<ExHm2PlayerHand>(); node.Children = null; node.SetExpanded(false); panel.Style.ForeColor.Color = Color.Black; node.Count = 0; node.Total = 0; } } ColorPanels(); Application.DoEvents(); }
+        private void ResetPanels() { int newLineIndex; foreach (Control control in pnlGraphAttachHolder.Controls) { if (control is PanelEx) { PanelEx panel = control as PanelEx; if (panel.Tag == null) continue; if ((newLineIndex = panel.Text.IndexOf(Environment.NewLine)) != -1) panel.Text = panel.Text.Substring(0, newLineIndex); StatNode node = panel.Tag as StatNode; node.Weight = 0; node.Value = 0; node.Hands = new List<ExHm2PlayerHand>(); node.Children = null; node.SetExpanded(false); panel.Style.ForeColor.Color = Color.Black; node.Count = 0; node.Total = 0; } } ColorPanels(); Application.DoEvents(); }
         /// <summary>
         /// Panels with no tag are never drawn as selected.
         /// </summary>
