@@ -109,9 +109,9 @@ namespace DorbeRex.Contents
 
         private void EditSelectedColorDefinition() { List2_MouseDoubleClick(); }
 
-        private void mnuNewNoteDefinition_Click(object sender, RoutedEventArgs e) { AddDocument(new NoteDefinitions.pnlNoteEditor(model) { Caption = "New Note Definition" }); }
+        private void mnuNewNoteDefinition_Click(object sender, RoutedEventArgs e) { bOpenNote_Click(sender, e); }
 
-        private void mnuNewColorDefinition_Click(object sender, RoutedEventArgs e) { AddDocument(new pnlColorDefinition { Caption = "New Color Definition" }); }
+        private void mnuNewColorDefinition_Click(object sender, RoutedEventArgs e) { bCreateColorCoding_Click(sender, e); }
 
         void AddDocument(BaseLayoutItem item)
         {

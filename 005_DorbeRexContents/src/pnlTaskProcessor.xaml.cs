@@ -288,6 +288,7 @@ namespace DorbeRex.Contents
                         bwNoteThread.RunWorkerAsync();
                         break;
                     case ProcessTaskTypes.checkIntegrity:
+                    case ProcessTaskTypes.RefreshNotes:
                     case ProcessTaskTypes.GroupApplier:
                         postMessage = " Group Applier";
                         bwNoteThread = new GroupApplier(cModel.Databases, cModel.Settings.HighlightNotes, cModel.Settings.IsShowPercentage, GlobalController.IsLogging, cModel.Settings.AddSpaceBetweenGroups);
@@ -354,7 +355,6 @@ namespace DorbeRex.Contents
                     case ProcessTaskTypes.update:
                     case ProcessTaskTypes.updatem:
                     case ProcessTaskTypes.Import:
-                    case ProcessTaskTypes.RefreshNotes:
                         postMessage = " Updating Notes: " + definitionConfig.Definition.Name;
                         hpNoteProcessor = cModel.GetTaskNoteTaker(new ObservableCollection<ReadDescription> { definitionConfig.Definition });
                         hpNoteProcessor.Start();

@@ -29,7 +29,7 @@ namespace DorbeRex.Business
         public string CydaZoNotes { get; set; } = "";
         public string LastExportPath { get; set; } = "";
         public string Groupings { get; set; } = "Preflop;Flop;Turn;River;";
-        public List<string> PriorityList { get; set; } = SortOrders.ToList();
+        public List<string> PriorityList { get; set; } = new List<string>();
         public bool UseGroupings { get; set; } = true;
         public bool HighlightNotes { get; set; }
         public bool IsShowPercentage { get; set; } = true;
@@ -124,6 +124,7 @@ namespace DorbeRex.Business
                 using (var f = File.OpenRead(fileName)) rv = (CaddySettings)new XmlSerializer(typeof(CaddySettings)).Deserialize(f);
             rv = rv ?? new CaddySettings();
             rv.FileName = fileName;
+            if (rv.PriorityList.Count == 0) rv.PriorityList = SortOrders.ToList();
             GlobalController.OrderedPrefixes.Clear();
             var index = 0;
             foreach (var g in rv.Groupings.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))

@@ -33,15 +33,17 @@ namespace DorbeRex.Tests
         }
 
         [Fact]
-        public void SettingsKeepTheGroupOrderAndPassword()
+        public void SettingsKeepTheGroupAndSortOrderAndPassword()
         {
             var model = Fixture.Model();
             GlobalController.OrderedPrefixes.TryAdd("Tilt", 9);
+            model.Settings.PriorityList.Reverse();
             model.Settings.Save();
             var loaded = CaddySettings.Load(model.Settings.FileName);
             Assert.Equal("Preflop;Flop;Turn;River;Tilt;", loaded.Groupings);
             Assert.Equal("postgres", Security.DecryptString(loaded.Password));
             Assert.Equal(4, GlobalController.OrderedPrefixes["Tilt"]);
+            Assert.Equal(model.Settings.PriorityList, loaded.PriorityList);
         }
 
         [Fact]
