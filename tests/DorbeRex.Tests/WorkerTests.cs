@@ -82,13 +82,15 @@ namespace DorbeRex.Tests
             model.ColorManager.Definitions.Add(loose);
             Assert.Contains("not authorized", ((Exception)Fixture.Run(new CreateStarsColors(model))).Message);
             var db = model.Databases[0];
-            db.ExecuteNonQuery("insert into compiledplayerresults (player_id, size, gametypeid, istournament, hands, vpiphands, pfrhands, sthands) values (2, '6mx6m', 1, 0, 200, 100, 20, 200), (1, '6mx6m', 1, 0, 200, 40, 30, 200)");
+            db.ExecuteNonQuery("insert into compiledplayerresults (player_id, size, gametypeid, istournament, hands, vpiphands, pfrhands, sthands) values (2, '6mx6m', 1, 0, 200, 100, 20, 200), (1, '6mx6m', 1, 0, 200, 40, 30, 200), (3, '6mx6m', 1, 0, 400, 240, 30, 400)");
+            CacheManager.Clear();
             var found = new Dictionary<string, string>();
-            var coder = new ColorCoder(new List<ColorDefinition> { loose }, DateTime.MinValue, DateTime.MaxValue, model.Databases, Sites.PokerStars, true, true, "", 0, null, null, 100, 0, 1, false, false);
+            var coder = new ColorCoder(new List<ColorDefinition> { loose }, DateTime.MinValue, DateTime.MaxValue, model.Databases, Sites.PokerStars, true, true, "", 0, null, null, 100, 350, 1, false, false);
             coder.playerProcessed += (s, e) => found[e.PlayerName] = e.ColorCode?.Description;
             coder.Run();
             Assert.Equal("Loose", found["Villain"]);
             Assert.Null(found["Hero"]);
+            Assert.Null(found["Small"]);
         }
 
         [Fact]
