@@ -50,6 +50,7 @@ namespace DorbeRex.Business
                 int dbCount = 0;
 
                 // The header replaces any earlier export. Rows are appended after it.
+                Directory.CreateDirectory("..\\..\\..\\Data");
                 File.WriteAllText("..\\..\\..\\Data\\Export.csv", csvBuffer.ToString());
                 csvBuffer.Clear();
 
@@ -137,12 +138,13 @@ namespace DorbeRex.Business
                             PlayerStats playerStats = null;
 
                             // Stats count only when both the minimum and maximum player bounds
-                            // match the note exactly. Otherwise the four stat cells are left
-                            // empty.
+                            // match the note exactly, or the note has no player range (0-0, a
+                            // stored note counted over all table sizes). Otherwise the four stat
+                            // cells are left empty.
                             if (stats != null)
-                                playerStats = stats.FirstOrDefault(s => s.MinimumPlayers == nd.MinimumPlayerRange && s.MaximumPlayers == nd.MaximumPlayerRange);
+                                playerStats = stats.FirstOrDefault(s => nd.MaximumPlayerRange == 0 || s.MinimumPlayers == nd.MinimumPlayerRange && s.MaximumPlayers == nd.MaximumPlayerRange);
 
-                            csvBuffer.Append(RennoRio.Business.Extensions.ToCSVCell(player.Name) + ";" 
+                            csvBuffer.Append(Environment.NewLine + RennoRio.Business.Extensions.ToCSVCell(player.Name) + ";" 
                                 + player.SiteAsString + ";" 
                                 + nd.GameDescription + ";"
                                 + nd.Prefix + ";"
