@@ -73,6 +73,7 @@ namespace DorbeRex.Contents
             GlobalVariables.PendingTaskManager.pendingTasksUpdated += PendingTaskManager_pendingTasksUpdated;
             GlobalVariables.PendingTaskManager.Initialize();
             GlobalVariables.Model = model;
+            GlobalVariables.LoadWordMappings();
             GlobalVariables.HeroTableNotes = new HeroTableNotes(model);
             model.definitionActivated += model_definitionActivated;
             model.definitionInactivated += model_definitionInactivated;

@@ -55,6 +55,7 @@ namespace DorbeRex.Contents
             if (!File.Exists(GlobalController.OutputPath + "colorMappings.dat")) {
                 CreateDefaultWordMappingsFile();
             }
+            GlobalController.WordMappings = WordMappings.Load(File.ReadAllText(GlobalController.OutputPath + "colorMappings.dat"));
         }
 
         private static void CreateDefaultWordMappingsFile() {

@@ -85,7 +85,7 @@ namespace DorbeRex.Contents {
         // assign the new aliases to the word mappings to be persisted
         GlobalController.WordMappings.Words = newWords;
         // save to disk
-        GlobalController.WordMappings.SaveToFile ( GlobalController.OutputPath + @"aliases.xml" );
+        GlobalController.WordMappings.SaveToFile ( GlobalController.OutputPath + "colorMappings.dat" );
 
         // The caption is reset only after the file write returns; if anything throws, the asterisk
         // stays.

@@ -36,5 +36,19 @@ namespace RennoRio.Business.Tests
             Assert.False(abc.IsStatsMeetCriteria(tight, out why));
             Assert.Equal("Bottom Pair", WordMappings.Load(DefaultColors.DefaultMappings).Word("BottomPair"));
         }
+
+        // The alias editor's round trip, as DorbeRex's GlobalVariables.LoadWordMappings (defaults written once, then read) and
+        // pnlAliasEditor.SaveAliases call it.
+        [Fact]
+        public void SavedAliasesAreReadBack()
+        {
+            string file = Path.Combine(Path.GetTempPath(), System.Guid.NewGuid().ToString("N") + "colorMappings.dat");
+            File.WriteAllText(file, DefaultColors.DefaultMappings);
+            var words = WordMappings.Load(File.ReadAllText(file));
+            Assert.Equal(166, words.Words.Count);
+            words.Words["BottomPair"] = "Bottom";
+            words.SaveToFile(file);
+            Assert.Equal("Bottom", WordMappings.Load(File.ReadAllText(file)).Word("BottomPair"));
+        }
     }
 }
