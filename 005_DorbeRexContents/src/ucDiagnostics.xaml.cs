@@ -153,9 +153,10 @@ namespace DorbeRex.Contents
                 // dispatcher.
                 this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal, new System.Action(delegate() { pbStatus.Value = hp.PercentComplete; }));
 
-                // Detaching both handlers at 100 percent makes the second pass start once, even if
-                // more hands arrive after completion.
-                if (hp.PercentComplete == 100)
+                // Detaching both handlers once the last hand is delivered makes the second pass start
+                // once, even if more hands arrive after completion. (PercentComplete stays at 99
+                // until the processor has finished, after the last handReady.)
+                if (hp.Streamer.Delivered == hp.Streamer.Count)
                 {
                     try
                     {
@@ -204,7 +205,7 @@ namespace DorbeRex.Contents
             // Processed and matched counts differ: only hands that produced notes raise
             // notesFound.
             statusMessage = "Processed hands:  " + np.TotalHandsProcessed + "     Matched hands:  " + handsProcessed + "     Hands/Second:  " + np.HandsPerSecond.ToString();
-            if (np.PercentComplete == 100)
+            if (np.Streamer.Delivered == np.Streamer.Count)
             {
                 // Stopping the timer leaves the label on this final message.
                 tmrUpdate.Stop();

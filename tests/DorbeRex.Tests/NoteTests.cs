@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using RennoRio.Business;
 using Xunit;
@@ -34,6 +35,26 @@ namespace DorbeRex.Tests
             var note = model.PlayerLibrary.GetPlayer("Hero", Sites.Stars, model.Databases[0]).DbNotes.Single();
             Assert.False(note.IsFitToBeShown());
             Assert.StartsWith("Occurrences 1", note.ReasonNotShown);
+        }
+
+        // As ucDiagnostics runs them: hands delivered by a HandProcessor, then a full (not seek) pass of the seek processor; each
+        // pass ends in the handler of its last hand.
+        [Fact]
+        public void DiagnosticsPassesEndAtTheirLastHand()
+        {
+            var model = Fixture.Model();
+            model.SaveDefinition(Fixture.Raiser("Raiser"), "Raiser", true);
+            var s = model.Settings;
+            var hp = new HandProcessor(s.ThreadCount, true, model.Databases, false, false, s.UseFilters, s.IncludeTournamentHands, s.IncludeCashHands, s.IsProcessHoldem, s.IsProcessOmaha,
+                s.AllowedSites, s.AllowedStakes, s.MinimumDate, s.MaximumDate, false);
+            var np = model.GetSeekProcessor(model.ActiveNoteDefinitions);
+            np.IsSeek = false;
+            var ended = new List<string>();
+            hp.handReady += (o, e) => { if (hp.Streamer.Delivered == hp.Streamer.Count) { ended.Add("delivery"); np.Start(); } };
+            np.handProcessed += (o, e) => { if (np.Streamer.Delivered == np.Streamer.Count) ended.Add("match"); };
+            hp.Start();
+            Fixture.Wait(() => ended.Count == 2);
+            Assert.Equal(new[] { "delivery", "match" }, ended);
         }
     }
 }
