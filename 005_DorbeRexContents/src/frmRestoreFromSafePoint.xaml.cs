@@ -151,6 +151,7 @@ namespace DorbeRex.Contents
                         {
                         }
                     }
+                    db.ProcessPendingInserts(false, GlobalController.IsLogging);
 
                     currentDatabase++;
                     // Progress is posted through the dispatcher because this loop runs on a

@@ -51,7 +51,14 @@ namespace DorbeRex.Tests
             var model = Noted();
             var archiver = new NoteArchiver(model.Databases) { Folder = Path.Combine(model.OutputPath, "Export") };
             Assert.Equal(true, Fixture.Run(archiver));
-            Assert.StartsWith("Raiser", ExportedData.Load(archiver.FileName).Databases.Single().ExportedNotes.Single().Text);
+            var saved = ExportedData.Load(archiver.FileName).Databases.Single();
+            Assert.StartsWith("Raiser", saved.ExportedNotes.Single().Text);
+            // Restored as frmRestoreFromSafePoint.RestoreDatabases does it.
+            var db = model.Databases[0];
+            db.TruncateNotes();
+            foreach (var note in saved.ExportedNotes) db.InsertRawRecord(note.PlayerID, note.Text, note.NoteDate, note.SpecialChar);
+            db.ProcessPendingInserts(false, false);
+            Assert.Equal("Raiser (100%)", db.GetPlayerNoteBlob(1));
             Assert.Equal(true, Fixture.Run(new VacuumCleaner(model, false)));
         }
 
