@@ -110,7 +110,7 @@ namespace DorbeRex.Contents
 
                         // Once a header is parsed, lines are skipped until the separator that
                         // follows it.
-                        if (findingMessage && item.Trim() != "Message:")
+                        if (findingMessage && item.Trim() != "#################################################################################################################################")
                             continue;
 
                         // A separator line ends the current entry; the entry is stored only if a

@@ -45,6 +45,18 @@ namespace RennoRio.Business.Tests
             Assert.Equal(AbstractPostgre.HM2_DB, AbstractPostgre.GetAllDatabases(Server, 5432, "postgres", "postgres", out int n)[Db]);
         }
 
+        // The calls frmImportHemNotes.ImportNotes makes for the entry "Villain~2~Calls flops~3~" of a notes file.
+        [Fact]
+        public void HemNotesImportStoresTheNoteOfTheEntrysPlayer()
+        {
+            Create();
+            var db = new HemPostgre(Server, 5432, "postgres", "postgres", Db, false, false, false, false);
+            db.TruncateNotes();
+            int id = db.GetPlayerID("Villain", 1, new[] { AbstractPostgre.GetSiteFromHEM((HEMSites)2) });
+            db.InsertRead("HEM Notes Import", id, "Calls flops", 3);
+            Assert.Equal("Calls flops", db.GetPlayerNoteBlob(2));
+        }
+
         [Fact]
         public void AliasCreatorAliasesThePlayersOfAColourDefinition()
         {
