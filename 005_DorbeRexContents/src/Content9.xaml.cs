@@ -139,7 +139,9 @@ namespace DorbeRex.Contents
                             name += ".rtf";
                         }
 
-                        string source = model.DefinitionPath + "\\" + name;
+                        // The copy is taken from the file the definition was loaded from or saved to
+                        // (Definitions\<name>.xml); only the exported copy is named .rtf.
+                        string source = rd.FileName;
 
                         if (!overwriteAll && File.Exists(dlg.SelectedPath + "\\" + name))
                         {

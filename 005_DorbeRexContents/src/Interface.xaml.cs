@@ -142,8 +142,8 @@ namespace DorbeRex.Contents
                         // The existing copy is looked up by file name without extension, in both
                         // saved forms. For example, "abc.nodef" checks for "abc.xml" and
                         // "abc.hmdef".
-                        Overwrite = File.Exists(model.DefinitionPath + @"NoteDefinitions\" + fiSource.Name.Replace(fiSource.Extension, "") + ".xml") ||
-                                    File.Exists(model.DefinitionPath + @"NoteDefinitions\" + fiSource.Name.Replace(fiSource.Extension, "") + ".hmdef");
+                        Overwrite = File.Exists(model.DefinitionPath + fiSource.Name.Replace(fiSource.Extension, "") + ".xml") ||
+                                    File.Exists(model.DefinitionPath + fiSource.Name.Replace(fiSource.Extension, "") + ".hmdef");
 
                         if (Overwrite && !OverwriteAll)
                         {
@@ -208,20 +208,21 @@ namespace DorbeRex.Contents
 
                                 // Both stored forms are deleted so the save below does not leave a
                                 // stale copy in the other format.
-                                if (File.Exists(model.DefinitionPath + @"NoteDefinitions\" + fiSource.Name.Replace(fiSource.Extension, "") + ".xml"))
-                                    File.Delete(model.DefinitionPath + @"NoteDefinitions\" + fiSource.Name.Replace(fiSource.Extension, "") + ".xml");
-                                if (File.Exists(model.DefinitionPath + @"NoteDefinitions\" + fiSource.Name.Replace(fiSource.Extension, "") + ".hmdef"))
-                                    File.Delete(model.DefinitionPath + @"NoteDefinitions\" + fiSource.Name.Replace(fiSource.Extension, "") + ".hmdef");
+                                if (File.Exists(model.DefinitionPath + fiSource.Name.Replace(fiSource.Extension, "") + ".xml"))
+                                    File.Delete(model.DefinitionPath + fiSource.Name.Replace(fiSource.Extension, "") + ".xml");
+                                if (File.Exists(model.DefinitionPath + fiSource.Name.Replace(fiSource.Extension, "") + ".hmdef"))
+                                    File.Delete(model.DefinitionPath + fiSource.Name.Replace(fiSource.Extension, "") + ".hmdef");
                             }
                         }
 
                         // Saving is skipped when the definition path, lower-cased, is empty or one
                         // of the two listed values. The definition is then imported in memory only
-                        // and picked up by no local file.
+                        // and picked up by no local file. Otherwise it is saved as <file name>.xml in
+                        // the definitions folder, where LoadNoteDefinitions below reads it.
                         if (!this.model.DefinitionPath.ToLower().In(
                             new string[] { "", @"holdemmanager", @"holdem manager" }))
                             rdImport.SaveToFile(
-                                model.DefinitionPath + @"NoteDefinitions\" + fiSource.Name.Replace(fiSource.Extension, ""));
+                                model.DefinitionPath + fiSource.Name.Replace(fiSource.Extension, "") + ".xml");
                     }
 
                     // Registration runs once per batch, after every file is processed. It sends

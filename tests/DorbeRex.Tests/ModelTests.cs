@@ -32,6 +32,50 @@ namespace DorbeRex.Tests
             Assert.Equal(new[] { "created Raiser", "modified Raiser", "inactive Raiser", "deleted Raiser" }, events);
         }
 
+        // Export copies the definition's own file; import saves it as <file name>.xml in the definitions folder.
+        [Fact]
+        public void ExportedDefinitionImportsBackIntoTheList()
+        {
+            var model = Fixture.Model();
+            var rd = Fixture.Raiser("Open raiser");
+            model.SaveDefinition(rd, rd.Name, true);
+            var exported = Path.Combine(model.OutputPath, "Open raiser.hmdef");
+            File.Copy(rd.FileName, exported);
+            model.DeleteNoteDefinition(rd);
+            ReadDescription.LoadFromFile(exported).SaveToFile(model.DefinitionPath + "Open raiser" + ".xml");
+            model.LoadNoteDefinitions();
+            Assert.Equal("Open raiser", model.ActiveNoteDefinitions.Single().Name);
+        }
+
+        // The CREATE task saves the definition under NoteDefinitionPath (the definitions folder) over the model's file.
+        [Fact]
+        public void CreateTaskSaveKeepsOneFileThatLaterChangesReach()
+        {
+            var model = Fixture.Model();
+            var rd = Fixture.Raiser("Open raiser");
+            model.SaveDefinition(rd, rd.Name, true);
+            rd.SaveToFile(model.DefinitionPath + "//" + rd.Name + ".xml");
+            model.SetDefinitionInactive(rd);
+            model.LoadNoteDefinitions();
+            Assert.Equal("Open raiser", model.InactiveNoteDefinitions.Single().Name);
+            Assert.Single(Directory.GetFiles(model.DefinitionPath));
+        }
+
+        // Closing an edited composite tab saves the editor's definition under its original name.
+        [Fact]
+        public void CompositeRenamedInTheEditorIsSavedInPlace()
+        {
+            var model = Fixture.Model();
+            var comp = new ReadDescription { Name = "Both", IsComposite = true, CompositeExpression = "{N Open raiser} > 0" };
+            model.SaveDefinition(comp, "Both", true);
+            comp.Name = "Both streets";
+            comp.CompositeExpression = "{N Open raiser} > 0 AND {N Flop caller} > 0";
+            model.SaveDefinition(comp, "Both", true);
+            model.LoadNoteDefinitions();
+            Assert.Equal("Both streets", model.AllNoteDefinitions.Single().Name);
+            Assert.EndsWith("AND {N Flop caller} > 0", model.AllNoteDefinitions[0].CompositeExpression);
+        }
+
         [Fact]
         public void SettingsKeepTheGroupAndSortOrderAndPassword()
         {
