@@ -73,17 +73,18 @@ namespace DorbeRex.Contents
             GlobalVariables.PendingTaskManager.pendingTasksUpdated += PendingTaskManager_pendingTasksUpdated;
             GlobalVariables.PendingTaskManager.Initialize();
             GlobalVariables.Model = model;
+            GlobalVariables.NoteDefinitionPath = model.DefinitionPath;
             GlobalVariables.HeroTableNotes = new HeroTableNotes(model);
             model.definitionActivated += model_definitionActivated;
             model.definitionInactivated += model_definitionInactivated;
             model.definitionCreated += model_definitionCreated;
             model.definitionModified += model_definitionModified;
-            // Any failure to write the default layout file is swallowed, so the pane still builds
-            // without it.
+            // The default layout goes to layout.xml, which Restore Default Layout reads back. Any
+            // failure to write it is swallowed, so the pane still builds without it.
             try
                 {
-                if (!File.Exists(model.OutputPath + @"\DockLayout.xml"))
-                    dockManager1.SaveLayoutToXml(model.OutputPath + @"\Docklayout.xml");
+                if (!File.Exists(model.OutputPath + @"\layout.xml"))
+                    dockManager1.SaveLayoutToXml(model.OutputPath + @"\layout.xml");
                 }
             catch
                 {    

@@ -205,7 +205,7 @@ namespace DorbeRex.Contents
                         // as well.
                         if (!GlobalVariables.Model.DefinitionPath.ToLower().In("", "hud//notes", "colors"))
                         {
-                            definitionConfig.Definition.SaveToFile(GlobalVariables.NoteDefinitionPath + "//" + definitionConfig.Definition.Name);
+                            definitionConfig.Definition.SaveToFile(GlobalVariables.NoteDefinitionPath + "//" + definitionConfig.Definition.Name + ".xml");
                         }
                         // NoteRemover reports through bwNoteThread_ProgressChanged, and that
                         // handler moves the queue forward when progress reaches 100. Its
@@ -419,7 +419,7 @@ namespace DorbeRex.Contents
                     ReadDescription.StrengthInstances = 0;
                     if (!cModel.DefinitionPath.ToLower().In("", "hud//notes", "colors"))
                     {
-                        ReadDescription.SaveToFile(cModel.DefinitionPath + "//" + ReadDescription.Name);
+                        ReadDescription.SaveToFile(cModel.DefinitionPath + "//" + ReadDescription.Name + ".xml");
                     }
                 }));
             }
