@@ -19,9 +19,9 @@ namespace DorbeRex.Contents.NoteDefinitions {
     }
 
     void onDefinitionChanged(object sender, RoutedEventArgs e) {
-      // Every edit retitles the panel with the trimmed typed name plus " (Inactive)", replacing
-      // the plain name set by Definition.
-      Caption = ucCompositeDefinition1.txtName.Text.Trim() + " (Inactive)";
+      // Every edit retitles the panel with the trimmed typed name plus " *", the mark the main
+      // screen looks for to offer saving when the tab closes.
+      Caption = ucCompositeDefinition1.txtName.Text.Trim() + " *";
     }
   }
 }
