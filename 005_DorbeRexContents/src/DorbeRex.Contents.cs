@@ -21,6 +21,25 @@ namespace DorbeRex.Contents
         [MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnOK_Click(object sender, System.Windows.RoutedEventArgs e)
         {
+            try
+            {
+                // The player counts of the table size (heads up 2, 6-max 2-6, 9-max 2-9) are cut
+                // into the typed number of partitions, numbered from 1000 as the settings page does.
+                // The last one runs to 10, since the settings page wants every count up to 10 covered.
+                int max = rbHeadsUp.IsChecked == true ? 2 : rbSixMax.IsChecked == true ? 6 : 9;
+                int size = (max - 2 + int.Parse(txtPartitions.Text)) / int.Parse(txtPartitions.Text);
+                List<PartitionRange> partitions = new List<PartitionRange>();
+                for (int i = 2; i <= max; i += size)
+                    partitions.Add(new PartitionRange() { ID = 1000 + partitions.Count, Minimum = i, Maximum = i + size > max ? 10 : i + size - 1 });
+                GlobalVariables.Model.Settings.MinimumSample = int.Parse(txtMinimumSample.Text);
+                GlobalVariables.Model.Settings.GlobalPartitions = partitions;
+                GlobalVariables.Model.Settings.Save();
+                this.DialogResult = true;
+            }
+            catch (System.Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -39,6 +58,7 @@ namespace DorbeRex.Contents
         [MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnCancel_Click(object sender, System.Windows.RoutedEventArgs e)
         {
+            this.DialogResult = false;
         }
     }
 }

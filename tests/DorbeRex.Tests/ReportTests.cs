@@ -40,6 +40,21 @@ namespace DorbeRex.Tests
             Assert.Equal(new[] { 0.0, 1.0 }, report.Results.Select(r => r.Value));
         }
 
+        // The partition options saved in the settings are the game sizes the analysis is run for.
+        [Fact]
+        public void PartitionsSavedInTheSettingsSplitTheAnalysis()
+        {
+            var model = Fixture.Model();
+            var rd = Fixture.Raiser("Raiser");
+            model.SaveDefinition(rd, "Raiser", true);
+            model.Settings.GlobalPartitions = new List<PartitionRange> { new PartitionRange { ID = 1000, Minimum = 2, Maximum = 4 }, new PartitionRange { ID = 1001, Minimum = 5, Maximum = 10 } };
+            model.Settings.Save();
+            CaddySettings.Load(model.Settings.FileName);
+            Assert.Equal("2-4 5-10", string.Join(" ", GlobalController.GlobalPartitions));
+            var found = GlobalController.GlobalPartitions.Select(p => new AnalysisLoader(rd, model, p, GameTypes.Holdem, TableTypes.CashGame)).Select(a => { Fixture.Run(a); return a.Results.Count; });
+            Assert.Equal(new[] { 1, 0 }, found);
+        }
+
         [Fact]
         public void LiveNotesReachTheReportAndTheSession()
         {
