@@ -30,7 +30,11 @@ namespace DorbeRex.Contents
         {
             InitializeComponent();
             this.model = model;
-            PendingTasks = new List<ProcessTask>();
+            // The panel lists the tasks the manager has queued, then those the definitions' states
+            // ask for.
+            PendingTasks = new List<ProcessTask>(GlobalVariables.PendingTaskManager.PendingTasks);
+            Initialize();
+            ShowData();
         }
 
         /// <summary>
