@@ -192,7 +192,7 @@ namespace DorbeRex.Contents
                             // Empty or current-directory paths (compared case-insensitively) skip
                             // the save, so nothing is written relative to the working directory.
                             if (!model.DefinitionPath.ToLower().In("", ".", ".\\"))
-                                pt.Definition.SaveToFile(model.DefinitionPath + "\\" + pt.Definition.Name);
+                                pt.Definition.SaveToFile(model.DefinitionPath + "\\" + pt.Definition.Name + ".xml");
                         }
                     }
                 }
