@@ -30,7 +30,11 @@ namespace DorbeRex.Contents
         {
             InitializeComponent();
             this.model = model;
-            PendingTasks = new List<ProcessTask>();
+            // The panel lists the tasks the manager has queued, then those the definitions' states
+            // ask for.
+            PendingTasks = new List<ProcessTask>(GlobalVariables.PendingTaskManager.PendingTasks);
+            Initialize();
+            ShowData();
         }
 
         /// <summary>
@@ -188,7 +192,7 @@ namespace DorbeRex.Contents
                             // Empty or current-directory paths (compared case-insensitively) skip
                             // the save, so nothing is written relative to the working directory.
                             if (!model.DefinitionPath.ToLower().In("", ".", ".\\"))
-                                pt.Definition.SaveToFile(model.DefinitionPath + "\\" + pt.Definition.Name);
+                                pt.Definition.SaveToFile(model.DefinitionPath + "\\" + pt.Definition.Name + ".xml");
                         }
                     }
                 }
