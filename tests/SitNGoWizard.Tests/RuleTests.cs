@@ -1,7 +1,11 @@
+using System;
 using System.Linq;
+using System.Xml.Linq;
+using HoldemManager.Core.Enums.SitNGoWizard;
 using SitNGoWizard.Collections.Tree;
 using SitNGoWizard.Holdem;
 using SitNGoWizard.Interfaces.Poker;
+using SitNGoWizard.Poker;
 using SitNGoWizard.Poker.Analysis;
 using SitNGoWizard.Poker.Analysis.EquityModels;
 using SitNGoWizard.Poker.Games;
@@ -78,6 +82,22 @@ namespace SitNGoWizard.Tests
 			double first = icm.ComputeEquity(stacks, 0, 1);
 			EquityModelManager.Instance.Payouts = new[] { 0.7, 0.3 };
 			Assert.NotEqual(first, icm.ComputeEquity(stacks, 0, 1));
+			ICM.Payouts = new[] { 0.5, 0.3, 0.2 };
+			Assert.Equal(first, ICM.ComputeDollarEquity(stacks, 0), 6);
+			ICM.Payouts = new[] { 0.7, 0.3 };
+			Assert.Equal(icm.ComputeEquity(stacks, 0, 1), ICM.ComputeDollarEquity(stacks, 0), 6);
+		}
+
+		[Fact]
+		public void StatusRatesTheHeroActionAsTheAdviceDoes()
+		{
+			Game aces = Env.Spot(Env.Sng, 0, "AhAd", new[] { 300, 3000, 2500, 4000, 2200 }, ActionType.Push);
+			Assert.Equal(GameStatusDefs.Good, aces.GetStatus("AA"));
+			Game trash = Env.Spot(Env.Sng, 0, "7h2d", new[] { 1200, 3000, 2500, 4000, 2200 }, ActionType.Fold);
+			Assert.Equal(GameStatusDefs.Good, trash.GetStatus("72"));
+			XElement xml = trash.ToXElement();
+			Assert.Equal(Math.Round(trash.EquityFold, 4), (double)xml.Attribute("EquityFold"), 9);
+			Assert.InRange((double)xml.Attribute("EquityPush"), 0.0001, 1);
 		}
 
 		[Fact]

@@ -166,10 +166,10 @@ namespace SitNGoWizard.Poker
                 playerIndex = System.Array.IndexOf(copiedStacks, hero);
 
                 // キャッシュ検索
-                StacksEquityKey key = new StacksEquityKey(copiedStacks, playerIndex);
+                StacksEquityKey key = new StacksEquityKey(Payouts, copiedStacks, playerIndex);
 
                 var returnValue = 0.0;
-                // The key holds only the sorted stacks and the hero position.
+                // The key holds the payouts, the sorted stacks and the hero position.
                 if (DollarEquityCache.TryGetValue(key, out returnValue)) return returnValue;
 
                 // If the computation throws, the method returns 0.0 and caches nothing. If only

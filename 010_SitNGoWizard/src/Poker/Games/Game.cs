@@ -479,16 +479,16 @@ namespace SitNGoWizard.Poker.Games {
 					return GameStatusDefs.None;
 				}
 				HeroHoleCardsForAnalysis = DeckUtil.CardsToString(Hero.HoleCards);
-				// The gap between push and fold is rounded to 4 places so that tiny floating-point
+				// The gap between fold and push is rounded to 4 places so that tiny floating-point
 				// noise does not flip the outcome at 0.
-				double diff = Math.Round(ComputeEquityPush(holeCards) - ComputeEquityFold(holeCards), 4, MidpointRounding.AwayFromZero);
+				double diff = Math.Round(ComputeEquityFold(holeCards) - ComputeEquityPush(holeCards), 4, MidpointRounding.AwayFromZero);
 				double edge = Edge.Instance.ComputeEdge(Hero);
 				HMLogger.Instance.Log("diff=" + diff + ", edge=" + edge + ", ActionType=" + Hero.FirstAction.ActionType, Feature.SitNGoWizard);
 				switch (Hero.FirstAction.ActionType) {
 					case ActionType.Call:
 					case ActionType.Push:
-						// For a push or call, a push value lower than fold by more than edge gives
-						// Good and a higher one gives Bad; inside ±edge it is Ok. The fold and
+						// For a push or call, a push value higher than fold by more than edge gives
+						// Good and a lower one gives Bad; inside ±edge it is Ok. The fold and
 						// check cases below reverse this.
 						if (0.0 >= diff) {
 							status = diff < -edge ? GameStatusDefs.Good : GameStatusDefs.Ok;
@@ -2735,8 +2735,8 @@ namespace SitNGoWizard.Poker.Games {
 			xGame.SetAttributeValue("GameNumber", Name);
 			xGame.SetAttributeValue("HeroName", Hero.Name);
 			xGame.SetAttributeValue("HeroHoleCards", Hero.NormalizedHoleCardString);
-			xGame.SetAttributeValue("EquityPush", Math.Round(EquityPush, 0));
-			xGame.SetAttributeValue("EquityFold", Math.Round(EquityFold, 0));
+			xGame.SetAttributeValue("EquityPush", Math.Round(EquityPush, 4));
+			xGame.SetAttributeValue("EquityFold", Math.Round(EquityFold, 4));
 
 			XElement xPlayers = new XElement("Players");
 			foreach (IPlayer p in Players) {
