@@ -164,6 +164,20 @@ namespace JaldaVio.Tests
         }
 
         [Fact]
+        public void LoadedHandSitsOnTheSavedSeats()
+        {
+            using (new TorveRioService.Server("http://localhost:8731/"))
+            {
+                var main = new FrmMain();
+                main.ShowTable(new List<Entry> { new Entry { Name = "Hero", Cards = "AhAd", Seat = 1 }, new Entry { Name = "Villain", Cards = "KK", Seat = 3 } }, "");
+                Click(Find(main, "Save hand (web service)"));
+                main.ShowTable(new List<Entry>(), "");
+                Click(Find(main, "Load saved hand"));
+                Assert.Equal(new[] { "Hero", null, "Villain" }, main.SeatHands.GetRange(0, 3).ConvertAll(hand => hand?.Name));
+            }
+        }
+
+        [Fact]
         public void HelpersAndJoinedForms()
         {
             App.AssemblyResolving.AssemblyResolver.EnsureHandlerRegistered();

@@ -365,7 +365,7 @@ namespace JaldaVio
         private void SaveHand(object sender, EventArgs e)
         {
             List<SeatPanel> seats = this.seatPanels.FindAll(seat => seat.Hand?.Cards != null);
-            Hand hand = new Hand { Board = this.board, Names = seats.ConvertAll(seat => seat.Hand.Name).ToArray(), Cards = seats.ConvertAll(seat => seat.Hand.Cards).ToArray() };
+            Hand hand = new Hand { Board = this.board, Names = seats.ConvertAll(seat => seat.Hand.Name).ToArray(), Cards = seats.ConvertAll(seat => seat.Hand.Cards).ToArray(), Seats = seats.ConvertAll(seat => this.seatPanels.IndexOf(seat) + 1).ToArray() };
             try
             {
                 using (ServiceSoapClient client = new ServiceSoapClient())
@@ -392,7 +392,7 @@ namespace JaldaVio
                 List<Entry> entries = new List<Entry>();
                 for (int i = 0; hand != null && i < hand.Cards.Length; i++)
                 {
-                    entries.Add(new Entry { Name = hand.Names[i], Cards = hand.Cards[i], Seat = i + 1 });
+                    entries.Add(new Entry { Name = hand.Names[i], Cards = hand.Cards[i], Seat = hand.Seats[i] });
                 }
                 this.ShowTable(entries, hand?.Board);
                 this.SetStatus(hand == null ? "No hand #" + this.savedHandId + "." : "Hand #" + hand.HandID + " loaded.");

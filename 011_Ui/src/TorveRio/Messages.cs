@@ -4,7 +4,7 @@ using System.ServiceModel;
 namespace TorveRio
 {
     /// <summary>
-    /// A saved calculator hand: the board and, seat by seat, the player names and their hands or ranges.
+    /// A saved calculator hand: the board and, seat by seat, the player names, their hands or ranges and seat numbers.
     /// </summary>
     [DataContract(Namespace = "http://tempuri.org/")]
     public class Hand
@@ -17,6 +17,8 @@ namespace TorveRio
         public string[] Names;
         [DataMember]
         public string[] Cards;
+        [DataMember]
+        public int[] Seats;
     }
 
     [MessageContract(WrapperName = "SelectTelneRoHand", WrapperNamespace = "http://tempuri.org/", IsWrapped = true)]
