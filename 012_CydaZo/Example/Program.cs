@@ -8,9 +8,11 @@ static class Program
     {
         try
         {
-            Console.WriteLine("initializeAccessBridge: " + APIFunctions.initializeAccessBridge());
+            Console.Write("initializeAccessBridge: ");
+            Console.WriteLine(APIFunctions.initializeAccessBridge());
             var hwnd = APIFunctions.FindWindowByCaption(IntPtr.Zero, args.Length > 0 ? args[0] : "");
-            Console.WriteLine("isJavaWindow: " + APIFunctions.isJavaWindow(hwnd));
+            Console.Write("isJavaWindow: ");
+            Console.WriteLine(APIFunctions.isJavaWindow(hwnd));
             APIFunctions.shutdownAccessBridge();
             return 0;
         }
