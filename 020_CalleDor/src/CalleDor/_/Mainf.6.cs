@@ -113,7 +113,8 @@ namespace CalleDor._
 		internal string[] GetLeakNames() => GetFiltersTitles();
 		private UCStep1New VersionTracker => step1Control;
 		// The readable step screens that UCStep1's complete analysis and DefaultFilter drive through their instances; the designer
-		// places the later copies of those steps, so nothing else creates these, and they work unseen.
+		// places the later copies of those steps, so nothing else creates these, and they work unseen (UCStep2 and UCStep3 hold
+		// the advanced steps 2 and 3; step 1's settings reach all four).
 		private readonly Control[] readableSteps = CreateReadableSteps();
 
 		private static Control[] CreateReadableSteps()
@@ -124,7 +125,7 @@ namespace CalleDor._
 			step5.Init();
 			step6.Init();
 			step9.InitGrid();
-			return new Control[] { new UCStep2Advanced(), new UCStep3Advanced(), new _5Limit.UCStep4(), step5, step6, step9 };
+			return new Control[] { new UCStep2(), new UCStep3(), new _5Limit.UCStep4(), step5, step6, step9 };
 		}
 		private SummaryChart objUCSummary = new SummaryChart(), handsChart = new SummaryChart(), stakesChart = new SummaryChart(), positionsChart = new SummaryChart();
 		internal StakeHistoryPanel ChartView => stakeHistoryPanel;
@@ -139,6 +140,7 @@ namespace CalleDor._
 			step1Control.SetVersion(currentVersionStr);
 			step1Control.RefreshRegistrationState();
 			step1Control.Init();
+			stakeHistoryPanel.ResetActionFilter();
 		}
 
 		internal void RunStep(int step, bool silent)
