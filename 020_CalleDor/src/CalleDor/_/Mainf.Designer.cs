@@ -1521,6 +1521,7 @@ namespace CalleDor._
 			base.Name = "mainPanel";
 			base.Size = new Size(1200, 700);
 			base.Load += new EventHandler(this.OnLoadScaleFonts);
+			base.Load += new EventHandler(this.CheckLicenseOnLoad);
 			base.Resize += new EventHandler(this.OnPlaceholderClick);
 			this.gridContextMenu.ResumeLayout(false);
 			this.playerRegisterPanel.ResumeLayout(false);
