@@ -23,8 +23,8 @@ namespace Dashboard.Views
 		/// Static and shared across panels, like Options below. Dispose here neither clears nor
 		/// disposes either one.
 		/// </summary>
-		internal static PeriodSelection.Forms.PeriodSelectionForm Filters;
-		internal static ExportOptionsDialog Options;
+		internal static PeriodSelection.Forms.PeriodSelectionForm Filters = new PeriodSelection.Forms.PeriodSelectionForm();
+		internal static ExportOptionsDialog Options = new ExportOptionsDialog(true);
 		private bool isRendering;
 		/// <summary>
 		/// Per instance, unlike Filters and Options.
