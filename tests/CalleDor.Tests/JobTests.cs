@@ -26,12 +26,13 @@ public partial class CalleDorTests
         return main;
     }
 
-    // Runs a, answering every modal window that opens meanwhile; returns their types.
-    static List<string> Modal(Action a, DialogResult answer = DialogResult.OK)
+    // Runs a, answering every modal window of this thread that opens meanwhile (after `choose`, if given, has set its
+    // choices); returns their types.
+    static List<string> Modal(Action a, DialogResult answer = DialogResult.OK, Action<Form> choose = null)
     {
         var seen = new List<string>();
         var t = new Timer { Interval = 200 };
-        t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { seen.Add(f.GetType().Name); f.DialogResult = answer; } };
+        t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.InvokeRequired).ToList()) { seen.Add(f.GetType().Name); choose?.Invoke(f); f.DialogResult = answer; } };
         t.Start();
         try { a(); } finally { t.Stop(); }
         return seen;
@@ -245,5 +246,56 @@ public partial class CalleDorTests
         grid.Rows[grid.Rows.Add()].Tag = hand;
         Call(CalleDor._5Limit.UCStep4.instance, "dgHands_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, 0));
         Assert.Equal(hand.HM2Hand.GameNumber, replayed);
+    }
+
+    [Fact] // issue 18: step 4's button
+    public void Step4ButtonAnalysesTheFirstScenario()
+    {
+        var m = Main();
+        Assert.Equal(0, Get<ComboBox>(m.ChartView, "actionFilterCombo").SelectedIndex);
+        m.RunStep(1, true);
+        Modal(() => m.RunStep(4, false));
+    }
+
+    [Fact] // issue 18: step 3's run asks for its period and options, then stops at the hidden culture name
+    public void Step3RunAsksForItsPeriodAndRuns()
+    {
+        var m = Main();
+        var seen = Modal(() => Assert.Throws<System.Globalization.CultureNotFoundException>(() => Call(Get<Control>(m, "statPreviewPanel"), "advancedFiltersButton_Click", null, EventArgs.Empty)));
+        var asked = new[] { "PeriodSelectionForm", "ExportOptionsDialog" };
+        Assert.Equal(asked, seen.Intersect(asked));
+    }
+
+    [Fact] // issue 18: the settings dialog of step 1
+    public void SettingsOkAppliesTheTooltipsToEveryStep()
+    {
+        Main();
+        Modal(() => typeof(UCStep1).GetMethod("btEnableToolTips_Click", All).Invoke(UCStep1New.Instance, new object[] { null, EventArgs.Empty }), choose: f => Get<CheckBox>(f, "cbTooltips").Checked = false);
+        Assert.False(UCStep1.ShowTooltips);
+        Assert.False(Get<ToolTip>(UCStep2.instance, "toolTip").Active);
+        Assert.False(Get<ToolTip>(UCStep3.instance, "toolTip").Active);
+    }
+
+    [Fact] // issue 18: step 1's complete analysis of the full ring hands
+    public void CompleteAnalysisOfTheFullRingListsItsLeaksOnStep1()
+    {
+        Main();
+        var fr6 = (CalleDor._5.Step_1.FR6MaxSwitch)typeof(UCStep1).GetField("fR6MaxSwitch1", All).GetValue(UCStep1New.Instance);
+        Action<bool> slide = six => { fr6.Is6Max = six; for (int i = 0; i < 100 && UCStep1New.Instance.Is6Max != six; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); } };
+        slide(true);
+        Modal(() => UCStep1New.Instance.RunCompleteAnalysis(), choose: f => { if (f is DataType d) d.Is6Max = false; });
+        slide(false);
+        int rows = Get<Control>(typeof(UCStep1).GetField("ucStep1SimpleView1", All).GetValue(UCStep1New.Instance), "pnlParent").Controls.Count;
+        slide(true);
+        Assert.NotEqual(0, rows);
+        Assert.Equal(CalleDor._5.Step_1.Simple.UCStep1SimpleView.GetAllLeaks(false, null).Count, rows);
+    }
+
+    [Fact] // issue 18: the licence check when the main control loads
+    public void RefusedLicenceOnLoadLeavesOnlyTheFreeSteps()
+    {
+        var m = Main();
+        Assert.True(Get<CalleDor.Controls.HoverLabelButton>(m, "stepFiveLabel").AllowHover);
+        Assert.False(Get<CalleDor.Controls.HoverLabelButton>(m, "stepSixLabel").AllowHover);
     }
 }
