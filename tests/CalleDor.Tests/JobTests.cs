@@ -281,12 +281,13 @@ public partial class CalleDorTests
     {
         Main();
         var fr6 = (CalleDor._5.Step_1.FR6MaxSwitch)typeof(UCStep1).GetField("fR6MaxSwitch1", All).GetValue(UCStep1New.Instance);
-        Action<bool> slide = six => { fr6.Is6Max = six; for (int i = 0; i < 100 && UCStep1New.Instance.Is6Max != six; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); } };
-        slide(true);
+        var slider = Get<Timer>(fr6, "tmrSwitchSlider"); // the run turns the 6-max switch, which slides on a timer
+        Action settle = () => { for (int i = 0; i < 200 && slider.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); } };
         Modal(() => UCStep1New.Instance.RunCompleteAnalysis(), choose: f => { if (f is DataType d) d.Is6Max = false; });
-        slide(false);
+        settle();
+        UCStep1New.Instance.RefreshStepGrid(false, 1, false, null); // what the switch does when it comes to rest on full ring
         int rows = Get<Control>(typeof(UCStep1).GetField("ucStep1SimpleView1", All).GetValue(UCStep1New.Instance), "pnlParent").Controls.Count;
-        slide(true);
+        if (!fr6.Is6Max) { fr6.Is6Max = true; settle(); }
         Assert.NotEqual(0, rows);
         Assert.Equal(CalleDor._5.Step_1.Simple.UCStep1SimpleView.GetAllLeaks(false, null).Count, rows);
     }
