@@ -80,10 +80,15 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         File.WriteAllText(Path.Combine(dir, "CONfIG.XML"), config);
         File.WriteAllText(dir + "/\\CONfIG.XML", config);
         var uninstall = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall");
+        // The host's own entries (hm2-setup.sh) step aside while the launcher looks, so it finds this test's config.
+        var others = uninstall.GetValueNames().ToDictionary(n => n, n => uninstall.GetValue(n));
+        foreach (string name in others.Keys) uninstall.DeleteValue(name);
         uninstall.SetValue(dir + "/\\holdem.exe", "");
         var form = new MainForm();
-        Assert.Equal("Hero", form.LoadPlayerConfig(true));
+        string player = form.LoadPlayerConfig(true);
         uninstall.DeleteValue(dir + "/\\holdem.exe");
+        foreach (var other in others) uninstall.SetValue(other.Key, other.Value);
+        Assert.Equal("Hero", player);
         Assert.Equal("Hero", ElbeNexModule.pokerManager.CurrentPlayer.PlayerName);
         Assert.Null(Get<object>(Mainf.Instance, "HeaderPanel"));
         Mainf.Instance.LoadDatabaseConfig();

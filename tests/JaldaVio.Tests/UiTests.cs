@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
 using System.Windows.Forms;
 using Controls.Seats;
@@ -174,6 +175,13 @@ namespace JaldaVio.Tests
                 main.ShowTable(new List<Entry>(), "");
                 Click(Find(main, "Load saved hand"));
                 Assert.Equal(new[] { "Hero", null, "Villain" }, main.SeatHands.GetRange(0, 3).ConvertAll(hand => hand?.Name));
+                using (var client = new TorveRio.ServiceSoapClient())
+                    typeof(FrmMain).GetField("savedHandId", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(main, client.SaveValreZoCalcHand(new TorveRio.Hand { Board = "", Names = new[] { "A", "B" }, Cards = new[] { "AhAd", "KK" } }));
+                var errors = new Timer { Interval = 200, Enabled = true };
+                errors.Tick += (s, e) => { foreach (Form f in new List<Form>(Application.OpenForms.OfType<Ui.Errors.ErrorForm>())) f.Close(); };
+                Click(Find(main, "Load saved hand"));
+                errors.Dispose();
+                Assert.Equal(new[] { "A", "B", null }, main.SeatHands.GetRange(0, 3).ConvertAll(hand => hand?.Name));
             }
         }
 

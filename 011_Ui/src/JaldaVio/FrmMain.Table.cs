@@ -392,7 +392,7 @@ namespace JaldaVio
                 List<Entry> entries = new List<Entry>();
                 for (int i = 0; hand != null && i < hand.Cards.Length; i++)
                 {
-                    entries.Add(new Entry { Name = hand.Names[i], Cards = hand.Cards[i], Seat = hand.Seats[i] });
+                    entries.Add(new Entry { Name = hand.Names[i], Cards = hand.Cards[i], Seat = hand.Seats?[i] ?? i + 1 });
                 }
                 this.ShowTable(entries, hand?.Board);
                 this.SetStatus(hand == null ? "No hand #" + this.savedHandId + "." : "Hand #" + hand.HandID + " loaded.");
