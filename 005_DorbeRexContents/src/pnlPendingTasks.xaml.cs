@@ -62,8 +62,8 @@ namespace DorbeRex.Contents
                     }
                     if (date.State == ReadDescriptionStates.New)
                     {
-                        PendingTasks.Add(new ProcessTask(date, ProcessTaskTypes.Import, true, Sites.DorbeRex));
                         PendingTasks.Add(new ProcessTask(date, ProcessTaskTypes.Create, true, Sites.DorbeRex));
+                        PendingTasks.Add(new ProcessTask(date, ProcessTaskTypes.Import, true, Sites.DorbeRex));
                     }
                 }
 

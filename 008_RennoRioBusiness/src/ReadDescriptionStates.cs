@@ -10,7 +10,7 @@ namespace RennoRio.Business
         PendingRemoval,     // Remove Existing Cards
         PendingCreation,    // Create New Cards
         PendingRemovalAndCreation // Remove Existing and then Create New Cards
-        ,New, Active, Complete, DatesOnly, HandHistoriesIncomplete, OriginalNotLoaded, RDS_ACTIVE = Active, RDS_ACTIVE_NO_STATS,
-        RDS_ACTIVE_NEW_HANDS_ONLY
+        ,New, Active, Complete, DatesOnly, HandHistoriesIncomplete, OriginalNotLoaded, RDS_ACTIVE_NO_STATS,
+        RDS_ACTIVE_NEW_HANDS_ONLY, RDS_ACTIVE = Active
     }
 }

@@ -61,6 +61,27 @@ namespace DorbeRex.Tests
             Assert.Single(Directory.GetFiles(model.DefinitionPath));
         }
 
+        // Clear in the pending-tasks panel marks the definitions Complete and saves them (pnlPendingTasks.btnClear_Click); at the
+        // next start PendingTaskManager.Initialize queues CREATE for RDS_ACTIVE, UPDATE for RDS_ACTIVE_NO_STATS and both for
+        // RDS_ACTIVE_NEW_HANDS_ONLY (replayed: the manager's class reaches WPF). Reset notes leaves them waiting for UPDATE.
+        [Fact]
+        public void ClearedDefinitionsAreNotQueuedAtTheNextStart()
+        {
+            var model = Fixture.Model();
+            foreach (var name in new[] { "A", "B", "C", "D", "E" })
+            {
+                var rd = Fixture.Raiser(name);
+                model.SaveDefinition(rd, name, true);
+                rd.State = ReadDescriptionStates.Complete;
+                rd.SaveToFile(model.DefinitionPath + "\\" + rd.Name + ".xml");
+            }
+            System.Func<CaddyModel, int> queued = m => m.AllNoteDefinitions.Where(d => !d.IsComposite).Sum(d => (d.State == ReadDescriptionStates.RDS_ACTIVE ? 1 : 0)
+                + (d.State == ReadDescriptionStates.RDS_ACTIVE_NO_STATS ? 1 : 0) + (d.State == ReadDescriptionStates.RDS_ACTIVE_NEW_HANDS_ONLY ? 2 : 0));
+            Assert.Equal(0, queued(new CaddyModel(model.OutputPath)));
+            model.ResetNotes(null);
+            Assert.Equal(5, queued(new CaddyModel(model.OutputPath)));
+        }
+
         // Closing an edited composite tab saves the editor's definition under its original name.
         [Fact]
         public void CompositeRenamedInTheEditorIsSavedInPlace()

@@ -45,6 +45,29 @@ namespace DorbeRex.Tests
             Assert.Equal("Opener", hero.DbNotes.Single().Name);
         }
 
+        // A definition in state New: the pending-tasks panel queues Create, then Import (pnlPendingTasks.Initialize), and the task
+        // processor runs Create as NoteRemover and Import as the task note taker (pnlTaskProcessor.StartProcessing); replayed
+        // here because both panels are WPF.
+        [Fact]
+        public void NewDefinitionsPanelTasksLeaveItsNotes()
+        {
+            var model = Fixture.Model();
+            var rd = Fixture.Raiser("Raiser");
+            model.SaveDefinition(rd, "Raiser", true);
+            Assert.Equal(ReadDescriptionStates.New, rd.State);
+            foreach (var type in new[] { ProcessTaskTypes.Create, ProcessTaskTypes.Import })
+            {
+                if (type == ProcessTaskTypes.Create) Assert.Equal(true, Fixture.Run(new NoteRemover(model, model.Databases, rd, model.Settings.HighlightNotes, model.Settings.IsShowPercentage, model.Settings.AddSpaceBetweenGroups)));
+                else
+                {
+                    var taker = model.GetTaskNoteTaker(new ObservableCollection<ReadDescription> { rd });
+                    taker.Start();
+                    Fixture.Wait(() => taker.PercentComplete == 100);
+                }
+            }
+            Assert.Equal("Raiser (100%)", model.Databases[0].GetPlayerNoteBlob(1));
+        }
+
         [Fact]
         public void SafePointHoldsTheNotes()
         {
