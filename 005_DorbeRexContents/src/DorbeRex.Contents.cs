@@ -26,8 +26,9 @@ namespace DorbeRex.Contents
                 // The player counts of the table size (heads up 2, 6-max 2-6, 9-max 2-9) are cut
                 // into the typed number of partitions, numbered from 1000 as the settings page does.
                 // The last one runs to 10, since the settings page wants every count up to 10 covered.
+                // A count below 1 divides by 0 and is refused with that message.
                 int max = rbHeadsUp.IsChecked == true ? 2 : rbSixMax.IsChecked == true ? 6 : 9;
-                int size = (max - 2 + int.Parse(txtPartitions.Text)) / int.Parse(txtPartitions.Text);
+                int size = (max - 2 + int.Parse(txtPartitions.Text)) / System.Math.Max(0, int.Parse(txtPartitions.Text));
                 List<PartitionRange> partitions = new List<PartitionRange>();
                 for (int i = 2; i <= max; i += size)
                     partitions.Add(new PartitionRange() { ID = 1000 + partitions.Count, Minimum = i, Maximum = i + size > max ? 10 : i + size - 1 });

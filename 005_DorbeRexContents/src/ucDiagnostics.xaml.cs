@@ -29,8 +29,6 @@ namespace DorbeRex.Contents
         private DorbeRex.Business.NoteProcessor np;
         private object statusLocker = new object();
 
-        private bool isFinished = false;
-
         #endregion
 
         #region " Constructor "
@@ -123,6 +121,7 @@ namespace DorbeRex.Contents
             // Handlers are attached before Start so no early hand or error is missed.
             hp.handReady += new EventHandler<HandReadyEventArgs>(hp_handReady);
             hp.errorFound += new EventHandler<RennoRio.Business.ErrorEventArgs>(hp_errorFound);
+            hp.processingComplete += new EventHandler<EventArgs>(hp_processingComplete);
             hp.Start();
         }
 
@@ -152,24 +151,17 @@ namespace DorbeRex.Contents
                 // The progress bar belongs to the UI thread, so its value is set through the
                 // dispatcher.
                 this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal, new System.Action(delegate() { pbStatus.Value = hp.PercentComplete; }));
+            }
+        }
 
-                // Detaching both handlers once the last hand is delivered makes the second pass start
-                // once, even if more hands arrive after completion. (PercentComplete stays at 99
-                // until the processor has finished, after the last handReady.)
-                if (hp.Streamer.Delivered == hp.Streamer.Count)
-                {
-                    try
-                    {
-                        hp.handReady -= hp_handReady;
-                        hp.errorFound -= hp_errorFound;
-                    }
-                    catch
-                    {
-                    }
-
-                    // second half of diagnostics
-                    DiagnoseSeek2();
-                }
+        private void hp_processingComplete(object sender, EventArgs e)
+        {
+            // The processor reports once that every hand is out, also when the last one does not
+            // parse (no handReady) or there are none; a stopped pass does not go on.
+            if (!isStopRequested && !GlobalController.IsApplicationClosing)
+            {
+                // second half of diagnostics
+                DiagnoseSeek2();
             }
         }
 
@@ -189,6 +181,7 @@ namespace DorbeRex.Contents
             np.notesFound += new EventHandler<DorbeRex.Business.NotesFoundEventArgs>(notesProcessor_notesFound);
             np.errorFound += new EventHandler<RennoRio.Business.ErrorEventArgs>(hp2_errorFound);
             np.handProcessed += new EventHandler<DorbeRex.Business.NotesFoundEventArgs>(notesProcessor_handProcessed);
+            np.processingComplete += new EventHandler<EventArgs>(np_processingComplete);
             np.Start();
         }
 
@@ -205,40 +198,28 @@ namespace DorbeRex.Contents
             // Processed and matched counts differ: only hands that produced notes raise
             // notesFound.
             statusMessage = "Processed hands:  " + np.TotalHandsProcessed + "     Matched hands:  " + handsProcessed + "     Hands/Second:  " + np.HandsPerSecond.ToString();
-            if (np.Streamer.Delivered == np.Streamer.Count)
+        }
+
+        private void np_processingComplete(object sender, EventArgs e)
+        {
+            // Raised once, when both passes are over; a stopped pass writes no file.
+            if (!isStopRequested && !GlobalController.IsApplicationClosing)
             {
                 // Stopping the timer leaves the label on this final message.
                 tmrUpdate.Stop();
 
                 // dump log to file and launch it
-                if (!isFinished)
-                {
-                    isFinished = true;
-                    // The path is relative, so the file lands in the current working directory and
-                    // overwrites any earlier run.
-                    StreamWriter sw = new StreamWriter("DorbeRexDiagnostics.txt", false);
-                    sw.Write(statusLog.ToString());
-                    sw.Close();
+                // The path is relative, so the file lands in the current working directory and
+                // overwrites any earlier run.
+                StreamWriter sw = new StreamWriter("DorbeRexDiagnostics.txt", false);
+                sw.Write(statusLog.ToString());
+                sw.Close();
 
-                    Process p = new System.Diagnostics.Process();
-                    // Starting a text file name opens it in the program associated with .txt
-                    // files.
-                    p.StartInfo.FileName = "DorbeRexDiagnostics.txt";
-                    p.Start();
-                }
-
-                // Both processors are stopped here; any exception from Stop is ignored so the
-                // second one is still reached.
-                try
-                {
-                    np.Stop();
-                }
-                catch { }
-                try
-                {
-                    hp.Stop();
-                }
-                catch { }
+                Process p = new System.Diagnostics.Process();
+                // Starting a text file name opens it in the program associated with .txt
+                // files.
+                p.StartInfo.FileName = "DorbeRexDiagnostics.txt";
+                p.Start();
             }
         }
 

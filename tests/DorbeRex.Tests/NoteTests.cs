@@ -38,20 +38,21 @@ namespace DorbeRex.Tests
         }
 
         // As ucDiagnostics runs them: hands delivered by a HandProcessor, then a full (not seek) pass of the seek processor; each
-        // pass ends in the handler of its last hand.
+        // pass ends on its processor's processingComplete, also when the last hand does not parse (it raises no hand event).
         [Fact]
         public void DiagnosticsPassesEndAtTheirLastHand()
         {
             var model = Fixture.Model();
             model.SaveDefinition(Fixture.Raiser("Raiser"), "Raiser", true);
+            model.Databases[0].ExecuteNonQuery("insert into handhistories (site_id, gamenumber, bigblind, handhistory) values (2, 1002, 1, @p0)", "not a hand");
             var s = model.Settings;
             var hp = new HandProcessor(s.ThreadCount, true, model.Databases, false, false, s.UseFilters, s.IncludeTournamentHands, s.IncludeCashHands, s.IsProcessHoldem, s.IsProcessOmaha,
                 s.AllowedSites, s.AllowedStakes, s.MinimumDate, s.MaximumDate, false);
             var np = model.GetSeekProcessor(model.ActiveNoteDefinitions);
             np.IsSeek = false;
             var ended = new List<string>();
-            hp.handReady += (o, e) => { if (hp.Streamer.Delivered == hp.Streamer.Count) { ended.Add("delivery"); np.Start(); } };
-            np.handProcessed += (o, e) => { if (np.Streamer.Delivered == np.Streamer.Count) ended.Add("match"); };
+            hp.processingComplete += (o, e) => { ended.Add("delivery"); np.Start(); };
+            np.processingComplete += (o, e) => ended.Add("match");
             hp.Start();
             Fixture.Wait(() => ended.Count == 2);
             Assert.Equal(new[] { "delivery", "match" }, ended);
