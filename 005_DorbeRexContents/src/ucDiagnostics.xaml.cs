@@ -29,6 +29,8 @@ namespace DorbeRex.Contents
         private DorbeRex.Business.NoteProcessor np;
         private object statusLocker = new object();
 
+        private bool isFinished = false;
+
         #endregion
 
         #region " Constructor "
@@ -160,6 +162,17 @@ namespace DorbeRex.Contents
             // parse (no handReady) or there are none; a stopped pass does not go on.
             if (!isStopRequested && !GlobalController.IsApplicationClosing)
             {
+                // Detaching both handlers makes the second pass start once, even if more hands
+                // arrive after completion.
+                try
+                {
+                    hp.handReady -= hp_handReady;
+                    hp.errorFound -= hp_errorFound;
+                }
+                catch
+                {
+                }
+
                 // second half of diagnostics
                 DiagnoseSeek2();
             }
@@ -209,17 +222,34 @@ namespace DorbeRex.Contents
                 tmrUpdate.Stop();
 
                 // dump log to file and launch it
-                // The path is relative, so the file lands in the current working directory and
-                // overwrites any earlier run.
-                StreamWriter sw = new StreamWriter("DorbeRexDiagnostics.txt", false);
-                sw.Write(statusLog.ToString());
-                sw.Close();
+                if (!isFinished)
+                {
+                    isFinished = true;
+                    // The path is relative, so the file lands in the current working directory and
+                    // overwrites any earlier run.
+                    StreamWriter sw = new StreamWriter("DorbeRexDiagnostics.txt", false);
+                    sw.Write(statusLog.ToString());
+                    sw.Close();
 
-                Process p = new System.Diagnostics.Process();
-                // Starting a text file name opens it in the program associated with .txt
-                // files.
-                p.StartInfo.FileName = "DorbeRexDiagnostics.txt";
-                p.Start();
+                    Process p = new System.Diagnostics.Process();
+                    // Starting a text file name opens it in the program associated with .txt
+                    // files.
+                    p.StartInfo.FileName = "DorbeRexDiagnostics.txt";
+                    p.Start();
+                }
+
+                // Both processors are stopped here; any exception from Stop is ignored so the
+                // second one is still reached.
+                try
+                {
+                    np.Stop();
+                }
+                catch { }
+                try
+                {
+                    hp.Stop();
+                }
+                catch { }
             }
         }
 
