@@ -123,6 +123,7 @@ namespace DorbeRex.Contents
             // Handlers are attached before Start so no early hand or error is missed.
             hp.handReady += new EventHandler<HandReadyEventArgs>(hp_handReady);
             hp.errorFound += new EventHandler<RennoRio.Business.ErrorEventArgs>(hp_errorFound);
+            hp.processingComplete += new EventHandler<EventArgs>(hp_processingComplete);
             hp.Start();
         }
 
@@ -152,24 +153,28 @@ namespace DorbeRex.Contents
                 // The progress bar belongs to the UI thread, so its value is set through the
                 // dispatcher.
                 this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal, new System.Action(delegate() { pbStatus.Value = hp.PercentComplete; }));
+            }
+        }
 
-                // Detaching both handlers once the last hand is delivered makes the second pass start
-                // once, even if more hands arrive after completion. (PercentComplete stays at 99
-                // until the processor has finished, after the last handReady.)
-                if (hp.Streamer.Delivered == hp.Streamer.Count)
+        private void hp_processingComplete(object sender, EventArgs e)
+        {
+            // The processor reports once that every hand is out, also when the last one does not
+            // parse (no handReady) or there are none; a stopped pass does not go on.
+            if (!isStopRequested && !GlobalController.IsApplicationClosing)
+            {
+                // Detaching both handlers makes the second pass start once, even if more hands
+                // arrive after completion.
+                try
                 {
-                    try
-                    {
-                        hp.handReady -= hp_handReady;
-                        hp.errorFound -= hp_errorFound;
-                    }
-                    catch
-                    {
-                    }
-
-                    // second half of diagnostics
-                    DiagnoseSeek2();
+                    hp.handReady -= hp_handReady;
+                    hp.errorFound -= hp_errorFound;
                 }
+                catch
+                {
+                }
+
+                // second half of diagnostics
+                DiagnoseSeek2();
             }
         }
 
@@ -189,6 +194,7 @@ namespace DorbeRex.Contents
             np.notesFound += new EventHandler<DorbeRex.Business.NotesFoundEventArgs>(notesProcessor_notesFound);
             np.errorFound += new EventHandler<RennoRio.Business.ErrorEventArgs>(hp2_errorFound);
             np.handProcessed += new EventHandler<DorbeRex.Business.NotesFoundEventArgs>(notesProcessor_handProcessed);
+            np.processingComplete += new EventHandler<EventArgs>(np_processingComplete);
             np.Start();
         }
 
@@ -205,7 +211,12 @@ namespace DorbeRex.Contents
             // Processed and matched counts differ: only hands that produced notes raise
             // notesFound.
             statusMessage = "Processed hands:  " + np.TotalHandsProcessed + "     Matched hands:  " + handsProcessed + "     Hands/Second:  " + np.HandsPerSecond.ToString();
-            if (np.Streamer.Delivered == np.Streamer.Count)
+        }
+
+        private void np_processingComplete(object sender, EventArgs e)
+        {
+            // Raised once, when both passes are over; a stopped pass writes no file.
+            if (!isStopRequested && !GlobalController.IsApplicationClosing)
             {
                 // Stopping the timer leaves the label on this final message.
                 tmrUpdate.Stop();
