@@ -55,16 +55,10 @@ namespace DorbeRex.Tests
             var rd = Fixture.Raiser("Raiser");
             model.SaveDefinition(rd, "Raiser", true);
             Assert.Equal(ReadDescriptionStates.New, rd.State);
-            foreach (var type in new[] { ProcessTaskTypes.Create, ProcessTaskTypes.Import })
-            {
-                if (type == ProcessTaskTypes.Create) Assert.Equal(true, Fixture.Run(new NoteRemover(model, model.Databases, rd, model.Settings.HighlightNotes, model.Settings.IsShowPercentage, model.Settings.AddSpaceBetweenGroups)));
-                else
-                {
-                    var taker = model.GetTaskNoteTaker(new ObservableCollection<ReadDescription> { rd });
-                    taker.Start();
-                    Fixture.Wait(() => taker.PercentComplete == 100);
-                }
-            }
+            Assert.Equal(true, Fixture.Run(new NoteRemover(model, model.Databases, rd, model.Settings.HighlightNotes, model.Settings.IsShowPercentage, model.Settings.AddSpaceBetweenGroups)));
+            var taker = model.GetTaskNoteTaker(new ObservableCollection<ReadDescription> { rd });
+            taker.Start();
+            Fixture.Wait(() => taker.PercentComplete == 100);
             Assert.Equal("Raiser (100%)", model.Databases[0].GetPlayerNoteBlob(1));
         }
 
