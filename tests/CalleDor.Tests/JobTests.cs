@@ -290,6 +290,8 @@ public partial class CalleDorTests
         if (!fr6.Is6Max) { fr6.Is6Max = true; settle(); }
         Assert.NotEqual(0, rows);
         Assert.Equal(CalleDor._5.Step_1.Simple.UCStep1SimpleView.GetAllLeaks(false, null).Count, rows);
+        // issue 23: the progress popup was shown on this thread (no window of a second thread) and closed on it, so it is disposed
+        Assert.True(((Form)typeof(UCStep1).GetField("step1CA", All).GetValue(UCStep1New.Instance)).IsDisposed);
     }
 
     [Fact] // issue 18: the licence check when the main control loads

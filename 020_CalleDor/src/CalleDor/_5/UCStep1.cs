@@ -390,11 +390,10 @@ namespace CalleDor._5
                         else return;
                     }
                     runningCompleteAnalysis = true;
-                    // The progress popup gets its own thread because this thread stays busy
-                    // running every step import. ShowDialog there keeps the popup painting and
-                    // blocks only that thread until the popup closes.
-                    Thread comAnalisysProgressWindowThread = new Thread(new ParameterizedThreadStart(thCompleteAnalysisPopup));
-                    comAnalisysProgressWindowThread.Start(true);
+                    // The progress popup is shown on this thread, without blocking it; the
+                    // Application.DoEvents calls between the steps keep it painting (Mono's X11
+                    // driver does not bear windows of two threads at once).
+                    thCompleteAnalysisPopup(true);
                     // Every step follows the same order: switch to the step page, post the
                     // progress text, pump messages so both appear, then import.
                     Mainf.instance.RunStep(2, true);
@@ -693,14 +692,14 @@ namespace CalleDor._5
 
         Step1CompleteAnalysisProgress step1CA;
         /// <summary>
-        /// Runs on the thread started in RunCompleteAnalysis. Assigning step1CA releases the waits
-        /// in ReportCompleteAnalysisProgress, and ShowDialog then holds this thread until the popup
-        /// closes.
+        /// Runs on the UI thread from RunCompleteAnalysis. Assigning step1CA releases the waits
+        /// in ReportCompleteAnalysisProgress, and Show returns at once; RunCompleteAnalysis closes
+        /// the popup on the same thread when the run ends.
         /// </summary>
         private void thCompleteAnalysisPopup(object completeAnalysis)
         {
             step1CA = new Step1CompleteAnalysisProgress((bool)completeAnalysis);
-            step1CA.ShowDialog();
+            step1CA.Show();
         }
 
         private void bwCompleteAnalysis_DoWork(object sender, DoWorkEventArgs e)
@@ -714,9 +713,8 @@ namespace CalleDor._5
         }
 
         /// <summary>
-        /// Spins with the message loop pumping until the popup thread has assigned step1CA, because
-        /// the popup is created on that thread after RunCompleteAnalysis has already moved on.
-        /// There is no timeout.
+        /// Spins with the message loop pumping while step1CA is not assigned. RunCompleteAnalysis
+        /// assigns it on this same thread before its first report. There is no timeout.
         /// </summary>
         internal void ReportCompleteAnalysisProgress(String msg)
         {

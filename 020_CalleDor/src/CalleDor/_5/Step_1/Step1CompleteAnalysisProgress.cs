@@ -15,8 +15,8 @@ namespace CalleDor._5.Step_1
             Controls.Add(lbProgress);
         }
 
-        // The step 1 control shows this window from its own thread and reports from the UI thread: the text is handed to the
-        // window's thread (Mono does not pass cross-thread calls on, as Windows does).
+        // The step 1 control shows this window on the UI thread; the screens that repeat it show it from a thread of their own:
+        // there the text is handed to the window's thread (Mono does not pass cross-thread calls on, as Windows does).
         internal void ReportProgress(string msg)
         {
             if (InvokeRequired) { BeginInvoke((System.Action)(() => lbProgress.Text = msg)); return; }
