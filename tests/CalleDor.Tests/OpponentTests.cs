@@ -17,7 +17,11 @@ public partial class CalleDorTests
         using (var c = new NpgsqlConnection(Cs)) { c.Open(); var q = new NpgsqlCommand("INSERT INTO reports VALUES ('Cumulative Stats', @d) ON CONFLICT DO NOTHING", c); q.Parameters.AddWithValue("d", "Sum(NetAmountWon);Count;Avg(NetBigBlindsWon)" + string.Concat(typeof(IHM2PlayerHand).GetProperties().Where(p => p.PropertyType == typeof(bool)).Take(32).Select(p => ";Pct(" + p.Name + ")"))); q.ExecuteNonQuery(); }
         Main();
         var s9 = UCStep9.instance;
+        // the wait form is shown and closed on this thread while the grid fills (on a second UI thread, Mono's X11/GDI+ broke the grids)
+        var waits = new List<Form>();
+        Get<DataGridView>(s9, "dgOpponents").RowsAdded += (s, e) => waits.AddRange(Application.OpenForms.OfType<DataLoading>().Where(f => !f.InvokeRequired));
         Assert.Equal(new[] { "frmOpponentsConfig" }, Modal(() => s9.FillData()));
+        Assert.True(waits.Count > 0 && waits.All(f => f.IsDisposed));
         var rows = Get<DataGridView>(s9, "dgOpponents").Rows.Cast<DataGridViewRow>().ToList();
         var opps = rows.Select(r => (Opponent)r.Tag).ToList();
         Assert.Equal(3, opps.Count);

@@ -16,7 +16,6 @@ namespace CalleDor._5
 {
     internal partial class UCStep9 : UserControl
     {
-        private bool loading = false;
         internal static UCStep9 instance;
 
         DateTime dtFrom1;
@@ -85,14 +84,10 @@ namespace CalleDor._5
             frmOpponentsConfig frm = new frmOpponentsConfig();
             if (frm.ShowDialog() == DialogResult.OK)
             {
-
+                // The wait form is shown on this thread, without blocking it, and closed once
+                // FillOpponents returns (Mono's X11 driver does not bear windows of two threads).
+                DataLoading frmLoading = ShowLoadingForm();
                 Application.DoEvents();
-                BackgroundWorker bw = new BackgroundWorker();
-                bw.DoWork += new DoWorkEventHandler(bwLoader_DoWork);
-                bw.RunWorkerAsync();
-                // The worker's loop keeps the wait form up only while this flag is true, and it is
-                // cleared again once FillOpponents returns on this thread.
-                loading = true;
                 Cursor = Cursors.WaitCursor;
 
                 // These values must be copied before FillOpponents, which reads them for the query
@@ -105,7 +100,7 @@ namespace CalleDor._5
                 FillOpponents(frm.NBOpponents);
 
                 Cursor = Cursors.Default;
-                loading = false;
+                frmLoading.Close();
                 return true;
             }
             else
@@ -113,10 +108,9 @@ namespace CalleDor._5
         }
 
         /// <summary>
-        /// The wait form is created on the worker thread, so this loop pumps that thread's messages
-        /// to keep it painted and re-centred until the flag is cleared.
+        /// Shows the wait form centred on the opponents grid; FillData closes it.
         /// </summary>
-        private void bwLoader_DoWork(object sender, DoWorkEventArgs e)
+        private DataLoading ShowLoadingForm()
         {
             DataLoading frmLoading = new DataLoading(false);
             Point scr = PointToScreen(dgOpponents.Location);
@@ -127,12 +121,7 @@ namespace CalleDor._5
             frmLoading.SetIsSteak(true);
             frmLoading.Show();
             frmLoading.Location = new Point(scr.X + this.Width / 2 - frmLoading.Width / 2, scr.Y + dgOpponents.Height / 2 - frmLoading.Height / 2);
-            while (loading)
-            {
-                frmLoading.Location = new Point(scr.X + this.Width / 2 - frmLoading.Width / 2, scr.Y + dgOpponents.Height / 2 - frmLoading.Height / 2);
-                Application.DoEvents();
-            }
-            frmLoading.Close();
+            return frmLoading;
         }
 
         public void FillOpponents(int nbOpponents)
@@ -254,9 +243,6 @@ namespace CalleDor._5
             }
             catch (Exception ex)
             {
-                // Clearing the flag ends the loading loop, so the wait form closes before the
-                // error dialog appears.
-                loading = false;
                 LBException.ShowException(ex, "Step9 FillOpps");
             }
 
