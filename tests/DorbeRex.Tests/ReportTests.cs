@@ -40,14 +40,10 @@ namespace DorbeRex.Tests
             Assert.Equal(new[] { 0.0, 1.0 }, report.Results.Select(r => r.Value));
         }
 
-        // The partition options saved in the settings are the game sizes the analysis is run for. Partition Options' step for a
-        // typed count (6-max, as its OK does) gives these for "2"; a count below 1 is refused with the message "0" gives.
+        // The partition options saved in the settings are the game sizes the analysis is run for.
         [Fact]
         public void PartitionsSavedInTheSettingsSplitTheAnalysis()
         {
-            System.Func<string, int> step = typed => (6 - 2 + int.Parse(typed)) / System.Math.Max(0, int.Parse(typed));
-            Assert.Equal(3, step("2"));
-            Assert.Equal(Assert.Throws<System.DivideByZeroException>(() => step("0")).Message, Assert.Throws<System.DivideByZeroException>(() => step("-1")).Message);
             var model = Fixture.Model();
             var rd = Fixture.Raiser("Raiser");
             model.SaveDefinition(rd, "Raiser", true);
