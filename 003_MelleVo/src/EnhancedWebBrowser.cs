@@ -139,6 +139,12 @@ namespace MelleVo
 			// on it. 38 is INTERNET_OPTION_PROXY, as the inline comment notes. The return value
 			// and last error are ignored, so a failed call leaves the earlier setting in place.
 			InternetSetOption(IntPtr.Zero, 38 /* INTERNET_OPTION_PROXY */, bufferHandle, Marshal.SizeOf(internetProxyInfo));
+
+			Marshal.FreeCoTaskMem(bufferHandle);
+			if (internetProxyInfo.proxy != IntPtr.Zero)
+				Marshal.FreeHGlobal(internetProxyInfo.proxy);
+			if (internetProxyInfo.proxyBypass != IntPtr.Zero)
+				Marshal.FreeHGlobal(internetProxyInfo.proxyBypass);
 		}
 
 		/// <summary>
