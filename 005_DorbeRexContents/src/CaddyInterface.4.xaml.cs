@@ -154,7 +154,7 @@ namespace DorbeRex.Contents
                 {
                     for (int i = 1; i < documentGroup1.Items.Count; i++)
                     {
-                        if (documentGroup1.Items[i].Caption.StartsWith("Badge Settings"))
+                        if (documentGroup1.Items[i].Caption != null && documentGroup1.Items[i].Caption.ToString().StartsWith("Badge Settings"))
                         {
                             documentGroup1.SelectedTabIndex = i;
                             // Restore the cursor before the early return, since the add path below
