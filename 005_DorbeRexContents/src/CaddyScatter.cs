@@ -107,7 +107,8 @@ namespace DorbeRex.Contents
                     // the first opening.
                     if (content.Children.Count <= 1)
                     {
-                        Hand handByID = GlobalController.Databases[0].GetHandByID((int) (long) tip.Tag);
+                        ScatterPoint point = (ScatterPoint) tip.Tag;
+                        Hand handByID = GlobalController.Databases[point.DatabaseIndex].GetHandByID((int) point.HandID);
                         QuickReplayer player = new QuickReplayer();
                         player.Populate(handByID, this.Player.Name);
                         content.Children.Add(player);
@@ -126,6 +127,7 @@ namespace DorbeRex.Contents
             CultureInfo currentCulture = Thread.CurrentThread.CurrentCulture;
             bool hasPoints = false;
             int step = 0;
+            List<ScatterPoint> storedPoints = points;
             // Preflop reads are drawn on a 0-100 strength axis, so each point is copied with its
             // strength rescaled from the 0xa9 range by integer division (0xa9 maps to 100,
             // anything below 2 maps to 0). The copies leave the caller's list untouched, and the
@@ -158,7 +160,7 @@ namespace DorbeRex.Contents
                 this.model = model;
                 // These two fields are what the filter and reset buttons redraw from, so they must
                 // be set before any early return.
-                this.scatterPoints = points;
+                this.scatterPoints = storedPoints;
                 step = 2;
                 // Shapes from an earlier draw are hidden rather than removed, so the canvas
                 // children can be iterated here without changing the collection. Only Ellipse and
@@ -361,8 +363,6 @@ namespace DorbeRex.Contents
                                     }
                                 }
                             }
-                            // HandID is stored boxed as a long, which is why the handlers unbox it
-                            // with a long cast before narrowing to int.
                             shape.Tag = point.HandID;
                             shape.Height = 5.0;
                             shape.Width = 5.0;
@@ -401,13 +401,13 @@ namespace DorbeRex.Contents
                             // The replay is built lazily on first open, not for every point up
                             // front.
                             tip.Opened += new RoutedEventHandler(this.ToolTip_Opened);
-                            tip.Tag = point.HandID;
+                            tip.Tag = point;
                             shape.ToolTip = tip;
                             // The long show duration gives the user time to read the replay inside
                             // the tooltip.
                             ToolTipService.SetShowDuration(tip, 0x4e20);
                             ToolTipService.SetShowDuration(shape, 0x4e20);
-                            shape.Tag = point.HandID;
+                            shape.Tag = point;
                             shape.MouseDown += new MouseButtonEventHandler(this.Point_MouseDown);
                             // This clamp writes into the point itself. When no preflop copy was
                             // made, that point belongs to the stored list, so later redraws see
@@ -478,7 +478,7 @@ namespace DorbeRex.Contents
         }
 
         /// <summary>
-        /// Clicking a point loads its hand from the first database and opens the full replayer with
+        /// Clicking a point loads its hand from its own database and opens the full replayer with
         /// an empty note. Errors are logged, and the culture is restored afterwards.
         /// </summary>
         private void Point_MouseDown(object s, MouseButtonEventArgs e)
@@ -488,8 +488,8 @@ namespace DorbeRex.Contents
             {
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
                 Shape shape = (Shape) s;
-                long tag = (long) shape.Tag;
-                Hand handByID = GlobalController.Databases[0].GetHandByID((int) tag);
+                ScatterPoint point = (ScatterPoint) shape.Tag;
+                Hand handByID = GlobalController.Databases[point.DatabaseIndex].GetHandByID((int) point.HandID);
                 this.model.RequestReplayer(new List<string> { handByID.Text }, new NoteDetails {
                     Text = "",
                     SparkRange = new Dictionary<int, int>(),
