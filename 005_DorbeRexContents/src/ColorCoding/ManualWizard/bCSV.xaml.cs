@@ -140,6 +140,8 @@ namespace DorbeRex.Contents.ColorCoding.ManualWizard
 
                 // The count is the list's total size, so players already in the list before this
                 // import are counted too.
+                lvSelectedPlayers.ItemsSource = null;
+                lvSelectedPlayers.Items.Clear();
                 lvSelectedPlayers.ItemsSource = SelectedPlayers;
                 MessageBox.Show(SelectedPlayers.Count + " player(s) imported");
             }
