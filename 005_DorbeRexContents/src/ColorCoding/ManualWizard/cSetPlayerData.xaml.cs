@@ -118,7 +118,21 @@ namespace DorbeRex.Contents.ColorCoding.ManualWizard
                 }));
                 return;
             }
-            PokerStarsNotes _psn = PokerStarsNotes.LoadFile(GlobalVariables.Model.Settings.StarsNotes);
+            PokerStarsNotes _psn;
+            try
+            {
+                _psn = PokerStarsNotes.LoadFile(GlobalVariables.Model.Settings.StarsNotes);
+            }
+            catch (Exception)
+            {
+                this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal, new Action(() =>
+                {
+                    lblStars.Visibility = System.Windows.Visibility.Collapsed;
+                    cbStars.Visibility = System.Windows.Visibility.Collapsed;
+                    lblStarsLoading.Visibility = System.Windows.Visibility.Collapsed;
+                }));
+                return;
+            }
             BrushConverter bc = new System.Windows.Media.BrushConverter();
             // The file is read off the UI thread, but the colour list and the controls may only be
             // touched on the dispatcher thread.
@@ -171,10 +185,12 @@ namespace DorbeRex.Contents.ColorCoding.ManualWizard
                         {
                             PokerStarsNotes.note note = pstars.znotes.Where(n => n.player.ToLower() == TarPlayer.Name.ToLower()).First();
                             txtNotes.Text = note.Note;
-                            // A "Clear" label leaves the colour selection as it was; any other
-                            // label is read as a numeric index into the colour list.
+                            // A "Clear" label resets the colour selection to the first entry; any
+                            // other label is read as a numeric index into the colour list.
                             if (note.label != "Clear")
                                 cbStars.SelectedIndex = int.Parse(note.label);
+                            else
+                                cbStars.SelectedIndex = 0;
                         }
                         else
                             {
