@@ -34,8 +34,8 @@ namespace DorbeRex.Contents.ColorCoding
           i++;
           if (p.Notes != null)
           {
-            // Only an exact "[" timestamp marks an automatic colour here.
-            if (p.TimeStamp == "[")
+            // A "J[" mark in the notes marks an automatic colour here.
+            if (p.Notes.Contains("J["))
             {
               if (p.Notes == "")
                 continue;
