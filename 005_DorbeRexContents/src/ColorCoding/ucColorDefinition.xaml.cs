@@ -300,7 +300,7 @@ namespace DorbeRex.Contents.ColorCoding
                     this.cbStars.ItemsSource = starsForecolorHolder;
                     this.cbStars.SelectedValue = badPreviousValue;
                     //Add the previous value to the list of available colors if it's not there already.
-                    if (starsForecolorHolder.Count(col => col.Index == badPreviousValue.ToString()) == 0)
+                    if (badPreviousValue != null && starsForecolorHolder.Count(col => col.Index == badPreviousValue.ToString()) == 0)
                     {
                         // An index the notes file does not list still gets a black entry, so a
                         // saved rule keeps its Stars index instead of losing it on the next save.
@@ -314,7 +314,7 @@ namespace DorbeRex.Contents.ColorCoding
                     // SetSelectedDefinition stores the index string when no ColorHolder matches.
                     // It is swapped for the matching holder so GetSelectedDefinition can read its
                     // Index.
-                    if (badPreviousValue.GetType() == typeof(string))
+                    if (badPreviousValue != null && badPreviousValue.GetType() == typeof(string))
                     {
                         foreach (ColorHolder holder in starsForecolorHolder)
                         {
@@ -711,9 +711,16 @@ namespace DorbeRex.Contents.ColorCoding
                         // shows as a message.
                         if (bmp.Height > 32 || bmp.Width > 32)
                         {
+                            cbBadge.SelectionChanged -= new System.Windows.Controls.SelectionChangedEventHandler(cbBadge_SelectionChanged);
+                            cbBadge.SelectedIndex = badgeList.IndexOf((Badge)e.RemovedItems[0]);
+                            cbBadge.SelectionChanged += new System.Windows.Controls.SelectionChangedEventHandler(cbBadge_SelectionChanged);
                             throw new Exception("Badges must have a maximum size of 32x32 pixels.");
                         }
 
+                        if (!string.IsNullOrEmpty(this.BadgeFile))
+                        {
+                            badgeList.RemoveAt(1);
+                        }
                         BadgeFile = dlg.FileName;
                         // The custom file is inserted at position 1, right after "no badge". The
                         // handler is detached while the selection moves to it, so the change does
