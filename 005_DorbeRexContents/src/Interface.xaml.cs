@@ -149,12 +149,12 @@ namespace DorbeRex.Contents
                         {
                             OverwriteFile OverwriteNotification = new OverwriteFile(fiSource.Name);
                             OverwriteNotification.ShowDialog();
-                            // An empty result, as when the dialog is closed without a choice, is
-                            // treated the same as "Skip".
-                            if (OverwriteNotification.Result.In(new string[] { "", "Skip" }))
+                            // "No", or no result, as when the dialog is closed without a choice,
+                            // skips this file; "All" (Yes to All) overwrites it and every later one.
+                            if (OverwriteNotification.Result.In(new string[] { null, "", "Skip", "No" }))
                                 continue;
                             else
-                                if (OverwriteNotification.Result == "SkipAll")
+                                if (OverwriteNotification.Result == "All")
                                     OverwriteAll = true;
                         }
 
