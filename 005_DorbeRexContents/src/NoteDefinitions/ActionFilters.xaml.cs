@@ -876,7 +876,7 @@ namespace DorbeRex.Contents.NoteDefinitions
                     this.rbAction1.Visibility = Visibility.Collapsed;
                     this.rbAction2.Visibility = Visibility.Collapsed;
                     this.rbAction3.Visibility = Visibility.Collapsed;
-                    this.rbAction4.Content = "Bet";
+                    this.rbAction4.Content = "Check";
                     this.rbAction4.Tag = TableActions.Check.ToString();
                     this.rbAction5.Content = "Call";
                     this.rbAction5.Tag = TableActions.Bet.ToString();
@@ -1075,12 +1075,12 @@ namespace DorbeRex.Contents.NoteDefinitions
             {
                 int currentIndex = this.lvActions.SelectedIndex;
                 step = 1;
+                PlayerActionFilter currentActionFilter = this.GetFilterFromControls();
+                step = 2;
                 if (this._Filters[lvSequences.SelectedIndex].ActionSequence.Count > lvActions.SelectedIndex)
                 {
                     this._Filters[lvSequences.SelectedIndex].ActionSequence.RemoveAt(this.lvActions.SelectedIndex);
                 }
-                step = 2;
-                PlayerActionFilter currentActionFilter = this.GetFilterFromControls();
                 step = 3;
                 this._Filters[lvSequences.SelectedIndex].ActionSequence.Insert(this.lvActions.SelectedIndex - 1, currentActionFilter);
                 step = 4;
@@ -1114,9 +1114,9 @@ namespace DorbeRex.Contents.NoteDefinitions
             {
                 int currentIndex = this.lvActions.SelectedIndex;
                 step = 1;
-                this._Filters[lvSequences.SelectedIndex].ActionSequence.RemoveAt(this.lvActions.SelectedIndex);
-                step = 2;
                 PlayerActionFilter currentActionFilter = this.GetFilterFromControls();
+                step = 2;
+                this._Filters[lvSequences.SelectedIndex].ActionSequence.RemoveAt(this.lvActions.SelectedIndex);
                 step = 3;
                 this._Filters[lvSequences.SelectedIndex].ActionSequence.Insert(this.lvActions.SelectedIndex + 1, currentActionFilter);
                 step = 4;
