@@ -126,10 +126,17 @@ namespace DorbeRex.Contents.NoteDefinitions.Flop
             spr.IsImplicitWeakness = madeHands1.IsImplicitWeakness;
             spr.MinimumStrength = (int)generalStrength1.MinimumStrength;
             spr.MaximumStrength = (int)generalStrength1.MaximumStrength;
-            // int.Parse throws on an empty or non-numeric box. The exception is not caught here,
-            // and the range is not saved because the throw happens before Save.
-            spr.MinimumStraightOuts = int.Parse(drawingHands1.txtMinimumStraightOuts.Text);
-            spr.MaximumStraightOuts = int.Parse(drawingHands1.txtMaximumStraightOuts.Text);
+            // An empty or non-numeric box is reported to the user, and the range is not saved
+            // because the check happens before Save.
+            int minOuts, maxOuts;
+            if (!int.TryParse(drawingHands1.txtMinimumStraightOuts.Text, out minOuts)
+                || !int.TryParse(drawingHands1.txtMaximumStraightOuts.Text, out maxOuts))
+            {
+                MessageBox.Show("Straight outs must be whole numbers.");
+                return;
+            }
+            spr.MinimumStraightOuts = minOuts;
+            spr.MaximumStraightOuts = maxOuts;
 
             spr.Save();
 
