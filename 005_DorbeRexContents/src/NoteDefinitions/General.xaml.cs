@@ -242,6 +242,10 @@ namespace DorbeRex.Contents.NoteDefinitions
                             throw new Exception("Badge images must be 32 x 32 pixels.");
                         }
 
+                        if (!string.IsNullOrEmpty(BadgeFile))
+                        {
+                            _Badges.RemoveAt(1);
+                        }
                         BadgeFile = openFileDialog.FileName;
                         // The custom file always sits at index 1, directly after "None", so
                         // SetBadgeValue can remove it with RemoveAt(1).
