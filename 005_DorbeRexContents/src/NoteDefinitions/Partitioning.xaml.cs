@@ -357,6 +357,12 @@ namespace DorbeRex.Contents.NoteDefinitions
 					}
 					iStep = 15;
 
+					// The edited range is the same object already in the list; clearing and
+					// re-assigning ItemsSource makes the ListView read its values again.
+					this.lbAverageStackPartitions.ItemsSource = null;
+					this.lbAverageStackPartitions.ItemsSource = this.Definition.AverageStackPartitionRanges;
+					this.lbAverageStackPartitions.UpdateLayout();
+
 					if (this.anyChange != null)
 					{
 						this.anyChange(this, new RoutedEventArgs());
