@@ -75,6 +75,7 @@ namespace DorbeRex.Contents.NoteDefinitions.Preflop
 					if (element.GetType() == typeof(CheckBox))
 					{
 						CheckBox checkBox = (CheckBox)element;
+						checkBox.Visibility = Visibility.Visible;
 						checkBox.IsChecked = false;
 					}
 				}
