@@ -154,6 +154,13 @@ namespace DorbeRex.Contents.NoteDefinitions.Turn
 
         private void btnSaveQuickRange_Click(object sender, RoutedEventArgs e)
         {
+            int minimumStraightOuts, maximumStraightOuts;
+            if (!int.TryParse(this.drawingHands1.txtMinimumStraightOuts.Text, out minimumStraightOuts)
+                || !int.TryParse(this.drawingHands1.txtMaximumStraightOuts.Text, out maximumStraightOuts))
+            {
+                System.Windows.MessageBox.Show("Straight outs must be whole numbers.");
+                return;
+            }
             SavedPostflopRange newRange = new SavedPostflopRange()
             {
                 Name = this.txtQuickRange.Text.Trim(),
@@ -163,8 +170,8 @@ namespace DorbeRex.Contents.NoteDefinitions.Turn
                 IsImplicitWeakness = this.madeHands1.IsImplicitWeakness,
                 MinimumStrength = (int)this.generalStrength1.MinimumStrength,
                 MaximumStrength = (int)this.generalStrength1.MaximumStrength,
-                MinimumStraightOuts = int.Parse(this.drawingHands1.txtMinimumStraightOuts.Text),
-                MaximumStraightOuts = int.Parse(this.drawingHands1.txtMaximumStraightOuts.Text)
+                MinimumStraightOuts = minimumStraightOuts,
+                MaximumStraightOuts = maximumStraightOuts
             };
             newRange.Save();
             // The list is rebuilt from the store so the new range appears, which also clears the
