@@ -70,11 +70,14 @@ namespace DorbeRex.Contents.NoteDefinitions
             {
                 // A non-numeric entry throws a FormatException, which is shown in the message box
                 // and keeps the dialog open.
-                Range.Minimum = int.Parse(this.txtMinimum.Text);
-                Range.Maximum = int.Parse(this.txtMaximum.Text);
+                int minimum = int.Parse(this.txtMinimum.Text);
+                int maximum = int.Parse(this.txtMaximum.Text);
 
-                if (Range.Minimum == 0 || Range.Maximum == 0)
+                if (minimum == 0 || maximum == 0)
                     throw new Exception("Minimum and Maximum must be greater than zero");
+
+                Range.Minimum = minimum;
+                Range.Maximum = maximum;
 
                 if (this.IsPlayerCount)
                 {
