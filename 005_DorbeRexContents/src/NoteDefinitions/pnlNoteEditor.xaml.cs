@@ -936,12 +936,12 @@ namespace DorbeRex.Contents.NoteDefinitions
             {
                 this.advanced.cbDifferentDefinition2.SelectedValue = null;
             }
-            this.advanced.txtMinStatDifference.Text = rd.MinStatDifference.ToString("#.#");
-            advanced.txtMaxStatDifference.Text = rd.MaxStatDifference.ToString("#.#");
-            this.advanced.txtMinDefinitionDifference.Text = rd.MinDefinitionDifference.ToString("#.#");
-            advanced.txtMaxDefinitionDifference.Text = rd.MaxDefinitionDifference.ToString("#.#");
-            this.advanced.txtMinimumInstancesOtherDefinition.Text = rd.MinimumInstancesOtherDefinition.ToString("#.#");
-            advanced.txtMaximumInstancesOtherDefinition.Text = rd.MaximumInstancesOtherDefinition.ToString("#.#");
+            this.advanced.txtMinStatDifference.Text = rd.MinStatDifference.ToString("0.#");
+            advanced.txtMaxStatDifference.Text = rd.MaxStatDifference.ToString("0.#");
+            this.advanced.txtMinDefinitionDifference.Text = rd.MinDefinitionDifference.ToString("0.#");
+            advanced.txtMaxDefinitionDifference.Text = rd.MaxDefinitionDifference.ToString("0.#");
+            this.advanced.txtMinimumInstancesOtherDefinition.Text = rd.MinimumInstancesOtherDefinition.ToString("0.#");
+            advanced.txtMaximumInstancesOtherDefinition.Text = rd.MaximumInstancesOtherDefinition.ToString("0.#");
         }
         private void GetAdvanced()
         {
@@ -1199,6 +1199,7 @@ namespace DorbeRex.Contents.NoteDefinitions
             // The radio buttons map onto IsShowOpportunities,
             // IsPostFlopOpportunityDeterminedByRange and IsSNGWizard. SetDescriptionTab reads them
             // back in the same priority.
+            rd.IsSNGWizard = this.general.rbSngWizard.IsChecked == true;
             if (this.general.rbNoOpportunities.IsChecked == true)
             {
                 rd.IsShowOpportunities = false;
