@@ -168,9 +168,9 @@ namespace DorbeRex.Contents.NoteDefinitions
                 }
                 else
                 {
-                    // Clear is used instead of assigning null; if the decorations collection is
-                    // frozen this throws and skips the colour step below.
-                    this.lblFontDescription.TextDecorations.Clear();
+                    // Assigning null removes the decorations without touching the shared
+                    // underline collection.
+                    this.lblFontDescription.TextDecorations = null;
                 }
 
                 //Set the font description.
