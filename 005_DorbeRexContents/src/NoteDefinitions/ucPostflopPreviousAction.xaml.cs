@@ -56,7 +56,9 @@ namespace DorbeRex.Contents.NoteDefinitions
             {
                 // With no selection SelectedIndex is -1, RemoveAt throws, and the catch shows the
                 // message instead.
-                lvPreviousActions.Items.RemoveAt(lvPreviousActions.SelectedIndex);
+                int index = lvPreviousActions.SelectedIndex;
+                lvPreviousActions.Items.RemoveAt(index);
+                previousAction.RemoveAt(index);
                 if (lvPreviousActions.Items.Count > 0)
                 {
                     // Selecting the first remaining entry reloads the form through the selection
@@ -133,7 +135,7 @@ namespace DorbeRex.Contents.NoteDefinitions
                 updateIcons();
                 // Keeps the backing list in step with the ListView so that the Up and Down
                 // handlers index into matching positions.
-                previousAction = getSelectedPreviousActions();
+                previousAction.Add((PreviousPostflopAction)item.Tag);
                 ucPostflopPreviousAction_anyChange(null, null);
 
             }
@@ -164,6 +166,7 @@ namespace DorbeRex.Contents.NoteDefinitions
 
                 item.Tag = getPreviousAction();
                 item.Content = txtDescription.Text.Trim();
+                previousAction[lvPreviousActions.SelectedIndex] = (PreviousPostflopAction)item.Tag;
                 // Also runs from getSelectedPreviousActions with null arguments, where it serves
                 // as a commit of the form into the selected entry.
                 btnSave.IsEnabled = true;
@@ -287,11 +290,11 @@ namespace DorbeRex.Contents.NoteDefinitions
             // The list is refilled from the ListView items on every read, so the getter and the
             // backing field always reflect the current UI order rather than what was last
             // assigned.
+            // get the stuff.
+            btnSave_Click(null, null);
             previousAction.Clear();
             if (lvPreviousActions.Items.Count > 0)
             {
-                // get the stuff.
-                btnSave_Click(null, null);
                 foreach (ListViewItem item in lvPreviousActions.Items)
                 {
                     previousAction.Add((PreviousPostflopAction)item.Tag);
@@ -315,7 +318,7 @@ namespace DorbeRex.Contents.NoteDefinitions
                 {
                     btnUp.Visibility = Visibility.Collapsed;
                 }
-                if (lvPreviousActions.SelectedIndex < lvPreviousActions.Items.Count - 1)
+                if (lvPreviousActions.SelectedIndex >= 0 && lvPreviousActions.SelectedIndex < lvPreviousActions.Items.Count - 1)
                 {
                     btnDown.Visibility = Visibility.Visible;
                 }
@@ -372,8 +375,17 @@ namespace DorbeRex.Contents.NoteDefinitions
             // The move works on the backing list, not on the ListView, and then rebuilds the
             // ListView from it; the selected entry is replaced by a fresh object built from the
             // form, so pending edits travel with it.
+            PreviousPostflopAction current;
+            try
+            {
+                current = getPreviousAction();
+            }
+            catch (Exception err)
+            {
+                MessageBox.Show(err.Message);
+                return;
+            }
             previousAction.RemoveAt(lvPreviousActions.SelectedIndex);
-            PreviousPostflopAction current = getPreviousAction();
             // SelectedIndex is still the old position here because the ListView has not been
             // rebuilt yet; e.g. moving index 2 up removes at 2 and inserts at 1.
             previousAction.Insert(lvPreviousActions.SelectedIndex - 1, current);
@@ -390,8 +402,17 @@ namespace DorbeRex.Contents.NoteDefinitions
             int selectedIndex = lvPreviousActions.SelectedIndex;
             // Same as moving up but inserting one place later; e.g. with three entries, moving
             // index 0 down removes at 0 and inserts at 1 in the now two-entry list.
+            PreviousPostflopAction current;
+            try
+            {
+                current = getPreviousAction();
+            }
+            catch (Exception err)
+            {
+                MessageBox.Show(err.Message);
+                return;
+            }
             previousAction.RemoveAt(lvPreviousActions.SelectedIndex);
-            PreviousPostflopAction current = getPreviousAction();
             previousAction.Insert(lvPreviousActions.SelectedIndex + 1, current);
             setSelectedPreviousActions(previousAction);
             lvPreviousActions.SelectedIndex = selectedIndex + 1;
