@@ -228,7 +228,7 @@ namespace DorbeRex.Contents
          try
          {
             // Check if the database file still exists first.
-            GlobalVariables.Model.Databases[0].CheckDatabase();
+            if (GlobalVariables.Model.Databases.Count > 0) GlobalVariables.Model.Databases[0].CheckDatabase();
 
             if (e.Definition.IsComposite
                || GlobalVariables.Model.Databases.Count > 0 && GlobalVariables.Model.Databases[0].GetLastHandsProcessed().HoldemCash == 0) return;
