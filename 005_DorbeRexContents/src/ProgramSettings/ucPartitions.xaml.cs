@@ -29,12 +29,12 @@ namespace DorbeRex.Contents.ProgramSettings
         public ucPartitions()
         {
             InitializeComponent();
-            // Items are copied by reference, so an edit dialog that changes a range changes the
-            // same object the global list holds.
+            // Items are copied by value, so an edit dialog that changes a range does not change
+            // the object the global list holds.
             iconicPartitions = new System.Collections.ObjectModel.ObservableCollection<PartitionRange>();
             foreach (PartitionRange item in GlobalController.GlobalPartitions)
             {
-                iconicPartitions.Add(item);
+                iconicPartitions.Add(new PartitionRange() { ID = item.ID, Minimum = item.Minimum, Maximum = item.Maximum, DisplayMinimum = item.DisplayMinimum, DisplayMaximum = item.DisplayMaximum });
             }
             // Clearing ItemsSource first makes the list rebuild its rows even though the
             // collection instance is unchanged.
