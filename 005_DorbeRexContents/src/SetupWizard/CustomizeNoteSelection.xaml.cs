@@ -148,6 +148,10 @@ namespace DorbeRex.Contents.SetupWizard
         private void btnSave_Click(object sender, RoutedEventArgs e)
         {
             ObservableCollection<ReportWrap> wraps = (ObservableCollection<ReportWrap>)lvDefinitions.ItemsSource;
+            if (wraps == null)
+            {
+                return;
+            }
             // SelectedIDs is rebuilt from the ticked rows on each Save, so unticked rows drop out
             // and a later Launch restores only these ticks.
             this.SelectedIDs = new List<long>();
