@@ -206,10 +206,9 @@ namespace DorbeRex.Contents.SetupWizard
 
                 if (Directory.Exists(starsNotesDir))
                 {
-                    // This scan looks for *.txt files while the backup filter and the Browse
-                    // dialog work with .xml names, so the .bak.xml and .bk2.xml checks never match
-                    // here.
-                    FileInfo[] files = new DirectoryInfo(starsNotesDir).GetFiles("*.txt");
+                    // This scan looks for *.xml files, as the Browse dialog does, and the backup
+                    // filter skips .bak.xml and .bk2.xml copies.
+                    FileInfo[] files = new DirectoryInfo(starsNotesDir).GetFiles("*.xml");
 
                     foreach (FileInfo file in files)
                     {
