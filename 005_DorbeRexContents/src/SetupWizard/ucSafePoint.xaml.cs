@@ -61,11 +61,11 @@ namespace DorbeRex.Contents.SetupWizard
 
                 }
 
-                // The archiver is held in a local variable, so the noteThread field stays null and
-                // the Cancel handler never reaches CancelAsync.
-                NoteArchiver noteThread = new NoteArchiver(pgs);
-                noteThread.ProgressChanged += new ProgressChangedEventHandler(noteThread_ProgressChanged);
-                noteThread.RunWorkerAsync();
+                // The archiver is held in the noteThread field, so the Cancel handler can reach
+                // CancelAsync.
+                this.noteThread = new NoteArchiver(pgs);
+                this.noteThread.ProgressChanged += new ProgressChangedEventHandler(noteThread_ProgressChanged);
+                this.noteThread.RunWorkerAsync();
             }
             catch (Exception ex)
             {
