@@ -221,6 +221,7 @@ namespace DorbeRex.Contents.SetupWizard
                             {
                                 wizardClosing(this, new EventArgs());
                             }
+                            return;
                         }
                         ShowPage(WizardPage.SafePoint);
                     }
