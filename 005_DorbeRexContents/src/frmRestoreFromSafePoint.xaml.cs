@@ -94,14 +94,14 @@ namespace DorbeRex.Contents
             m_clossing = true;
             lvSafePoints.IsEnabled = false;
             lbDatabases.IsEnabled = false;
-            ThreadPool.QueueUserWorkItem(new WaitCallback(RestoreDatabases), null);
+            ThreadPool.QueueUserWorkItem(new WaitCallback(RestoreDatabases), lbDatabases.ItemsSource);
         }
 
         private void RestoreDatabases(object state)
         {
             try
             {
-                var databasesToRestore = lbDatabases.ItemsSource as List<ExportedDatabase>;
+                var databasesToRestore = state as List<ExportedDatabase>;
                 // Narrows the list to the entries the user ticked.
                 databasesToRestore = new List<ExportedDatabase>(databasesToRestore.Where(c => c.IsSelected));
                 int numberOfDatabases;
@@ -163,15 +163,19 @@ namespace DorbeRex.Contents
                         pbStatus.Value = currentDatabase * 100 / databasesToRestore2.Count;
                     }));
                 }
-                // Cleared only after every selected database has been processed, so the window can
+                // Cleared once every selected database has been processed, so the window can
                 // close again.
                 m_clossing = false;
                 MessageBox.Show("All Selected Data Successfully Restored.");
             }
             catch (Exception ex)
             {
-                ErrorHandler frmError = new ErrorHandler(false, ex, ConstStrings.ERROR_DISPLAY_IMPORT_EXPORT);
-                frmError.ShowDialog();
+                m_clossing = false;
+                Dispatcher.Invoke((Action)(() =>
+                {
+                    ErrorHandler frmError = new ErrorHandler(false, ex, ConstStrings.ERROR_DISPLAY_IMPORT_EXPORT);
+                    frmError.ShowDialog();
+                }));
             }
         }
 
