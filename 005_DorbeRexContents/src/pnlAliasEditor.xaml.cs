@@ -92,8 +92,9 @@ namespace DorbeRex.Contents {
         this.Caption = _defaultControlTitle;
         ContentChanged = true;
       }
-      catch ( Exception ) {
-        // do nothing
+      catch ( Exception ex ) {
+        // tell the user the aliases were not saved
+        MessageBox.Show ( "The aliases could not be saved: " + ex.Message, _defaultControlTitle, MessageBoxButton.OK, MessageBoxImage.Error );
       }
     }
 
