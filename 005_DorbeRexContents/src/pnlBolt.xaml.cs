@@ -75,6 +75,7 @@ namespace DorbeRex.Contents {
     void DisplayResults () {
       // Nothing changes until the first match arrives, so the Searching label stays visible until
       // then.
+      lock (BookmarkedHands) {
       if(BookmarkedHands.Count > 0) {
         replayer1.Visibility = System.Windows.Visibility.Visible;
 
@@ -107,6 +108,7 @@ namespace DorbeRex.Contents {
           lblCurrent.Content = "Current : " + (current + 1) + " of " + BookmarkedHands.Count + " : " + BookmarkedInfo[current];
         }      
       }
+      }
     }
 
     void Processor_handReady ( object sender , HandReadyEventArgs e ) {
@@ -124,8 +126,10 @@ namespace DorbeRex.Contents {
           int count = 1;
           foreach (PreflopAction action in player.CurrentHand.PreFlopActions) {
             if (action.MyAction == (PreflopActions)locator) {
-              BookmarkedHands.Add (e.Hand);
-              BookmarkedInfo.Add ( "Preflop " + this.action + " by " + player.Name + " on row #" + " on ] " +type +" street[" + " row" + count);
+              lock (BookmarkedHands) {
+                BookmarkedHands.Add (e.Hand);
+                BookmarkedInfo.Add ( "Preflop " + this.action + " by " + player.Name + " on row #" + " on ] " +type +" street[" + " row" + count);
+              }
               // The return records a hand only once, for the first player and action that match.
               return;
             }
@@ -144,10 +148,12 @@ namespace DorbeRex.Contents {
           {
             if (action.MyAction == (PostflopActions)locator)
             {
-              BookmarkedHands.Add(e.Hand);
-              // count is the 1-based position of the action among that player's actions on this
-              // street.
-              BookmarkedInfo.Add("Postflop " + this.action + " by " + player.Name + " on row #" + " on ] " + type + " street[" + " row" + count);
+              lock (BookmarkedHands) {
+                BookmarkedHands.Add(e.Hand);
+                // count is the 1-based position of the action among that player's actions on this
+                // street.
+                BookmarkedInfo.Add("Postflop " + this.action + " by " + player.Name + " on row #" + " on ] " + type + " street[" + " row" + count);
+              }
               return;
             }
             count++;
@@ -162,8 +168,10 @@ namespace DorbeRex.Contents {
           {
             if (action.MyAction == (PostflopActions)locator)
             {
-              BookmarkedHands.Add(e.Hand);
-              BookmarkedInfo.Add("Postflop " + this.action + " by " + player.Name + " on row #" + " on ] " + type + " street[" + " row" + count);
+              lock (BookmarkedHands) {
+                BookmarkedHands.Add(e.Hand);
+                BookmarkedInfo.Add("Postflop " + this.action + " by " + player.Name + " on row #" + " on ] " + type + " street[" + " row" + count);
+              }
               return;
             }
             count++;
@@ -178,8 +186,10 @@ namespace DorbeRex.Contents {
           {
             if (action.MyAction == (PostflopActions)locator)
             {
-              BookmarkedHands.Add(e.Hand);
-              BookmarkedInfo.Add("Postflop " + this.action + " by " + player.Name + " on row #" + " on ] " + type + " street[" + " row" + count);
+              lock (BookmarkedHands) {
+                BookmarkedHands.Add(e.Hand);
+                BookmarkedInfo.Add("Postflop " + this.action + " by " + player.Name + " on row #" + " on ] " + type + " street[" + " row" + count);
+              }
               return;
             }
             count++;
@@ -198,8 +208,10 @@ namespace DorbeRex.Contents {
         // The index is moved before loading, so an out-of-range value throws and falls through to
         // the catch blocks.
         current--;
-        replayer1.LoadHand ( BookmarkedHands[current] , false );
-        lblCurrent.Content = "Row " + (current + 1) + " of " + (BookmarkedHands.Count) + " : " + BookmarkedInfo[current];
+        lock (BookmarkedHands) {
+          replayer1.LoadHand ( BookmarkedHands[current] , false );
+          lblCurrent.Content = "Row " + (current + 1) + " of " + (BookmarkedHands.Count) + " : " + BookmarkedInfo[current];
+        }
 
         if (current == 0) {
           btnPrevious.Visibility = System.Windows.Visibility.Hidden;
@@ -219,8 +231,10 @@ namespace DorbeRex.Contents {
     private void btnNext_MouseDown ( object sender , System.Windows.Input.MouseButtonEventArgs e ) {
       try {
         current++;
-        replayer1.LoadHand ( BookmarkedHands[current] , false );
-        lblCurrent.Content = "Row " + (current + 1) + " of " + (BookmarkedHands.Count) + " : " + BookmarkedInfo[current];
+        lock (BookmarkedHands) {
+          replayer1.LoadHand ( BookmarkedHands[current] , false );
+          lblCurrent.Content = "Row " + (current + 1) + " of " + (BookmarkedHands.Count) + " : " + BookmarkedInfo[current];
+        }
 
         // The last-index check uses BookmarkedInfo, which is the same length as BookmarkedHands.
         if (current == (BookmarkedInfo.Count - 1)) {
