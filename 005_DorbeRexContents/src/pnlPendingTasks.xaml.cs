@@ -94,8 +94,7 @@ namespace DorbeRex.Contents
 
         #region Event Procedures
         /// <summary>
-        /// Refills from PendingTasks rather than the current list box items, so tasks that were
-        /// removed by Clear but are still held there come back.
+        /// Refills from PendingTasks rather than the current list box items.
         /// </summary>
         private void btnUnselectAll_Click(object sender, RoutedEventArgs e)
         {
@@ -204,9 +203,10 @@ namespace DorbeRex.Contents
                     lbTasks.Items.Add(pt);
                 }
 
-                // The remaining tasks go to the global manager; this panel's PendingTasks field is
-                // left unchanged.
+                // The remaining tasks go to the global manager and to this panel's PendingTasks, so
+                // a later refill does not bring the cleared tasks back.
                 GlobalVariables.PendingTaskManager.PendingTasks = pendingTasks;
+                PendingTasks = pendingTasks;
                 // Called with null arguments only to recompute the button states; the handler does
                 // not read them.
                 chkTask_CheckedChanged(null, null);
@@ -265,8 +265,9 @@ namespace DorbeRex.Contents
                 }
 
                 GlobalVariables.PendingTaskManager.PendingTasks = pendingTasks;
-                // ShowData reads this panel's PendingTasks, not the list just assigned to the
-                // manager.
+                PendingTasks = pendingTasks;
+                // ShowData reads this panel's PendingTasks, which now holds the same list just
+                // assigned to the manager.
                 ShowData();
 
                 if (GlobalVariables.MainPage.documentGroup1.Items.Where(c => c.Caption.StartsWith("Task Processor")).Count() > 0)
