@@ -370,9 +370,12 @@ namespace DorbeRex.Contents
                                     nd.RangeVariableResults.Add(variableRawResult);
                                 }
 
-                                note.Foreground = new SolidColorBrush(Colors.Green);
-                                p.Foreground = new SolidColorBrush(Colors.Green);
-                                coloredHeader = true;
+                                if (!(nd.Instances == 0 && nd.Opportunities == 1))
+                                {
+                                    note.Foreground = new SolidColorBrush(Colors.Green);
+                                    p.Foreground = new SolidColorBrush(Colors.Green);
+                                    coloredHeader = true;
+                                }
 
                                 // FinalizeNote runs before ToString so that the header shows the
                                 // finished note text.
