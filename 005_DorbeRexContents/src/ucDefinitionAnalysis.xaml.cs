@@ -147,13 +147,16 @@ namespace DorbeRex.Contents
         /// <param name="reportToLoad">The report to load</param>
         public void LoadReport(ReportType reportToLoad)
         {
+            int minimumOpportunities = int.Parse(txtMinimumOpportunities.Text);
+            int groups = int.Parse(txtGroups.Text);
+
             // set the progress bar to visible
             spLoading.Visibility = Visibility.Visible;
             report.Visibility = Visibility.Collapsed;
             lblLoading.Content = "Loading Report: " + cbReportType.Text;
 
             // run the report
-            aRep = new AnalysisReportLoader(reportToLoad, notes, int.Parse(txtMinimumOpportunities.Text), int.Parse(txtGroups.Text));
+            aRep = new AnalysisReportLoader(reportToLoad, notes, minimumOpportunities, groups);
             aRep.ProgressChanged += new ProgressChangedEventHandler(aRep_ProgressChanged);
             aRep.RunWorkerCompleted += new RunWorkerCompletedEventHandler(aRep_RunWorkerCompleted);
             aRep.RunWorkerAsync();
@@ -161,6 +164,12 @@ namespace DorbeRex.Contents
 
         private void aRep_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // only the most recently started report is drawn
+            if (sender != aRep)
+            {
+                return;
+            }
+
             // dismiss the progress bar
             spLoading.Visibility = Visibility.Collapsed;
             report.Visibility = Visibility.Visible;
@@ -248,8 +257,9 @@ namespace DorbeRex.Contents
                         break;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                System.Windows.MessageBox.Show("An unexpected error occurred.  Details: " + ex.Message);
             }
         }
 
@@ -455,9 +465,8 @@ namespace DorbeRex.Contents
                 // extract the row
                 HistoryStructure hs = (HistoryStructure)gcHistory.GetFocusedRow();
                 int hand = hs.HandID;
-                // The hand is always looked up in the first database, not in the database of the
-                // row's player.
-                Hand h = GlobalVariables.Model.Databases[0].GetHandByID(hand);
+                // The hand is looked up in the database of the row's player.
+                Hand h = hs.Player.Database.GetHandByID(hand);
 
                 // create a replayer and pop it up
                 PopupReplayer pr = new PopupReplayer(h);
