@@ -369,6 +369,8 @@ namespace DorbeRex.Contents
                 rt = "A0";
                 NoteDetails nd = new NoteDetails();
                 rt = "A1";
+                if (!(notesGrid.GetFocusedRow() is HistoryHolder))
+                    return;
                 var hh = (HistoryHolder)notesGrid.GetFocusedRow();
                 rt = "After cast";
 
@@ -501,7 +503,7 @@ namespace DorbeRex.Contents
                     // are descending.
                     if (cbOrderType.SelectedIndex == 0)
                     {
-                        foreach (PlayerNoteSearchResult pnsr in foundPlayerNoteHistory.OrderByDescending(r => Math.Abs(r.GetFrequencyRatio())))
+                        foreach (PlayerNoteSearchResult pnsr in foundPlayerNoteHistory.OrderByDescending(r => GetDifferenceSize(r.GetFrequencyRatio())))
                         {
                             sortedResults.Add(pnsr);
                         }
@@ -598,6 +600,19 @@ namespace DorbeRex.Contents
                 MessageBox.Show(ex.Message);
             }
         }
+        /// <summary>
+        /// Maps a frequency ratio onto one scale where a larger value means a larger difference.
+        /// A negative ratio of -x stands for the same gap as a positive ratio of 10000 / x.
+        /// </summary>
+        private static float GetDifferenceSize(float ratio)
+        {
+            if (ratio >= 0)
+                return ratio;
+            if (float.IsNegativeInfinity(ratio))
+                return float.PositiveInfinity;
+            return 10000f / -ratio;
+        }
+
         /// <summary>
         /// Builds one row for each hand stored against the clicked note. It returns an empty list
         /// when the definition does not save history.
