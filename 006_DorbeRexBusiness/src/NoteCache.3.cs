@@ -174,13 +174,12 @@ namespace DorbeRex.Business
 					// the cache.
 					foreach (var v in notes)
 					{
-						// Existing keys are replaced with a list sorted by the priority setting;
-						// new keys are added unsorted, so their order stays the insertion order
-						// built above.
+						// Existing keys are replaced and new keys are added with a list sorted by
+						// the priority setting.
 						if (CachedPlayersEx.ContainsKey(v.Key))
 							CachedPlayersEx[v.Key] = GetSortedNotes(v.Value, caddyModel.Settings.PriorityList.ToString<string>()).ToBlockingCollection();
 						else
-							CachedPlayersEx.TryAdd(v.Key, v.Value);
+							CachedPlayersEx.TryAdd(v.Key, GetSortedNotes(v.Value, caddyModel.Settings.PriorityList.ToString<string>()).ToBlockingCollection());
 					}
 				}
 
