@@ -69,7 +69,7 @@ namespace DorbeRex.Business
                     {
                         csvBuffer = new StringBuilder();
 
-                        if (e.Cancel)
+                        if (CancellationPending)
                             return;
 
                         Player player = GlobalController.PlayerLibrary.GetPlayer(p.Id, p.Database);
