@@ -13,6 +13,7 @@ namespace DorbeRex.Business
 		private static object PlayerTagsObject = new Object();
 		private static SerializableDictionary<String, SerializableDictionary<Int32,List<String>>> PlayerTagCollection;
 		private static String PlayerTagsFilePath = GlobalController.OutputPath + @"\PlayerTags.xml";
+		private static Boolean PlayerTagsLoadFailed = false;
 		
 		/// <summary>
 		/// Loads once on first use; afterwards every read and write goes through the same lock so
@@ -170,6 +171,8 @@ namespace DorbeRex.Business
 					{
 					PlayerTagCollection = new SerializableDictionary<String, SerializableDictionary<Int32,List<String>>>();
 					}
+				// The existing file could not be read, so it is kept rather than overwritten.
+				PlayerTagsLoadFailed = true;
 				Logger.WriteError("PlayerTags OnLoad " + e.Message);
 				}
 			}
@@ -178,6 +181,11 @@ namespace DorbeRex.Business
 			{
 			try
 				{
+				if ( PlayerTagsLoadFailed )
+					{
+					Logger.WriteError("PlayerTags OnSave skipped, existing file could not be loaded");
+					return;
+					}
 				XmlSerializer serializer = new XmlSerializer(typeof(SerializableDictionary<String, SerializableDictionary<Int32,List<String>>>));
 				// If Serialize throws, the writer is never closed, and the file may be left partly
 				// written.
