@@ -34,7 +34,8 @@ namespace DorbeRex.Business
 
                 ReportProgress(10, "Getting System Data");
                 string systemData = GetSystemData();
-                File.WriteAllText(GlobalController.OutputPath + @"\SystemData.txt", systemData);
+                Directory.CreateDirectory(GlobalController.OutputPath + @"\Logs");
+                File.WriteAllText(GlobalController.OutputPath + @"\Logs\SystemData.txt", systemData);
 
                 ReportProgress(50, "Preparing System Report");
                 string zipfile = GetSystemReport();
