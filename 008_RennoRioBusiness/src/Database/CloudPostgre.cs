@@ -41,10 +41,10 @@ namespace RennoRio.Business.Database
                     return new List<NoteDetails>(notes.Join(GlobalController.OrderedPrefixes, l => l.noteTypePrefix, r => r.Key, (l, r) => new { Note = l, NoteTypePriority = r }).Where(r => (r.Note.ownerInstitutionID != "" ? r.NoteTypePriority.Value < 500 : true)).OrderBy(e => e.NoteTypePriority.Value).ThenByDescending(e => e.Note.progressNoteSubTypeGroupPriority).ThenBy(e => e.Note.progressNoteGroupPriority).ThenBy(e => e.Note.isPublic).ThenBy(e => e.Note.eventDateTime).ThenBy(e => e.Note.noteId).Select(e => e.Note));
 
                 // Same keys as the case above, but eventDateTime and noteId come before isPublic
-                // here, so public and non-public notes interleave by date. Both cases sort dates
-                // ascending despite the differing labels.
+                // here, so public and non-public notes interleave by date. This case sorts dates
+                // descending, newest first.
                 case "Last Update (Newest First)":
-                    return new List<NoteDetails>(notes.Join(GlobalController.OrderedPrefixes, l => l.noteTypePrefix, r => r.Key, (l, r) => new { Note = l, NoteTypePriority = r }).Where(r => (r.Note.ownerInstitutionID != "" ? r.NoteTypePriority.Value < 500 : true)).OrderBy(e => e.NoteTypePriority.Value).ThenByDescending(e => e.Note.progressNoteSubTypeGroupPriority).ThenBy(e => e.Note.progressNoteGroupPriority).ThenBy(e => e.Note.eventDateTime).ThenBy(e => e.Note.noteId).ThenBy(e => e.Note.isPublic).Select(e => e.Note));
+                    return new List<NoteDetails>(notes.Join(GlobalController.OrderedPrefixes, l => l.noteTypePrefix, r => r.Key, (l, r) => new { Note = l, NoteTypePriority = r }).Where(r => (r.Note.ownerInstitutionID != "" ? r.NoteTypePriority.Value < 500 : true)).OrderBy(e => e.NoteTypePriority.Value).ThenByDescending(e => e.Note.progressNoteSubTypeGroupPriority).ThenBy(e => e.Note.progressNoteGroupPriority).ThenByDescending(e => e.Note.eventDateTime).ThenBy(e => e.Note.noteId).ThenBy(e => e.Note.isPublic).Select(e => e.Note));
 
                 // isPublic ascending puts false before true. Here it ranks ahead of the event
                 // date, and progressNoteGroupPriority only breaks ties left after noteId.
@@ -54,7 +54,7 @@ namespace RennoRio.Business.Database
                 // Differs from the previous case only in that progressNoteGroupPriority ranks
                 // before the event date.
                 case "Entry Date (Newest/First)":
-                    return new List<NoteDetails>(notes.Join(GlobalController.OrderedPrefixes, l => l.noteTypePrefix, r => r.Key, (l, r) => new { Note = l, NoteTypePriority = r }).Where(r => (r.Note.ownerInstitutionID != "" ? r.NoteTypePriority.Value < 500 : true)).OrderBy(e => e.NoteTypePriority.Value).ThenByDescending(e => e.Note.progressNoteSubTypeGroupPriority).ThenBy(e => e.Note.isPublic).ThenBy(e => e.Note.progressNoteGroupPriority).ThenBy(e => e.Note.eventDateTime).ThenBy(e => e.Note.noteId).Select(e => e.Note));
+                    return new List<NoteDetails>(notes.Join(GlobalController.OrderedPrefixes, l => l.noteTypePrefix, r => r.Key, (l, r) => new { Note = l, NoteTypePriority = r }).Where(r => (r.Note.ownerInstitutionID != "" ? r.NoteTypePriority.Value < 500 : true)).OrderBy(e => e.NoteTypePriority.Value).ThenByDescending(e => e.Note.progressNoteSubTypeGroupPriority).ThenBy(e => e.Note.isPublic).ThenBy(e => e.Note.progressNoteGroupPriority).ThenByDescending(e => e.Note.eventDateTime).ThenBy(e => e.Note.noteId).Select(e => e.Note));
 
                 // From here on each case is a different permutation of the same five keys after
                 // type priority. Because noteId normally tells notes apart, any key placed after
