@@ -1461,17 +1461,17 @@ namespace RennoRio.Business
 				}
 
 				Boolean? isAct = null;
-				// "*T" / "*R" are only looked up, not skipped, so their characters are then read
+				// "*A" / "*NA" are only looked up, not skipped, so their characters are then read
 				// as tokens themselves.
-				if (action.IndexOf("*T") == action1Begin)
+				if (action.IndexOf("*A") == action1Begin)
 				{
 					isAct = true;
-					name.Append(" by Turn");
+					name.Append(" allin");
 				}
-				if (action.IndexOf("*R") == action1Begin)
+				if (action.IndexOf("*NA") == action1Begin)
 				{
 					isAct = false;
-					name.Append(" by River");
+					name.Append(" notallin");
 				}
 
 				if (curAction == TableActions.Raise)
