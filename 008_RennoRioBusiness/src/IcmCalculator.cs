@@ -188,7 +188,7 @@ namespace RennoRio.Business {
             // This caller only gets to act if nobody before it called, so its chance is scaled by
             // 1 minus the call chance already gathered.
             table[caller, (int)CallProbabilityColumn] = (1d - priorCallChance) * table[caller, (int)CallChanceColumn];
-            table[caller, (int)WinChanceColumn] = equityTotal / combos;
+            table[caller, (int)WinChanceColumn] = combos == 0 ? 0d : equityTotal / combos;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private double EquityAfterPotTo(int player, double[,] table, int winner, double[] prizes, int prizeCount) {
