@@ -116,27 +116,26 @@ namespace RennoRio.Business.Pipes
             // Runs on a thread-pool thread started by Register once both pipes are connected and
             // the heartbeat exchange has finished.
             Thread.CurrentThread.Name = Define.Constant("ListenForEventsFromPT");
-            // The loop ends only when a HeartBeat command arrives on the server pipe, which also
-            // ends this listener. Every other failure is logged and reading carries on.
+            // The loop ends when a HeartBeat command arrives on the server pipe, when the pipe
+            // reaches its end, or when the pipe fails or is closed. Other failures are logged and
+            // reading carries on.
             while (true)
             {
                 try
                 {
                     string request = serverPipeReader.ReadLine();
                     DateTime startPTRequest = DateTime.Now;
-                    // A null from ReadLine is skipped, not treated as the end of the stream, so
-                    // the loop just tries to read again.
+                    // A null from ReadLine means the end of the stream, so the listener stops.
                     if (request == null)
-                        continue;
+                        break;
 
                     Logger.WriteLog(Define.Constant("Server read garbage ") + request, true);
 
                     string command = PT4NamedPipe.GetJsonValue(request, Define.Constant("Command"));
-                    // The numeric ID sits between "'ID' :" and the first comma in the line. For
-                    // example, "{'Command' : 'X', 'ID' : 7, ...}" would not parse here, because
-                    // the first comma comes before the ID.
+                    // The numeric ID sits between "'ID' :" and the next comma after it. For
+                    // example, "{'Command' : 'X', 'ID' : 7, ...}" gives 7.
                     int commandIDStart = request.IndexOf(Define.Constant("\'ID\' :")) + Define.Constant("\'ID\' :").Length;
-                    int commandIDEnd = request.IndexOf(Define.Constant(","));
+                    int commandIDEnd = request.IndexOf(Define.Constant(","), commandIDStart);
                     // The parsed value is thrown away. A request without a well-formed ID still
                     // throws here, so the event below is never raised for it.
                     Int32.Parse(request.Substring(commandIDStart, commandIDEnd - commandIDStart));
@@ -162,6 +161,8 @@ namespace RennoRio.Business.Pipes
                 catch (Exception e)
                 {
                     Logger.WriteError(Define.Constant("ListenForEventsFromPT: ") + e.Message);
+                    if (e is IOException || e is ObjectDisposedException)
+                        break;
                 }
             }
         }
@@ -317,7 +318,7 @@ namespace RennoRio.Business.Pipes
             string definition = string.Format(Define.Constant("'Stat_Name' : '{1}','Expression' : {2}"), item, add, fullName, item, fullName);
             string request = Define.Constant("{ 'Command' : 'AddDefinition' , 'ID' : ") + NextID + Define.Constant(", 'Stat' : 'RegisterCustomStat', ") + definition + Define.Constant("}");
             string resp = direct_comms(request);
-            if (!resp.Contains(Define.Constant("Received")))
+            if (resp == null || !resp.Contains(Define.Constant("Received")))
             {
                 Logger.WriteError(Define.Constant("Failed to add : ") + item + Define.Constant(", resp: ") + resp);
             }
@@ -503,13 +504,18 @@ namespace RennoRio.Business.Pipes
             // added. In that case no values are assigned.
             if (start > 0 && end > 0)
             {
-                string stats = statFloats.Substring(start, end - start);
+                string stats = statFloats.Substring(start + 2, end - start - 2);
                 string[] values = stats.Split(',');
                 int j = 0;
                 // Values are matched to keys by position. The reply order must follow the order of
                 // the keys list built above, and a reply with more values than keys throws.
                 foreach (string t in values)
                 {
+                    if (t.Contains(Define.Constant("N/A")))
+                    {
+                        j++;
+                        continue;
+                    }
                     val = Decimal.Parse(t.Replace(Define.Constant("N/A"), ""));
                     requests[keys[j]].ReturnedValue = val;
                     requests[keys[j]].IsFound = true;
