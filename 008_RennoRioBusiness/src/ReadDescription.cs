@@ -254,7 +254,7 @@ namespace RennoRio.Business
 			if (FlopHighCard.Count > 0)
 			{
 				// Flop texture filters reject a hand with no BoardTexture. The turn and river
-				// texture filters below read BoardTexture without this null check.
+				// texture filters below do the same through one shared check.
 				if (ph.Hand.BoardTexture == null || !Has(FlopHighCard, ph.Hand.BoardTexture.flopHighCard))
 				{
 					output = "Hand did not meet flop high card criteria";
@@ -323,6 +323,17 @@ namespace RennoRio.Business
 					isCandidate = false;
 					return false;
 				}
+			}
+
+			if (ph.Hand.BoardTexture == null
+				&& (TurnHighCard.Count > 0 || TurnSecondHighCard.Count > 0 || TurnThirdHighCard.Count > 0
+					|| TurnBoardPairing.Count > 0 || TurnFlushDraws.Count > 0 || TurnStraightDraws.Count > 0
+					|| RiverHighCard.Count > 0 || RiverSecondHighCard.Count > 0 || RiverThirdHighCard.Count > 0
+					|| RiverBoardPairing.Count > 0 || RiverFlushDraws.Count > 0 || RiverStraightDraws.Count > 0))
+			{
+				output = "Hand did not meet turn or river board texture criteria";
+				isCandidate = false;
+				return false;
 			}
 
 			if (TurnHighCard.Count > 0)
@@ -1243,8 +1254,15 @@ namespace RennoRio.Business
 
 					if (MinimumEffectivePreflopStack > 0 || MaximumEffectivePreflopStack > 0)
 					{
-						var pfAction = ph.PreFlopActions.Last(x => (!x.Filtered
+						var pfAction = ph.PreFlopActions.LastOrDefault(x => (!x.Filtered
 							&& x.PlayerHand.TablePlayer.Name == ph.Hand.LastPreflopRaiserName));
+
+						if (pfAction == null)
+						{
+							output = "Couldn't find a proper preflop action to use as effective stack reference";
+							isCandidate = false;
+							return false;
+						}
 
 						if (MinimumEffectivePreflopStack > 0 && pfAction.EffectiveStack < MinimumEffectivePreflopStack)
 						{
@@ -3444,9 +3462,9 @@ namespace RennoRio.Business
 						output = "No valid hand for specified handspecs. Read not valid.";
 						if (IsShowOpportunities && IsPostFlopOpportunityDeterminedByRange && !isCandidate)
 						{
-							// This reads the Turn implicit flags to decide whether a river
+							// This reads the River implicit flags to decide whether a river
 							// candidate is possible.
-							if (TurnImplicitStrength || TurnImplicitWeakness || !string.IsNullOrEmpty(ph.TablePlayer.MyHoleCards))
+							if (RiverImplicitStrength || RiverImplicitWeakness || !string.IsNullOrEmpty(ph.TablePlayer.MyHoleCards))
 							{
 								if (!string.IsNullOrEmpty(ph.TablePlayer.MyHoleCards))
 								{
