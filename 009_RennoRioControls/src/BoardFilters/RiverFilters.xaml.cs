@@ -188,9 +188,8 @@ namespace RennoRio.Controls.BoardFilters
                     {
                         if (item.ToString() == "CardRank2")
                         {
-                            // CardRank2 maps directly to the no-face box here, not through a name
-                            // lookup.
-                            this.cbRiverSecondNoFace.IsChecked = true;
+                            // CardRank2 maps to the Any box, matching the getter.
+                            ((CheckBox)UIHelper.FindChild(this.gbRiverSecondHighCard, "cbRiverSecondHighCardAny", typeof(CheckBox))).IsChecked = true;
                         }
                         else
                         {
@@ -270,9 +269,8 @@ namespace RennoRio.Controls.BoardFilters
                     {
                         if (item.ToString() == "CardRank2")
                         {
-                            // CardRank2 maps directly to the no-face box here, not through a name
-                            // lookup.
-                            this.cbRiverThirdNoFace.IsChecked = true;
+                            // CardRank2 maps to the Any box, matching the getter.
+                            ((CheckBox)UIHelper.FindChild(this.gbRiverThirdHighCard, "cbRiverThirdHighCardAny", typeof(CheckBox))).IsChecked = true;
                         }
                         else
                         {
@@ -383,7 +381,7 @@ namespace RennoRio.Controls.BoardFilters
                         {
                             if (checkbox.Name == "cbRiverFlushesAny")
                             {
-                                values.Add(FlushDraws.FlushDrawsOneFlush);
+                                values.Add(FlushDraws.NoFlush);
                             }
                             else
                             {
