@@ -492,10 +492,10 @@ namespace Rennorio.Controls
                                             return;
                                         }
 
-                                        // Both handlers look the hand up in the first database
-                                        // only. The double cast unboxes the long HandID before
-                                        // narrowing it to int.
-                                        Hand h = GlobalController.Databases[0].GetHandByID((int)(long)tip.Tag);
+                                        // The hand is looked up in the point's own database. The
+                                        // double cast unboxes the long HandID before narrowing it
+                                        // to int.
+                                        Hand h = GlobalController.Databases[sp.DatabaseIndex].GetHandByID((int)(long)tip.Tag);
                                         QuickReplayer qp = new QuickReplayer();
                                         qp.Populate(h, Player.Name);
                                         sp3.Children.Add(qp);
@@ -528,7 +528,7 @@ namespace Rennorio.Controls
                                     // throws, and the error is logged below.
                                     long databaseIndex1 = (long)shape.Tag;
 
-                                    Hand h = GlobalController.Databases[0].GetHandByID((int)databaseIndex1);
+                                    Hand h = GlobalController.Databases[(int)sp.DatabaseIndex].GetHandByID((int)databaseIndex1);
 
                                     if (replayerRequested != null)
                                     {
