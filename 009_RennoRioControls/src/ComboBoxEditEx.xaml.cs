@@ -31,6 +31,8 @@ namespace RennoRio.Controls
             dispatcherTimer.Interval = new TimeSpan(0, 0, 0, 0, 100);
             dispatcherTimer.Tick += DispatcherTimer_Tick;
             dispatcherTimer.Start();
+            Loaded += (s, args) => dispatcherTimer.Start();
+            Unloaded += (s, args) => dispatcherTimer.Stop();
         }
 
         private void DispatcherTimer_Tick(object sender, EventArgs e)
