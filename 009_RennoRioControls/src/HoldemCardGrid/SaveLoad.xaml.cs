@@ -60,6 +60,7 @@ namespace RennoRio.Controls.HoldemCardGrid
                         TreeViewItem item = new TreeViewItem
                         {
                             Header = rng.Description,
+                            Tag = rng,
                             Foreground = new System.Windows.Media.SolidColorBrush(rng.TextColor),
                             Style = null
                         };
@@ -124,9 +125,12 @@ namespace RennoRio.Controls.HoldemCardGrid
                 string deletedRange = selectedItem.Header.ToString();
                 File.Delete(this.rangesLoaded[deletedRange].FileName);
                 // Listeners are only told to clear when the deleted range is the one being viewed.
-                if (deletedRange == Range.Description && rangeCleared != null)
+                if (deletedRange == Range.Description)
                 {
-                    rangeCleared(this, new EventArgs());
+                    if (rangeCleared != null)
+                        rangeCleared(this, new EventArgs());
+                    lblNowViewing.Content = "Nothing to save or load at this time.";
+                    Range = new HoldemCardRange();
                 }
                 ReloadRanges();
             }
@@ -153,8 +157,9 @@ namespace RennoRio.Controls.HoldemCardGrid
                 if (result == MessageBoxResult.Cancel)
                 {
                     // Cancel keeps the current range and tries to reselect its tree item, starting
-                    // from the first category.
-                    HighlightCurrentRange(tvSaved.Items[0]);
+                    // in every category.
+                    foreach (object category in tvSaved.Items)
+                        HighlightCurrentRange(category);
                     return;
                 }
                 if (result == MessageBoxResult.Yes)
