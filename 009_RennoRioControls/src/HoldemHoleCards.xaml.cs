@@ -434,7 +434,7 @@ namespace RennoRio.Controls {
                 }
             }
             if (_savedRanges.ContainsKey(description)) {
-                LoadRange(_savedRanges[description]);
+                LoadRange(HoldemCardRange.Load(_savedRanges[description].FileName));
             }
         }
 
