@@ -277,7 +277,9 @@ namespace RennoRio.Controls
                     myFilters = "No Filters";
                 }
 
-                lvFilterGroups.Items[lvFilterGroups.SelectedIndex] = lvFilterGroups.SelectedIndex + ": " + myFilters;
+                int index = lvFilterGroups.SelectedIndex;
+                lvFilterGroups.Items[index] = index + ": " + myFilters;
+                lvFilterGroups.SelectedIndex = index;
 
                 if (lvFilters.Items.Count == 0)
                 {
