@@ -21,6 +21,7 @@ namespace RennoRio.Controls
 
         public PostflopRangeChart(Dictionary<MiniHandClassifications, Decimal> range)
         {
+            InitialiseColourMap();
             this.range = range;
             InitializeComponent();
             BindRangeChart();
@@ -32,6 +33,7 @@ namespace RennoRio.Controls
         /// </summary>
         public PostflopRangeChart(Dictionary<HandClassifications, Decimal> range, Boolean isUseClassic)
         {
+            InitialiseColourMap();
             this.range = new Dictionary<MiniHandClassifications, Decimal>();
             foreach (var r in range)
             {
@@ -54,7 +56,7 @@ namespace RennoRio.Controls
             InitializeComponent();
             BindRangeChart();
         }
-        public PostflopRangeChart(NoteDetails nd, Boolean isUseClassic)
+        private void InitialiseColourMap()
         {
             // Colour for each mini category. Chart slices and summary text both read it, so any
             // category that can appear in the range needs an entry here. Several categories share
@@ -92,6 +94,10 @@ namespace RennoRio.Controls
             _charttopiccoloffoff.Add(MiniHandClassifications.FlushDraw, Color.FromRgb(255, 10, 255));
             _charttopiccoloffoff.Add(MiniHandClassifications.OpenEndedStraightDraw, Color.FromRgb(20, 20, 255));
             _charttopiccoloffoff.Add(MiniHandClassifications.NutBackdoorFlushDrawWithGutShotStraightDraw, Color.FromRgb(30, 30, 255));
+        }
+        public PostflopRangeChart(NoteDetails nd, Boolean isUseClassic)
+        {
+            InitialiseColourMap();
 
             var regularValueBetTopPairGood = new Dictionary<String, Int32>();
             var regularValueBetTopPairWeak = new Dictionary<String, Int32>();
@@ -124,8 +130,10 @@ namespace RennoRio.Controls
                 count = nd.RangeVariableResults.Count - count;
             }
 
+            var index = Math.Max(count, 0) - 1;
             foreach (var i in nd.RangeVariableResults.Skip(count))
             {
+                index++;
                 try
                 {
                     // Each stored result is an integer cast straight to the enum. Blank entries
@@ -143,7 +151,7 @@ namespace RennoRio.Controls
                     // Weak top pair is promoted to good top pair when the spark value at that
                     // index is 85 or more. The count check keeps short spark sequences from
                     // throwing.
-                    if (mhc == MiniHandClassifications.RegularValueBetTopPairWeak && nd.SparkSequence.Count > i && nd.SparkSequence[i] >= 85)
+                    if (mhc == MiniHandClassifications.RegularValueBetTopPairWeak && nd.SparkSequence.Count > index && nd.SparkSequence[index] >= 85)
                     {
                         mhc = MiniHandClassifications.RegularValueBetTopPairGood;
                     }
