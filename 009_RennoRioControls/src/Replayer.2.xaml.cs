@@ -31,12 +31,18 @@ namespace RennoRio.Controls
                     return;
                 }
 
-                // int.Parse throws FormatException if the maximum-hands box is not a whole number.
+                // The maximum-hands box must hold a whole number before the search is raised.
+                int maximumResults;
+                if (!int.TryParse(txtMaximumHands.Text.Trim(), out maximumResults))
+                {
+                    MessageBox.Show("Maximum hands must be a whole number.", "Invalid Input", MessageBoxButton.OK, MessageBoxImage.Hand);
+                    return;
+                }
                 QuickFindRange(this, new QuickFindRangeEventArgs
                                          {
                                              Hand = hand,
                                              GuiltyName = culprit.Name,
-                                             MaximumResults = int.Parse(txtMaximumHands.Text.Trim())
+                                             MaximumResults = maximumResults
                                          });
             }
         }
@@ -57,11 +63,17 @@ namespace RennoRio.Controls
                     return;
                 }
 
+                int maximumResults;
+                if (!int.TryParse(txtMaximumHands.Text.Trim(), out maximumResults))
+                {
+                    MessageBox.Show("Maximum hands must be a whole number.", "Invalid Input", MessageBoxButton.OK, MessageBoxImage.Hand);
+                    return;
+                }
                 QuickFindOpponentRange(this, new QuickFindRangeEventArgs
                                          {
                                              Hand = hand,
                                              GuiltyName = culprit.Name,
-                                             MaximumResults = int.Parse(txtMaximumHands.Text.Trim())
+                                             MaximumResults = maximumResults
                                          });
             }
         }
