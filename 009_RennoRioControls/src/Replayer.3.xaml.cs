@@ -239,7 +239,8 @@ namespace RennoRio.Controls
             }
 
             IEnumerable<TablePlayer> pls = hand.PlayersByName.Values;
-            // If any player is the hero, all four card slots are shown for every seat that acts.
+            // If any player is the hero, all four card slots are shown for every seat that acts,
+            // except seats holding a two-card hand.
             // Otherwise only the middle two slots are shown.
             bool preFlopCards = pls.Where(pl => pl.IsHero).ToArray().Length > 0;
 
@@ -314,7 +315,7 @@ namespace RennoRio.Controls
                 // they are also shown if the player appears anywhere in the stored hand's log.
                 if(tp.CurrentHand.PreFlopActions.Count > 0 || (!IsPlayOnly && _heroHand.ActionLog.Count(ta => (ta.PlayerName == tp.Name)) > 0))
                 {
-                    if(preFlopCards)
+                    if(preFlopCards && (string.IsNullOrEmpty(tp.MyHoleCards) || tp.MyHoleCards.Trim().Split().Length != 2))
                     {
                         iCards.Visibility = Visibility.Visible;
                         iCards2.Visibility = Visibility.Visible;
