@@ -85,7 +85,7 @@ namespace RennoRio.Controls
 
                         btnRight.Content = "Bet: " + bBlindAmount.ToString("C");
 
-                        btnRight.Tag = new TableAction(TableActions.ClickBetFold, player.Name, ShadowTable.CurrentHand.BigBlind.ToString());
+                        btnRight.Tag = new TableAction(TableActions.ClickBetFold, player.Name, bBlindAmount.ToString());
 
                         txtBetAmount.Visibility =
                            betSize.Visibility = Visibility.Visible;
@@ -137,7 +137,7 @@ namespace RennoRio.Controls
                         btnRight.Content = "Raise: " + raiseAmount.ToString("C");
                         btnRight.Tag = new TableAction(TableActions.ClickRaise,
                                                        player.Name,
-                                                       raiseAmount.ToString("C"));
+                                                       raiseAmount.ToString());
 
                         // When calling already costs at least the capped raise, no raise is
                         // possible, so the raise controls are hidden. For example, with a last bet
