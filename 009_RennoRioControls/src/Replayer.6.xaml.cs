@@ -54,9 +54,8 @@ namespace RennoRio.Controls
 
         private void btnCfrReport_RightClick(object sender, RoutedEventArgs e)
         {
-            // The guard tests ShowdownReportRequest but raises MeisterReportRequest, so a
-            // subscriber to only one of the two events does not get this report.
-            if (ShowdownReportRequest != null)
+            // The guard tests MeisterReportRequest, the same event this handler raises.
+            if (MeisterReportRequest != null)
             {
                 TablePlayer player;
                 // This overload yields no action, so the CFR report carries no ActualAction.
@@ -76,7 +75,7 @@ namespace RennoRio.Controls
 
         private void btnFlopHistory_RightClick(object sender, RoutedEventArgs e)
         {
-            if (ShowdownReportRequest != null)
+            if (MeisterReportRequest != null)
             {
                 TablePlayer player;
                 var hand = GetHeroHandForReporting(sender, out player);
