@@ -101,6 +101,7 @@ namespace RennoRio.Controls {
         #region Helper method for Initialize
         private void FillSiteItems()
         {
+            this.cbPokerSites.Items.Clear();
             this.cbPokerSites.Text = "";
 
             if (this._siteList == null)
@@ -415,6 +416,7 @@ namespace RennoRio.Controls {
         void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
             if ((connectionId == 1)) {
                 this.cbPokerSites = ((ComboBoxEditEx)(target));
+                this.cbPokerSites.anyChange += (sender, e) => this.cbPokerSites_SelectionChanged(sender, null);
                 return;
             }
             this._contentLoaded = true;
