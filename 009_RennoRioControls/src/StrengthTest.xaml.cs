@@ -41,8 +41,8 @@ namespace RennoRio.Controls
                 HandClassifications classification = 0;
                 string text = "";
                 decimal num = 0M;
-                string str = txtHoleCards.Text.Replace(" ", "");
-                string str2 = txtBoardCards.Text.Replace(" ", "");
+                string str = txtHoleCards.Text.Trim();
+                string str2 = txtBoardCards.Text.Trim();
                 string[] strArray = str.Split(new char[0]);
                 if (str2 == "")
                 {
