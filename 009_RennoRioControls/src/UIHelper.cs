@@ -107,6 +107,7 @@ namespace RennoRio.Controls
              // for its whole lifetime.
              MemoryStream m = new MemoryStream();
              pngImage.Save(m);
+             m.Position = 0;
 
              return (System.Drawing.Bitmap)System.Drawing.Image.FromStream(m);
          }
