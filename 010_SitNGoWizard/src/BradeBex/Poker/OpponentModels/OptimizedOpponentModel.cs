@@ -541,7 +541,7 @@ namespace SitNGoWizard.Poker.OpponentModels
                         for (int i=0; i<opponentActionKeyCount; i++)
                         {
                             int keyAndHandRank = br.ReadInt32();
-                            int opponentActionKey = keyAndHandRank>>16;
+                            int opponentActionKey = (keyAndHandRank>>16) & 0x0000FFFF;
                             lastEffectiveStackBBIndex = keyAndHandRank & 0x000000FF;
 
                             HMLogger.Instance.Log(opponentActionKey+": "+lastEffectiveStackBBIndex+" ("+keyAndHandRank+")", "OMG_Load");
@@ -574,7 +574,7 @@ namespace SitNGoWizard.Poker.OpponentModels
             fileContents.Append("minimumPlayerCount: "+this.minimumPlayerCount+System.Environment.NewLine);
             fileContents.Append("maximumPlayerCount: "+this.maximumPlayerCount+System.Environment.NewLine);
 
-            foreach (double payout in this.Payouts)
+            foreach (double payout in this.Payouts ?? new double[0])
             {
                 fileContents.Append("Payout: "+payout.ToString("0.0")+System.Environment.NewLine);
             }
@@ -1233,7 +1233,7 @@ namespace SitNGoWizard.Poker.OpponentModels
         public override string ToString()
         {
             StringBuilder payouts = new StringBuilder();
-            foreach (double payout in this.Payouts)
+            foreach (double payout in this.Payouts ?? new double[0])
             {
                 if (0<payouts.Length)
                 {
