@@ -214,8 +214,9 @@ namespace SitNGoWizard.Environment
 				}
 				else
 				{
-					// Without the option, every quote is stripped so the command line can be read
-					// as a path: "C:\Tools\App.exe" gives C:\Tools.
+					// Without the option, only the program path is kept and every quote is stripped
+					// so it can be read as a path: "C:\Tools\App.exe" gives C:\Tools.
+					commandLine = System.Environment.GetCommandLineArgs ()[0];
 					while (-1 < (pos = commandLine.IndexOf ('"')))
 					{
 						commandLine = commandLine.Remove (pos, 1);
