@@ -41,7 +41,10 @@ namespace SitNGoWizard.Poker.Analysis.EquityModels
             {
                 // This resets _maxPayoutDepth and _minStackCount on every call, so the pruning
                 // depth follows the current globalProbability.
+                int previousDepth = _maxPayoutDepth;
                 InitializeMinStackCount(stacks.Length, globalProbability);
+                if (previousDepth != _maxPayoutDepth)
+                    equityCache.Clear();
                 int[] sortedStacks = new int[stacks.Length];
                 Array.Copy(stacks, sortedStacks, stacks.Length);
                 int playerStack = stacks[playerIndex];
