@@ -80,15 +80,15 @@ namespace SitNGoWizard.Poker.Analysis.EquityModels
             // With more players than paid places, the payouts are used as given. Otherwise the
             // lowest in-play payout is taken out of every place and added back at the end, since
             // every survivor is sure of at least that much.
-            if (EquityModelManager.Instance.Payouts.Length < stacks.Length)
+            if (EquityModelManager.Instance.Payouts.Length < sorted.Count)
             {
                 p = EquityModelManager.Instance.Payouts;
             }
             else
             {
                 // For example, payouts {50, 30, 20} with 3 players gives p1 = 20 and p = {30, 10}.
-                p1 = EquityModelManager.Instance.Payouts[stacks.Length - 1];
-                p = new double[stacks.Length - 1];
+                p1 = EquityModelManager.Instance.Payouts[sorted.Count - 1];
+                p = new double[sorted.Count - 1];
                 for (int i = 0; i < p.Length; i++)
                 {
                     p[i] = EquityModelManager.Instance.Payouts[i] - p1;
