@@ -40,7 +40,7 @@ namespace SitNGoWizard.Poker.Analysis {
 			if (0 > sidePotIndex) {
 				int sidePotStack = wonPlayerAction.ContributionToPot;
 				for (DTreeNode<IActionData> node = PlayerAction.Node; PlayerAction.Node.Root.RootNode != node; node = node.Parent) {
-					if (node.Value.Player.Index != WinnerIndexes[0] && (HandActions.CONDITIONAL_FLAG < node.Value.ActionType) && (sidePotStack < node.Value.ContributionToPot)) {
+					if (null != node.Value.Player && node.Value.Player.Index != WinnerIndexes[0] && (HandActions.CONDITIONAL_FLAG < node.Value.ActionType) && (sidePotStack < node.Value.ContributionToPot)) {
 						sidePotIndex = node.Value.Player.Index;
 						sidePotStack = node.Value.ContributionToPot;
 					}
