@@ -1096,8 +1096,10 @@ namespace SitNGoWizard.Poker.Games {
 			_heroPushActionNode = null;
 			equityPushDirty = true;
 			equityFoldDirty = true;
-			// Tournament.Payouts is read without a null check here, unlike the equity methods.
-			EquityModelManager.Instance.Payouts = Tournament.Payouts.ToArray();
+			// Tournament.Payouts is read only when it is defined.
+			if (Tournament.Payouts != null) {
+				EquityModelManager.Instance.Payouts = Tournament.Payouts.ToArray();
+			}
 			validated = false;
 			HandEquities.Clear();
 			foreach (var player in Players) {
@@ -1264,12 +1266,12 @@ namespace SitNGoWizard.Poker.Games {
 				if ((Hero.HoleCards[1] == null) || (string.Empty == Hero.HoleCards[1])) {
 					exceptions.Add(new PokerException("Hero hole cards are undefined.\n", this));
 				}
-				if (Hero.HoleCards[0].StartsWith("10")) {
+				if ((Hero.HoleCards[0] != null) && Hero.HoleCards[0].StartsWith("10")) {
 					// Ten is normalized to 'T' so that each card is always rank plus suit in two
 					// characters.
 					Hero.HoleCards[0] = "T" + Hero.HoleCards[0].Substring(2); // replace "10" with "T"
 				}
-				if (Hero.HoleCards[1].StartsWith("10")) {
+				if ((Hero.HoleCards[1] != null) && Hero.HoleCards[1].StartsWith("10")) {
 					Hero.HoleCards[1] = "T" + Hero.HoleCards[1].Substring(2); // replace "10" with "T"
 				}
 			}
@@ -1644,10 +1646,9 @@ namespace SitNGoWizard.Poker.Games {
 					if (action is ActionGroup) {
 						ActionGroup ag = (ActionGroup)action;
 						foreach (IPlayerAction act in ag.Items) {
-							// This test and the amount read below use the group itself, not the
-							// member act.
-							if (action is IPlayerAction) {
-								IPlayerAction groupAction = (IPlayerAction)action;
+							// This test and the amount read below use the member act.
+							if (act is IPlayerAction) {
+								IPlayerAction groupAction = act;
 								if ((ActionType.PlayerAction == (groupAction.ActionType & ActionType.PlayerAction)) &&
 									(ActionType.ReturnChips != (groupAction.ActionType & ActionType.ReturnChips)) && (0 < groupAction.Amount) &&
 									(groupAction.Player.Name == player.Name)) {
@@ -1881,8 +1882,8 @@ namespace SitNGoWizard.Poker.Games {
 			BigBlindPlayer = this.Players[this.Players.Count - 1];
 			if (SmallBlindEliminated) {
 				SmallBlindPlayer = null;
-				// When the small blind is eliminated, the button is set to the big blind player.
-				ButtonPlayer = this.Players[this.Players.Count - 1];
+				// When the small blind is eliminated, the button is set to the second-to-last player.
+				ButtonPlayer = this.Players[this.Players.Count - 2];
 			}
 			else {
 				if (2 == this.Players.Count) {
