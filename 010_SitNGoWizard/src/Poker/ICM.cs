@@ -56,6 +56,8 @@ namespace SitNGoWizard.Poker
 
         private static int          _maxPayoutDepth = 2;
 
+        private static int          _cacheDepth = -1;
+
         #endregion
 
         #region Computing
@@ -151,6 +153,12 @@ namespace SitNGoWizard.Poker
             if (FastICM)
             {
                 InitializeMinStackCount(stacks.Length, globalProbability);
+
+                if (_maxPayoutDepth != _cacheDepth)
+                {
+                    DollarEquityCache.Clear();
+                    _cacheDepth = _maxPayoutDepth;
+                }
 
                 // heroの残チップ保持
                 int hero = stacks[playerIndex];
