@@ -150,8 +150,8 @@ namespace SitNGoWizard.Poker.OpponentModel
         public EOMPlayer(XmlElement elemPlayer)
         {
             // This constructor sets no game, name or blind; Index, EffectiveStack and Game need a
-            // game, and ToString needs a first action, so these throw NullReferenceException on a
-            // player parsed without a firstAction attribute.
+            // game, so these throw NullReferenceException on a player parsed this way. A missing
+            // or invalid firstAction attribute gives a first action of 0.
             this.Stack = 0;
             if (elemPlayer.HasAttribute("stack"))
             {
@@ -162,6 +162,7 @@ namespace SitNGoWizard.Poker.OpponentModel
                 }
             }
             int firstAction = 0;
+            this._firstPlayerAction = new EOMPlayerAction(firstAction);
             if (elemPlayer.HasAttribute("firstAction"))
             {
                 if (int.TryParse(elemPlayer.GetAttribute("firstAction"), out firstAction))
