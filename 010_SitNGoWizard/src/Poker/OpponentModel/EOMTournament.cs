@@ -106,13 +106,13 @@ namespace SitNGoWizard.Poker.OpponentModel
             if (elemTournament.HasAttribute("buyIn"))
             {
                 // A failed parse leaves zero, so a malformed buyIn reads as a free entry. Parsing
-                // uses the current culture.
-                decimal.TryParse(elemTournament.GetAttribute("buyIn"), out _entryFeePrizePool);
+                // uses the invariant culture.
+                decimal.TryParse(elemTournament.GetAttribute("buyIn"), NumberStyles.Number, CultureInfo.InvariantCulture, out _entryFeePrizePool);
             }
             _entryFeeRake = 0;
             if (elemTournament.HasAttribute("rake"))
             {
-                decimal.TryParse(elemTournament.GetAttribute("rake"), out _entryFeeRake);
+                decimal.TryParse(elemTournament.GetAttribute("rake"), NumberStyles.Number, CultureInfo.InvariantCulture, out _entryFeeRake);
             }
 
             //games
