@@ -898,7 +898,7 @@ namespace SitNGoWizard.Poker.OpponentModel
             int currentKey = ToKey(playerCount, position, action, maximumBetIndex);
             if (maximumBetIndex == minimumBetIndex)
             {
-                isValid = HandRanges.TryGetValue(currentKey, out includeHandRange);
+                isValid = HandRanges.TryGetValue(currentKey, out includeHandRange) && (0.0 <= includeHandRange);
             }
             else // interpolation needed
             {
