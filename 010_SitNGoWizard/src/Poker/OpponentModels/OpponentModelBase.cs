@@ -364,7 +364,7 @@ namespace SitNGoWizard.Poker.OpponentModels
                 {
                     uses = OpponentAction.Push;
                 }
-                else
+                else if (maxPreviousBetBB <= heroBetBB)
                 {
                     uses = OpponentAction.RaiseCall;
                 }
