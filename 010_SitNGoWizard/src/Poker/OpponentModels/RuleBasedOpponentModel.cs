@@ -337,7 +337,7 @@ namespace SitNGoWizard.Poker.OpponentModels
             int maximumIndex = EffectiveStackBBToMaximumIndex(effectiveStackBB);
             int key = this.ToKey(playerCount, position, action, minimumIndex);
             if (minimumIndex == maximumIndex)
-                success = this.HandRanges.TryGetValue(key, out handRange);
+                success = this.HandRanges.TryGetValue(key, out handRange) && 0.0 <= handRange;
             else
             {
                 int top = this.ToKey(playerCount, position, action, minimumIndex+1);
