@@ -58,9 +58,12 @@ namespace SitNGoWizard.Poker.Players
             else
             {
                 Amount = amount;
-                // Any other action is a push once it, together with the blind and ante already
-                // owed, covers the stack. The amount itself is left as given.
-                if (amount + player.Blind + player.Ante >= player.Stack)
+                // Any other action, except a return or collection, is a push once it, together
+                // with the blind and ante already owed, covers the stack. The amount itself is
+                // left as given.
+                if (amount + player.Blind + player.Ante >= player.Stack &&
+                    ActionType.Returns != (ActionType.Returns & actionType) &&
+                    ActionType.Collects != (ActionType.Collects & actionType))
                 {
                     ActionType = ActionType.Push;
                 }
