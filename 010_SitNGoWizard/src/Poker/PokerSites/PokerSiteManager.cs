@@ -25,8 +25,8 @@ namespace SitNGoWizard.Poker.PokerSites
         static PokerSiteManager()
         {
             PokerSiteManager.Instance.PokerSites = new List<IPokerSite>();
-            // The site gets its own new options object, not the loaded PokerStarsOptions.Instance.
-            PokerSiteManager.Instance.PokerSites.Add(new PokerSite(PokerSiteType.PokerStars, new PokerStarsOptions()));
+            // The site uses the loaded PokerStarsOptions.Instance.
+            PokerSiteManager.Instance.PokerSites.Add(new PokerSite(PokerSiteType.PokerStars, PokerStarsOptions.Instance));
         }
 		
         public static PokerSiteManager Instance
