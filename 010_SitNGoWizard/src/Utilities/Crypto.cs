@@ -23,7 +23,7 @@ namespace SitNGoWizard.Utilities
             TEnc.GenerateIV();
             MemoryStream ms = new MemoryStream();
             CryptoStream cs = new CryptoStream(ms, TEnc.CreateEncryptor(), CryptoStreamMode.Write);
-            cs.Write(e.GetBytes(input), 0, e.GetByteCount(input));
+            cs.Write(Encoding.UTF8.GetBytes(input), 0, Encoding.UTF8.GetByteCount(input));
             cs.FlushFinalBlock();
             // データをバイトから文字列に変換して返します
             byte[] DataArray = ms.ToArray();
