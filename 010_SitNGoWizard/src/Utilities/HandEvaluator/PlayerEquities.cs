@@ -55,7 +55,7 @@ namespace SitNGoWizard.Utilities.HandEvaluator {
 
       // Side-pot results exist only for three-player hands; two-player sources leave these arrays
       // untouched.
-      if (src.Pockets.Count > 2) {
+      if (src.Pockets.Count > 2 && src.SidePotWinPercents != null && src.SidePotTiePercents != null) {
         for (int winner = 0; winner < 3; winner++) {
           for (int loser = 0; loser < 3; loser++) {
             SidePotWinPercents[winner, loser] = src.SidePotWinPercents[winner, loser];
