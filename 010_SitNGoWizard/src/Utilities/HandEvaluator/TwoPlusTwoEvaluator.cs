@@ -159,9 +159,13 @@ namespace SitNGoWizard.Utilities.HandEvaluator {
                               }
                               break;
                             case 3:
-                              // A three-way tie needs ties of length 4, which only the
-                              // three-player layout has.
-                              ties[3]++;
+                              // A three-way tie goes to entry 3 when ties has length 4, and
+                              // to entry 0 otherwise.
+                              if (4 > ties.Length) {
+                                ties[0]++;
+                              } else {
+                                ties[3]++;
+                              }
                               break;
                           }
 
