@@ -208,12 +208,12 @@ namespace SitNGoWizard.Utilities
 
 		public static double Dampen( double value, double factor )
 		{
-			return Dampen( value, factor, 0.0, 0.1, 0.5 );
+			return Dampen( value, factor, 0.0, 1.0, 0.5 );
 		}
 
 		public static double Dampen( double value )
 		{
-			return Dampen( value, 0.1, 0.0, 0.1, 0.5 );
+			return Dampen( value, 0.1, 0.0, 1.0, 0.5 );
 		}
 
 		/// <summary>
