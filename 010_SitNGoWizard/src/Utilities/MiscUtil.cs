@@ -99,6 +99,7 @@ namespace SitNGoWizard.Utilities
 		public static string GetEnumDescription( Enum e )
 		{
 			FieldInfo fieldInfo = e.GetType().GetField( e.ToString() );
+			if ( fieldInfo == null ) return e.ToString();
 			DescriptionAttribute[] attributes =
 				(DescriptionAttribute[])fieldInfo.GetCustomAttributes( typeof(DescriptionAttribute), false );
 			return attributes.Length > 0 ? attributes[0].Description : e.ToString();
