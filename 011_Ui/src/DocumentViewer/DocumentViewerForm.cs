@@ -152,6 +152,7 @@ namespace DocumentViewer
             this.contentPanel.Name = "panel3";
             this.contentPanel.Size = new System.Drawing.Size(639, 281);
 			this.contentPanelEx.BackColor = System.Drawing.Color.FromArgb(22, 37, 55);
+			this.contentPanelEx.Controls.Add(this.documentPanelEx);
 			this.contentPanelEx.Dock = DockStyle.Fill;
 			this.contentPanelEx.Location = new Point(0, 0);
             this.contentPanelEx.Name = "panelEx1";
