@@ -141,6 +141,8 @@ namespace App.StringTables
 					+ Resources2.StringTable.GetString(221740) + hand.GetFormat()
 					+ Resources2.StringTable.GetString(221746);
 
+				if( reader != null )
+					reader.Close();
 				reader = hoem.QueryReader(queryString);
 				while( reader.Read() )
 				{
@@ -214,10 +216,10 @@ namespace App.StringTables
 					else if( build == Resources2.StringTable.GetString(222152) )
 						hand.SetMode(Resources2.StringTable.GetString(222176));
 					
-					double rake;
-					if( double.TryParse(hand.GetRevision(), out rake) )
+					double rake, kind;
+					if( double.TryParse(hand.GetRevision(), out rake) && double.TryParse(hand.GetKind(), out kind) )
 					{
-						hand.SetWeight( (rake - double.Parse(hand.GetKind()) ) / 100.0);
+						hand.SetWeight( (rake - kind ) / 100.0);
 					}
 					try
 					{
