@@ -56,17 +56,17 @@ namespace CellGrid
 							{
 								total += (double)current.Amount;
 							}
-							// A record matching several enabled flags is added once per matching
-							// flag, so its Amount can count two to four times in the total.
-							if (includeActive && current.IsActive)
+							// A record matching several enabled flags is added only once, for the
+							// first flag it matches.
+							else if (includeActive && current.IsActive)
 							{
 								total += (double)current.Amount;
 							}
-							if (includePaid && current.IsPaid)
+							else if (includePaid && current.IsPaid)
 							{
 								total += (double)current.Amount;
 							}
-							if (includeDirty && current.IsDirty)
+							else if (includeDirty && current.IsDirty)
 							{
 								total += (double)current.Amount;
 							}
