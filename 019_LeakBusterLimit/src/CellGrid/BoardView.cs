@@ -70,8 +70,8 @@ namespace CellGrid
 					cellLabel.BorderStyle = BorderStyle.FixedSingle;
 					cellLabel.MouseEnter += new EventHandler(OnSeatEnter);
 					cellLabel.MouseLeave += new EventHandler(OnSeatLeave);
-					cellLabel.MouseDown += new MouseEventHandler(OnSeatMouseUp);
-					cellLabel.MouseUp += new MouseEventHandler(OnSeatMouseDown);
+					cellLabel.MouseDown += new MouseEventHandler(OnSeatMouseDown);
+					cellLabel.MouseUp += new MouseEventHandler(OnSeatMouseUp);
 					cellLabel.MouseClick += new MouseEventHandler(OnCellMouseClick);
 					DataRecords.RecordBatch record = new DataRecords.RecordBatch(text2);
 					// Label is the record's position in gridItems. The four lists grow together,
