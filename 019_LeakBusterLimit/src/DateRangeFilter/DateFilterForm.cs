@@ -119,8 +119,8 @@ namespace DateRangeFilter
             if (!allowHands)
             {
                 // Index 3 is the fourth combo item, the hands unit. Removing it leaves indices
-                // 0..2, which ComputeRange handles by index. LoadFromFilter, however, can still
-                // restore a saved LastIndex of 3.
+                // 0..2, which ComputeRange handles by index. LoadFromFilter skips a saved
+                // LastIndex that no longer fits the remaining items.
                 lastUnitCombo.Items.RemoveAt(3);
             }
             if (!showApplyAll)
@@ -191,7 +191,10 @@ namespace DateRangeFilter
             lastValueUpDown.Value = CalleDor.@_.DefaultFilter.LastValue;
             // This must come after the Last radio is restored, because LastRadio_CheckedChanged
             // resets SelectedIndex to 0 and would override the saved unit.
-            lastUnitCombo.SelectedIndex = CalleDor.@_.DefaultFilter.LastIndex;
+            if (CalleDor.@_.DefaultFilter.LastIndex < lastUnitCombo.Items.Count)
+            {
+                lastUnitCombo.SelectedIndex = CalleDor.@_.DefaultFilter.LastIndex;
+            }
             offsetUpDown.Value = CalleDor.@_.DefaultFilter.OffsetValue;
             // Recomputes the range so the public fields match the restored controls without the
             // dialog being shown.
