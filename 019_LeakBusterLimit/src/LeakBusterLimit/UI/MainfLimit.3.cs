@@ -169,7 +169,7 @@ namespace LeakBusterLimit.UI
                                         stat.FlopSeenPercent , stat.FlopWonPercent , stat.TurnSeenPercent , stat.WinToShowdownRatio , stat.SteelPercent , stat.StealAttemptPercent ,
                                         stat.StealWonPercent , stat.TurnBetPercent , stat.ContinuationBetPercent , stat.ContinuationBetWonPercent, stat.StrongHandPercent, stat.WeakHandPercent, stat.FourBetPercent, stat.ThreeBetWonPercent, stat.FoldToStealPercent, stat.CheckRaisePercent, stat.LimpPercent, stat.LimpedWonPercent,
                                         stat.AllInPercent, stat.AllInWonPercent, stat.SetWonRatePercent, stat.ComboDrawPercent, stat.BountyRatio, stat.MinRaisePercent, stat.ShowdownBetPercent, stat.WtsdPercent, stat.WonAtShowdownPercent });
-                    for (int k = 0; k < dt[dt.Count - 1].Length; k++)
+                    for (int k = 2; k < dt[dt.Count - 1].Length; k++)
                     {
                         if (dt[dt.Count - 1][k] != null)
                         {
