@@ -708,9 +708,9 @@ namespace PokerStatsReport
                 value = reader[Resources2.StringTable.GetString(405124)].ToString();
                 row.RiverBetCount = Convert.ToInt32(value);
                 value = reader[Resources2.StringTable.GetString(405144)].ToString();
-                row.CheckCount = Convert.ToInt32(value);
+                row.ContinuationBetCount = Convert.ToInt32(value);
                 value = reader[Resources2.StringTable.GetString(405180)].ToString();
-                row.CheckRaiseCount = Convert.ToInt32(value);
+                row.ContinuationBetWonCount = Convert.ToInt32(value);
                 value = reader[Resources2.StringTable.GetString(405208)].ToString();
                 row.CheckCount = Convert.ToInt32(value);
                 value = reader[Resources2.StringTable.GetString(405244)].ToString();
