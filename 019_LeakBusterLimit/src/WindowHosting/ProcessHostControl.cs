@@ -19,7 +19,7 @@ namespace WindowHosting
 		[System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint="GetWindowLongA", SetLastError=true)]
 		private extern static long GetWindowLong(IntPtr hWnd, int index);
 		[System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint="SetWindowLongA", SetLastError=true)]
-		private extern static long SetWindowLong(IntPtr hWnd, int index, long newLong);
+		private extern static int SetWindowLong(IntPtr hWnd, int index, int newLong);
 		[System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint="SetWindowPos", SetLastError=true)]
 		private extern static long SetWindowPos(IntPtr hWnd, long insertAfter, long x, long y, long width, long height, long flags);
 		[System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint="MoveWindow", SetLastError=true)]
@@ -125,12 +125,17 @@ namespace WindowHosting
 			// input, so the main window normally exists before polling starts.
 			this.hostedProcess.WaitForInputIdle();
 			// MainWindowHandle is cached by Process, so Refresh is needed before each read;
-			// without it the loop could spin forever on a zero handle. There is no timeout: if the
-			// helper never shows a window or exits first, this blocks the calling thread.
+			// without it the loop could spin forever on a zero handle. If the helper exits first,
+			// embedding is abandoned; there is no timeout if it never shows a window.
 			do
 			{
 				this.hostedWindowHandle = this.hostedProcess.MainWindowHandle;
 				this.hostedProcess.Refresh();
+				if (this.hostedProcess.HasExited)
+				{
+					return;
+				}
+				Thread.Sleep(1);
 			}
 			while (this.hostedWindowHandle == System.IntPtr.Zero);
 			// SetParent must run before the style change and move so that the coordinates passed
@@ -138,7 +143,7 @@ namespace WindowHosting
 			ProcessHostControl.SetParent(this.hostedWindowHandle, this.Handle);
 			// The style is replaced as a whole with only WS_VISIBLE, dropping the caption and
 			// border so the embedded window shows no frame inside the control.
-			ProcessHostControl.SetWindowLong(this.hostedWindowHandle, GWL_STYLE, 268435456L);
+			ProcessHostControl.SetWindowLong(this.hostedWindowHandle, GWL_STYLE, WS_VISIBLE);
 			// Repaint is true here so the window is drawn at once after embedding; the resize
 			// handler passes false instead.
 			ProcessHostControl.MoveWindow(this.hostedWindowHandle, 0, 0, this.Width, this.Height, true);
