@@ -1,4 +1,5 @@
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Net;
 using System;
 using System.IO;
@@ -129,7 +130,7 @@ e.Result=(object)UploadImage(image,serial,mail,checksum);}[MethodImpl(MethodImpl
 string text;MessageForm messageForm;bool condition= ! (response==null);if(!condition)
 {}else{condition=!response.ToLower().
 Contains(StringTable.StringTable.Get(289390));if(!condition)
-{response=response.ToLower().Replace(StringTable.StringTable.Get(289398),"");
+{response=Regex.Replace(response,Regex.Escape(StringTable.StringTable.Get(289398)),"",RegexOptions.IgnoreCase);
 text=StringTable.StringTable.Get(289406)+response;text =  StringTable.StringTable.Get(289508)+  text+
 
 StringTable.StringTable.Get(289522);text+=StringTable.StringTable.Get(289542);
