@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Xml;
 using CalleDor._5;
@@ -75,10 +76,10 @@ namespace Analysis
                 {
                     HandHistory.HandSummary imgData = new HandHistory.HandSummary();
                     // Each child holds "net,ratio", e.g. "12.5,0.8" gives NetAmountWon 12.5 and
-                    // Ratio 0.8. Parsing uses the current culture, so a comma decimal separator
-                    // would split the number.
-                    imgData.NetAmountWon = float.Parse(child.InnerText.Split(new char[] { ',' })[0]);
-                    imgData.Ratio = (float.Parse(child.InnerText.Split(new char[] { ',' })[1]));
+                    // Ratio 0.8. Parsing uses the invariant culture, matching how the pairs are
+                    // written.
+                    imgData.NetAmountWon = float.Parse(child.InnerText.Split(new char[] { ',' })[0], CultureInfo.InvariantCulture);
+                    imgData.Ratio = (float.Parse(child.InnerText.Split(new char[] { ',' })[1], CultureInfo.InvariantCulture));
                     handData.Add(imgData);
                 }
 
@@ -106,7 +107,7 @@ namespace Analysis
                 else xmlElement = LeakStorage.LeakXmlHelper.FindStakeElement(xmlDocument, stake);
                 XmlElement xmlElement2 = (XmlElement)xmlElement.GetElementsByTagName("heroflophands")[0];
                 List<string> list = new List<string>();
-                XmlNodeList xmlNodeList = xmlElement.GetElementsByTagName("Card");
+                XmlNodeList xmlNodeList = xmlElement2.GetElementsByTagName("Card");
                 foreach (XmlElement xmlElement3 in xmlNodeList)
                 {
                     foreach (XmlNode xmlNode in xmlElement3.ChildNodes)
@@ -200,9 +201,9 @@ namespace Analysis
                 stepData.Call = Math.Round(Double.Parse(stepElement.ChildNodes[2].InnerText), 2);
                 stepData.Raise = Math.Round(Double.Parse(stepElement.ChildNodes[3].InnerText), 2);
                 stepData.Fold = Math.Round(Double.Parse(stepElement.ChildNodes[4].InnerText), 2);
-                // Attributes[0] is the first attribute written on each hand element. For hand1
-                // that is "prosperother", which is appended before "herongson".
-                stepData.EquityRatio = Math.Round(Double.Parse(stepElement.ChildNodes[0].Attributes[0].Value), 2);
+                // Attributes[0] is the first attribute written on each hand element. hand1 has
+                // "prosperother" appended before "herongson", so its ratio is read by name.
+                stepData.EquityRatio = Math.Round(Double.Parse(stepElement.ChildNodes[0].Attributes["herongson"].Value), 2);
                 stepData.PotRatio = Math.Round(Double.Parse(stepElement.ChildNodes[1].Attributes[0].Value), 2);
                 stepData.CallRatio = Math.Round(Double.Parse(stepElement.ChildNodes[2].Attributes[0].Value), 2);
                 stepData.RaiseRatio = Math.Round(Double.Parse(stepElement.ChildNodes[3].Attributes[0].Value), 2);
@@ -390,12 +391,12 @@ namespace Analysis
 
                     // Hand results are written as "net,ratio" pairs, the same text format
                     // LoadHands splits.
-                    XmlElement xmlElement8 = LeakStorage.LeakXmlHelper.GetOrCreateChildElement(xmlDocument, tableinfo, "step4", true);
+                    XmlElement xmlElement8 = LeakStorage.LeakXmlHelper.GetOrCreateChildElement(xmlDocument, tableinfo, "images", true);
 
                     foreach (HandHistory.HandSummary data in allHands)
                     {
                         XmlElement xmlElement10 = xmlDocument.CreateElement("imagesdata");
-                        xmlElement10.InnerText = data.NetAmountWon.ToString() + "," + data.Ratio.ToString();
+                        xmlElement10.InnerText = data.NetAmountWon.ToString(CultureInfo.InvariantCulture) + "," + data.Ratio.ToString(CultureInfo.InvariantCulture);
                         xmlElement8.AppendChild(xmlElement10);
                     }
 
