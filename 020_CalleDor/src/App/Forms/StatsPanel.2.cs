@@ -242,7 +242,7 @@ namespace App.Forms
 				hasLoaded = true;
 				// For a saved result, the stored win/loss counts replace the counts from this
 				// pass.
-				if (bypassDBLookup)
+				if (bypassDBLookup && savedStatsArray != null)
 				{
 					winCount = SaveStatObject.Wins;
 					lossCount = SaveStatObject.Losses;
@@ -259,10 +259,10 @@ namespace App.Forms
 				Helpers.FormHelpers.FitLabelText(rate.ToString(), 21f, labelLosses);
 				Helpers.FormHelpers.FitLabelText(gameCount.ToString(), 21f, labelWins);
 				Previews.Ui.PreviewListControl.Instance.PopulateGrid(allRows);
-				if (!bypassDBLookup)
+				if (!bypassDBLookup || savedStatsArray == null)
 				{
 					string text3 = RHCPHUNumberSeats6 ? "Holdem 6 Max Maximum Likelihood" : "Holdem Full Ring Maximum Likelihood";
-					string text4 = ShowFilterString ? GameStake.GameTypeDescription : "Overall";
+					string text4 = (ShowFilterString && GameStake != null) ? GameStake.GameTypeDescription : "Overall";
 					List<object> list4 = new List<object>();
 					list4.Add(text4);
 					list4.Add(text3);
