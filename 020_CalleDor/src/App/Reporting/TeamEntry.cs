@@ -72,7 +72,10 @@ namespace App.Reporting
 					result.Hands = hands;
 					result.Vpip = (float)vpip / (float)hands * 100f;
 					result.Pfr = (float)pfr / (float)hands * 100f;
-					result.ThreeBet = (float)threeBet / (float)threeBetChances * 100f;
+					if (threeBetChances != 0)
+					{
+						result.ThreeBet = (float)threeBet / (float)threeBetChances * 100f;
+					}
 					if (flopPassive + turnPassive + riverPassive != 0)
 					{
 						result.AggressionFactor = (float)(flopAggressive + turnAggressive + riverAggressive) / (float)(flopPassive + turnPassive + riverPassive);
