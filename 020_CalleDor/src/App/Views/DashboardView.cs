@@ -29,7 +29,7 @@ namespace App.Views
         internal List<string> stakeNames = new List<string>(new string[] { "2" });
         internal string selectedStakeName = "2";
         private bool isLoading = false;
-        private ProgressForm progressDialog;
+        private volatile ProgressForm progressDialog;
 
         internal static bool showResultView = true; // true = BB/100
         internal static bool showTooltips = true;
@@ -454,13 +454,18 @@ namespace App.Views
                     AppHost.Mainf.instance.ShowStep(1, true);
                     Application.DoEvents();
                     isLoading = false;
-                    progressDialog.Close();
+                    CloseProgressDialog();
                 }
                 catch (Exception ex)
                 {
-                    // Any exception from the dialogs or the steps ends here. It is logged, and the
-                    // method returns normally to its caller.
+                    // Any exception from the dialogs or the steps ends here. It is logged, the
+                    // progress dialog is closed, and the method returns normally to its caller.
                     AppHost.Logger.Log(ex.ToString());
+                    if (isLoading)
+                    {
+                        isLoading = false;
+                        CloseProgressDialog();
+                    }
                 }
             }
             finally
@@ -682,10 +687,22 @@ namespace App.Views
 
         private void ShowProgressDialog(object state)
         {
-            // Assigning the field is the signal ReportProgress waits for. ShowDialog then blocks
-            // this thread until the dialog is closed from RunStakeWizard.
-            progressDialog = new ProgressForm((bool)state);
-            progressDialog.ShowDialog();
+            // Assigning the field once the dialog is shown is the signal ReportProgress waits for.
+            // ShowDialog blocks this thread until the dialog is closed from RunStakeWizard.
+            ProgressForm dialog = new ProgressForm((bool)state);
+            dialog.Shown += delegate { progressDialog = dialog; };
+            dialog.ShowDialog();
+        }
+
+        private void CloseProgressDialog()
+        {
+            while (progressDialog == null)
+            {
+                Application.DoEvents();
+            }
+            ProgressForm dialog = progressDialog;
+            progressDialog = null;
+            dialog.Invoke(new MethodInvoker(dialog.Close));
         }
 
         private void BackgroundWorker1_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
@@ -707,7 +724,8 @@ namespace App.Views
             {
                 Application.DoEvents();
             }
-            progressDialog.SetMessage(message);
+            ProgressForm dialog = progressDialog;
+            dialog.Invoke(new MethodInvoker(delegate { dialog.SetMessage(message); }));
         }
 
         private void BackgroundWorker1_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
@@ -716,7 +734,9 @@ namespace App.Views
             {
                 Application.DoEvents();
             }
-            progressDialog.SetMessage(e.UserState.ToString());
+            ProgressForm dialog = progressDialog;
+            string text = e.UserState.ToString();
+            dialog.Invoke(new MethodInvoker(delegate { dialog.SetMessage(text); }));
         }
 
         private void AdvancedButton_Click(object sender, EventArgs e)
