@@ -126,8 +126,9 @@ namespace CalleDor._
             // LastValue must be at least 1 and OffsetValue within -20..20.
             spLast.Value = DefaultFilter.LastValue;
             // Index 3 is valid only when the "Hands" entry was kept; -1 clears the selection.
-            cbLast.SelectedIndex = DefaultFilter.LastIndex;
+            cbLast.SelectedIndex = DefaultFilter.LastIndex < cbLast.Items.Count ? DefaultFilter.LastIndex : 0;
             nudOffset.Value = DefaultFilter.OffsetValue;
+            first = false;
             RefreshInfos();
         }
 
@@ -374,6 +375,8 @@ namespace CalleDor._
                 }
                 if (rbHands.Checked)
                 {
+                    dtrFrom = new DateTime(1970, 1, 1);
+                    dtrTo = DateTime.Today.AddDays(1);
                     LastHands = (int)spHands.Value;
                     FilterText = ConfigReader.GetLabelByNb("3245")  +" " + LastHands+ " " + ConfigReader.GetLabelByNb("3208");
 
@@ -404,7 +407,7 @@ namespace CalleDor._
         private void DateFilter_Load(object sender, EventArgs e)
         {
             // Only the first load seeds the pickers with the current time. Dates set by
-            // FillFilterFromDefault before the first load are overwritten here.
+            // FillFilterFromDefault before the first load are kept.
             if (first)
             {
                 dtSepcificMotnh.Value = DateTime.Now;
