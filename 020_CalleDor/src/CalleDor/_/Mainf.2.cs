@@ -117,12 +117,12 @@ namespace CalleDor._
                             // A row is shown only when both of its date columns parsed as dates.
                             // Lines that do not match that layout are skipped instead of filling
                             // the grid with text.
-                            if (parameters[14] is DateTime && parameters[15] is DateTime)
+                            if (parameters.Count > 15 && parameters[14] is DateTime && parameters[15] is DateTime)
                                 StatisticsPanel.Instance.Results.mainGrid.Rows.Add(parameters.ToArray());
                         }
                         else
                         {
-                            if (parameters[5] is DateTime && parameters[6] is DateTime)
+                            if (parameters.Count > 6 && parameters[5] is DateTime && parameters[6] is DateTime)
                                 StatsPanel.Instance.Results.mainGrid.Rows.Add(parameters.ToArray());
                         }
                     }
