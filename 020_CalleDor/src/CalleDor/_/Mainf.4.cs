@@ -82,9 +82,11 @@ namespace CalleDor._
 					Process MessageR;
 					MessageR = Process.Start ( Options.AppEnvironment.StartupPath + "Version" , "currentVersion=" + currentVersion );
 
-					// Keep pushing the updater's window to the front until it really is the
-					// foreground window. The loop has no exit other than that.
-					while ( GetForegroundWindow () != MessageR.MainWindowHandle )
+					// Bring the updater's window to the front once it is ready for input, if it is
+					// not already the foreground window.
+					MessageR.WaitForInputIdle ();
+					MessageR.Refresh ();
+					if ( GetForegroundWindow () != MessageR.MainWindowHandle )
 						Helpers.FormHelpers.SetForegroundWindow ( MessageR.MainWindowHandle );
 
 					// Ends this process at once, so no closing events or cleanup of this control
@@ -110,10 +112,12 @@ namespace CalleDor._
 					Process command =
 						Process.Start ( Options.AppEnvironment.StartupPath + "Version" , "currentVersion=" + currentVersion );
 
-					while ( GetForegroundWindow () != command.MainWindowHandle )
+					command.WaitForInputIdle ();
+					command.Refresh ();
+					if ( GetForegroundWindow () != command.MainWindowHandle )
 						Helpers.FormHelpers.SetForegroundWindow ( command.MainWindowHandle );
-					// Same hard exit as in the background path, once the updater owns the
-					// foreground.
+					// Same hard exit as in the background path, once the updater has been
+					// brought forward.
 					Process.GetCurrentProcess ().Kill ();
 				}
 			} else {
