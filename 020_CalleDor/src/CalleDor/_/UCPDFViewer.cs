@@ -40,6 +40,7 @@ namespace CalleDor._
         {
             pbImg.Focus();
             nbPagesRendered = 0;
+            pagesBmp.Clear();
             pdf = new PDFWrapper();
             using (WebClient webClient = new WebClient())
             {
@@ -57,17 +58,21 @@ namespace CalleDor._
             foreach (int pageindex in pdf.Pages.Keys)
             {
                 PDFLibNet.PDFPage pdfPage = pdf.Pages[pageindex];
+                int bmpCount = pagesBmp.Count;
                 try
                 {
+                    int oldNb = nbPagesRendered;
+                    pdfPage.RenderThumbnailFinished += new RenderNotifyFinishedHandler(pdfPage_RenderThumbnailFinished);
                     // Each page renders at its own size, so zoom 1 is full size.
                     pagesBmp.Add(pdfPage.LoadThumbnail((int)pdfPage.Width / 1, (int)pdfPage.Height / 1));
                     // Pumps messages until the finished handler bumps the counter, so pages render
                     // one at a time.
-                    int oldNb = nbPagesRendered;
-                    pdfPage.RenderThumbnailFinished += new RenderNotifyFinishedHandler(pdfPage_RenderThumbnailFinished);
                     while (oldNb == nbPagesRendered) Application.DoEvents();
                 }
-                catch (Exception ex) { }
+                catch (Exception ex)
+                {
+                    if (pagesBmp.Count == bmpCount) pagesBmp.Add(new Bitmap(1, 1));
+                }
             }
             while (pdf.IsBusy) Application.DoEvents();
             // Hidden only once the library is no longer busy.
