@@ -12,6 +12,7 @@ namespace CalleDor._5
         public DataLoading(bool canCancel)
         {
             InitializeComponent();
+            lkCancel.Visible = canCancel;
         }
 
         public void SetIsSteak(bool isSteak)
@@ -32,7 +33,7 @@ namespace CalleDor._5
         {
             // Set before Cancel so the flag already reads true when the cancelled command returns.
             PostgresConnection.ShouldCancel = true;
-            PostgresConnection.cmd.Cancel();
+            if (PostgresConnection.cmd != null) PostgresConnection.cmd.Cancel();
         }
 
         private void RefreshLanguage()
