@@ -160,6 +160,7 @@ namespace CalleDor._5
                 {
                     Opponent opponent = new Opponent();
                     opponent.Name = reader["playername"].ToString();
+                    opponent.ID = int.Parse(reader["player_id"].ToString());
                     opponent.Wins = int.Parse(reader["wins"].ToString());
                     opponent.Losses = int.Parse(reader["losses"].ToString());
                     // This reads the biglosses count column, not a money amount.
@@ -192,7 +193,7 @@ namespace CalleDor._5
                         _.Logger.Log("Getting Stats For Player: " + opp.Name);
                     _.Logger.Log("Fill Opponent Stats");
                     _.Logger.Log(opp.ID + " " + is6Max.ToString() + " " + is5Max.ToString() + " " + dtFrom1.ToString());
-                    FillOpponentStats(opp, is6Max, is5Max, dtFrom1, dtTo1);
+                    FillOpponentStats_OLD(opp, is6Max, is5Max, dtFrom1, dtTo1);
                     if (_.GlobalClass.AdvancedLogging)
                         _.Logger.Log("DONE");
                 }
