@@ -81,8 +81,9 @@ namespace CalleDor._5
 
 
         /// <summary>
-        /// Collects distinct advice labels from every Advices element under the 6-max/FR or stake
-        /// node, so advices from all four groups merge into one list with duplicates removed.
+        /// Collects distinct advice labels from every Advices element under the Step5 element of
+        /// the 6-max/FR or stake node, so advices from all four groups merge into one list with
+        /// duplicates removed.
         /// </summary>
         internal static List<String> GetAdvicesForStep5(Boolean is6Max, Stake stake)
         {
@@ -101,9 +102,8 @@ namespace CalleDor._5
                 XmlElement element = (XmlElement)e.GetElementsByTagName("Step5")[0];
                 List<String> advices = new List<String>();
 
-                // This searches e, not the Step5 element, so Advices elements from any step under
-                // the same node are also collected.
-                XmlNodeList lsElements = e.GetElementsByTagName("Advices");
+                // Only Advices elements under the Step5 element are collected.
+                XmlNodeList lsElements = element.GetElementsByTagName("Advices");
                 foreach (XmlElement eAdvices in lsElements)
                     foreach (XmlNode elt in eAdvices.ChildNodes)
                     {
@@ -196,10 +196,8 @@ namespace CalleDor._5
                 infos.IPAmount = Math.Round(Double.Parse(stageElt.ChildNodes[3].InnerText), 2);
                 infos.OOPAmount = Math.Round(Double.Parse(stageElt.ChildNodes[4].InnerText), 2);
 
-                // Attributes[0] must be bb100, but Amount is saved with oldBb100 appended first,
-                // so for Amount this reads the previous value. E.g. old 3.5, new 5.1 gives BB100 =
-                // 3.5.
-                infos.BB100 = Math.Round(Double.Parse(stageElt.ChildNodes[0].Attributes[0].Value), 2);
+                // Amount is saved with oldBb100 appended first, so its bb100 is read by name.
+                infos.BB100 = Math.Round(Double.Parse(stageElt.ChildNodes[0].Attributes["bb100"].Value), 2);
                 infos.CCBB100 = Math.Round(Double.Parse(stageElt.ChildNodes[1].Attributes[0].Value), 2);
                 infos.PFRBB100 = Math.Round(Double.Parse(stageElt.ChildNodes[2].Attributes[0].Value), 2);
                 infos.IPBB100 = Math.Round(Double.Parse(stageElt.ChildNodes[3].Attributes[0].Value), 2);
