@@ -253,8 +253,9 @@ namespace CalleDor._5
                     }
                     else
                     {
-                        // An existing entry keeps its "oldBB100" value. Only the amount, bb/100
-                        // and sample size are replaced.
+                        // An existing entry moves its current bb/100 into "oldBB100". Then the
+                        // amount, bb/100 and sample size are replaced.
+                        filterElement.Attributes["oldBB100"].Value = filterElement.Attributes["totBB100"].Value;
                         filterElement.Attributes["totAmount"].Value = step6Infos.TotalAmount.ToString();
                         filterElement.Attributes["totBB100"].Value = step6Infos.TotalBB100.ToString();
                         filterElement.Attributes["SampleSize"].Value = step6Infos.SampleSize.ToString();
@@ -262,8 +263,9 @@ namespace CalleDor._5
 
                     XmlElement adviceElement;
                     XmlAttribute amountAttributeNode;
-                    // Advice elements are only appended and never removed. Saving the same filter
-                    // again adds more advice beside the earlier entries.
+                    // Advice elements already stored for the filter are cleared first, so saving
+                    // the same filter again replaces its advice.
+                    while (filterElement.HasChildNodes) { filterElement.RemoveChild(filterElement.FirstChild); }
                     foreach (object[] advice in allAdvices)
                     {
                         adviceElement = userSettings.CreateElement("Advice");
