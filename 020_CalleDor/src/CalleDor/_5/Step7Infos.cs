@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using CalleDor._5.Step_6;
 using CalleDor._5.Step_1.Simple;
 using System.Xml;
+using System.Globalization;
 
 using CalleDor.@_;
 namespace CalleDor._5
@@ -53,14 +54,13 @@ namespace CalleDor._5
                 foreach (XmlNode filterNb in filtersNode.ChildNodes)
                 {
                     // Attribute 1 is "totAmount", split as amount, agg amount, WWSF, bb/100,
-                    // previous bb/100. The fifth field is not read here. A decimal comma in the
-                    // culture would break this split, because the fields themselves are joined
-                    // with commas.
+                    // previous bb/100. The fifth field is not read here. Values are written and
+                    // read in the invariant culture, so a decimal comma never appears in a field.
                     values = filterNb.Attributes[1].Value.ToString().Split(',');
-                    amount = Math.Round(double.Parse(values[0]), 2);
-                    aggamount = Math.Round(double.Parse(values[1]), 2);
-                    wwsf = Math.Round(double.Parse(values[2]), 2);
-                    totalbb = Math.Round(double.Parse(values[3]), 2);
+                    amount = Math.Round(double.Parse(values[0], CultureInfo.InvariantCulture), 2);
+                    aggamount = Math.Round(double.Parse(values[1], CultureInfo.InvariantCulture), 2);
+                    wwsf = Math.Round(double.Parse(values[2], CultureInfo.InvariantCulture), 2);
+                    totalbb = Math.Round(double.Parse(values[3], CultureInfo.InvariantCulture), 2);
                     step7Infos = new Step7Infos(int.Parse(filterNb.Attributes[0].Value), amount, totalbb, aggamount, wwsf, new List< HEMData>());
                     if (step7Infos.FilterNo == filterNo)
                     {
@@ -116,10 +116,10 @@ namespace CalleDor._5
                         }
                     }
                     values = filterNb.Attributes[1].Value.ToString().Split(',');
-                    total = double.Parse(values[3]);
+                    total = double.Parse(values[3], CultureInfo.InvariantCulture);
                     // Field 4 is the previous bb/100 written by SaveStep7Infos. It may be the text
                     // "NaN" for a first save.
-                    oldtotal = double.Parse(values[4]);
+                    oldtotal = double.Parse(values[4], CultureInfo.InvariantCulture);
                     leak.BB100 = total;
                     leak.OldBB100 = oldtotal;
                     leak.AdviceModuleLink = Mainf.GetFilterVideoUrl(no);
@@ -317,8 +317,8 @@ namespace CalleDor._5
                         XmlAttribute amountAttribute = userSettings.CreateAttribute("totAmount");
                         // The field order must stay amount, agg, WWSF, bb/100, previous bb/100.
                         // GetStep7Infos and GetStep7SimpleLeaks read these fields by index.
-                        amountAttribute.Value = step7Infos.TotalAmount + "," + step7Infos.AggAmount.ToString() + "," + step7Infos.WWSF.ToString() + "," +
-                            step7Infos.TotalBB100 + "," + (previousStep7Infos == null ? double.NaN : previousStep7Infos.TotalBB100);
+                        amountAttribute.Value = step7Infos.TotalAmount.ToString(CultureInfo.InvariantCulture) + "," + step7Infos.AggAmount.ToString(CultureInfo.InvariantCulture) + "," + step7Infos.WWSF.ToString(CultureInfo.InvariantCulture) + "," +
+                            step7Infos.TotalBB100.ToString(CultureInfo.InvariantCulture) + "," + (previousStep7Infos == null ? double.NaN : previousStep7Infos.TotalBB100).ToString(CultureInfo.InvariantCulture);
                         filterElement.Attributes.Append(amountAttribute);
                         // SampleSize comes second, after "totAmount". GetStep7Infos reads
                         // "totAmount" as attribute 1.
@@ -330,8 +330,8 @@ namespace CalleDor._5
                     }
                     else
                     {
-                        filterElement.Attributes["totAmount"].Value = step7Infos.TotalAmount + "," + step7Infos.AggAmount.ToString() + "," + step7Infos.WWSF.ToString() + "," +
-                            step7Infos.TotalBB100 + "," + (previousStep7Infos == null ? double.NaN : previousStep7Infos.TotalBB100);
+                        filterElement.Attributes["totAmount"].Value = step7Infos.TotalAmount.ToString(CultureInfo.InvariantCulture) + "," + step7Infos.AggAmount.ToString(CultureInfo.InvariantCulture) + "," + step7Infos.WWSF.ToString(CultureInfo.InvariantCulture) + "," +
+                            step7Infos.TotalBB100.ToString(CultureInfo.InvariantCulture) + "," + (previousStep7Infos == null ? double.NaN : previousStep7Infos.TotalBB100).ToString(CultureInfo.InvariantCulture);
                         filterElement.Attributes["SampleSize"].Value = step7Infos.SampleSize.ToString();
                     }
 
