@@ -243,9 +243,9 @@ namespace CalleDor._5.Step_2
                 pnlOptimalRanges.Width = (fullRange == 100 ? 460 : 445);
             }
 
-            // The cast binds to CurrentValue alone, so its fraction is dropped before scaling: 7.8
-            // on a 20 scale gives 7 * 100 / 20 = 35.
-            pbValue.Value = (int)ConfigSection.CurrentValue * 100 / fullRange;
+            // The cast applies after scaling, so the fraction of CurrentValue is kept: 7.8 on a
+            // 20 scale gives 7.8 * 100 / 20 = 39.
+            pbValue.Value = (int)(ConfigSection.CurrentValue * 100 / fullRange);
 
             // 15 is pbValue.Left minus pnlOptRanges.Left (118 - 103), so x is the bar position in
             // pnlOptRanges coordinates; optMin 25 at fullRange 100 gives 15 + 25 * 430 / 100 =
