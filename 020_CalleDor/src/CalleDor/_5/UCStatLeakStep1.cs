@@ -613,7 +613,8 @@ namespace CalleDor._5
             if (ConfigDriven || this.NotRegistered)
             {
                 Graphics g = e.Graphics;
-                g = this.pnlOptRanges.CreateGraphics();
+                if (sender != this.pnlOptRanges)
+                    g = this.pnlOptRanges.CreateGraphics();
                 Pen bpen = Pens.Black;
 
                 g.DrawLine(bpen, this.lbOptimalRangeMin.Location.X + this.lbOptimalRangeMin.Width / 2, this.lbOptimalRangeMin.Bottom,
@@ -621,6 +622,9 @@ namespace CalleDor._5
 
                 g.DrawLine(bpen, this.lbOptimalRangeMax.Location.X + this.lbOptimalRangeMax.Width / 2, this.lbOptimalRangeMax.Bottom,
                                this.lbOptimalRangeMax.Location.X + this.lbOptimalRangeMax.Width / 2, this.pnlOptRanges.Height);
+
+                if (g != e.Graphics)
+                    g.Dispose();
             }
         }
 
