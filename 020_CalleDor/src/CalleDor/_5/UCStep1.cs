@@ -223,6 +223,7 @@ namespace CalleDor._5
             wdStep5.Selected = (sender != null && (sender.Equals(wdStep5)));
             wdStep6.Selected = (sender != null && (sender.Equals(wdStep6)));
             wdStep7.Selected = (sender != null && (sender.Equals(wdStep7)));
+            wdStep8.Selected = (sender != null && (sender.Equals(wdStep8)));
             wdShowAllSteps.ForeColor = ((sender != null && sender.Equals(wdShowAllSteps))) ? Color.Yellow : Color.White;
         }
 
@@ -470,6 +471,11 @@ namespace CalleDor._5
             catch (Exception ex)
             {
                 Logger.Log(ex.ToString());
+                if (runningCompleteAnalysis)
+                {
+                    runningCompleteAnalysis = false;
+                    step1CA.Close();
+                }
             }
             finally
             {
