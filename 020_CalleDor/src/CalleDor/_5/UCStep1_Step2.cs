@@ -209,7 +209,7 @@ namespace CalleDor._5
                 String link = statInfo.AdviceLink;
                 // For full ring, a link whose title ends with "hand chart" is swapped for a fixed
                 // full-ring chart document.
-                if (!UCStep1.instance.Is6Max && statInfo.AdviceTitle.ToLower().Trim().EndsWith("hand chart"))
+                if (!UCStep1.instance.Is6Max && statInfo.AdviceTitle != null && statInfo.AdviceTitle.ToLower().Trim().EndsWith("hand chart"))
                     link = "http://coach-site.example/poker%20files/Fullring%20starting%20hand%20charts.pdf";
 
                 Mainf.OpenBrowser(link);
@@ -282,7 +282,7 @@ namespace CalleDor._5
         /// <summary>
         /// Each call shifts the strip 80 px. Leftward moves stop once Left &gt;= 0, and rightward
         /// moves stop once Right fits the parent. A 600-px strip in a 355-px parent goes from Left
-        /// -1 to -321 in four ticks. After that Right is 279, so further right moves stop.
+        /// -1 to -245 in four ticks, the last clamped so Right is 355; further right moves stop.
         /// </summary>
         private void Move(bool first, bool right, bool slow)
         {
@@ -293,10 +293,10 @@ namespace CalleDor._5
             if (right && pnlBiggestLeaks.Right <= pnlBiggestLeaksParent.Width)
                 return;
             pnlBiggestLeaks.Location = new Point(pnlBiggestLeaks.Location.X + (right ? -80 : 80), pnlBiggestLeaks.Location.Y);
-            if (pnlBiggestLeaks.Left > pnlBiggestLeaksParent.Width)
-                pnlBiggestLeaks.Left = pnlBiggestLeaksParent.Width;
-            if (pnlBiggestLeaksParent.Right < 0)
-                pnlBiggestLeaks.Left = -pnlBiggestLeaks.Width;
+            if (pnlBiggestLeaks.Right < pnlBiggestLeaksParent.Width)
+                pnlBiggestLeaks.Left = pnlBiggestLeaksParent.Width - pnlBiggestLeaks.Width;
+            if (pnlBiggestLeaks.Left > 0)
+                pnlBiggestLeaks.Left = 0;
             RefreshArrows(first);
         }
 
