@@ -746,8 +746,8 @@ namespace CalleDor._5
 
                     // The cells follow InitHistory's columns: description, table size, hands per
                     // position, $ per position, date, time, leaks, potential leaks, score and
-                    // average score. Values are packed in order, so the column each one lands in
-                    // depends on listOfStats.Count; six entries fill up to index 19.
+                    // average score. Each value goes to its own column whatever listOfStats.Count
+                    // is; the last one is at index 19.
                     object[] newVal = new object[28];
                     newVal[0] = stake == null ? "Cumulative Stats" : stake.GameTypeDescription;
                     newVal[1] = ps;
@@ -757,10 +757,12 @@ namespace CalleDor._5
                     {
                         newVal[nextI++] = hemData.totalhands.ToString();
                     }
+                    nextI = 8;
                     foreach (HEMData hemData in listOfStats)
                     {
                         newVal[nextI++] = "$" + hemData.netamountwon.ToString();
                     }
+                    nextI = 14;
                     newVal[nextI++] = DateTime.Today;
                     newVal[nextI++] = DateTime.Now;
                     newVal[nextI++] = leaksCount;
@@ -852,8 +854,6 @@ namespace CalleDor._5
             foreach (DataGridViewRow row in instance.frmLeakHistory.dgLeakHistory.Rows)
             {
                 HEMData hem1 = new HEMData();
-                hem1.CL_bb100 = float.Parse(row.Cells[4].Value.ToString());
-                hem1.Score = float.Parse(row.Cells[9].Value.ToString());
 
                 if (row.Cells[0].Value == null && row.Cells[1].Value == null)
                 {
@@ -865,6 +865,8 @@ namespace CalleDor._5
                 {
                     continue;
                 }
+                hem1.CL_bb100 = float.Parse(row.Cells[4].Value.ToString());
+                hem1.Score = float.Parse(row.Cells[9].Value.ToString().TrimStart('$'));
                 try
                 {
                     // An unreadable date falls back to now.
@@ -1411,10 +1413,10 @@ namespace CalleDor._5
             int totalWord2lines = 0;
             int maxLeakRows = 0;
             // Positions pair up left and right, so each pair adds the rows of its taller table.
-            // This indexes six lists.
-            maxLeakRows = Math.Max(orderedStatPreviewsPos[0].Count, orderedStatPreviewsPos[1].Count);
-            maxLeakRows += Math.Max(orderedStatPreviewsPos[2].Count, orderedStatPreviewsPos[3].Count);
-            maxLeakRows += Math.Max(orderedStatPreviewsPos[4].Count, orderedStatPreviewsPos[5].Count);
+            // A position with no list counts as empty.
+            maxLeakRows = Math.Max(LeakCountAt(orderedStatPreviewsPos, 0), LeakCountAt(orderedStatPreviewsPos, 1));
+            maxLeakRows += Math.Max(LeakCountAt(orderedStatPreviewsPos, 2), LeakCountAt(orderedStatPreviewsPos, 3));
+            maxLeakRows += Math.Max(LeakCountAt(orderedStatPreviewsPos, 4), LeakCountAt(orderedStatPreviewsPos, 5));
             foreach (List<StatPreview> lsp in orderedStatPreviewsPos)
             {
                 if (lsp.Count > 0)
@@ -1600,6 +1602,11 @@ namespace CalleDor._5
             EncoderParameters encoderParams = new EncoderParameters();
             encoderParams.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, 100L);
             return i;
+        }
+
+        private static int LeakCountAt(List<List<StatPreview>> lists, int index)
+        {
+            return index < lists.Count ? lists[index].Count : 0;
         }
 
         public void InitHistory()
