@@ -1051,7 +1051,7 @@ namespace CalleDor._5
                     // bbs is NetAmountWon / HandBigBlindSize, e.g. 5 at a big blind of 0.5 gives
                     // 10. The all-in street is blank when Undefined, and equity is blank when it
                     // is -1.
-                    nbRow = dgHandHistories.Rows.Add(new object[] { phand.HandTimestamp, phand.GameTypeDescription, imCards, phand.PreflopActionsString, imFlop, phand.FlopActionsString, imTurn, phand.TurnActionsString, imRiver, phand.RiverActionsString, phand.NetAmountWon, phand.NetAmountWon / phand.HandBigBlindSize, phand.EVDifferenceInCents * 100L, sPos, sPreFlopAction, phand.preflop_action_string(), 
+                    nbRow = dgHandHistories.Rows.Add(new object[] { phand.HandTimestamp, phand.GameTypeDescription, imCards, phand.PreflopActionsString, imFlop, phand.FlopActionsString, imTurn, phand.TurnActionsString, imRiver, phand.RiverActionsString, phand.NetAmountWon, phand.NetAmountWon / phand.HandBigBlindSize, Convert.ToDouble(phand.EVDifferenceInCents) / 100, sPos, sPreFlopAction, phand.preflop_action_string(), 
                         phand.StreetWentAllIn == StreetType.Undefined ? "" : phand.StreetWentAllIn.ToString(), phand.EquityPCTWhenAllin == -1 ? "" : (phand.EquityPCTWhenAllin / 100).ToString(), phand.WinningPlayerName, imWCards, phand.WinningPlayerNetAmountWon });
                     // Row colour follows the hand's dollar result. Zero counts as green.
                     dgHandHistories.Rows[nbRow].DefaultCellStyle.BackColor = phand.NetAmountWon < 0 ? Color.FromArgb(247, 143, 143) : Color.FromArgb(170, 215, 189);
