@@ -42,7 +42,7 @@ namespace CalleDor._5
         /// Cached by CheckAdvices so RefreshLanguage can rebuild the advice text in a new language
         /// without querying again.
         /// </summary>
-        double lastTotBB100Amount=0, lastTotBlindsAmount=0, lastTotAmountFilter1=0, lastTotAmountFilter2=0;
+        double lastTotAmount=0, lastTotBB100Amount=0, lastTotBlindsAmount=0, lastTotAmountFilter1=0, lastTotAmountFilter2=0;
         int lastTotHands = 0;
         /// <summary>
         /// Records which filter family ran last, so RefreshAll reruns that same family after a data
@@ -89,7 +89,7 @@ namespace CalleDor._5
             pnlAnalysis.Text = ConfigReader.GetLabelByNb("3229").ToUpper();
             btStep5Video.Text = string.Format(ConfigReader.GetLabelByNb("3270"), "5");
             lbDateTypeTitle.Text = ConfigReader.GetLabelByNb("3231");
-            CheckAdvices(lastTotHands, lastTotAmountFilter2, lastTotBB100Amount, lastTotBlindsAmount, lastTotAmountFilter1, lastTotAmountFilter2);
+            CheckAdvices(lastTotHands, lastTotAmount, lastTotBB100Amount, lastTotBlindsAmount, lastTotAmountFilter1, lastTotAmountFilter2);
             if (btnDate.Tag == null)
                 btnDate.Text = ConfigReader.GetLabelByNb("3251") + " (" + ConfigReader.GetLabelByNb("3281") + ")"; //all hands (filter)
             else
@@ -189,6 +189,7 @@ namespace CalleDor._5
             try
             {
                 lastTotHands = totHands;
+                lastTotAmount = totAmount;
                 lastTotBB100Amount = totBB100Amount;
                 lastTotBlindsAmount = totBlindsAmount;
                 lastTotAmountFilter1 = totAmountFilter1;
