@@ -348,7 +348,7 @@ namespace CalleDor._5
                                                             , h.RiverActionsString
                                                             , h.NetAmountWon
                                                             , h.NetAmountWon / h.HandBigBlindSize
-                                                            , h.EVDifferenceInCents * 100
+                                                            , Convert.ToDecimal(h.EVDifferenceInCents) / 100
                                                             , pos
                                                             , facingPreflop
                                                             , h.preflop_action_string()
