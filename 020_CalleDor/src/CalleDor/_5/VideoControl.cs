@@ -28,7 +28,7 @@ namespace CalleDor._5
         static extern Int64 GetWindowLong(IntPtr hwnd, int nIndex);
 
         [DllImport("user32.dll", EntryPoint = "SetWindowLongA", SetLastError = true)]
-        static extern Int64 SetWindowLong(IntPtr hwnd, int nIndex, Int64 dwNewLong);
+        static extern int SetWindowLong(IntPtr hwnd, int nIndex, int dwNewLong);
 
         [DllImport("user32.dll", EntryPoint = "SetWindowPos", SetLastError = true)]
         static extern Int64 SetWindowPos(IntPtr hwnd, Int64 hWndInsertAfter, Int64 x, Int64 y, Int64 cx, Int64 cy, Int64 wFlags);
@@ -145,11 +145,15 @@ namespace CalleDor._5
             flashAppProc.WaitForInputIdle();
 
             // MainWindowHandle is cached, so Refresh is needed for each pass to re-read it. The
-            // loop only ends once the player has a main window.
+            // loop ends once the player has a main window, or returns if the player exits.
             do
             {
-                appMain = flashAppProc.MainWindowHandle;
+                if (flashAppProc.HasExited)
+                    return;
                 flashAppProc.Refresh();
+                appMain = flashAppProc.MainWindowHandle;
+                if (appMain == IntPtr.Zero)
+                    Application.DoEvents();
             }
             while (appMain == IntPtr.Zero);
 
