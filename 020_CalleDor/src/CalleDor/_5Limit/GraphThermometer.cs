@@ -182,7 +182,7 @@ namespace CalleDor._5Limit
             {
                 if (allHands[i].TotalBBs >= 0)
                     break;
-                temp = allHands[i].NetAmountWon / 100f;
+                temp += allHands[i].NetAmountWon / 100f;
             }
             return temp;
         }
@@ -197,7 +197,7 @@ namespace CalleDor._5Limit
             {
                 if (allHands[i].TotalBBs >= 0)
                     break;
-                temp = allHands[i].TotalBBs;
+                temp += allHands[i].TotalBBs;
                 hands++;
             }
             return (double)(temp * 100) / hands;
@@ -284,12 +284,15 @@ namespace CalleDor._5Limit
                 // shown in $0.00 form.
                 double db = UCStep1New.ShowBB100 ? d : Math.Round((double)(hd.NetAmountWon / 100f), 2);
                 // Below 0 is red, 0 to 0.5 is yellow (black text), anything higher is green.
-                if (db < 0)
-                    colorBar2.ColorList.Add( Color.Red);
-                else if (db >= 0 && db <= .5)
-                    colorBar2.ColorList.Add(Color.Yellow);
-                else
-                    colorBar2.ColorList.Add( Color.Green);
+                if (temp)
+                {
+                    if (db < 0)
+                        colorBar2.ColorList.Add( Color.Red);
+                    else if (db >= 0 && db <= .5)
+                        colorBar2.ColorList.Add(Color.Yellow);
+                    else
+                        colorBar2.ColorList.Add( Color.Green);
+                }
                 // Tick marks are drawn on every paint because graphics output is not kept between
                 // paints, unlike the labels.
                 g.DrawLine(pen, xPos, yPos, xPos + pad, yPos);
@@ -385,7 +388,8 @@ namespace CalleDor._5Limit
         private void lbCard_MouseClick(object sender, MouseEventArgs e)
         {
             this.OnClick(e);
-            handClicked(sender, e);
+            if (handClicked != null)
+                handClicked(sender, e);
         }
 
         private void pbMiddle_Click(object sender, EventArgs e)
