@@ -1081,7 +1081,7 @@ namespace CalleDor._5Limit
             if (lb.Tag != null)
             {
                 Hand h = lb.Tag as Hand;
-                List<Hand> handDetails = Hand.GetPreflopStartingHandsUnGroup(selectedStake, frmDateFilter.GameType, frmDateFilter.ShowAll, cbDataType.SelectedIndex == 0, frmDateFilter.Is5Max, frmDateFilter.dtrFrom, frmDateFilter.dtrTo, cbScenario.Text, h.FromPosition, h.HoleCardsString);
+                List<Hand> handDetails = Hand.GetPreflopStartingHandsUnGroup(selectedStake, frmDateFilter.GameType, frmDateFilter.ShowAll, cbDataType.SelectedIndex == 0, frmDateFilter.Is5Max, frmDateFilter.dtrFrom, frmDateFilter.dtrTo, scenarios[cbScenario.SelectedIndex], h.FromPosition, h.HoleCardsString);
 
                 dgHands.Rows.Clear();
                 foreach (Hand hand in handDetails)
