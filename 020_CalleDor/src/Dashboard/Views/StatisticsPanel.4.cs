@@ -199,14 +199,14 @@ namespace Dashboard.Views
                 duplicates.RemoveAt(0);
             }
             // Orders sessions by date for the charts. Each pass compares later entries with the
-            // entry at position j.
+            // earliest entry found so far.
             for (int j = 0; j < readings.Count - 1; j++)
             {
                 int earliest = j;
                 int candidate = j + 1;
                 while (candidate < readings.Count)
                 {
-                    if (readings[candidate].Date < readings[j].Date)
+                    if (readings[candidate].Date < readings[earliest].Date)
                     {
                         earliest = candidate;
                     }
