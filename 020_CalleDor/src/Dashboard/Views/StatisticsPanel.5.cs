@@ -274,24 +274,25 @@ namespace Dashboard.Views
             mm = true;
             int ty7 = dksl + 45;
             bool r9 = true;
+            int ty8 = 0;
             foreach (var gp in tz9)
             {
-                if (gp.Count == 0) continue;
+                if (gp.Count == 0) { v1++; continue; }
                 var jkl = 70;
                 // The mm flag alternates groups between a left column at x = 70 and a right column
                 // at x = 590.
                 mya = mm ? jkl : jkl + 520;
-                // The first group and every left-column group start at ty7. A right-column group
-                // starts mpx pixels below its left partner's start, so the two tables of a pair
-                // are offset rather than aligned.
-                if (r9 || !mm) dksl = ty7;
-                else dksl += mpx;
+                // The first group starts at ty7. A right-column group starts level with its left
+                // partner, and the next left-column group starts mpx pixels below the longer
+                // table of the pair.
+                if (r9) dksl = ty7;
+                else if (!mm) { ty8 = dksl; dksl = ty7; }
+                else dksl = Math.Max(dksl, ty8) + mpx;
                 r9 = false;
                 mm = !mm;
                 ty7 = dksl;
-                // The title comes from the running count of non-empty groups, not from the group's
-                // position. When an earlier group is empty, later tables take earlier keyword
-                // titles.
+                // The title comes from the group's position, so an empty group still uses up its
+                // keyword title.
                 hz = keywords[v1++];
                 gr.FillRectangle(Brushes.Black, 0, ci_.Height - 7, ci_.Width, ci_.Height - 7);
                 int x = mya;
