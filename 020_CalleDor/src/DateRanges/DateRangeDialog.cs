@@ -139,6 +139,7 @@ namespace DateRanges
         public DateRangeDialog(string filterAllName, bool showAddTiltTab, bool showMucked)
         {
             this.InitializeComponent();
+            this.extraOptionEnabled = showAddTiltTab;
             presetModeRadio.Checked = true;
             if (!showAddTiltTab)
             {
@@ -202,9 +203,9 @@ namespace DateRanges
             recentAmountInput.Value = (decimal)StartupDiagnostics.RuntimeState.RetryCount ;
             // This must follow recentRadio.Checked. Checking that radio fires
             // recentRadio_CheckedChanged, which resets the index to 0 and would overwrite the
-            // saved unit. A saved index of 3 throws when the constructor has removed the fourth
-            // item.
-            recentUnitCombo.SelectedIndex  = StartupDiagnostics.RuntimeState.ItemLimit ;
+            // saved unit. A saved index of 3 falls back to 0 when the constructor has removed the
+            // fourth item.
+            recentUnitCombo.SelectedIndex  = StartupDiagnostics.RuntimeState.ItemLimit < recentUnitCombo.Items.Count ? StartupDiagnostics.RuntimeState.ItemLimit : 0 ;
             hourOffsetInput.Value = StartupDiagnostics.RuntimeState.HourOffset;
             // Recomputes at once so callers can read RangeStart, RangeEnd and Summary without the
             // user pressing OK.
@@ -409,8 +410,8 @@ namespace DateRanges
 
                 if (recentRadio.Checked)
                 {
-                    // Index 3 is honoured only when extraOptionEnabled is true, which only the
-                    // bool-filter constructor sets. The count then goes into CustomAmount and the
+                    // Index 3 is honoured only when extraOptionEnabled is true, which both
+                    // constructors set from showAddTiltTab. The count then goes into CustomAmount and the
                     // date range is left wide open up to tomorrow's midnight.
                     if (recentUnitCombo.SelectedIndex == 3 && extraOptionEnabled)
                     {
