@@ -312,9 +312,9 @@ namespace Gauges
 				}
 				else
 				{
-					// The wider panel and a hidden shrink button go with the scale left at its
-					// current maxRange, which starts at 100.
+					// The wider panel and a hidden shrink button go with the scale of 100.
 					rangePanel.Width = 460;
+					maxRange = 100;
 					shrinkButton.Hide();
 					expandButton.Show();
 				}
@@ -326,9 +326,9 @@ namespace Gauges
 			}
 
 			// The bar shows the position value as a percent of the scale: position 15 with
-			// maxRange 20 gives (15*100)/20 = 75. The position is truncated to int before scaling,
-			// so 7.9 on a scale of 10 gives 70.
-			progressBar.Value = ((int)Reading.Yqgvjj4kBZ * 100) / maxRange;
+			// maxRange 20 gives (15*100)/20 = 75. The cast applies after scaling, so 7.9 on a scale
+			// of 10 gives 79.
+			progressBar.Value = (int)((Reading.Yqgvjj4kBZ * 100) / maxRange);
 
 			// Maps a value to an X pixel with a 15 pixel left inset: on a 430 wide bar with
 			// maxRange 20, value 5 lands at 15 + 5*21.5 = 122.5.
