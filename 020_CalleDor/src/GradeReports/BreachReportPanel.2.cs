@@ -29,10 +29,15 @@ namespace GradeReports
 			foreach (DataGridViewRow dataGridViewRow in Instance.History.DtxA6gAIeL.Rows)
 			{
 				var record = new CourseResult();
-				// These two cells are parsed for every row before the name filter, so a
-				// non-numeric value there throws even for rows of other players.
-				record.kaOPeLpitg = float.Parse((dataGridViewRow.Cells[4].Value).ToString());
-				record.a5sF9YJGYj = float.Parse((dataGridViewRow.Cells[9].Value).ToString());
+				// These two cells are parsed for every row before the name filter; an empty or
+				// non-numeric value there is read as 0. Cell 9 loses the prefix its amount was
+				// written with.
+				float parsedCell;
+				float.TryParse(Convert.ToString(dataGridViewRow.Cells[4].Value), out parsedCell);
+				record.kaOPeLpitg = parsedCell;
+				string amountCell = Convert.ToString(dataGridViewRow.Cells[9].Value);
+				float.TryParse(amountCell.StartsWith(StringTable.o5Ga6BgERqv(7864)) ? amountCell.Substring(StringTable.o5Ga6BgERqv(7864).Length) : amountCell, out parsedCell);
+				record.a5sF9YJGYj = parsedCell;
 				if (dataGridViewRow.Cells[0].Value == null || dataGridViewRow.Cells[1].Value == null)
 				{
 				}
