@@ -27,7 +27,7 @@ namespace HandHistory {
             }
 
             try {
-                hand.Opponent = reader[StringTable.StringTable.Get(340436)].ToString();
+                hand.Category = reader[StringTable.StringTable.Get(340436)].ToString();
             } catch {
             }
 
