@@ -132,12 +132,12 @@ namespace HandHistory
                 simplehand.Kind = playerHand.PositionAsInt.ToString();
                 HandSummary comb = simplehand;
                 var ross = (float)playerHand.NetAmountWon;
-                // Blind posts are taken off the net result, so a hand that only forfeited its
+                // Blind posts are added back to the net result, so a hand that only forfeited its
                 // blind shows zero. The small blind counts half a big blind and the big blind a
-                // whole one. Math.Round runs before the int cast, so the amount removed is whole
-                // units: with a big blind of 2 the small blind removes 1, but with a big blind of
-                // 0.5 the small blind removes Math.Round(0.25) = 0.
-                ross -=
+                // whole one. Math.Round runs before the int cast, so the amount added is whole
+                // units: with a big blind of 2 the small blind adds 1, but with a big blind of
+                // 0.5 the small blind adds Math.Round(0.25) = 0.
+                ross +=
                     (int)
                         Math.Round(playerHand.Position == PositionType.SmallBlind
                             ? ((1 / (double)2) * (float)playerHand.HandBigBlindSize)
@@ -151,7 +151,7 @@ namespace HandHistory
                     ? "SB + BB" : playerHand.Position == PositionType.BigBlind ? "Edge PFR to SB + BB" : "";
                 comb.PlayerHand = playerHand;
                 // Winnings are stated in big blinds, after the blind adjustment. For example, net
-                // 10 from the small blind with a big blind of 2 gives (10 − 1) / 2 = 4.5. A zero
+                // 10 from the small blind with a big blind of 2 gives (10 + 1) / 2 = 5.5. A zero
                 // big-blind size gives infinity or NaN rather than throwing.
                 comb.TotalBigBlindsWon = ross / (double)playerHand.HandBigBlindSize;
                 comb.IsArchived = isArchived;
