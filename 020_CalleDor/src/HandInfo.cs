@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Runtime.CompilerServices;
 using System.Xml;
 using CalleDor._;
@@ -65,10 +66,10 @@ class HandInfo
                 // written by SaveHand, is ignored here.
                 string[] values = node.Attributes[1].Value.ToString().Split(new[] { ',' });
                 // Each value is rounded to two decimals, so 0.456 is read back as 0.46.
-                double score = Math.Round(double.Parse(values[0]), 2);
-                double lowerBound = Math.Round(double.Parse(values[1]), 2);
-                double upperBound = Math.Round(double.Parse(values[2]), 2);
-                double weight = Math.Round(double.Parse(values[3]), 2);
+                double score = Math.Round(double.Parse(values[0], CultureInfo.InvariantCulture), 2);
+                double lowerBound = Math.Round(double.Parse(values[1], CultureInfo.InvariantCulture), 2);
+                double upperBound = Math.Round(double.Parse(values[2], CultureInfo.InvariantCulture), 2);
+                double weight = Math.Round(double.Parse(values[3], CultureInfo.InvariantCulture), 2);
                 HandInfo hand =
                     new HandInfo(int.Parse(node.Attributes[0].Value), score, weight, lowerBound, upperBound,
                                  new List<PlayerStats>());
@@ -126,8 +127,8 @@ class HandInfo
                 string[] values = node.Attributes[1].Value.ToString().Split(new[] { ',' });
                 // Only the fourth and fifth comma-separated values are used here. An entry with
                 // fewer than five values throws and ends the load early.
-                double baseAmount = double.Parse(values[3]);
-                double score = double.Parse(values[4]);
+                double baseAmount = double.Parse(values[3], CultureInfo.InvariantCulture);
+                double score = double.Parse(values[4], CultureInfo.InvariantCulture);
                 leak.baseAmount = baseAmount;
                 leak.score = score;
                 leak.code = Mainf.FormatStepName(id);
@@ -336,9 +337,9 @@ class HandInfo
                     idAttribute.Value = hand.HandId.ToString();
                     existing.Attributes.Append(idAttribute);
                     XmlAttribute valuesAttribute = document.CreateAttribute(StringTable.StringTable.G5uvKZJvJ(68840));
-                    valuesAttribute.Value = hand.Score + StringTable.StringTable.G5uvKZJvJ(68862) + hand.LowerBound + StringTable.StringTable.G5uvKZJvJ(68868) +
-                                            hand.UpperBound + StringTable.StringTable.G5uvKZJvJ(68874) + hand.Weight + StringTable.StringTable.G5uvKZJvJ(68880) +
-                                            (stored == null ? double.NaN : stored.Weight);
+                    valuesAttribute.Value = hand.Score.ToString(CultureInfo.InvariantCulture) + StringTable.StringTable.G5uvKZJvJ(68862) + hand.LowerBound.ToString(CultureInfo.InvariantCulture) + StringTable.StringTable.G5uvKZJvJ(68868) +
+                                            hand.UpperBound.ToString(CultureInfo.InvariantCulture) + StringTable.StringTable.G5uvKZJvJ(68874) + hand.Weight.ToString(CultureInfo.InvariantCulture) + StringTable.StringTable.G5uvKZJvJ(68880) +
+                                            (stored == null ? double.NaN : stored.Weight).ToString(CultureInfo.InvariantCulture);
                     existing.Attributes.Append(valuesAttribute);
                     XmlAttribute priorityAttribute = document.CreateAttribute(StringTable.StringTable.G5uvKZJvJ(68886));
                     priorityAttribute.Value = hand.Priority.ToString();
@@ -347,9 +348,9 @@ class HandInfo
                 }
                 else
                 {
-                    existing.Attributes[StringTable.StringTable.G5uvKZJvJ(68910)].Value = hand.Score + StringTable.StringTable.G5uvKZJvJ(68932) + hand.LowerBound + StringTable.StringTable.G5uvKZJvJ(68938) + hand.UpperBound +
-                                                                                        StringTable.StringTable.G5uvKZJvJ(68944) + hand.Weight + StringTable.StringTable.G5uvKZJvJ(68950) +
-                                                                                        (stored == null ? double.NaN : stored.Weight);
+                    existing.Attributes[StringTable.StringTable.G5uvKZJvJ(68910)].Value = hand.Score.ToString(CultureInfo.InvariantCulture) + StringTable.StringTable.G5uvKZJvJ(68932) + hand.LowerBound.ToString(CultureInfo.InvariantCulture) + StringTable.StringTable.G5uvKZJvJ(68938) + hand.UpperBound.ToString(CultureInfo.InvariantCulture) +
+                                                                                        StringTable.StringTable.G5uvKZJvJ(68944) + hand.Weight.ToString(CultureInfo.InvariantCulture) + StringTable.StringTable.G5uvKZJvJ(68950) +
+                                                                                        (stored == null ? double.NaN : stored.Weight).ToString(CultureInfo.InvariantCulture);
                     existing.Attributes[StringTable.StringTable.G5uvKZJvJ(68956)].Value = hand.Priority.ToString();
                 }
                 LeakXmlHelper.SaveDocument(document);
