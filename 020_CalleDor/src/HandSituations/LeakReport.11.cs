@@ -551,7 +551,7 @@ namespace HandSituations
 							// Hands without an all-in equity are kept in Hands and in the money
 							// totals but excluded from AllInCount and EquitySum, so AverageEquity
 							// reflects all-in hands only.
-							bool flag2 = !playerHand.EquityPCTWhenAllin.Equals("");
+							bool flag2 = playerHand.EquityPCTWhenAllin != -1;
 							if (flag2)
 							{
 								leakReport.AllInCount += 1.0;
