@@ -66,18 +66,18 @@ namespace HandSituations
                 var second = BuildSituation(new HandPredicate(IsCallable3BetSpot), stake, option1, option2, option3, filterText, useDates, startDate, endDate, count);
                 second.Title = title;
                 second.Description = description2;
-                // The second, third and fourth situations are given a copy of the first
-                // situation's hand list, replacing the hands they built, so each holds its own
+                // The second, third and fourth situations are given a copy of the hand list
+                // they built, so each holds its own
                 // list.
-                second.Hands = new List<HandSummary>(first.Hands);
+                second.Hands = new List<HandSummary>(second.Hands);
                 var third = BuildSituation(new HandPredicate(IsDeepCalledThreeBetOutOfPosition), stake, option1, option2, option3, filterText, useDates, startDate, endDate, count);
                 third.Title = title;
                 third.Description = description3;
-                third.Hands = new List<HandSummary>(first.Hands);
+                third.Hands = new List<HandSummary>(third.Hands);
                 var fourth = BuildSituation(new HandPredicate(IsFoldToThreeBetFromPfr), stake, option1, option2, option3, filterText, useDates, startDate, endDate, count);
                 fourth.Title = title;
                 fourth.Description = description4;
-                fourth.Hands = new List<HandSummary>(first.Hands);
+                fourth.Hands = new List<HandSummary>(fourth.Hands);
                 // Score combinations not matched below, including any score of exactly zero, fall
                 // through to return null.
                 if (second.Score < 0)
