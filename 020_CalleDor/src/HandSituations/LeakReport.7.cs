@@ -424,7 +424,7 @@ namespace HandSituations {
 				// report's hands. For example, with 50 hands the threshold is 10, so 11 call hands
 				// select it and 10 keep the first report. If the first report has no hands, any
 				// call hand selects it.
-				noLeak = !(callReport.Hands.Count <= 0.2 * report.Hands.Count);
+				noLeak = callReport.Hands.Count <= 0.2 * report.Hands.Count;
 				if (!noLeak) {
 					result = callReport;
 				} else {
