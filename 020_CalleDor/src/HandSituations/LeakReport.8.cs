@@ -141,7 +141,7 @@ namespace HandSituations
                 // When both later samples score below zero, the third wins over the second; the
                 // first is returned only when neither the second nor the third scores below zero,
                 // even though its own score is negative.
-                if (CBetFlopTwo.Score < 0 && CBetFlopThree.Score < 0)
+                if (CBetFlopThree.Score < 0)
                 {
                     return CBetFlopThree;
                 }
