@@ -73,9 +73,8 @@ namespace HandSituations
 				comboReport.Title = title;
 				comboReport.Description = comboDescription;
 				// When both variants score negative, the combo report wins over the draw report.
-				// When only the combo variant is negative, no branch matches and the method
-				// returns null.
-				if (drawReport.Score < 0.0 && comboReport.Score < 0.0)
+				// When only the combo variant is negative, the combo report is returned.
+				if (comboReport.Score < 0.0)
 				{
 					return comboReport;
 				}
