@@ -195,12 +195,15 @@ namespace Iw8HkZ7KmsyK1mf0Xw
 
                 // Below zero is red, 0 to 0.5 inclusive is yellow, and anything above is green.
                 // The label colours use the same bands, with black in place of yellow.
-                if (WinLoss < 0)
-                    colorBar1.ColorList.Add(Color.Red);
-                else if (WinLoss >= 0 && WinLoss <= 0.5)
-                    colorBar1.ColorList.Add(Color.Yellow);
-                else
-                    colorBar1.ColorList.Add(Color.Green);
+                if (foo)
+                {
+                    if (WinLoss < 0)
+                        colorBar1.ColorList.Add(Color.Red);
+                    else if (WinLoss >= 0 && WinLoss <= 0.5)
+                        colorBar1.ColorList.Add(Color.Yellow);
+                    else
+                        colorBar1.ColorList.Add(Color.Green);
+                }
 
 
                 e.DrawLine(_brush, _leftStart, _currentY, _leftStart + _upperPadding, _currentY);
