@@ -85,6 +85,8 @@ namespace LeakReports
             try
             {
                 StepResult stepResult = new StepResult();
+                stepResult.Name = name;
+                stepResult.ElementName = elementName;
                 XmlDocument xmlDocument = LeakXmlHelper.LoadDocument();
                 XmlElement xmlElement = (stake == null) ? ((XmlElement)xmlDocument.GetElementsByTagName(isAlternate ? GetString(68114) : GetString(68106))[0]) : LeakXmlHelper.FindStakeElement(xmlDocument, stake);
                 XmlElement xmlElement2 = (XmlElement)xmlElement.GetElementsByTagName(GetString(68128))[0];
