@@ -6,6 +6,7 @@ namespace Leaks
   using System.Xml;
   using System.Windows.Forms;
   using System.Runtime.CompilerServices;
+  using System.Globalization;
   internal class LeakEntry
   {
     internal int Id;
@@ -43,13 +44,13 @@ namespace Leaks
         foreach (XmlNode node in list.ChildNodes)
         {
           // The second attribute holds comma-separated numbers: value, min bound, max bound,
-          // offset, and (when saved by SaveEntry) the previous offset. Parsing uses the current
-          // culture, so a comma decimal separator would break the split.
+          // offset, and (when saved by SaveEntry) the previous offset. Parsing uses the invariant
+          // culture, so the decimal separator never clashes with the split.
           string[] parts = node.Attributes[1].Value.ToString().Split(new Char[] {','});
-          double value = Math.Round(Double.Parse(parts[0]), 2);
-          double minBound = Math.Round(Double.Parse(parts[1]), 2);
-          double maxBound = Math.Round(Double.Parse(parts[2]), 2);
-          double offset = Math.Round(Double.Parse(parts[3]), 2);
+          double value = Math.Round(Double.Parse(parts[0], CultureInfo.InvariantCulture), 2);
+          double minBound = Math.Round(Double.Parse(parts[1], CultureInfo.InvariantCulture), 2);
+          double maxBound = Math.Round(Double.Parse(parts[2], CultureInfo.InvariantCulture), 2);
+          double offset = Math.Round(Double.Parse(parts[3], CultureInfo.InvariantCulture), 2);
           // Every node is fully parsed before the id check, so one malformed node earlier in the
           // list makes the whole lookup fail and return null.
           LeakEntry entry = new LeakEntry(int.Parse(node.Attributes[0].Value), value, offset, minBound, maxBound, new List<Cards.Hand2>());
@@ -99,10 +100,10 @@ namespace Leaks
             }
           }
           string[] parts = node.Attributes[1].Value.ToString().Split(new Char[] {','});
-          double currentOffset = Double.Parse(parts[3]);
+          double currentOffset = Double.Parse(parts[3], CultureInfo.InvariantCulture);
           // Needs the fifth field written by SaveEntry; a node saved with only four fields throws
           // here and aborts the rest of the list.
-          double previousOffset = Double.Parse(parts[4]);
+          double previousOffset = Double.Parse(parts[4], CultureInfo.InvariantCulture);
           item.CurrentOffset = currentOffset;
           item.PreviousOffset = previousOffset;
           item.StatName = CalleDor.@_.Mainf.GetStatName(statId);
@@ -289,7 +290,7 @@ namespace Leaks
             XmlAttribute valuesAttribute = document.CreateAttribute(Support.StringTable.Get(289960));
             // Field order must match what LoadEntry and LoadItems parse: value, min, max, offset,
             // previous offset.
-            valuesAttribute.Value = entry.Value.ToString() + Support.StringTable.Get(289982) + entry.MinBound.ToString() + Support.StringTable.Get(289988) + entry.MaxBound.ToString() + Support.StringTable.Get(289994) + entry.Offset.ToString() + Support.StringTable.Get(290000) + (stored == null ? Double.NaN : stored.Offset).ToString();
+            valuesAttribute.Value = entry.Value.ToString(CultureInfo.InvariantCulture) + Support.StringTable.Get(289982) + entry.MinBound.ToString(CultureInfo.InvariantCulture) + Support.StringTable.Get(289988) + entry.MaxBound.ToString(CultureInfo.InvariantCulture) + Support.StringTable.Get(289994) + entry.Offset.ToString(CultureInfo.InvariantCulture) + Support.StringTable.Get(290000) + (stored == null ? Double.NaN : stored.Offset).ToString(CultureInfo.InvariantCulture);
             element.Attributes.Append(valuesAttribute);
             XmlAttribute priorityAttribute = document.CreateAttribute(Support.StringTable.Get(290006));
             priorityAttribute.Value = entry.Priority.ToString();
@@ -299,7 +300,7 @@ namespace Leaks
           else
           {
             XmlAttribute valuesAttribute = element.Attributes[Support.StringTable.Get(290030)];
-            valuesAttribute.Value = entry.Value.ToString() + Support.StringTable.Get(290052) + entry.MinBound.ToString() + Support.StringTable.Get(290058) + entry.MaxBound.ToString() + Support.StringTable.Get(290064) + entry.Offset.ToString() + Support.StringTable.Get(290070) + (stored == null ? Double.NaN : stored.Offset).ToString();
+            valuesAttribute.Value = entry.Value.ToString(CultureInfo.InvariantCulture) + Support.StringTable.Get(290052) + entry.MinBound.ToString(CultureInfo.InvariantCulture) + Support.StringTable.Get(290058) + entry.MaxBound.ToString(CultureInfo.InvariantCulture) + Support.StringTable.Get(290064) + entry.Offset.ToString(CultureInfo.InvariantCulture) + Support.StringTable.Get(290070) + (stored == null ? Double.NaN : stored.Offset).ToString(CultureInfo.InvariantCulture);
             element.Attributes[Support.StringTable.Get(290076)].Value = entry.Priority.ToString();
           }
           Storage.SettingsStore.SaveDocument(document);
