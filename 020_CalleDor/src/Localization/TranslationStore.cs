@@ -148,14 +148,14 @@ namespace Localization {
             }
         }
         /// <summary>
-        /// Looks the key up with the current language forced to English, then puts the previous
+        /// Looks the key up with the current language set to the given language, then puts the previous
         /// language back, so the setting callers see is left unchanged afterwards.
         /// </summary>
         internal static string TranslateKey(string key, CalleDor._5.Translations.Languages language)
         {
 
             CalleDor._5.Translations.Languages previous = GetCurrentLanguage();
-            SetCurrentLanguage(CalleDor._5.Translations.Languages.English);
+            SetCurrentLanguage(language);
             string result = Translate(key);
             SetCurrentLanguage(previous);
             return result;
