@@ -122,9 +122,9 @@ namespace ModuleSelector
 					}
 				}
 				// A key is skipped when it is empty, its description is empty, or its suffix does
-				// not fit the column: the table column drops keys not ending "_v", and the view
+				// not fit the column: the table column drops keys not ending "_h", and the view
 				// column drops keys ending "_h".
-				flag = (tables && !query.TableKey.ToLower().EndsWith("_v")) || (!tables && query.TableKey.ToLower().EndsWith("_h")) || query.TableKey.Trim().Equals("") || query.GetTableDescription().Trim().Equals("");
+				flag = (tables && !query.TableKey.ToLower().EndsWith("_h")) || (!tables && query.TableKey.ToLower().EndsWith("_h")) || query.TableKey.Trim().Equals("") || query.GetTableDescription().Trim().Equals("");
 				if (!flag)
 				{
 					// Hashtable.Add throws on a duplicate key, so the first description seen for a
@@ -135,7 +135,7 @@ namespace ModuleSelector
 						modules.Add(query.TableKey, query.GetTableDescription());
 					}
 				}
-				flag = (tables && !query.ViewKey.ToLower().EndsWith("_v")) || (!tables && query.ViewKey.ToLower().EndsWith("_h")) || query.ViewKey.Trim().Equals("") || query.GetViewDescription().Trim().Equals("");
+				flag = (tables && !query.ViewKey.ToLower().EndsWith("_h")) || (!tables && query.ViewKey.ToLower().EndsWith("_h")) || query.ViewKey.Trim().Equals("") || query.GetViewDescription().Trim().Equals("");
 				if (!flag)
 				{
 					flag = modules.ContainsKey(query.ViewKey);
