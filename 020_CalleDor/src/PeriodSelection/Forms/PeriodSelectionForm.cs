@@ -219,6 +219,7 @@ namespace PeriodSelection.Forms
 		public void LoadFromPicker()
 		{
 			this.dateRangeDialog.LoadSettings();
+			this.periodButton.Tag = 1;
 			// A preset leaves StartDate, EndDate and SelectedDays as they were. Only a custom
 			// range copies them from the dialog.
 			bool useFixedLabel = this.dateRangeDialog.UseFixedLabel;
