@@ -66,25 +66,25 @@ namespace PlayerLauncher
 		{
             string c = "LHMDB.exe";
 			char c2 = 'c';
-			string text = c2.ToString() + "\\" + c;
-			// Probes the relative path "<letter>\LHMDB.exe" for letters c to z in order and stops
+			string text = c2.ToString() + ":\\" + c;
+			// Probes the drive root path "<letter>:\LHMDB.exe" for letters c to z in order and stops
 			// at the first file that exists; at 'z' the loop ends with text still pointing at the
 			// z path.
 			while (!System.IO.File.Exists(text) && c2 < 'z')
 			{
 				c2++;
-				text = c2.ToString() + "\\" + c;
+				text = c2.ToString() + ":\\" + c;
 			}
 			if (!System.IO.File.Exists(text))
 			{
 				// Hem2000.exe is probed only when no LHMDB.exe was found, again from 'c' up.
 				c = "Hem2000.exe";
 				c2 = 'c';
-				text = c2.ToString() + "\\" + c;
+				text = c2.ToString() + ":\\" + c;
 				while (!System.IO.File.Exists(text) && c2 < 'z')
 				{
 					c2++;
-					text = c2.ToString() + "\\" + c;
+					text = c2.ToString() + ":\\" + c;
 				}
 			}
 			if (!System.IO.File.Exists(text))
@@ -144,7 +144,7 @@ namespace PlayerLauncher
 
 				MainForm.WriteLog("HEM2000 Location: " + text2, false);
 
-				xmlDocument.Load(text2);
+				xmlDocument.Load(text2 + ".config");
 				XmlNodeList elementsByTagName = xmlDocument.GetElementsByTagName("appSettings");
 				// If several appSettings elements name WindowPosition.Settings, the last one wins.
 				foreach (XmlElement current in elementsByTagName)
@@ -171,14 +171,14 @@ namespace PlayerLauncher
                         while (enumerator2.MoveNext())
                         {
                             string current2 = enumerator2.Current;
-                            text3 = text3 + "OR PlayerID = '" + MainForm.EscapeSqlLiteral(current2) + "'";
+                            text3 = text3 + " OR PlayerID = '" + MainForm.EscapeSqlLiteral(current2) + "'";
                         }
                     }
                     if (text3.EndsWith(" and "))
                     {
                         text3 = text3.Substring(0, text3.LastIndexOf(" and "));
                     }
-                    this.playerQuery = "SELECT PlayerID FROM Players where PlayerName = '" + text3 + "limit 1";
+                    this.playerQuery = "SELECT PlayerID FROM Players where PlayerName = '" + MainForm.EscapeSqlLiteral(text) + "'" + text3 + " limit 1";
                 }
 			}
 			catch (Exception)
