@@ -966,7 +966,7 @@ namespace PokerStatistics {
             System.Windows.Forms.Label itemLabel = (sender as System.Windows.Forms.Label);
             if ((itemLabel.Tag != null)) {
                 HandSummary hand = (itemLabel.Tag as HandSummary);
-				System.Collections.Generic.List<HandSummary> matchingHands = HandSummary.FilterHandsByBigBlinds(selectedStake, dateRangeDialog.PlayerName, dateRangeDialog.UseFixedLabel, (gameTypeCombo.SelectedIndex == 0), dateRangeDialog.IncludeTime, dateRangeDialog.RangeStart, dateRangeDialog.RangeEnd, actionFilterCombo.Text, hand.Position, hand.HoleCards);
+				System.Collections.Generic.List<HandSummary> matchingHands = HandSummary.FilterHandsByBigBlinds(selectedStake, dateRangeDialog.PlayerName, dateRangeDialog.UseFixedLabel, (gameTypeCombo.SelectedIndex == 0), dateRangeDialog.IncludeTime, dateRangeDialog.RangeStart, dateRangeDialog.RangeEnd, actionFilterKeys[actionFilterCombo.SelectedIndex], hand.Position, hand.HoleCards);
                 handsGrid.Rows.Clear();
                 foreach (HandSummary matchingHand in matchingHands) {
 						// Amounts are rounded to 2 places before the sign test, so a value such as
@@ -984,7 +984,9 @@ namespace PokerStatistics {
                                     : Color.FromArgb(170, 215, 189));
                     handsGrid.Rows[rowIndex].Height = 30;
                 }
-                handsGrid.Rows[0].Selected = false;
+                if ((handsGrid.Rows.Count > 0)) {
+                    handsGrid.Rows[0].Selected = false;
+                }
             }
         }
         
