@@ -91,6 +91,7 @@ namespace PokerStats.Views
         string strDateFrom = null;
         bool allStakes = false;
         bool confirmed = false;
+        bool sctIncludeArchived = false;
         DateTime sctFromDate = DateTime.Now;
         DateTime sctToDate = DateTime.Now;
 
@@ -851,6 +852,7 @@ namespace PokerStats.Views
                 string description, bool allStakes, DateTime fromDate, DateTime toDate, bool useStepHands, List<HandSummary> step1Hands)
         {
             this.confirmed = confirmed;
+            this.sctIncludeArchived = includeArchived;
             this.allStakes = allStakes;
             this.sctFromDate = fromDate;
             this.sctToDate = toDate;
@@ -1488,7 +1490,7 @@ namespace PokerStats.Views
                 allHands = HandSummary.SelectMatchingHands(
                     sctStake,
                     objArr[4].ToString(), objArr[5].ToString(),
-                    ref combo, ref handsWon, confirmed, filterAll, false, strDateFrom, allStakes, sctFromDate, sctToDate);
+                    ref combo, ref handsWon, confirmed, filterAll, sctIncludeArchived, strDateFrom, allStakes, sctFromDate, sctToDate);
 
                 objArr[1] = allHands;
                 this.dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Tag = objArr;
@@ -1594,7 +1596,7 @@ namespace PokerStats.Views
                                            imageRiver, currentHand.RiverActionsString,
                                            currentHand.NetAmountWon,
                                            currentHand.NetAmountWon / currentHand.HandBigBlindSize,
-                                           currentHand.EVDifferenceInCents * 100L,
+                                           Convert.ToDecimal(currentHand.EVDifferenceInCents) / 100M,
                                            myPosition,
                                            playerToMyPreflopAction,
                                            currentHand.preflop_action_string(),
