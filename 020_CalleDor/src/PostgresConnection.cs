@@ -43,6 +43,7 @@ class PostgresConnection
 
 					} catch (Exception Ex)
 					{
+						con.Close();
 					}
 					return ds;
 			}
@@ -64,10 +65,11 @@ class PostgresConnection
 						 // command afterwards.
 						 con.Dispose();
 					
-					} catch (System.Data.OleDb.OleDbException ex)
+					} catch (Exception ex)
 					{
-						if (con.State == ConnectionState.Closed)
+						if (con.State != ConnectionState.Closed)
 							con.Close(); 
+						throw;
 					}
 			 
 			}
