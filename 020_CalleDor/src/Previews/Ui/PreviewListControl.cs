@@ -696,7 +696,7 @@ namespace Previews.Ui
             panelFirstStat.Hide();
             panelSecondStat.Hide();
             currentPreview = null;
-            listFilters.Hide();
+            panelFilters.Hide();
             setupTooltips();
         }
 
@@ -834,7 +834,7 @@ namespace Previews.Ui
           string s = panel.Tag.ToString();
           // A stat whose label ends in "(D) " opens a fixed item instead of its tag, unless the
           // alternate view is on.
-          if (!statsPanel.UseAlternateView && panel.Text.ToLower().Trim().EndsWith("(D) "))
+          if (!statsPanel.UseAlternateView && panel.Text.ToLower().Trim().EndsWith("(d)"))
             s = "Hudder_collectorDONK ";
           Mainf.OpenItem(s);
         }
