@@ -949,9 +949,9 @@ namespace R6AZG3k6Wdn4e3yK06N
                 {
                     var row = label.Tag as HandRecord;
 
-                    // The query uses the same filters as RefreshStats, plus TimeFilter's text and
-                    // two values from the clicked hand.
-                    var originalHands = HandRecord.oUT9jdoBC3(filterProfile, dateSelectionForm.N9KIBFE8hV, dateSelectionForm.QeOIYlR3fN, Limits.SelectedIndex == 0, dateSelectionForm.pY7IMtT53D, dateSelectionForm.OWkICvAkfF, dateSelectionForm.E0pI5yTVLo, TimeFilter.Text, row.HlBw8UrfYI, row.V7OwKO1Xgm);
+                    // The query uses the same filters as RefreshStats, plus the position key for
+                    // TimeFilter's index and two values from the clicked hand.
+                    var originalHands = HandRecord.oUT9jdoBC3(filterProfile, dateSelectionForm.N9KIBFE8hV, dateSelectionForm.QeOIYlR3fN, Limits.SelectedIndex == 0, dateSelectionForm.pY7IMtT53D, dateSelectionForm.OWkICvAkfF, dateSelectionForm.E0pI5yTVLo, positionNames[TimeFilter.SelectedIndex], row.HlBw8UrfYI, row.V7OwKO1Xgm);
 
                     // The grid is rebuilt from scratch on each click.
                     dataGridView5.Rows.Clear();
