@@ -379,16 +379,16 @@ namespace StakeInfo
 
             // Forward means a negative offset, which reveals content to the right.
             strip.Location = new System.Drawing.Point(strip.Location.X + (forward ? -80 : 80), strip.Location.Y);
-            canScroll = strip.Left <= viewport.Width;
+            canScroll = strip.Right >= viewport.Width;
             if (!canScroll)
             {
-                strip.Left = viewport.Width;
+                strip.Left = viewport.Width - strip.Width;
             }
 
-            canScroll = viewport.Right >= 0;
+            canScroll = strip.Left <= 0;
             if (!canScroll)
             {
-                strip.Left = -strip.Width;
+                strip.Left = 0;
             }
 
             UpdateScrollArrows(isBase);
