@@ -1151,6 +1151,7 @@ namespace StakeReports
                         }
 
                         importRunning = true;
+                        progressForm = null;
                         // The progress window runs its own modal loop on a separate thread.
                         // UpdateProgress pumps messages until that thread has assigned
                         // progressForm.
@@ -1235,6 +1236,15 @@ namespace StakeReports
                     // Any exception in the import is logged and not rethrown. The culture is still
                     // restored by the finally block.
                     CalleDor._.Logger.Log(eks.ToString());
+                    if (importRunning)
+                    {
+                        importRunning = false;
+                        while (progressForm == null || !progressForm.IsHandleCreated)
+                        {
+                            Application.DoEvents();
+                        }
+                        progressForm.Invoke(new MethodInvoker(progressForm.Close));
+                    }
                 }
             }
             finally
@@ -1567,7 +1577,10 @@ namespace StakeReports
             allPlayersLabel.Text = Localizer.Y5FtZgDXn("ALL PLAYERS");
 
             // This relabels the second curve added in ShowBalanceGraph.
-            balanceGraph.GraphPane.CurveList[1].Label.Text = Localizer.Y5FtZgDXn(" Balance (in $ : 'aggregated') ");
+            if (balanceGraph.GraphPane.CurveList.Count > 1)
+            {
+                balanceGraph.GraphPane.CurveList[1].Label.Text = Localizer.Y5FtZgDXn(" Balance (in $ : 'aggregated') ");
+            }
             if (upgradeTabButton.Tag != null)
             {
                 upgradeTabButton.Text = Localizer.Y5FtZgDXn("Upgrade") + " " + upgradeTabButton.Tag.ToString();
