@@ -459,6 +459,7 @@ namespace StatisticsViewer
 
             try
             {
+                progressForm = null;
                 DateRangeDialog dateDialog = new DateRangeDialog(true);
 
                 if (dateDialog.ShowDialog() == DialogResult.OK)
@@ -610,14 +611,16 @@ namespace StatisticsViewer
 
                     Application.DoEvents();
 
-                    progressForm.Close();
+                    progressForm.Invoke(new MethodInvoker(progressForm.Close));
                 }
             }
             catch (Exception ex)
             {
-                // Any exception in the run is only logged. The progress form is not closed on that
-                // path.
+                // Any exception in the run is only logged. The progress form is closed on that
+                // path when it was shown.
                 ShellLauncher.Logger.aaD6UGI7mp(ex.ToString());
+                if (progressForm != null && progressForm.IsHandleCreated)
+                    progressForm.Invoke(new MethodInvoker(progressForm.Close));
             }
             finally
             {
