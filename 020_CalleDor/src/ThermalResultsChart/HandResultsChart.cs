@@ -188,7 +188,7 @@ namespace ThermalResultsChart
                 {
                     break;
                 }
-                bigBlinds = this.hands[i].BigBlindsWon;
+                bigBlinds += this.hands[i].BigBlindsWon;
                 count++;
             }
             // With no leading losing groups, count is 0 and this divides 0.0 by 0, which gives
@@ -295,19 +295,22 @@ namespace ThermalResultsChart
                 double result = AppLogger.ShowBigBlinds ? winRate : Math.Round((double) (current.NetAmountWon / 100f), 2);
                 // Negative results are red. Results from 0 to 0.5 inclusive are yellow on the bar
                 // and black in the labels. Anything above 0.5 is green.
-                if (result < 0.0)
+                if (rebuild)
                 {
-                    // This adds to the ColorList even on paints that don't rebuild. ColorList is
-                    // replaced with a fresh list only when rebuilding.
-                    this.thermometerBar.ColorList.Add(Color.Red);
-                }
-                else if ((result >= 0.0) && (result <= 0.5))
-                {
-                    this.thermometerBar.ColorList.Add(Color.Yellow);
-                }
-                else
-                {
-                    this.thermometerBar.ColorList.Add(Color.Green);
+                    if (result < 0.0)
+                    {
+                        // This adds to the ColorList only on paints that rebuild. ColorList is
+                        // replaced with a fresh list only when rebuilding.
+                        this.thermometerBar.ColorList.Add(Color.Red);
+                    }
+                    else if ((result >= 0.0) && (result <= 0.5))
+                    {
+                        this.thermometerBar.ColorList.Add(Color.Yellow);
+                    }
+                    else
+                    {
+                        this.thermometerBar.ColorList.Add(Color.Green);
+                    }
                 }
                 g.DrawLine(pen, leftX, y, leftX + tick, y);
                 g.DrawLine(pen, rightX - tick, y, rightX, y);
