@@ -220,7 +220,7 @@ namespace TukESedbBiCyxxKq4J
                     // comparison is ordinal and case-sensitive.
                     if (hudIndNo.ChildNodes[0].InnerText.Equals(code))
                     {
-                        hudIndNo.ChildNodes[6].InnerText = value.ToString();
+                        hudIndNo.ChildNodes[7].InnerText = value.ToString();
                         break;
                     }
                 }
