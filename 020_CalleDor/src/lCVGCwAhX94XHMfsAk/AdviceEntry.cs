@@ -205,9 +205,9 @@ namespace lCVGCwAhX94XHMfsAk
                         entryElement.Attributes[StringTable.StringTable.Get(69376)].Value = entry.Limit.ToString();
                         entryElement.Attributes[StringTable.StringTable.Get(69396)].Value = entry.Priority.ToString();
                     }
-                    // Advice elements are only appended, never cleared first, so saving an entry
-                    // that already exists adds its advice texts again beside the ones already
-                    // stored.
+                    // Advice elements already stored for the entry are cleared first, so saving an
+                    // entry that already exists replaces its advice texts.
+                    while (entryElement.HasChildNodes) { entryElement.RemoveChild(entryElement.FirstChild); }
                     foreach (object[] advice in allAdvices)
                     {
                         XmlElement adviceElement = document.CreateElement(StringTable.StringTable.Get(69420));
