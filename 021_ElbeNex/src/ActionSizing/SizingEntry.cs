@@ -194,14 +194,19 @@ namespace ActionSizing
                     }
                     else
                     {
-                        // Only the amount and rate are overwritten; the sizing's existing advice
-                        // children stay in place.
+                        // The amount and rate are overwritten and the sizing's existing advice
+                        // children are removed before the new ones are appended.
+                        while (sizingElement.HasChildNodes)
+                        {
+                            sizingElement.RemoveChild(sizingElement.FirstChild);
+                        }
+
                         sizingElement.Attributes[1].Value = entry.Amount.ToString();
                         sizingElement.Attributes[2].Value = entry.Rate.ToString();
                     }
 
-                    // Advices are always appended, so saving an existing sizing again adds to its
-                    // children, and LoadSizings then returns duplicates.
+                    // Advices are appended to the sizing, whose previous advice children were
+                    // cleared above, so LoadSizings returns no duplicates.
                     foreach (object[] advice in allAdvices)
                     {
                         XmlElement adviceElement = document.CreateElement(StringTable.StringTable.n6IpLpbJd(428274));
