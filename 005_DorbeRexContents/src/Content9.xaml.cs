@@ -147,15 +147,15 @@ namespace DorbeRex.Contents
                         {
                             OverwriteFile file = new OverwriteFile(dlg.SelectedPath + "\\" + name);
                             file.ShowDialog();
-                            // An empty result or "Cancel" skips only this file; the rest of the
-                            // export goes on.
-                            if (file.Result.In("", "Cancel"))
+                            // "No", or no result (the dialog closed without a choice), skips only
+                            // this file; the rest of the export goes on.
+                            if (file.Result.In(null, "", "Cancel", "No"))
                             {
                                 continue;
                             }
-                            else if (file.Result == "Overwrite all")
+                            else if (file.Result == "All")
                             {
-                                // After "Overwrite all", later files are deleted and replaced
+                                // After "Yes to All", later files are deleted and replaced
                                 // without asking again.
                                 overwriteAll = true;
                             }
