@@ -35,7 +35,9 @@ namespace DorbeRex.Tests
             Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             var report = new SystemReportGenerator(model);
             Assert.Null(Fixture.Run(report));
-            Assert.Contains("NumberofNotes: 1", File.ReadAllText(Path.Combine(model.OutputPath, "SystemData.txt")));
+            using (var zip = Ionic.Zip.ZipFile.Read(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), report.FileName)))
+            using (var data = new StreamReader(zip.Entries.Single(z => z.FileName.EndsWith("SystemData.txt")).OpenReader()))
+                Assert.Contains("NumberofNotes: 1", data.ReadToEnd());
             File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), report.FileName));
         }
 
