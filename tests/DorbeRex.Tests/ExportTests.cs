@@ -41,6 +41,29 @@ namespace DorbeRex.Tests
             File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), report.FileName));
         }
 
+        // The user stops the task while the export runs: no rows are written after that.
+        [Fact]
+        public void CancelledCsvExportStops()
+        {
+            var model = Fixture.Model();
+            model.SaveDefinition(Fixture.Raiser("Raiser"), "Raiser", true);
+            var taker = model.GetTaskNoteTaker(model.ActiveNoteDefinitions);
+            taker.Start();
+            Fixture.Wait(() => taker.PercentComplete == 100);
+            var cwd = Path.Combine(model.OutputPath, "a", "b", "c");
+            Directory.CreateDirectory(cwd);
+            var old = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = cwd;
+            Fixture.Run(new CancelledExporter());
+            Environment.CurrentDirectory = old;
+            Assert.Single(File.ReadAllLines(Path.Combine(model.OutputPath, "Data", "Export.csv")));
+        }
+
+        class CancelledExporter : NotesToCSVExporter
+        {
+            protected override void OnDoWork(DoWorkEventArgs e) { CancelAsync(); base.OnDoWork(e); }
+        }
+
         [Fact]
         public void ChosenDefinitionsAreDownloaded()
         {
