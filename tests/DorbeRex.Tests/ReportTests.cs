@@ -91,5 +91,16 @@ namespace DorbeRex.Tests
             cache.SetCachedPlayer(hero, false);
             Assert.Equal("a", cache.CachedPlayersEx.Values.Single().Single().Name);
         }
+
+        // The first load of a player's notes is cached in the chosen order (group first), as later reloads are.
+        [Fact]
+        public void FirstLoadOfAPlayerCachesItsNotesInTheChosenOrder()
+        {
+            var model = Fixture.Model();
+            NoteDetails Note(string name, string group) => new NoteDetails { Definition = new ReadDescription { Name = name, IsColor = true }, Prefix = group, Instances = 1 };
+            var hero = new Player(model.Databases[0]) { Id = 1, Name = "Hero", DbNotes = new BlockingCollection<NoteDetails> { Note("a", "Flop"), Note("b", "Preflop") } };
+            model.PlayerNotes.NoteCache.SetCachedPlayer(hero, false);
+            Assert.Equal(new[] { "b", "a" }, model.PlayerNotes.NoteCache.CachedPlayersEx.Values.Single().Select(n => n.Name));
+        }
     }
 }
