@@ -81,7 +81,7 @@ namespace DorbeRex.Contents.NoteDefinitions.Preflop
 				}
 				foreach (RennoRio.Business.StackSizes stack in stacks)
 				{
-					((CheckBox)UIHelper.FindChild(MainGrid, "" + stack.ToString(), typeof(CheckBox))).IsChecked = true;
+					((CheckBox)UIHelper.FindChild(MainGrid, "cb" + stack.ToString(), typeof(CheckBox))).IsChecked = true;
 				}
 			}
 		}
