@@ -894,8 +894,8 @@ namespace DorbeRex.Contents.NoteDefinitions
             advanced.txtOccurrenceSampleCeiling.Text = rd.OccurrenceSampleCeiling.ToString();
             this.advanced.txtMinimumAverageStrength.Text = rd.MinimumAverageStrength.ToString();
             advanced.txtMaximumAverageStrength.Text = rd.MaximumAverageStrength.ToString();
-            this.advanced.txtMinimumBigBlinds.Text = rd.MinimumBigBlindsPerHand.ToString("#.#");
-            advanced.txtMaximumBigBlinds.Text = rd.MaximumBigBlindsPerHand.ToString("#.#");
+            this.advanced.txtMinimumBigBlinds.Text = rd.MinimumBigBlindsPerHand.ToString("0.#");
+            advanced.txtMaximumBigBlinds.Text = rd.MaximumBigBlindsPerHand.ToString("0.#");
             this.advanced.txtMinDifferenceSuccess.Text = rd.MinDifferenceSuccess.ToString();
             advanced.txtMaxDifferenceSuccess.Text = rd.MaxDifferenceSuccess.ToString();
             this.advanced.txtMinDifferenceStrength.Text = rd.MinDifferenceStrength.ToString();
@@ -1292,20 +1292,20 @@ namespace DorbeRex.Contents.NoteDefinitions
             this.preflopGeneral.txtMinimumPlayersDealt.Text = rd.MinimumPlayersDealt.ToString();
             this.preflopGeneral.txtMaximumPlayersDealt.Text = rd.MaximumPlayersDealt.ToString();
 
-            this.preflopGeneral.txtMinimumBigBlind.Text = rd.MinimumBigBlind.ToString("#.#");
-            this.preflopGeneral.txtMaximumBigBlind.Text = rd.MaximumBigBlind.ToString("#.#");
+            this.preflopGeneral.txtMinimumBigBlind.Text = rd.MinimumBigBlind.ToString("0.#");
+            this.preflopGeneral.txtMaximumBigBlind.Text = rd.MaximumBigBlind.ToString("0.#");
 
-            this.preflopGeneral.txtMinimumAnte.Text = rd.MinimumAnte.ToString("#.#");
-            this.preflopGeneral.txtMaximumAnte.Text = rd.MaximumAnte.ToString("#.#");
+            this.preflopGeneral.txtMinimumAnte.Text = rd.MinimumAnte.ToString("0.#");
+            this.preflopGeneral.txtMaximumAnte.Text = rd.MaximumAnte.ToString("0.#");
 
-            this.preflopGeneral.txtMinimumTourneyBuyin.Text = rd.MinimumTourneyBuyin.ToString("#.#");
-            this.preflopGeneral.txtMaximumTourneyBuyin.Text = rd.MaximumTourneyBuyin.ToString("#.#");
+            this.preflopGeneral.txtMinimumTourneyBuyin.Text = rd.MinimumTourneyBuyin.ToString("0.#");
+            this.preflopGeneral.txtMaximumTourneyBuyin.Text = rd.MaximumTourneyBuyin.ToString("0.#");
             
 
             this.preflopGeneral.txtMinimumPotSize.Text = rd.MinimumPotSize.ToString();
             this.preflopGeneral.txtMaximumPotSize.Text = rd.MaximumPotSize.ToString();
-            this.preflopGeneral.txtMinimumEffectiveStack.Text = rd.MinimumEffectivePreflopStack.ToString("#.#");
-            this.preflopGeneral.txtMaximumEffectiveStack.Text = rd.MaximumEffectivePreflopStack.ToString("#.#");
+            this.preflopGeneral.txtMinimumEffectiveStack.Text = rd.MinimumEffectivePreflopStack.ToString("0.#");
+            this.preflopGeneral.txtMaximumEffectiveStack.Text = rd.MaximumEffectivePreflopStack.ToString("0.#");
             this.preflopGeneral.txtMinimumTotalTableChips.Text = rd.MinimumTotalTableChips.ToString();
             this.preflopGeneral.txtMaximumTotalTableChips.Text = rd.MaximumTotalTableChips.ToString();
             this.preflopGeneral.txtMinimumDistanceFromButton.Text = rd.MinimumDistanceFromButton.ToString();
@@ -1423,12 +1423,12 @@ namespace DorbeRex.Contents.NoteDefinitions
             this.FlopGeneral.cbAIFlop.IsChecked = rd.IsMustAIFlop;
             this.FlopGeneral.cbPassiveFlop.IsChecked = rd.IsPassiveFlop;
             
-            this.FlopGeneral.txtMinimumEffectiveStack.Text = rd.MinimumEffectiveFlopStack.ToString("#.#");
-            this.FlopGeneral.txtMaximumEffectiveStack.Text = rd.MaximumEffectiveFlopStack.ToString("#.#");
+            this.FlopGeneral.txtMinimumEffectiveStack.Text = rd.MinimumEffectiveFlopStack.ToString("0.#");
+            this.FlopGeneral.txtMaximumEffectiveStack.Text = rd.MaximumEffectiveFlopStack.ToString("0.#");
             this.FlopGeneral.txtHiLoTexture.Text = rd.FlopHighLowBoardPattern;
             
-            this.FlopGeneral.txtMinimumPreflopPotSize.Text = this.rd.MinimumPreflopPotSize.ToString("#.#");
-            this.FlopGeneral.txtMaximumPreflopPotSize.Text = this.rd.MaximumPreflopPotSize.ToString("#.#");
+            this.FlopGeneral.txtMinimumPreflopPotSize.Text = this.rd.MinimumPreflopPotSize.ToString("0.#");
+            this.FlopGeneral.txtMaximumPreflopPotSize.Text = this.rd.MaximumPreflopPotSize.ToString("0.#");
         }
 
         private void GetFlopRule()
@@ -1519,12 +1519,12 @@ namespace DorbeRex.Contents.NoteDefinitions
             this.TurnGeneral.cbPassiveTurn.IsChecked = rd.IsPassiveTurn;
             this.TurnGeneral.cbIsTurnAlpha.IsChecked = rd.IsTurnAlpha;
             
-            this.TurnGeneral.txtMinimumEffectiveStack.Text = rd.MinimumEffectiveTurnStack.ToString("#.#");
-            this.TurnGeneral.txtMaximumEffectiveStack.Text = rd.MaximumEffectiveTurnStack.ToString("#.#");
+            this.TurnGeneral.txtMinimumEffectiveStack.Text = rd.MinimumEffectiveTurnStack.ToString("0.#");
+            this.TurnGeneral.txtMaximumEffectiveStack.Text = rd.MaximumEffectiveTurnStack.ToString("0.#");
             this.TurnGeneral.txtHiLoTexture.Text = rd.TurnHighLowBoardPattern;
             
-            this.TurnGeneral.txtMinimumFlopPotSize.Text = this.rd.MinimumFlopPotSize.ToString("#.#");
-            this.TurnGeneral.txtMaximumFlopPotSize.Text = this.rd.MaximumFlopPotSize.ToString("#.#");
+            this.TurnGeneral.txtMinimumFlopPotSize.Text = this.rd.MinimumFlopPotSize.ToString("0.#");
+            this.TurnGeneral.txtMaximumFlopPotSize.Text = this.rd.MaximumFlopPotSize.ToString("0.#");
         }
 
         private void GetTurnRule()
@@ -1621,12 +1621,12 @@ namespace DorbeRex.Contents.NoteDefinitions
             this.RiverGeneral.cbPassiveRiver.IsChecked = rd.IsPassiveRiver;
             this.RiverGeneral.cbIsRiverAlpha.IsChecked = rd.IsRiverAlpha;
 
-            this.RiverGeneral.txtMinimumEffectiveStack.Text = this.rd.MinimumEffectiveRiverStack.ToString("#.#");
-            this.RiverGeneral.txtMaximumEffectiveStack.Text = this.rd.MaximumEffectiveRiverStack.ToString("#.#");
+            this.RiverGeneral.txtMinimumEffectiveStack.Text = this.rd.MinimumEffectiveRiverStack.ToString("0.#");
+            this.RiverGeneral.txtMaximumEffectiveStack.Text = this.rd.MaximumEffectiveRiverStack.ToString("0.#");
             this.RiverGeneral.txtHiLoTexture.Text = this.rd.RiverHighLowBoardPattern;
            
-            this.RiverGeneral.txtMinimumRiverPotSize.Text = this.rd.MinimumTurnPotSize.ToString("#.#");
-            this.RiverGeneral.txtMaximumRiverPotSize.Text = this.rd.MaximumTurnPotSize.ToString("#.#");
+            this.RiverGeneral.txtMinimumRiverPotSize.Text = this.rd.MinimumTurnPotSize.ToString("0.#");
+            this.RiverGeneral.txtMaximumRiverPotSize.Text = this.rd.MaximumTurnPotSize.ToString("0.#");
         }
 
         private void GetRiverRule()
