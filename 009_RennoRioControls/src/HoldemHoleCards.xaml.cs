@@ -372,7 +372,7 @@ namespace RennoRio.Controls {
                         if (!categories.ContainsKey(range.Category)) {
                             categories.Add(range.Category, new TreeViewItem { Header = range.Category, Style = null });
                         }
-                        TreeViewItem item = new TreeViewItem { Header = range.Description, Foreground = new SolidColorBrush(range.TextColor), Style = null };
+                        TreeViewItem item = new TreeViewItem { Header = range.Description, Tag = range, Foreground = new SolidColorBrush(range.TextColor), Style = null };
                         _savedRanges.Add(range.Description, range);
                         // Range is still null when the constructor calls this, because it is
                         // assigned afterwards.
@@ -409,6 +409,8 @@ namespace RennoRio.Controls {
                 File.Delete(_savedRanges[description].FileName);
                 if (description == Range.Description) {
                     BuildCardGrid();
+                    lblNowViewing.Content = "";
+                    Range = new HoldemCardRange();
                 }
                 LoadSavedRanges();
             }
@@ -424,9 +426,10 @@ namespace RennoRio.Controls {
             if (IsChanged && !string.IsNullOrEmpty(Range.Description)) {
                 MessageBoxResult result = MessageBox.Show("" + Range.Description + "", "", MessageBoxButton.YesNoCancel, MessageBoxImage.Question);
                 if (result == MessageBoxResult.Cancel) {
-                    // Cancel puts the selection back on the current range, searching from the
-                    // first top-level node only.
-                    SelectCurrentRangeItem(tvSaved.Items[0]);
+                    // Cancel puts the selection back on the current range, searching every
+                    // top-level node.
+                    foreach (object category in tvSaved.Items)
+                        SelectCurrentRangeItem(category);
                     return;
                 }
                 if (result == MessageBoxResult.Yes) {
