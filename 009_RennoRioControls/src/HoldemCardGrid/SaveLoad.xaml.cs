@@ -169,7 +169,7 @@ namespace RennoRio.Controls.HoldemCardGrid
             }
             // Names not found in the dictionary, such as category headers, load nothing.
             if(rangesLoaded.ContainsKey(rangeName))
-                LoadRange(rangesLoaded[rangeName]);
+                LoadRange(HoldemCardRange.Load(rangesLoaded[rangeName].FileName));
         }
 
         /// <summary>
