@@ -54,5 +54,14 @@ namespace RennoRio.Business.Tests
             ColorDefinition.SetCompositeNotes(null, new[] { hit, miss }, new List<ReadDescription> { composite }, ", ", ref output, "", null, false, GameTypes.Holdem, 4, TableTypes.CashGame, null);
             Assert.Equal("aggro", output);
         }
+
+        [Fact]
+        public void TurnTextureFilterRejectsAHandThatEndedPreflop()
+        {
+            var text = Hands.Stars.Substring(0, Hands.Stars.IndexOf("Villain: calls $2")) + "Villain: folds\nUncalled bet ($2) returned to Hero\nHero collected $2 from pot\n*** SUMMARY ***\nTotal pot $2 | Rake $0";
+            var hero = Hands.Play(text).PlayersByName["Hero"].CurrentHand;
+            var rd = new ReadDescription { TurnHighCard = { HighCard.AceHigh } };
+            Assert.False(rd.GetReadFromHand(hero, new List<ColorDefinition>(), new List<AbstractPostgre>(), false, out string why, out bool candidate, out string guilty));
+        }
     }
 }
