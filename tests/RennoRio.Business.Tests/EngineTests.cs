@@ -45,5 +45,17 @@ namespace RennoRio.Business.Tests
             double gain = icm.PushGain(3, new[] { 12, 25 }, 2, table, new double[] { 0.5, 0.3, 0.2 }, 3);
             Assert.True(gain > 0);
         }
+
+        // Seat 0 never calls (its range holds no combo), seat 1 calls with the top 20 hands.
+        [Fact]
+        public void PushGainIsANumberWhenACallerNeverCalls()
+        {
+            var icm = new IcmCalculator();
+            var table = new double[10, 9];
+            double[] stacks = { 5000, 3000, 2000 };
+            for (int i = 0; i < 3; i++) table[i, 0] = stacks[i];
+            table[1, 1] = 100; table[2, 1] = 200; table[1, 2] = 20;
+            Assert.False(double.IsNaN(icm.PushGain(3, new[] { 12, 25 }, 2, table, new double[] { 0.5, 0.3, 0.2 }, 3)));
+        }
     }
 }
