@@ -50,5 +50,15 @@ namespace RennoRio.Business.Tests
             words.SaveToFile(file);
             Assert.Equal("Bottom", WordMappings.Load(File.ReadAllText(file)).Word("BottomPair"));
         }
+
+        // The generator saves postflop codes with the suffixes *A and *NA.
+        [Fact]
+        public void PostflopAllinSuffixesSetTheAllinFlags()
+        {
+            var allin = new DefinitionGenerator().GenerateDefinition("C", "B*A", "", "", "", false, null, "", 0, 0);
+            var notAllin = new DefinitionGenerator().GenerateDefinition("C", "B*NA", "", "", "", false, null, "", 0, 0);
+            Assert.Contains(allin.FlopActionFilters[0].ActionSequence, f => f.IsActionAllin);
+            Assert.Contains(notAllin.FlopActionFilters[0].ActionSequence, f => f.IsActionNotAllin);
+        }
     }
 }
