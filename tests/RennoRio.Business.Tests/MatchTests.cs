@@ -63,5 +63,15 @@ namespace RennoRio.Business.Tests
             var rd = new ReadDescription { TurnHighCard = { HighCard.AceHigh } };
             Assert.False(rd.GetReadFromHand(hero, new List<ColorDefinition>(), new List<AbstractPostgre>(), false, out string why, out bool candidate, out string guilty));
         }
+
+        // Everyone folds to the big blind, so the hand has no preflop raiser.
+        [Fact]
+        public void EffectiveStackBoundRejectsAWalkWithoutARaiser()
+        {
+            var text = Hands.Stars.Substring(0, Hands.Stars.IndexOf("Hero: raises")) + "Hero: folds\nSmall: folds\nUncalled bet ($0.50) returned to Villain\nVillain collected $1 from pot\n*** SUMMARY ***\nTotal pot $1 | Rake $0";
+            var villain = Hands.Play(text).PlayersByName["Villain"].CurrentHand;
+            var rd = new ReadDescription { Preflopactions = { PreflopActions.None, PreflopActions.OpenRaise }, MinimumEffectivePreflopStack = 10 };
+            Assert.False(rd.GetReadFromHand(villain, new List<ColorDefinition>(), new List<AbstractPostgre>(), false, out string why, out bool candidate, out string guilty));
+        }
     }
 }
