@@ -1065,7 +1065,7 @@ namespace SitNGoWizard.Poker.OpponentModel
                 {
                     action = OpponentAction.Push;
                 }
-                else
+                else if (maxPreviousBetBB <= heroBetBB)
                 {
                     action = OpponentAction.RaiseCall;
                 }
