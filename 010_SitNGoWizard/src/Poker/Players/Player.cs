@@ -895,11 +895,11 @@ namespace SitNGoWizard.Poker.Players
         {
             int playerIndex = this.Index;
             // With no payouts the table is treated as non-final, so chip equity is used.
-            if (Game.Tournament.Payouts.Count == 0)
+            if (null == Game.Tournament.Payouts || Game.Tournament.Payouts.Count == 0)
                 Game.IsFinalTable = false;
 
             // The payouts are stored globally, so the equity models read this tournament's table.
-            EquityModelManager.Instance.Payouts = Game.Tournament.Payouts.ToArray();
+            EquityModelManager.Instance.Payouts = null == Game.Tournament.Payouts ? null : Game.Tournament.Payouts.ToArray();
 
             double result = 0.0;
 
