@@ -135,6 +135,24 @@ namespace SitNGoWizard.Tests
 		}
 
 		[Fact]
+		public void OptimizedModelLoadsCellsOfEightPlayerTables()
+		{
+			// A saved cell: 8 players, first seat, Push at 10bb (index 8), hand rank 20.
+			string file = Path.Combine(Env.Folder, "Eight.swom");
+			using (BinaryWriter writer = new BinaryWriter(File.Create(file)))
+			{
+				writer.Write("swom".ToCharArray());
+				writer.Write((ushort)1);
+				writer.Write("Eight"); writer.Write(""); writer.Write(""); writer.Write(8); writer.Write(8); writer.Write(0);
+				writer.Write(1);
+				writer.Write((8 << 12 | (int)OpponentAction.Push << 4 | 8) << 16 | 20);
+			}
+			OptimizedOpponentModel loaded = new OptimizedOpponentModel("");
+			loaded.Load(file);
+			Assert.Equal(loaded.HandRanking.ToHandRange(20), loaded.EstimateIncludeHandRange(8, 0, OpponentAction.Push, 10), 9);
+		}
+
+		[Fact]
 		public void OpponentOptionsSaveAsXml()
 		{
 			AnalysisOpponentOptions options = AnalysisOpponentOptions.Instance.Copy();
