@@ -89,6 +89,16 @@ namespace SitNGoWizard.Tests
 		}
 
 		[Fact]
+		public void RobertsPaysTheSurvivorsWhenSeatsBust()
+		{
+			// Two of four seats bust in the hand: the two left share the 1st and 2nd payouts.
+			EquityModelManager.Instance.Payouts = new[] { 50.0, 30, 20 };
+			int[] stacks = { 6000, 4000, 0, 0 };
+			IEquityModel roberts = EquityModelManager.Instance.GetEquityModel(EquityModelTypes.Roberts);
+			Assert.Equal(80.0, roberts.ComputeEquity(stacks, 0, 1) + roberts.ComputeEquity(stacks, 1, 1), 6);
+		}
+
+		[Fact]
 		public void StatusRatesTheHeroActionAsTheAdviceDoes()
 		{
 			Game aces = Env.Spot(Env.Sng, 0, "AhAd", new[] { 300, 3000, 2500, 4000, 2200 }, ActionType.Push);
