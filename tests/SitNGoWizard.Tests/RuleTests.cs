@@ -99,6 +99,19 @@ namespace SitNGoWizard.Tests
 		}
 
 		[Fact]
+		public void ButtonSitsBeforeTheBigBlindWhenTheSmallBlindIsOut()
+		{
+			Game game = new Game { Name = "Custom", Tournament = Env.Sng, BigBlind = 100, SmallBlind = 50, SmallBlindEliminated = true };
+			for (int i = 0; i < 4; i++) game.InsertPlayer(i, "", i + 1, 1500);
+			game.AutoRenamePlayers();
+			game.Hero = game.Players[0];
+			game.Hero.HoleCards = new[] { "9s", "9h" };
+			Assert.True(game.Validate());
+			Assert.Equal("Button", game.ButtonPlayer.Name);
+			Assert.Null(game.SmallBlindPlayer);
+		}
+
+		[Fact]
 		public void StatusRatesTheHeroActionAsTheAdviceDoes()
 		{
 			Game aces = Env.Spot(Env.Sng, 0, "AhAd", new[] { 300, 3000, 2500, 4000, 2200 }, ActionType.Push);
