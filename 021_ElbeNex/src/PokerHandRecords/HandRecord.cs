@@ -479,9 +479,9 @@ namespace PokerHandRecords
           hand.SetShowdownAction(StringTable.Get(506076));
         else if (hand.GetDidVpip() == StringTable.Get(506062))
           hand.SetShowdownAction(StringTable.Get(506086));
-        double result;
-        if (double.TryParse(hand.GetSklanskyBucks(), out result))
-          hand.SetEquityDelta((result - double.Parse(hand.GetNetAmountWonText())) / 100.0);
+        double result, netWon;
+        if (double.TryParse(hand.GetSklanskyBucks(), out result) && double.TryParse(hand.GetNetAmountWonText(), out netWon))
+          hand.SetEquityDelta((result - netWon) / 100.0);
         try
         {
           string winner = hand.GetWinningPlayerName();
