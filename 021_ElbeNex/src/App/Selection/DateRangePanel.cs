@@ -248,8 +248,8 @@ namespace App.Selection
 					{
 						lbl_data.MouseEnter += new System.EventHandler(OnPanelMouseEnter);
 						lbl_data.MouseLeave += new System.EventHandler(OnPanelMouseLeave);
-						lbl_data.MouseDown += new System.Windows.Forms.MouseEventHandler(OnPanelMouseUp);
-						lbl_data.MouseUp += new System.Windows.Forms.MouseEventHandler(OnPanelMouseDown);
+						lbl_data.MouseDown += new System.Windows.Forms.MouseEventHandler(OnPanelMouseDown);
+						lbl_data.MouseUp += new System.Windows.Forms.MouseEventHandler(OnPanelMouseUp);
 						lbl_data.MouseClick += new System.Windows.Forms.MouseEventHandler(OnPanelClick);
 						// The StatNode in Tag carries the position, bucket and value that the
 						// click handlers read back.
