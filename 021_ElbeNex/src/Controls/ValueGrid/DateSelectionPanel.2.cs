@@ -158,9 +158,8 @@ namespace Controls.ValueGrid
                     {
                         statPanel.MouseEnter += new System.EventHandler(this.OnGroupMouseEnter);
                         statPanel.MouseLeave += new System.EventHandler(this.OnGroupMouseLeave);
-                        // MouseDown is wired to OnGroupMouseUp and MouseUp to OnGroupMouseDown.
-                        statPanel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnGroupMouseUp);
-                        statPanel.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnGroupMouseDown);
+                        statPanel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnGroupMouseDown);
+                        statPanel.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnGroupMouseUp);
                         statPanel.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ShowGroupHands);
 
                         CellTag positionButton = new CellTag(pokerType, position, result);
