@@ -156,6 +156,16 @@ values (1,1,1,'2024-01-05',6,1,5,3,3,4,1200,true,true,3,'R',21),(2,1,1,'2024-01-
     }
 
     [Fact]
+    public void DateFilter_ApplyAllWithLastHands_RefreshesTheDialogsWithoutTheHandsUnit()
+    {
+        var form = new DateFilterForm(true, true, true);
+        F<RadioButton>(form, "lastRadio").Checked = true;
+        F<ComboBox>(form, "lastUnitCombo").SelectedIndex = 3;
+        Call(form, "ApplyAllButton_Click", null, EventArgs.Empty);
+        Assert.Equal(3, F<ComboBox>(MainfLimit.ProcessMonitor, "lastUnitCombo").SelectedIndex);
+    }
+
+    [Fact]
     public void DatabaseConfig_ReadFromTheHostConfig_SavedToTheRegistry_PlayerLookupStopsAtHiddenSql()
     {
         var m = Limit();
