@@ -156,7 +156,7 @@ namespace CalleDor._5
             else
                 if (result.ToLower().Contains("ok"))
                 {
-                    result = result.ToLower().Replace("ok", "");
+                    result = System.Text.RegularExpressions.Regex.Replace(result, "ok", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                     String dataJpgUrl = @"http://files.example/Files/LB%20Export/" + result;
                     dataJpgUrl = "[img]" + dataJpgUrl + "[/img]\r\n";
                     dataJpgUrl += "This image was produced from [url=http://shop.example/buy/4/Leak+Buster]Leak Buster[/url]";
