@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml;
 using CalleDor;
 using CalleDor._;
@@ -63,8 +64,8 @@ namespace CalleDor._5
                     Hand h = new Hand();
                     // The text is split twice per hand; an entry without a comma throws and drops
                     // the whole list, not just that hand.
-                    h.NetAmountWon = float.Parse(eltHand.InnerText.Split(',')[0]);
-                    h.BB100 = float.Parse(eltHand.InnerText.Split(',')[1]);
+                    h.NetAmountWon = float.Parse(eltHand.InnerText.Split(',')[0], CultureInfo.InvariantCulture);
+                    h.BB100 = float.Parse(eltHand.InnerText.Split(',')[1], CultureInfo.InvariantCulture);
 
                     lsHand.Add(h);
                 }
@@ -389,7 +390,7 @@ namespace CalleDor._5
                     foreach (Hand infos in allHands)
                     {
                         XmlElement eltHand = xd.CreateElement("Hand");
-                        eltHand.InnerText = infos.NetAmountWon.ToString() + "," + infos.BB100.ToString();
+                        eltHand.InnerText = infos.NetAmountWon.ToString(CultureInfo.InvariantCulture) + "," + infos.BB100.ToString(CultureInfo.InvariantCulture);
                         detailElt.AppendChild(eltHand);
                     }
 
