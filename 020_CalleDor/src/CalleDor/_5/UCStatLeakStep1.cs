@@ -406,11 +406,11 @@ namespace CalleDor._5
                     this.pnlOptimalRanges.Width = (fullRange == 100) ? 460 : 445;
                 }
 
-                // CurrentValue is truncated to int before scaling. For example, 7.9 with fullRange
-                // 10 gives 70, not 79. The labels below map value v to 15 + v * pbValue.Width /
-                // fullRange pixels. With width 430, fullRange 20 and optLow 5, that gives 15 + 5 *
-                // 21.5 = 122.5, and each label is then centred by subtracting half its width.
-                this.pbValue.Value = (int)(((int)this.ConfigSection.CurrentValue * 100) / fullRange);
+                // The cast applies after scaling, so 7.9 with fullRange 10 gives 79. The labels
+                // below map value v to 15 + v * pbValue.Width / fullRange pixels. With width 430,
+                // fullRange 20 and optLow 5, that gives 15 + 5 * 21.5 = 122.5, and each label is
+                // then centred by subtracting half its width.
+                this.pbValue.Value = (int)((this.ConfigSection.CurrentValue * 100) / fullRange);
 
                 //TOP
 
