@@ -357,7 +357,7 @@ namespace PokerHandHistory
                     // won at a 0.50 big blind gives 10. An equity of −1 means the hand had no
                     // all-in and shows blank. Otherwise it is divided by 100 before display. The
                     // all-in street is blank when it is StreetType.None.
-                    int rowIndex = handsGrid.Rows.Add(hand.HandTimestamp, hand.GameTypeDescription, holeCardsImage, hand.PreflopActionsString, flopImage, hand.FlopActionsString, turnImage, hand.TurnActionsString, riverImage, hand.RiverActionsString, hand.NetAmountWon, hand.NetAmountWon / hand.HandBigBlindSize, hand.EVDifferenceInCents * 100, positionText, facingAction, hand.PreflopVPIPPFRString, hand.StreetWentAllIn == StreetType.None ? "" : hand.StreetWentAllIn.ToString(), hand.EquityPCTWhenAllin == -1 ? "" : (hand.EquityPCTWhenAllin / 100).ToString(), hand.WinningPlayerName, winningCardsImage, hand.WinningPlayerNetAmountWon);
+                    int rowIndex = handsGrid.Rows.Add(hand.HandTimestamp, hand.GameTypeDescription, holeCardsImage, hand.PreflopActionsString, flopImage, hand.FlopActionsString, turnImage, hand.TurnActionsString, riverImage, hand.RiverActionsString, hand.NetAmountWon, hand.NetAmountWon / hand.HandBigBlindSize, hand.EVDifferenceInCents / 100.0, positionText, facingAction, hand.PreflopVPIPPFRString, hand.StreetWentAllIn == StreetType.None ? "" : hand.StreetWentAllIn.ToString(), hand.EquityPCTWhenAllin == -1 ? "" : (hand.EquityPCTWhenAllin / 100).ToString(), hand.WinningPlayerName, winningCardsImage, hand.WinningPlayerNetAmountWon);
 
                     // The whole row is red for a loss and green for a win or break-even. The Won
                     // text colour follows the same sign.
