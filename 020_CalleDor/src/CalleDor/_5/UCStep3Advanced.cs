@@ -1405,6 +1405,7 @@ namespace CalleDor._5
         {
             int sy = 0;
             int by = 0;
+            int leftEnd = 0;
             List<int> listh = new List<int>();
             List<int> listh2 = new List<int>();
             bool isFirst = true;
@@ -1499,14 +1500,17 @@ namespace CalleDor._5
                     x = 70 + 520;
                 }
                 // Pairs are formed from non-empty tables in order. Each new left table starts 100
-                // px below where the previous right table ended, and a right table starts level
-                // with its left partner.
+                // px below the end of the longer table of the previous pair, and a right table
+                // starts level with its left partner.
                 if (!first5max && isFirst)
                 {
-                    by += tableGap;
+                    by = Math.Max(by, leftEnd) + tableGap;
                 }
                 else
+                {
+                    leftEnd = by;
                     by = sy;
+                }
                 first5max = false;
                 isFirst = !isFirst;
                 sy = by;
