@@ -166,6 +166,7 @@ namespace GradeReports
 			graphics.DrawLine(Pens.White, 0, y, image.Width, y);
 			int tableX = 60;
 			int categoryIndex = 0;
+			int leftEnd = 0;
 			bool leftColumn = true;
 			int rowTop = y + 45;
 			bool firstGroup = true;
@@ -173,6 +174,7 @@ namespace GradeReports
 			{
 				if (group.Count == 0)
 				{
+					categoryIndex++;
 					continue;
 				}
 				int margin = 70;
@@ -180,21 +182,22 @@ namespace GradeReports
 				// category's column depends on how many non-empty groups come before it.
 				tableX = (leftColumn ? margin : (margin + 520));
 				// A left-column table after the first one starts a new row group spacing below the
-				// previous table. A right-column table goes back to rowTop so it lines up with its
-				// left neighbour.
+				// longer table of the previous pair. A right-column table goes back to rowTop so it
+				// lines up with its left neighbour.
 				if (!firstGroup && leftColumn)
 				{
-					y += groupSpacing;
+					y = Math.Max(y, leftEnd) + groupSpacing;
 				}
 				else
 				{
+					leftEnd = y;
 					y = rowTop;
 				}
 				firstGroup = false;
 				leftColumn = !leftColumn;
 				rowTop = y;
-				// categoryIndex only advances for drawn groups, so the category title comes from
-				// the count of non-empty groups seen, not from the group's position.
+				// categoryIndex also advances for empty groups, so the category title comes from
+				// the group's position.
 				string category = Categories[categoryIndex++];
 				graphics.FillRectangle(Brushes.Black, 0, image.Height - 7, image.Width, image.Height - 7);
 				int x = tableX;
