@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
+using CalleDor._;
+using CalleDor._5;
 using Xunit;
 
 public partial class CalleDorTests
@@ -20,5 +23,50 @@ public partial class CalleDorTests
             Assert.Equal(3, Get<Control>(v, names[4]).Tag);
             f.Close();
         }
+    }
+
+    [Fact] // job 14: a default kept in hands, filled into a date filter that has no hands unit
+    public void DateFilterWithoutTheHandsUnitTakesADefaultSavedInHands()
+    {
+        var withHands = new DateFilter(true, true, true);
+        Get<RadioButton>(withHands, "rbLast").Checked = true;
+        Get<ComboBox>(withHands, "cbLast").SelectedIndex = 3;
+        withHands.SetFilterAsDefault();
+        try
+        {
+            var without = new DateFilter(true, false, true);
+            without.FillFilterFromDefault();
+            Assert.True(Get<RadioButton>(without, "rbLast").Checked);
+        }
+        finally { new DateFilter(true, true, true).SetFilterAsDefault(); }
+    }
+
+    [Fact] // job 14: a default date range filled into a new date filter survives its first showing
+    public void DateFilterShownAfterFillingKeepsTheDefaultRange()
+    {
+        var first = new DateFilter(true, false, true);
+        Get<RadioButton>(first, "rbBetween").Checked = true;
+        Get<DevComponents.Editors.DateTimeAdv.DateTimeInput>(first, "dtFrom").Value = new DateTime(2020, 1, 1);
+        Get<DevComponents.Editors.DateTimeAdv.DateTimeInput>(first, "dtTo").Value = new DateTime(2020, 2, 1);
+        first.SetFilterAsDefault();
+        try
+        {
+            var second = new DateFilter(true, false, true);
+            second.FillFilterFromDefault();
+            second.Show();
+            second.RefreshInfos();
+            second.Close();
+            Assert.Equal(new DateTime(2020, 1, 1), second.dtrFrom);
+        }
+        finally { new DateFilter(true, true, true).SetFilterAsDefault(); }
+    }
+
+    [Fact] // job 3: a seat's thermometer totals every losing hand group, as step 4 reads it for its advice
+    public void Step4ThermometerTotalsEveryLosingGroup()
+    {
+        var t = new CalleDor._5Limit.GraphThermometer();
+        t.Init("MP", new List<Hand> { new Hand { NetAmountWon = -300, TotalBBs = -6 }, new Hand { NetAmountWon = -100, TotalBBs = -2 }, new Hand { NetAmountWon = 50, TotalBBs = 1 } });
+        Assert.Equal(-4, t.GetTotalLoosingAmount(), 3);
+        Assert.Equal(-400, t.GetTotalLoosingBB100(), 3);
     }
 }
