@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using CalleDor._5;
 using JalsaTec;
 using Xunit;
 
@@ -18,5 +21,26 @@ public partial class CalleDorTests
         RetentionLogic.loadRetentionFromXml(new[] { L("C") }.ToList(), doc, game);
         var c = RetentionLogic.parseLeaksFromXml(game).Single();
         Assert.Equal(("C", -2.5, 40, "12,7"), (c.getLeakName(), c.value, c.chanceToOccur, string.Join(",", c.hands)));
+    }
+
+    [Fact] // job 7: step 5 reads back the bb/100 it saved last, not the previous one
+    public void Step5ReadsBackTheLatestSavedBB100()
+    {
+        var st = SixMax();
+        foreach (double bb in new[] { 1.5, 2.5 })
+            Step5Infos.SaveStep5Infos(Enumerable.Range(1, 4).Select(g => new Step5Infos(g) { BB100 = bb }).ToList(), new List<Hand>(), Enumerable.Range(1, 4).Select(g => new List<string>()).ToList(), true, st, true, From, To, "All Hands", false);
+        bool all = true, hands = false; DateTime f = From, t = To; string gt = null;
+        Assert.Equal(2.5, Step5Infos.GetStep5Infos(1, true, st, ref all, ref f, ref t, ref gt, ref hands, false).BB100);
+    }
+
+    [Fact] // job 8: step 6 keeps a filter's previous bb/100 when it is saved again
+    public void Step6KeepsAFiltersPreviousBB100()
+    {
+        var st = SixMax();
+        double first = DateTime.Now.Ticks % 1000 / 100.0; // the settings file outlives the run
+        foreach (double bb in new[] { first, 20.5 })
+            Step6Infos.SaveStep6Infos(new Step6Infos(1, 10, bb), new List<object[]>(), true, st);
+        var leak = Step6Infos.GetStep6SimpleLeaks(true, st).Single(l => l.LeakName == UCStep6.GetFilterNameByNB(1));
+        Assert.Equal((20.5, first), (leak.BB100, leak.OldBB100));
     }
 }
