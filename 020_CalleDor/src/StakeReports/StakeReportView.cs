@@ -1227,7 +1227,7 @@ namespace StakeReports
                         CalleDor._.Mainf.instance.OnPageChanged(1, true);
                         Application.DoEvents();
                         importRunning = false;
-                        progressForm.Close();
+                        progressForm.Invoke(new MethodInvoker(progressForm.Close));
                         OnImportFinished();
                     }
                 }
