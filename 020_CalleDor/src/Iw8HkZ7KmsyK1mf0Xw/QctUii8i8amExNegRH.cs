@@ -71,9 +71,8 @@ namespace Iw8HkZ7KmsyK1mf0Xw
                 if (hands[i].BigBlindsWon >= 0)
                     break;
 
-                // Each pass overwrites the value, so this returns the amount of the last losing
-                // entry before the first non-negative one, not a total.
-                dollarBuster = (hands[i].NetAmountWon / 100f);
+                // Sums the amounts of the losing entries before the first non-negative one.
+                dollarBuster += (hands[i].NetAmountWon / 100f);
             }
             return dollarBuster;
         }
@@ -86,9 +85,8 @@ namespace Iw8HkZ7KmsyK1mf0Xw
                 if (hands[i].BigBlindsWon >= 0)
                     break;
 
-                // As above, only the last losing entry's BigBlindsWon is kept. The count still
-                // covers every losing entry scanned.
-                dollarBuster = hands[i].BigBlindsWon;
+                // As above, the losing entries' BigBlindsWon are summed and counted.
+                dollarBuster += hands[i].BigBlindsWon;
                 count++;
             }
             return (double)dollarBuster * 100 / count;
