@@ -170,10 +170,9 @@ namespace ThermalResultsChart
                 {
                     break;
                 }
-                // Each pass overwrites the value, so this returns the amount of the last losing
-                // group before the first non-losing one. It returns 0 if the first group did not
-                // lose.
-                netAmountWon = this.hands[i].NetAmountWon / 100f;
+                // Sums the amounts of the losing groups before the first non-losing one. It
+                // returns 0 if the first group did not lose.
+                netAmountWon += this.hands[i].NetAmountWon / 100f;
             }
             return netAmountWon;
         }
