@@ -65,11 +65,12 @@ namespace CalleDor._ {
 
 
         /// <summary>
-        /// This leaves btnDate.Tag unset, so the next RefreshLanguage puts the default caption back
-        /// over the filter text.
+        /// This sets btnDate.Tag, so the next RefreshLanguage shows the filter text, not the
+        /// default caption.
         /// </summary>
         public void FillFilterFromDefault() {
             frmDateFilter.FillFilterFromDefault();
+            btnDate.Tag = 1;
 
             // dtFrom, dtTo and LastHands change only in the ranged branch; when ShowAll is true
             // they keep their earlier values.
