@@ -344,11 +344,11 @@ namespace CalleDor._5
 
             panelToMove.Location = new Point(panelToMove.Location.X + (right ? -80 : 80), panelToMove.Location.Y);
 
-            if (panelToMove.Left > panelParent.Width)
-                panelToMove.Left = panelParent.Width;
+            if (panelToMove.Right < panelParent.Width)
+                panelToMove.Left = panelParent.Width - panelToMove.Width;
 
-            if (panelParent.Right < 0)
-                panelToMove.Left = -panelToMove.Width;
+            if (panelToMove.Left > 0)
+                panelToMove.Left = 0;
 
             RefreshArrows(first);
         }
