@@ -8,7 +8,7 @@ if ! psql -h 127.0.0.1 -U postgres -tAc "select 1 from pg_database where datname
   psql -h 127.0.0.1 -U postgres -qc "create database \"$DB\"" && psql -h 127.0.0.1 -U postgres -d "$DB" -q -f "$HERE/hm2.sql"
 fi
 mkdir -p "$DIR" && sed "s/Database=hm2</Database=$DB</; s/|DATABASE|hm2/|DATABASE|$DB/" "$HERE/CONfIG.XML" > "$DIR/CONfIG.XML"
-ln -sf CONfIG.XML "$DIR/HEM2000.exe" && ln -sf CONfIG.XML "$DIR/HMLiveClient.exe"
+ln -sf CONfIG.XML "$DIR/HEM2000.exe" && ln -sf CONfIG.XML "$DIR/HEM2000.exe.config" && ln -sf CONfIG.XML "$DIR/HMLiveClient.exe"
 reg() { k=$HOME/.mono/registry/CurrentUser/software/microsoft/windows/$1; mkdir -p "$k"
   printf '<values>\n<value name="%s\\%s" type="string">HM2</value>\n</values>\n' "$DIR" "$2" > "$k/values.xml"; }
 reg currentversion/uninstall holdem.exe   # ElbeNex launcher: <folder>\CONfIG.XML
