@@ -80,6 +80,15 @@ public partial class CalleDorTests
         Assert.All(mp.Cards, c => Assert.True(c.Amount < 0));
     }
 
+    [Fact] // jobs 3 and 6, step 4's thermometer as HandResultsChart repeats it: the losing groups at the bottom of a seat are summed
+    public void ThermometerSumsItsLeadingLosingGroups()
+    {
+        var chart = new ThermalResultsChart.HandResultsChart();
+        chart.LoadHands("BTN", new List<Hand> { new Hand { NetAmountWon = -400, TotalBBs = -8 }, new Hand { NetAmountWon = -200, TotalBBs = -4 }, new Hand { NetAmountWon = 500, TotalBBs = 10 } });
+        Assert.Equal(-6, chart.GetLeadingLossAmount(), 3);
+        Assert.Equal(-600, chart.GetAverageLeadingPercent(), 3);
+    }
+
     [Fact] // job 4
     public void OverallStatsComeFromTheHostDatabase()
     {
