@@ -50,7 +50,7 @@ namespace ExternalWindowHost
         [DllImport("user32.dll", SetLastError=true)]
         private static extern bool MoveWindow(IntPtr p0, int p1, int p2, int p3, int p4, bool p5);
         [DllImport("user32.dll", EntryPoint="SetWindowLongA", SetLastError=true)]
-        private static extern long SetWindowLong(IntPtr p0, int p1, long p2);
+        private static extern int SetWindowLong(IntPtr p0, int p1, int p2);
         [DllImport("user32.dll", SetLastError=true)]
         private static extern long SetWindowPos(IntPtr p0, long p1, long p2, long p3, long p4, long p5, long p6);
 
@@ -116,12 +116,17 @@ namespace ExternalWindowHost
             // handle can still be zero at that point.
             this.EmbeddedProcess.WaitForInputIdle();
             // Spins until MainWindowHandle is nonzero; Refresh is needed because Process caches
-            // MainWindowHandle, and without it the loop never sees the new window. A process that
-            // never shows a window keeps this loop running forever.
+            // MainWindowHandle, and without it the loop never sees the new window. If the process
+            // exits first, embedding is abandoned; there is no timeout if it never shows a window.
             do
             {
                 this.embeddedWindowHandle = this.EmbeddedProcess.MainWindowHandle;
                 this.EmbeddedProcess.Refresh();
+                if (this.EmbeddedProcess.HasExited)
+                {
+                    return;
+                }
+                System.Threading.Thread.Sleep(1);
             }
             while (this.embeddedWindowHandle == IntPtr.Zero);
             // Reparenting must come before the style change and the move so that the window's
@@ -129,7 +134,7 @@ namespace ExternalWindowHost
             SetParent(this.embeddedWindowHandle, base.Handle);
             // Sets the style to WS_VISIBLE alone, which removes the caption and border so the
             // window fills the control.
-            SetWindowLong(this.embeddedWindowHandle, GWL_STYLE, (long) 0x10000000);
+            SetWindowLong(this.embeddedWindowHandle, GWL_STYLE, WS_VISIBLE);
             // Repaints at once (last argument true) so the docked window shows right away; the
             // resize handler passes false instead.
             MoveWindow(this.embeddedWindowHandle, 0, 0, base.Width, base.Height, true);
