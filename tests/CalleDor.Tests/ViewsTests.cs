@@ -61,6 +61,24 @@ public partial class CalleDorTests
         finally { new DateFilter(true, true, true).SetFilterAsDefault(); }
     }
 
+    [Fact] // job 14: a date range dialog without the hands unit restores a range saved in hands
+    public void DateRangeDialogWithoutTheHandsUnitRestoresARangeSavedInHands()
+    {
+        var kept = new DateRanges.DateRangeDialog(true, true, true);
+        kept.LoadSettings();
+        var withHands = new DateRanges.DateRangeDialog(true, true, true);
+        Get<RadioButton>(withHands, "recentRadio").Checked = true;
+        Get<ComboBox>(withHands, "recentUnitCombo").SelectedIndex = 3;
+        withHands.SaveSettings();
+        try
+        {
+            var without = new DateRanges.DateRangeDialog(true, false, false);
+            without.LoadSettings();
+            Assert.True(Get<RadioButton>(without, "recentRadio").Checked);
+        }
+        finally { kept.SaveSettings(); }
+    }
+
     [Fact] // job 3: a seat's thermometer totals every losing hand group, as step 4 reads it for its advice
     public void Step4ThermometerTotalsEveryLosingGroup()
     {
