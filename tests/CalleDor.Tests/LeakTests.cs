@@ -43,4 +43,13 @@ public partial class CalleDorTests
         var leak = Step6Infos.GetStep6SimpleLeaks(true, st).Single(l => l.LeakName == UCStep6.GetFilterNameByNB(1));
         Assert.Equal((20.5, first), (leak.BB100, leak.OldBB100));
     }
+
+    [Fact] // job 8: step 6 replaces a filter's advice when it is saved again
+    public void Step6ReplacesAFiltersAdviceWhenSavedAgain()
+    {
+        var st = SixMax();
+        for (int run = 0; run < 2; run++)
+            Step6Infos.SaveStep6Infos(new Step6Infos(2, -10, -5), new List<object[]> { new object[] { -10.0, "3215" } }, true, st);
+        Assert.Equal(new[] { "3215" }, Step6Infos.GetStep6SimpleLeaks(true, st).Single(l => l.LeakName == UCStep6.GetFilterNameByNB(2)).AdviceNBs);
+    }
 }
