@@ -403,7 +403,7 @@ namespace HandHistory
 							hand.RiverActionsString,
 							hand.NetAmountWon,
 							(hand.NetAmountWon / hand.HandBigBlindSize),
-							(hand.EVDifferenceInCents * 100),
+							(hand.EVDifferenceInCents / 100.0),
 							position,
 							preflop_from,
 							hand.preflop_action_string(),
