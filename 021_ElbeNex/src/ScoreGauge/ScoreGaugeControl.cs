@@ -296,9 +296,10 @@ namespace ScoreGauge
                 }
                 else
                 {
-                    // Values above 20 keep the current maximum (100 at first). Only zoom out stays
-                    // offered here, and the range panel is 15 px wider.
+                    // Values above 20 go on the scale of 100. Only zoom out stays offered here,
+                    // and the range panel is 15 px wider.
                     rangePanel.Width = 460;
+                    scaleMaximum = 100;
                     zoomInButton.Hide();
                     zoomOutButton.Show();
                 }
@@ -310,9 +311,9 @@ namespace ScoreGauge
                 rangePanel.Width = ((scaleMaximum == 100) ? 460 : 445);
             }
 
-            // Bar fill is a percentage of the current scale, and WeightA is cut to an integer
-            // before scaling. Example: WeightA 7.5 on a scale of 20 gives 7 * 100 / 20 = 35.
-            scoreBar.Value = ((int)Reading.WeightA * 100) / scaleMaximum;
+            // Bar fill is a percentage of the current scale, cut to an integer after scaling.
+            // Example: WeightA 7.5 on a scale of 20 gives 7.5 * 100 / 20 = 37.
+            scoreBar.Value = (int)((Reading.WeightA * 100) / scaleMaximum);
 
             // Marks sit 15 px in from the marker panel edge, plus the mark times the pixels per
             // unit. Example: a bar 430 px wide on a scale of 20 gives 21.5 px per unit, so mark 8
