@@ -279,6 +279,7 @@ namespace App.Shared
             int x = 0;
             int sectionTop = y + 45;
             int sectionIndex = 0;
+            int leftEnd = 0;
 
             bool bThereIsPreviousOne = true;
             foreach (List<ScoreGaugeControl> group in filteredGauges)
@@ -288,10 +289,10 @@ namespace App.Shared
                 if (leftColumn == true) { blockLeft = valueleft; }
                 else { blockLeft = valueleft + 520; }
                 // Only the first section and each right-column section reset y to sectionTop. A
-                // later left-column section starts 100 below the bottom of the previous one, so
-                // pairs sit side by side and the next pair starts lower.
-                if (bThereIsPreviousOne == false && leftColumn == true) { y += gameTypeSectionHeight; }
-                else { y = sectionTop; }
+                // later left-column section starts 100 below the bottom of the longer section of
+                // the previous pair, so pairs sit side by side and the next pair starts lower.
+                if (bThereIsPreviousOne == false && leftColumn == true) { y = Math.Max(y, leftEnd) + gameTypeSectionHeight; }
+                else { leftEnd = y; y = sectionTop; }
                 bThereIsPreviousOne = false;
                 leftColumn = !leftColumn;
                 sectionTop = y;
