@@ -286,6 +286,24 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         Assert.Null(hands.Rows[0].Tag);
     }
 
+    [Fact] // Job 10: the opponent's hands show the EV difference, stored in cents, in dollars.
+    public void OpponentHandsShowEvInDollars()
+    {
+        var loaded = new System.Collections.Concurrent.BlockingCollection<IHM2PlayerHand>();
+        using (var c = new NpgsqlConnection(Cs))
+        {
+            c.Open();
+            new NpgsqlCommand("update playerhandscashkeycolumns set evdifference = 250 where pokerhand_id = 1 and player_id = 1", c).ExecuteNonQuery();
+            try { Host.GetPlayerHands(Host.CurrentPlayer, null, loaded); }
+            finally { new NpgsqlCommand("update playerhandscashkeycolumns set evdifference = 0 where pokerhand_id = 1 and player_id = 1", c).ExecuteNonQuery(); }
+        }
+        var view = new HandHistory.HandHistoryView();
+        var stats = Get<DataGridView>(view, "dataGridViewPlayerStats");
+        stats.Rows[stats.Rows.Add()].Tag = new OpponentStatistics.OpponentRecord { Hands = loaded.Where(h => h.GameNumber == 1001).ToList() };
+        stats.Rows[0].Selected = true;
+        Assert.Equal(2.5, Convert.ToDouble(Get<DataGridView>(view, "dataGridView1").Rows[0].Cells[12].Value));
+    }
+
     [Fact] // Job 15: a note opens in the embedded browser window, in its status view.
     public void NoteOpensInBrowserWindow()
     {
