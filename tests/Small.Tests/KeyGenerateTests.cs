@@ -14,7 +14,7 @@ public class KeyGenerateTests
         Assert.True(k.Get_Reg_Key(SystemId, serial, matrix, out var reg));
         Assert.Equal(28, reg.Length);
         Assert.True(k.Check_Register_Key(SystemId, serial, reg));
-        Assert.False(k.Check_Register_Key(SystemId, serial, "X" + reg.Substring(1)));
+        Assert.False(k.Check_Register_Key(SystemId, serial, (reg[0] == 'X' ? "Y" : "X") + reg.Substring(1)));
         Assert.Equal("Invalid Serial Number or Registration Key", k.sErrorMessage);
     }
 
