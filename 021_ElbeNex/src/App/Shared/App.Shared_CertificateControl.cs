@@ -310,6 +310,7 @@ namespace App.Shared
                 {
                     normalizedCount = savedConfig.Seats;
                     smoothedCount = savedConfig.Players;
+                    totalWeight = savedConfig.BuyIn;
                 }
                 this.UpdateGauge(totalHands);
                 this.firstCountLabel.Text = normalizedCount.ToString();
