@@ -21,8 +21,6 @@ namespace App.Shared
          foreach (DataGridViewRow row in Instance.GridHolder.MainGrid.Rows)
          {
             PlayerStats stats = new PlayerStats();
-            stats.VpipPercent = float.Parse(row.Cells[4].Value.ToString());
-            stats.Score = float.Parse(row.Cells[9].Value.ToString());
 
             // Rows without a name or a game type are skipped.
             if (row.Cells[0].Value == null || row.Cells[1].Value == null) { continue; }
@@ -31,6 +29,11 @@ namespace App.Shared
                 || !((row.Cells[1].Value.ToString().ToLower().Equals(StringTable.StringTable.Get(120276)) && firstType != false)
                   || (row.Cells[1].Value.ToString().ToLower().Equals(StringTable.StringTable.Get(120294)) && !firstType)))
             { continue; }
+
+            if (row.Cells[4].Value != null)
+            { stats.VpipPercent = float.Parse(row.Cells[4].Value.ToString()); }
+            if (row.Cells[9].Value != null)
+            { stats.Score = float.Parse(row.Cells[9].Value.ToString()); }
 
             stats.ImportedAt = (DateTime)row.Cells[5].Value;
 
