@@ -361,7 +361,7 @@ namespace ChartDashboard
                         // integer. It returns without saving any comparison while the hand
                         // difference stays below the threshold read from the stored status (10000
                         // unless ReadStatus changes it).
-                        if ( savedHands - current.Hands < threshold )
+                        if ( current.Hands - savedHands < threshold )
                             return;
                         // The text before the separator is read as the start date. Without a
                         // parsable status, since stays DateTime.MinValue and the earlier
