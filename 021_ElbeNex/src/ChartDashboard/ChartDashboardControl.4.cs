@@ -34,13 +34,13 @@ namespace ChartDashboard
             foreach (DataGridViewRow row in Instance.GridHost.MainGrid.Rows)
             {
                 PlayerStats stats = new PlayerStats();
-                stats.VpipPercent = float.Parse(row.Cells[4].Value.ToString());
-                stats.Score = float.Parse(row.Cells[9].Value.ToString());
-
                 if (row.Cells[0].Value == null && row.Cells[1].Value == null)
                 {
                     continue;
                 }
+
+                stats.VpipPercent = float.Parse(row.Cells[4].Value.ToString());
+                stats.Score = float.Parse(row.Cells[9].Value.ToString());
 
                 string gameType = row.Cells[1].Value.ToString().ToLower();
                 // Names are compared in lower case, with the grid value trimmed. A row is kept
@@ -146,7 +146,7 @@ namespace ChartDashboard
                 int earliest = i;
                 for (int j = i + 1; j < rows.Count; j++)
                 {
-                    if (rows[j].ImportedAt < rows[i].ImportedAt)
+                    if (rows[j].ImportedAt < rows[earliest].ImportedAt)
                     {
                         earliest = j;
                     }
