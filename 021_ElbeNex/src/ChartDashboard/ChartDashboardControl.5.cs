@@ -148,7 +148,7 @@ namespace ChartDashboard
             ScrollPanel.Refresh();
             // The position is restored only after the first Refresh, so the rebuilt content
             // already defines the scroll range the value is applied to.
-            ScrollPanel.VerticalScroll.Value = scrollValue;
+            ScrollPanel.VerticalScroll.Value = Math.Min(scrollValue, ScrollPanel.VerticalScroll.Maximum);
             ScrollPanel.Refresh();
             ScrollPanel.Invalidate();
             ScrollPanel.Update();
