@@ -94,8 +94,8 @@ namespace Charts
         }
 
         /// <summary>
-        /// Selection sort by "year/month" compared ordinally. Months are compared as text, so "10"
-        /// sorts before "9" unless they are zero-padded.
+        /// Selection sort by "year/month" compared ordinally. Months are zero-padded to two digits
+        /// first, so "10" sorts after "9".
         /// </summary>
         public List<string[]> SortRows(List<string[]> allData)
         {
@@ -105,8 +105,8 @@ namespace Charts
 
                 for (int y = i + 1; y < allData.Count; y++)
                 {
-                    if (String.CompareOrdinal(allData[y][2] + "/" + allData[y][3] + "/" + "01",
-                        allData[index][2] + "/" + allData[index][3] + "/" + "01") < 0)
+                    if (String.CompareOrdinal(allData[y][2] + "/" + (allData[y][3] ?? "").PadLeft(2, '0') + "/" + "01",
+                        allData[index][2] + "/" + (allData[index][3] ?? "").PadLeft(2, '0') + "/" + "01") < 0)
                     {
                         index = y;
                     }
