@@ -694,7 +694,7 @@ namespace Controls.ValueGrid
           // Only tiles whose text carries the matching suffix get a second line. It shows the rate
           // to one decimal or the net won as currency, depending on ShowBigBlindRate. All other
           // tiles go back to the bare caption.
-          if (((global::System.Windows.Forms.Control)panelEx).Text.Contains("haldBBs"))
+          if (((global::System.Windows.Forms.Control)panelEx).Text.Contains("heldBBs"))
           {
             ((global::System.Windows.Forms.Control)panelEx).Text = cellTag.Caption;
             ((global::System.Windows.Forms.Control)panelEx).Text =
