@@ -803,7 +803,7 @@ namespace Dashboard
         #region Main Functions
         private void StatsPanel_Load(object sender, EventArgs e)
         {
-            if (!Guards.DesignModeChecker.x3bpgm6IB(this))
+            if (Guards.DesignModeChecker.x3bpgm6IB(this))
             {
                 LoadStats(true, null);
             }
