@@ -49,6 +49,10 @@ namespace DataAccess
             catch (Exception)
             {
             }
+            finally
+            {
+                Connection.Close();
+            }
 
             return ds;
         }
