@@ -134,9 +134,9 @@ namespace ElbeNex.Logic
             string handInfo = "";
             foreach (PropertyInfo x in hand.GetType().GetProperties())
             {
-                // This puts the comma after each name, so the header's separators do not line up
+                // Comma goes before every name but the first, so the header's separators line up
                 // with the hand rows.
-                if (!string.IsNullOrEmpty(handInfo)) handInfo += String.Format("{0},", x.Name);
+                if (!string.IsNullOrEmpty(handInfo)) handInfo += String.Format(",{0}", x.Name);
                 else handInfo += x.Name;
             }
             Write(handInfo);
