@@ -120,14 +120,14 @@ namespace ElbeNex
                         if (handBased)
                         {
                             // Hand-based rows need dates at columns 14 and 15, and other rows at
-                            // columns 5 and 6. Rows with fewer fields throw here. The file is then
-                            // left open, because Close is not in a finally block.
-                            if ((NewValColl[14] is DateTime) && (NewValColl[15] is DateTime))
+                            // columns 5 and 6. Rows with fewer fields are skipped. If anything
+                            // throws, the file is left open, because Close is not in a finally block.
+                            if (NewValColl.Count > 15 && (NewValColl[14] is DateTime) && (NewValColl[15] is DateTime))
                                 CertificateControl.Instance.GridHolder.MainGrid.Rows.Add(NewValColl.ToArray());
                         }
                         else
                         {
-                            if ((NewValColl[5] is DateTime) && (NewValColl[6] is DateTime))
+                            if (NewValColl.Count > 6 && (NewValColl[5] is DateTime) && (NewValColl[6] is DateTime))
                                 ChartDashboardControl.Instance.GridHost.MainGrid.Rows.Add(NewValColl.ToArray());
                         }
                     }
@@ -319,9 +319,11 @@ namespace ElbeNex
                 handsGrid.Hide();
                 ExportService.Hide();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                ServerComboBox.SelectedIndexChanged -= new EventHandler(OnSelectionChanged);
+                ServerComboBox.SelectedIndexChanged += new EventHandler(OnSelectionChanged);
+                ErrorReporter.LogException(ex, "Run all filters");
             }
         }
 
