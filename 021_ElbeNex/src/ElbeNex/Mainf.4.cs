@@ -136,8 +136,8 @@ namespace ElbeNex
 					// SelectedIndex does not re-enter this method and reopen the stake dialog.
 					FilterComboBox.SelectedIndexChanged -= this.OnFilterSelectedIndexChanged;
 					// A cancelled dialog restores the index from StatusMessage: "All Stakes" gives
-					// 0, "All Tourneys" 1, "Specific Stake" 2, and anything else 3.
-					FilterComboBox.SelectedIndex = this.StatusMessage.Equals("All Stakes") ? 0 : this.StatusMessage.Equals("All Tourneys") ? 1 : this.StatusMessage.Equals("Specific Stake") ? 2 : 3;
+					// 0, "All Tourneys" 1, "All Stakes & Tourneys" 2, and anything else 3.
+					FilterComboBox.SelectedIndex = this.StatusMessage.Equals("All Stakes") ? 0 : this.StatusMessage.Equals("All Tourneys") ? 1 : this.StatusMessage.Equals("All Stakes & Tourneys") ? 2 : 3;
 					FilterComboBox.SelectedIndexChanged += this.OnFilterSelectedIndexChanged;	return;
 				}
 			}
