@@ -37,6 +37,7 @@ namespace Filters
             {
                 // Only the checkbox is moved, to (13, 43). The game type panel and label are
                 // hidden just above.
+                mainPanel.Controls.Add(includeHiddenCheckBox);
                 includeHiddenCheckBox.Location = new System.Drawing.Point(13, 43);
             }
             flag = showLastCountOption;
@@ -144,8 +145,9 @@ namespace Filters
                 lastUnitCombo.SelectedIndex = StartupChecks.FailedAttempts;
             }
             timeOffsetInput.Value = StartupChecks.DaysRemaining;
-            // If this runs before the form is first shown, DateRangeForm_Load will still replace
-            // the six date inputs with the current time.
+            // If this runs before the form is first shown, DateRangeForm_Load keeps the six
+            // restored date inputs instead of replacing them with the current time.
+            firstLoad = false;
             UpdateRange();
         }
 
@@ -394,6 +396,7 @@ namespace Filters
             else
             {
                 IsAllTime = true;
+                LastNumber = -1;
                 PeriodDescription = PeriodLabel;
                 // No offset is applied here. Subtracting from DateTime.MinValue would throw.
                 RangeStart = DateTime.MinValue;
