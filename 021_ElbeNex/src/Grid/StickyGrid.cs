@@ -38,7 +38,7 @@ internal class StickyGrid : DataGridViewX
     private void StickyGrid_Scroll(object sender, ScrollEventArgs e)
     {
         foreach (Control control in Controls)
-            if (control is Label && control.Tag != null && control.Tag.ToString()[0] == '0' && control.Tag.ToString()[1] != '-')
+            if (e.ScrollOrientation == ScrollOrientation.VerticalScroll && control is Label && control.Tag != null && control.Tag.ToString()[0] == '0' && control.Tag.ToString()[1] != '-')
             {
                 var label = control as Label;
                 // Shifts by whole rows and assumes every row has the height of row 0. A change of
@@ -73,7 +73,7 @@ internal class StickyGrid : DataGridViewX
 
                 g.DrawString(e.Value.ToString(), font, Brushes.White,
                     new PointF(e.CellBounds.Left + (centerValues ? e.CellBounds.Width / 2 - size.Width / 2 : 2),
-                    FirstDisplayedScrollingRowIndex + e.CellBounds.Top + e.CellBounds.Height / 2 - size.Height / 2));
+                    e.CellBounds.Top + e.CellBounds.Height / 2 - size.Height / 2));
             }
             if ((e.RowIndex == -1 || e.ColumnIndex == 0) && useLabelOverlay)
             {
