@@ -35,7 +35,7 @@ namespace GridHeaderOverlay
             {
                 // Tags are column index followed by row index, so this picks first-column labels
                 // on data rows ("0" then a digit, not "0-1"). Header labels keep their place.
-                if (control is Label && control.Tag != null && control.Tag.ToString()[0].Equals('0') && !control.Tag.ToString()[1].Equals('-'))
+                if (args.ScrollOrientation == ScrollOrientation.VerticalScroll && control is Label && control.Tag != null && control.Tag.ToString()[0].Equals('0') && !control.Tag.ToString()[1].Equals('-'))
                 {
                     label = control as Label;
                     // Every row is assumed to be as tall as Rows[0]. Example: height 20, scrolling
@@ -65,7 +65,7 @@ namespace GridHeaderOverlay
                     SizeF textSize = graphics.MeasureString((e.Value.ToString()), font);
                     // Centring puts text at half the cell width less half the text width. Example:
                     // width 100 and text 40 gives an offset of 30; otherwise the offset is 2.
-                    graphics.DrawString(e.Value.ToString(), font, Brushes.White, new PointF(e.CellBounds.Left + ((CenterHeaderText == true) ? (e.CellBounds.Width / 2 - textSize.Width / 2) : 2), FirstDisplayedScrollingRowIndex + e.CellBounds.Top + e.CellBounds.Height / 2 - textSize.Height / 2));
+                    graphics.DrawString(e.Value.ToString(), font, Brushes.White, new PointF(e.CellBounds.Left + ((CenterHeaderText == true) ? (e.CellBounds.Width / 2 - textSize.Width / 2) : 2), e.CellBounds.Top + e.CellBounds.Height / 2 - textSize.Height / 2));
                 }
 
                 if ((e.RowIndex == -1 || e.ColumnIndex == 0) && ShowGroupLabels)
