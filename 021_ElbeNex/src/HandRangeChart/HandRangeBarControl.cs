@@ -290,7 +290,7 @@ namespace HandRangeChart
             System.Drawing.Font f = new System.Drawing.Font(FontFamily.GenericSansSerif, 7, FontStyle.Bold);
             if (fill)
             {
-                // ColorList is replaced only when labels are refilled. Each paint adds one colour
+                // ColorList is replaced only when labels are refilled. Each refill adds one colour
                 // per range to it.
                 if (handRanges.Count > 0)
                 {
@@ -315,12 +315,15 @@ namespace HandRangeChart
                 double bettingActionRounded = UCStep1.UseBigBlinds ? percentageRounded : Math.Round(handRange.Weight, 2);
                 // Bar colour is red below 0, yellow from 0 to 0.5 inclusive, and green above 0.5.
                 // The rounded value is used, so a value such as -0.004 counts as 0.
-                if (bettingActionRounded < 0)
-                    colorBarLoseRate.ColorList.Add(Color.Red);
-                else if (bettingActionRounded >= 0 && bettingActionRounded <= 0.5)
-                    colorBarLoseRate.ColorList.Add(Color.Yellow);
-                else
-                    colorBarLoseRate.ColorList.Add(Color.Green);
+                if (fill)
+                {
+                    if (bettingActionRounded < 0)
+                        colorBarLoseRate.ColorList.Add(Color.Red);
+                    else if (bettingActionRounded >= 0 && bettingActionRounded <= 0.5)
+                        colorBarLoseRate.ColorList.Add(Color.Yellow);
+                    else
+                        colorBarLoseRate.ColorList.Add(Color.Green);
+                }
                 g.DrawLine(pen, leftTickX, tmpY, leftTickX + tickLength, tmpY);
                 g.DrawLine(pen, tempWeWantPowerCW - tickLength, tmpY, tempWeWantPowerCW, tmpY);
                 if (fill)
@@ -415,7 +418,9 @@ namespace HandRangeChart
                 {
                     if (panel1.Controls[i] is System.Windows.Forms.Label && !panel1.Controls[i].Name.Equals("labelWinsLossesInfo"))
                     {
+                        Control removed = panel1.Controls[i];
                         panel1.Controls.RemoveAt(i);
+                        removed.Dispose();
                         controlVar = true;
                         break;
                     }
