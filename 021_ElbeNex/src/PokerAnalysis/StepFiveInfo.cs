@@ -189,9 +189,9 @@ namespace PokerAnalysis
 				{
 					xmlElement = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.FindStakeElement(xmlDocument, stake);
 				}
-				// With useLatestReview the attributes come from the review element itself, not its
-				// Informations child.
-				XmlElement xmlElement2 = useLatestReview ? StepFiveInfo.FindLatestReview() : (xmlElement.GetElementsByTagName("Informations")[0] as XmlElement);
+				// With useLatestReview the attributes come from the latest review's Informations
+				// child.
+				XmlElement xmlElement2 = useLatestReview ? (StepFiveInfo.FindLatestReview().GetElementsByTagName("Informations")[0] as XmlElement) : (xmlElement.GetElementsByTagName("Informations")[0] as XmlElement);
 				opponentAllIn = bool.Parse(xmlElement2.Attributes["IsOpponentPlayerAllIn"].Value);
 				heroAllIn = bool.Parse(xmlElement2.Attributes["IsMyPlayerAllIn"].Value);
 				handTime = Utilities.Formatting.ParseDate(xmlElement2.Attributes["HandTime"].Value);
