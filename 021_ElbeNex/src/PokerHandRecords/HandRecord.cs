@@ -292,8 +292,16 @@ namespace PokerHandRecords
       string query = StringTable.Get(497120) + this.GetTableName() + StringTable.Get(499040) + this.GetTableName() + StringTable.Get(499082) + this.GetPlayerId() + StringTable.Get(499128) + this.GetGameNumber() + StringTable.Get(499174);
       string sql = query.Replace(StringTable.Get(499344), "");
       NpgsqlDataReader reader = database.ExecuteReader(sql);
-      reader.Read();
-      return HandRecord.ReadFromReader(reader);
+      try
+      {
+        reader.Read();
+        return HandRecord.ReadFromReader(reader);
+      }
+      finally
+      {
+        reader.Close();
+        database.Close();
+      }
     }
 
     public static HandRecord FromPlayerHand(
