@@ -139,7 +139,7 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         var top = bar.GetTopHandSummaries(5);
         Assert.Equal(new[] { -8.0, -2.0 }, top.Select(t => t.Amount));
         Assert.Equal(-2, bar.GetLastEquity());
-        Assert.Equal(-50, bar.GetAverageWeightPercent());
+        Assert.Equal(-250, bar.GetAverageWeightPercent());
     }
 
     static StatNode Node(string name, double weight, double count, int total) =>

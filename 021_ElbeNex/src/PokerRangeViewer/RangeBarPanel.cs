@@ -238,7 +238,7 @@ namespace PokerRangeViewer
       for (int index = 0; index < handRanges.Count; index++) {
         if (handRanges[index].GetPercent() >= 0)
           break;
-        weight = handRanges[index].Count;
+        weight += handRanges[index].Count;
         count++;
       }
 
@@ -306,13 +306,15 @@ namespace PokerRangeViewer
 
         // The value is red below 0, yellow from 0 to 0.5 inclusive, and green above 0.5. The
         // labels use the same bands, but the middle band is drawn in black.
-        if (value < 0)
-          rangeBar.ColorList.Add(Color.Red);
-        else
-          if (value >= 0.0 && value <= 0.5)
-            rangeBar.ColorList.Add(Color.Yellow);
+        if (rebuild) {
+          if (value < 0)
+            rangeBar.ColorList.Add(Color.Red);
           else
-            rangeBar.ColorList.Add(Color.Green);
+            if (value >= 0.0 && value <= 0.5)
+              rangeBar.ColorList.Add(Color.Yellow);
+            else
+              rangeBar.ColorList.Add(Color.Green);
+        }
 
         //draw line from graph to text
         graphics.DrawLine(pen, this.leftTickX, rowY, this.leftTickX + tickLength, rowY);
@@ -407,7 +409,9 @@ namespace PokerRangeViewer
         removed = false;
         for (int index = 0; index < canvasPanel.Controls.Count; index++)
           if (canvasPanel.Controls[index] is Label && !canvasPanel.Controls[index].Name.Equals("transparentLabel1")) {
+            Control label = canvasPanel.Controls[index];
             canvasPanel.Controls.RemoveAt(index);
+            label.Dispose();
             removed = true;
             break;
           }
