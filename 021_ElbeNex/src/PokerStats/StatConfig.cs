@@ -741,7 +741,7 @@ namespace PokerStats
 					bool flag = false;
 					// This only probes whether a readable config exists at the same place. Null
 					// switches to the alternate tag names below.
-					StatConfig statConfig = LoadConfig(true, fullboardRange, filterAll, stake, false);
+					StatConfig statConfig = LoadConfig(false, fullboardRange, filterAll, stake, false);
 					if (statConfig == null)
 					{
 						flag = true;
