@@ -66,9 +66,10 @@ namespace SettingsStore
         {
             FileStream fileStream = null;
             string key = SettingsLoader.EncryptionKey;
+            string tempPath = filePath + ".tmp";
             try
             {
-                fileStream = new FileStream(filePath, FileMode.Create, FileAccess.Write);
+                fileStream = new FileStream(tempPath, FileMode.Create, FileAccess.Write);
 
                 using (DESCryptoServiceProvider des = new DESCryptoServiceProvider())
                 {
@@ -89,6 +90,11 @@ namespace SettingsStore
                         cryptoStream.FlushFinalBlock();
                     }
                 }
+                fileStream.Flush();
+                fileStream.Close();
+                fileStream = null;
+                File.Copy(tempPath, filePath, true);
+                File.Delete(tempPath);
             }
             catch (Exception)
             {
