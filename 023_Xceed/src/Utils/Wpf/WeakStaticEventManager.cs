@@ -113,7 +113,7 @@ namespace Xceed.Utils.Wpf
 
           // deliver the event to each live listener;
           // a dead WeakReference triggers a cleanup
-          foreach( WeakReference wr in registeredList )
+          foreach( WeakReference wr in registeredList.ToArray() )
           {
             if( ( wr.IsAlive ) && ( wr.Target != null ) )
             {
