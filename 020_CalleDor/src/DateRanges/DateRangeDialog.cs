@@ -300,6 +300,7 @@ namespace DateRanges
             if (presetModeRadio.Checked)
             {
                 UseFixedLabel=true;
+                CustomAmount = -1;
                 Summary = FilterName.Equals(@"gUpB00vSY7YxWKjLZJC.cs[design]:") ? Localizer.Translate(@"gUpB00vSY7YxWKjLZJC.cs[design]:") : FilterName;
             }
             else
