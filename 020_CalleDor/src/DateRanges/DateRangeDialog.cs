@@ -207,6 +207,7 @@ namespace DateRanges
             // fourth item.
             recentUnitCombo.SelectedIndex  = StartupDiagnostics.RuntimeState.ItemLimit < recentUnitCombo.Items.Count ? StartupDiagnostics.RuntimeState.ItemLimit : 0 ;
             hourOffsetInput.Value = StartupDiagnostics.RuntimeState.HourOffset;
+            firstLoad = false;
             // Recomputes at once so callers can read RangeStart, RangeEnd and Summary without the
             // user pressing OK.
             ComputeRange();
