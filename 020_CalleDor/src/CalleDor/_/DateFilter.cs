@@ -215,6 +215,7 @@ namespace CalleDor._
             if (rbAll.Checked)
             {
                 ShowAll = true;
+                LastHands = -1;
                 FilterText = GameType.Equals("All Hands") ? ConfigReader.GetLabelByNb("3251") : GameType;
             }
             else
