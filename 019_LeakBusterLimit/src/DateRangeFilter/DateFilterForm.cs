@@ -275,11 +275,12 @@ namespace DateRangeFilter
         private void ComputeRange()
         {
             FilterTitle = (allHandsRadio.Checked ? Resources2.StringTable.Get(291460) : Resources2.StringTable.Get(291448));
-            // Show-all returns before the offset and before LastCount is reset, so RangeStart,
-            // RangeEnd, FilterDescription and LastCount keep whatever earlier values they had.
+            // Show-all returns before the offset, so RangeStart, RangeEnd and FilterDescription
+            // keep whatever earlier values they had; LastCount goes back to -1 (no count limit).
             if (showAllRadio.Checked)
             {
                 ShowAllRange = true;
+                LastCount = -1;
                 return;
             }
             ShowAllRange = false;
