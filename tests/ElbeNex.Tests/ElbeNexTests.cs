@@ -207,6 +207,16 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         Assert.Equal(form.RangeStart.AddMonths(1), form.RangeEnd);
     }
 
+    [Fact] // Job 11: dates restored from the settings stay in the period dialog when it is first shown.
+    public void PeriodDialogKeepsRestoredDates()
+    {
+        Startup2.StartupChecks.InstallTime = new DateTime(2024, 3, 2);
+        var form = new Filters.DateRangeForm(true, false, true);
+        form.LoadFromSettings();
+        Call(form, "DateRangeForm_Load", form, EventArgs.Empty);
+        Assert.Equal(new DateTime(2024, 3, 2), Get<DateTimePicker>(form, "sinceInput").Value);
+    }
+
     [Fact] // Job 13: the settings files are DES-encrypted with the settings key and read back by it (the key and file names are hidden).
     public void SettingsFileRoundTrip()
     {
