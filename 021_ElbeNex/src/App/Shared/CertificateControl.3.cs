@@ -21,9 +21,8 @@ namespace App.Shared
             Graphics g = panel1.CreateGraphics();
             bool fits = false;
             // Shrinks the font 0.5pt at a time from 8pt until the text fits the panel width. The
-            // loop has no lower bound, so text that never fits keeps shrinking until Font rejects
-            // a non-positive size.
-            while (!fits)
+            // loop stops at 0.5pt, so text that never fits is drawn at that size.
+            while (!fits && emSize > 0.5F)
             {
                 SizeF size = g.MeasureString(text, font);
                 if (size.Width <= panel1.Width) { fits = true; }
@@ -155,9 +154,8 @@ namespace App.Shared
                 filteredGauges.Add(new List<ScoreGaugeControl>());
                 foreach (ScoreGaugeControl gauge in gaugeGroup)
                 {
-                    // Gauges are taken in order until the first one with neither normalization nor
-                    // smoothing; everything after that gauge in the group is dropped, even if it
-                    // would qualify. An empty inner list is still added, so the output keeps one
+                    // Only gauges with normalization or smoothing are kept; any other gauge is
+                    // skipped. An empty inner list is still added, so the output keeps one
                     // entry per source group in the same order.
                     if (gauge.Reading.UseNormalization || gauge.Reading.UseSmoothing)
                     {
@@ -165,7 +163,7 @@ namespace App.Shared
                     }
                     else
                     {
-                        break;
+                        continue;
                     }
                 }
             }
