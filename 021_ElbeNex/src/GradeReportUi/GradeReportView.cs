@@ -2243,12 +2243,13 @@ namespace GradeReportUi
             foreach (DataGridViewRow DGR in instance.resultsDialog.MainGrid.Rows)
             {
                 record = new StatRow();
-                record.VpipPercent = float.Parse(DGR.Cells[4].Value.ToString());
-                record.Score = float.Parse(DGR.Cells[9].Value.ToString());
 
                 // Rows whose first two cells are both empty are skipped.
                 if (DGR.Cells[0].Value == null && DGR.Cells[1].Value == null)
                     continue;
+
+                record.VpipPercent = float.Parse(DGR.Cells[4].Value.ToString());
+                record.Score = float.Parse(DGR.Cells[9].Value.ToString());
 
                 // A row is kept only when its alias matches and its game type matches the mode.
                 // The first type goes with percent mode and the second type goes with the other
