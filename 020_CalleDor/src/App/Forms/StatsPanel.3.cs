@@ -48,12 +48,12 @@ namespace App.Forms
 			foreach (DataGridViewRow row in Instance.Results.mainGrid.Rows)
 			{
 				stats = new PokerHandRules.PlayerStats();
-				stats.ActivePercent = float.Parse(row.Cells[4].Value.ToString());
-				stats.RaisePercent = float.Parse(row.Cells[9].Value.ToString());
 				if (row.Cells[0].Value == null && row.Cells[1].Value == null)
 				{
 					continue;
 				}
+				stats.ActivePercent = float.Parse(row.Cells[4].Value.ToString());
+				stats.RaisePercent = float.Parse(row.Cells[9].Value.ToString());
 				// A row matches when its first cell equals playerName, ignoring case. Its second
 				// cell must also equal the first type string when matchFirstType is true, or the
 				// second type string when it is false.
