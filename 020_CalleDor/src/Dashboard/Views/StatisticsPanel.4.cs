@@ -15,10 +15,6 @@ namespace Dashboard.Views
             foreach (DataGridViewRow row in Instance.Results.mainGrid.Rows)
             {
                 PokerHandRules.PlayerStats stats = new PokerHandRules.PlayerStats();
-                // These two cells are parsed before the null checks below, so every row, including
-                // non-matching ones, must hold numeric text in columns 4 and 9.
-                stats.ActivePercent = float.Parse(row.Cells[4].Value.ToString());
-                stats.RaisePercent = float.Parse(row.Cells[9].Value.ToString());
                 if (row.Cells[0].Value == null || row.Cells[1].Value == null)
                 {
                     continue;
@@ -30,6 +26,8 @@ namespace Dashboard.Views
                 {
                     continue;
                 }
+                stats.ActivePercent = float.Parse(row.Cells[4].Value.ToString());
+                stats.RaisePercent = float.Parse(row.Cells[9].Value.ToString());
                 stats.Date = DateTime.Parse(row.Cells[5].Value.ToString());
                 // Stat columns begin at column 11, and their position gives the field: column 11
                 // is VPIP, column 12 is PFR, and so on. Columns past index 31 are read but
