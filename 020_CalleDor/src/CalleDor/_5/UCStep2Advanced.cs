@@ -845,10 +845,10 @@ namespace CalleDor._5
             foreach (DataGridViewRow r in instance.frmLeakHistory.dgLeakHistory.Rows)
             {
                 HEMData hmd = new HEMData();
-                hmd.CL_bb100 = float.Parse(r.Cells[4].Value.ToString());
-                hmd.Score = float.Parse(r.Cells[9].Value.ToString());
                 if (r.Cells[0].Value == null && r.Cells[1].Value == null)
                     continue;
+                hmd.CL_bb100 = float.Parse(r.Cells[4].Value.ToString());
+                hmd.Score = float.Parse(r.Cells[9].Value.ToString());
                 // A row is kept only when column 0 equals the game type and column 1 is "6 - max"
                 // for 6-max or "full ring" otherwise.
                 if (!r.Cells[0].Value.ToString().ToLower().Trim().Equals(gameType.ToLower()) || (!r.Cells[1].Value.ToString().ToLower().Equals("6 - max") || !is6Max) && (!r.Cells[1].Value.ToString().ToLower().Equals("full ring") || is6Max))
