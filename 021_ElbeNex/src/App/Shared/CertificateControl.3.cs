@@ -57,7 +57,7 @@ namespace App.Shared
             // Rebinds only when a state exists; with no results there is nothing to redraw.
             if (currentState != null) { BindForecast(currentState); }
             contentPanel2.Refresh();
-            contentPanel2.VerticalScroll.Value = verticalScrollValue;
+            contentPanel2.VerticalScroll.Value = Math.Min(verticalScrollValue, contentPanel2.VerticalScroll.Maximum);
             contentPanel2.Refresh();
             contentPanel2.Invalidate();
             contentPanel2.Update();
