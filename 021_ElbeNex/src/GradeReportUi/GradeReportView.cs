@@ -2587,7 +2587,7 @@ namespace GradeReportUi
                 SetDataFromStatPreviewObj(currentStatPanelSelected);
 
             Panel_CtrlClntCln.Refresh();
-            Panel_CtrlClntCln.VerticalScroll.Value = scrollValue;
+            Panel_CtrlClntCln.VerticalScroll.Value = Math.Min(scrollValue, Panel_CtrlClntCln.VerticalScroll.Maximum);
             Panel_CtrlClntCln.Refresh();
             Panel_CtrlClntCln.Invalidate();
             Panel_CtrlClntCln.Update();
