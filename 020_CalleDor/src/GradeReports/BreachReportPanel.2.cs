@@ -638,7 +638,7 @@ namespace GradeReports
 			if (selectedStation != null)
 				ShowStation(selectedStation);
 			itemsPanel.Refresh();
-			itemsPanel.VerticalScroll.Value = scroll;
+			itemsPanel.VerticalScroll.Value = Math.Min(scroll, itemsPanel.VerticalScroll.Maximum);
 			itemsPanel.Refresh();
 			itemsPanel.Invalidate();
 			itemsPanel.Update();
