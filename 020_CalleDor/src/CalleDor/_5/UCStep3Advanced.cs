@@ -1716,7 +1716,7 @@ namespace CalleDor._5
             if (selectedConfigSection != null)
                 ChangeSelectedStat(selectedConfigSection);
             pnlStats.Refresh();
-            pnlStats.VerticalScroll.Value = scrollLoc;
+            pnlStats.VerticalScroll.Value = Math.Min(scrollLoc, pnlStats.VerticalScroll.Maximum);
             pnlStats.Refresh();
             pnlStats.Invalidate();
             pnlStats.Update();
