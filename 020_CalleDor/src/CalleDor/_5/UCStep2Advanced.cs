@@ -1393,7 +1393,7 @@ namespace CalleDor._5
                 ChangeSelectedStat(selectedConfigSection);
 
             pnlStats.Refresh();
-            pnlStats.VerticalScroll.Value = oldScroll;
+            pnlStats.VerticalScroll.Value = Math.Min(oldScroll, pnlStats.VerticalScroll.Maximum);
 			pnlStats.Refresh();
             pnlStats.Invalidate();
             pnlStats.Update();
