@@ -138,7 +138,7 @@ namespace App.Forms
             this.ScrollHost.Refresh();
             // The assignment sits between two refreshes, so the restored offset applies to the
             // relaid content rather than the old layout.
-            this.ScrollHost.VerticalScroll.Value = scrollPosition;
+            this.ScrollHost.VerticalScroll.Value = Math.Min(scrollPosition, this.ScrollHost.VerticalScroll.Maximum);
             this.ScrollHost.Refresh();
             this.ScrollHost.Invalidate();
             this.ScrollHost.Update();
