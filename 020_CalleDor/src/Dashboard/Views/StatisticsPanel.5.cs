@@ -69,7 +69,7 @@ namespace Dashboard.Views
             includeAll = s2.isCollapsed;
             if (currentMeasurement != null) RefreshView(currentMeasurement);
             PreviewList.Refresh();
-            PreviewList.VerticalScroll.Value = vi;
+            PreviewList.VerticalScroll.Value = Math.Min(vi, PreviewList.VerticalScroll.Maximum);
             PreviewList.Refresh();
             PreviewList.Invalidate();
             PreviewList.Update();
