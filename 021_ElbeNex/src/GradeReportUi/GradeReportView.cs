@@ -2178,7 +2178,7 @@ namespace GradeReportUi
                 // DateTime.MinValue.
                 if (int.TryParse(sLastEntry.Substring(sLastEntry.IndexOf(TextResources.lteveJY1T1(7872)) + 1), out lastHandCount))
                 {
-                    if (lastHandCount - pObj.Hands < iDuplicateMaxValue)
+                    if (pObj.Hands - lastHandCount < iDuplicateMaxValue)
                         return;
 
                     tsAlias = FormatHelper.ParseDate(sLastEntry.Substring(0, sLastEntry.IndexOf(TextResources.lteveJY1T1(7878))));
