@@ -2654,7 +2654,7 @@ namespace GradeReportUi
             Font font = new Font(button.Font.FontFamily, fontSize, FontStyle.Bold);
             Graphics g = button.CreateGraphics();
 
-            while (g.MeasureString(text, font).Width > button.Width)
+            while (g.MeasureString(text, font).Width > button.Width && fontSize > 0.5f)
             {
                 fontSize -= 0.5f;
                 font = new Font(button.Font.FontFamily, fontSize, FontStyle.Bold);
