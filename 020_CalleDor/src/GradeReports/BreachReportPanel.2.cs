@@ -601,9 +601,8 @@ namespace GradeReports
 			Font f = new Font(label.Font.FontFamily, currentSize, FontStyle.Bold);
 			Graphics g = label.CreateGraphics();
 			bool done = false;
-			// Shrinks in half-point steps from 8pt until the bold text fits; this loop has no
-			// lower bound on size.
-			while (!done)
+			// Shrinks in half-point steps from 8pt until the bold text fits; it stops at 0.5pt.
+			while (!done && currentSize > 0.5f)
 			{
 				var size = g.MeasureString(labelText, f);
 				if (size.Width <= label.Width)
