@@ -1360,7 +1360,7 @@ namespace CalleDor._5
             Font ft = new Font(bt.Font.FontFamily, fontSize, FontStyle.Bold);
             Graphics g = bt.CreateGraphics();
             bool loop = false;
-            while (!loop)
+            while (!loop && fontSize > 0.5F)
             {
                 if (g.MeasureString(txt, ft).Width <= bt.Width)
                 {
