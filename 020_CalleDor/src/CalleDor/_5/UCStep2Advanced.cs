@@ -1463,7 +1463,7 @@ namespace CalleDor._5
             Graphics tGraphics = bt.CreateGraphics();
             bool fontOK = false;
 
-            while (!fontOK)
+            while (!fontOK && sz > 0.5f)
             {
                 if (tGraphics.MeasureString(st, myFont).Width <= bt.Width)
                 {
