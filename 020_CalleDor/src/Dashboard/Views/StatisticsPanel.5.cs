@@ -33,9 +33,8 @@ namespace Dashboard.Views
             Font font = new Font(panel.Font.FontFamily, size, FontStyle.Bold);
             Graphics g = panel.CreateGraphics();
             // The loop shrinks the bold font in 0.5-point steps from 8 until the text fits the
-            // panel width. If it never fits, the size keeps falling and eventually becomes invalid
-            // for Font.
-            while (true)
+            // panel width. If it never fits, it stops at 0.5 points.
+            while (size > 0.5f)
             {
                 SizeF measured = g.MeasureString(text, font);
                 if (measured.Width <= panel.Width) break;
