@@ -214,6 +214,7 @@ namespace ChartDashboard
                 {
                     normalizedCount = savedConfig.Seats;
                     smoothedCount = savedConfig.Players;
+                    totalWeight = savedConfig.BuyIn;
                 }
                 NameValueLabel.Text = normalizedCount.ToString();
                 DateValueLabel.Text = smoothedCount.ToString();
