@@ -1995,6 +1995,7 @@ namespace GradeReportUi
                 {
                     majorCount = Status.Seats;
                     minorCount = Status.Players;
+                    totalGrade = Status.BuyIn;
                 }
 
                 majorLeaksLabel.Text = majorCount.ToString();
