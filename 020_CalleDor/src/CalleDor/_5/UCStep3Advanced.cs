@@ -717,6 +717,7 @@ namespace CalleDor._5
                 {
                     leaksCount = savedStep3Info.NbLeaks;
                     potentialLeaksCount = savedStep3Info.NbPotentialLeaks;
+                    totalScore = savedStep3Info.TotalScore;
                 }
                 CreateAccuracyChart(th);
 
