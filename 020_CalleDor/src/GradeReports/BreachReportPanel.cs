@@ -415,6 +415,7 @@ namespace GradeReports
                     // stats.
                     correctCount = xml.Rank;
                     incorrectCount = xml.Slot;
+                    totalPoints = xml.Weight;
                 }
                 FommKydsNR(totalHands);
                 correctCountLabel.Text = correctCount.ToString();
