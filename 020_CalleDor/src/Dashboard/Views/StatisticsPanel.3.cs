@@ -338,6 +338,7 @@ namespace Dashboard.Views
                 {
                     majorCount = savedReport.Wins;
                     minorCount = savedReport.Losses;
+                    total = savedReport.Balance;
                 }
 
                 UpdateGauge(hands);
