@@ -246,6 +246,7 @@ namespace App.Forms
 				{
 					winCount = SaveStatObject.Wins;
 					lossCount = SaveStatObject.Losses;
+					totalScore = SaveStatObject.Balance;
 				}
 				firstCountLabel.Text = winCount.ToString();
 				labelAverage.Text = lossCount.ToString();
