@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using GradeReportUi;
 using Mail;
@@ -22,4 +25,13 @@ public class OmahaTests
             new object[] { s.WeightB, s.WeightC, s.UseSmoothing, s.UseNormalization, s.SourceUrl, s.ResultLabel, s.StatusMessage });
         Assert.Throws<ArgumentNullException>(() => new GradeReportView());
     }
+
+    [Fact] // Job 14: the results chart plots the months of a year in order, month 3 before month 10.
+    public void ChartPlotsMonthsInOrder()
+    {
+        var rows = new List<string[]> { new[] { "1", "1", "2012", "10" }, new[] { "2", "2", "2012", "3" } };
+        new Charts.ChartForm(rows, true, "Always").Dispose();
+        Assert.Equal(new[] { "3", "10" }, rows.Select(r => r[3]));
+    }
+
 }
