@@ -34,4 +34,12 @@ public class OmahaTests
         Assert.Equal(new[] { "3", "10" }, rows.Select(r => r[3]));
     }
 
+    [Fact] // Job 5: a report tab whose text never fits its panel is drawn at the smallest font instead of failing.
+    public void ReportTabTextNeverFitting()
+    {
+        var report = FormatterServices.GetUninitializedObject(typeof(App.Shared.CertificateControl));
+        var panel = new DevComponents.DotNetBar.PanelEx { Width = 1, Text = "Fold to a three-bet after raising first in from the button" };
+        typeof(App.Shared.CertificateControl).GetMethod("FitTextToPanel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(report, new object[] { panel });
+        Assert.Equal(0.5f, panel.Font.Size);
+    }
 }
