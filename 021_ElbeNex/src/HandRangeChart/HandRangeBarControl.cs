@@ -238,9 +238,9 @@ namespace HandRangeChart
         }
 
         /// <summary>
-        /// Takes the last pfScUmb5Wd before the threshold, times 100, divided by the number of
-        /// entries passed. For example, 0.3 after 3 entries gives 30 / 3 = 10. With no entries this
-        /// is 0.0 / 0 in double arithmetic, which is NaN.
+        /// Sums pfScUmb5Wd of the entries before the threshold, times 100, divided by their number.
+        /// For example, 0.1, 0.2 and 0.3 give 60 / 3 = 20. With no entries this is 0.0 / 0 in
+        /// double arithmetic, which is NaN.
         /// </summary>
         internal double GetPercentOfRange()
         {
@@ -251,7 +251,7 @@ namespace HandRangeChart
                     break;
                 else
                 {
-                    percentage = handRanges[i].Count;
+                    percentage += handRanges[i].Count;
                     controlVariable++;
                 }
             return (double)percentage * 100 / controlVariable;
