@@ -235,7 +235,9 @@ namespace CalleDor._5Limit
                 {
                     if (pbMiddle.Controls[j] is Label && !pbMiddle.Controls[j].Name.Equals("lbPos"))
                     {
+                        Control removed = pbMiddle.Controls[j];
                         pbMiddle.Controls.RemoveAt(j);
+                        removed.Dispose();
                         found = true;
                         break;
                     }
