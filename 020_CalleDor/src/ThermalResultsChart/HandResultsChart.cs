@@ -237,7 +237,9 @@ namespace ThermalResultsChart
                     // removes nothing.
                     if (this.thermometerPicture.Controls[i] is Label && !this.thermometerPicture.Controls[i].Name.Equals(Support.StringDecoder.Decode(21776)))
                     {
+                        Control oldLabel = this.thermometerPicture.Controls[i];
                         this.thermometerPicture.Controls.RemoveAt(i);
+                        oldLabel.Dispose();
                         removed = true;
                         break;
                     }
