@@ -127,7 +127,9 @@ namespace Iw8HkZ7KmsyK1mf0Xw
                 {
                     if (pictureBox1.Controls[index] is Label && !pictureBox1.Controls[index].Name.Equals(p3wrhXb1Hf8UD4BKavO.r0juanbttm7A6FAMtJ1.ULw2ZqGV4DE(7682)))
                     {
+                        Control removed = pictureBox1.Controls[index];
                         pictureBox1.Controls.RemoveAt(index);
+                        removed.Dispose();
                         removedLabel = true;
                         break;
                     }
