@@ -142,6 +142,19 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         Assert.Equal(-250, bar.GetAverageWeightPercent());
     }
 
+    [Fact] // Job 6: a repaint without new ranges keeps one bar colour per group.
+    public void RangeBarRepaintKeepsColours()
+    {
+        var bar = new PokerRangeViewer.RangeBarPanel();
+        bar.LoadRanges("BTN", new List<StatNode> { Node("A", -8, -4, 10), Node("C", 6, 3, 5) });
+        using (var g = System.Drawing.Graphics.FromImage(new System.Drawing.Bitmap(1, 1)))
+        {
+            Call(bar, "DrawBar", g);
+            Call(bar, "DrawBar", g);
+        }
+        Assert.Equal(2, bar.GetRightBar().ColorList.Count);
+    }
+
     static StatNode Node(string name, double weight, double count, int total) =>
         new StatNode(name, HandRecord.HandBucket.Six, "") { Weight = weight, Count = count, Total = total };
 
