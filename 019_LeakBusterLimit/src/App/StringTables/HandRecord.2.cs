@@ -258,8 +258,16 @@ namespace App.StringTables
             // escaped values.
             query = query.Replace(Resources2.StringTable.GetString(215378), "");
             NpgsqlDataReader reader = database.QueryReader(query);
-            reader.Read();
-            return FromReader(reader);
+            try
+            {
+                reader.Read();
+                return FromReader(reader);
+            }
+            finally
+            {
+                reader.Close();
+                database.Disconnect();
+            }
         }
 
         /// <summary>
