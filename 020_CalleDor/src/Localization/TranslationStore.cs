@@ -211,15 +211,15 @@ namespace Localization {
         }
         
         /// <summary>
-        /// Counterpart of DecryptFile, using CryptoKey for both key and IV. Errors are swallowed,
-        /// which can leave an empty or truncated file behind.
+        /// Counterpart of DecryptFile, using CryptoKey for both key and IV. Errors are swallowed;
+        /// the text goes to a temporary file first, so a failed write leaves the old file as it was.
         /// </summary>
         public static void EncryptToFile(string path, string text)
         {
             FileStream file = null;
             string key = CryptoKey;
             try {
-                file = new FileStream(path, FileMode.Create, FileAccess.Write);
+                file = new FileStream(path + ".tmp", FileMode.Create, FileAccess.Write);
                 DESCryptoServiceProvider des = new DESCryptoServiceProvider();
                 des.Key = System.Text.Encoding.ASCII.GetBytes(key);
                 des.IV = System.Text.Encoding.ASCII.GetBytes(key);
@@ -233,6 +233,8 @@ namespace Localization {
                 // Writes the final padded block. It must run before the file is closed, or the
                 // last block is lost and decryption fails.
                 cryptoStream.FlushFinalBlock();
+                file.Close(); file = null;
+                File.Copy(path + ".tmp", path, true); File.Delete(path + ".tmp");
             }
             catch (Exception) {} finally { if (file != null) { file.Flush(); file.Close(); } }
         }
