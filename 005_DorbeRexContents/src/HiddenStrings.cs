@@ -1,5 +1,5 @@
-// Stand-ins for the missing decoders and resources of the program's hidden strings: each gives back its key as text
-// (PLAN.md, hidden strings). The texts themselves are not in the tree.
+// Stand-ins for the missing decoders and resources of the program's hidden strings: each gives back its key as text.
+// The texts themselves are not in the tree.
 namespace QCY5xNaMqrpfoXjU8k
 {
     public static class gRQUhpwMj0c1iCBwN7

@@ -13,7 +13,7 @@ using RennoRio.Business;
 
 namespace DorbeRex.Business
 {
-    // Stand-in for the missing decoder of the program's hidden strings: it gives back its key (PLAN.md, hidden strings).
+    // Stand-in for the missing decoder of the program's hidden strings: it gives back its key.
     public static class Unencrypter
     {
         public static string Decrypt(string key) { return key; }

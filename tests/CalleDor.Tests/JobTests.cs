@@ -257,7 +257,7 @@ public partial class CalleDorTests
         Assert.Equal(hand.HM2Hand.GameNumber, replayed);
     }
 
-    [Fact] // issue 18: step 4's button
+    [Fact] // step 4's button
     public void Step4ButtonAnalysesTheFirstScenario()
     {
         var m = Main();
@@ -266,7 +266,7 @@ public partial class CalleDorTests
         Modal(() => m.RunStep(4, false));
     }
 
-    [Fact] // issue 18: step 3's run asks for its period and options, then stops at the hidden culture name
+    [Fact] // step 3's run asks for its period and options, then stops at the hidden culture name
     public void Step3RunAsksForItsPeriodAndRuns()
     {
         var m = Main();
@@ -275,7 +275,7 @@ public partial class CalleDorTests
         Assert.Equal(asked, seen.Intersect(asked));
     }
 
-    [Fact] // issue 18: the settings dialog of step 1
+    [Fact] // the settings dialog of step 1
     public void SettingsOkAppliesTheTooltipsToEveryStep()
     {
         Main();
@@ -285,7 +285,7 @@ public partial class CalleDorTests
         Assert.False(Get<ToolTip>(UCStep3.instance, "toolTip").Active);
     }
 
-    [Fact] // issue 18: step 1's complete analysis of the full ring hands
+    [Fact] // step 1's complete analysis of the full ring hands
     public void CompleteAnalysisOfTheFullRingListsItsLeaksOnStep1()
     {
         Main();
@@ -299,11 +299,11 @@ public partial class CalleDorTests
         if (!fr6.Is6Max) { fr6.Is6Max = true; settle(); }
         Assert.NotEqual(0, rows);
         Assert.Equal(CalleDor._5.Step_1.Simple.UCStep1SimpleView.GetAllLeaks(false, null).Count, rows);
-        // issue 23: the progress popup was shown on this thread (no window of a second thread) and closed on it, so it is disposed
+        // the progress popup was shown on this thread (no window of a second thread) and closed on it, so it is disposed
         Assert.True(((Form)typeof(UCStep1).GetField("step1CA", All).GetValue(UCStep1New.Instance)).IsDisposed);
     }
 
-    [Fact] // issue 18: the licence check when the main control loads
+    [Fact] // the licence check when the main control loads
     public void RefusedLicenceOnLoadLeavesOnlyTheFreeSteps()
     {
         var m = Main();
