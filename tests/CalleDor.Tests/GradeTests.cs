@@ -6,7 +6,7 @@ using Xunit;
 
 public partial class CalleDorTests
 {
-    [Fact] // job 18: the grade report grades a stat against its ideal ranges as step 3 does
+    [Fact] // the grade report grades a stat against its ideal ranges as step 3 does
     public void GradeReportScoresAStatLikeStep3()
     {
         Main();

@@ -7,7 +7,7 @@ using Xunit;
 
 public partial class CalleDorTests
 {
-    [Fact] // job 19: step 5's video button starts the player found beside the program, with the lesson's addresses
+    [Fact] // step 5's video button starts the player found beside the program, with the lesson's addresses
     public void VideoButtonStartsThePlayerProcess()
     {
         Main();

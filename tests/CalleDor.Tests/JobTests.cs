@@ -49,7 +49,7 @@ public partial class CalleDorTests
         Modal(a);
     }
 
-    [Fact] // job 1
+    [Fact]
     public void StepButtonsSwitchPanelsAndGateTheFullVersionSteps()
     {
         var m = Main();
@@ -60,7 +60,7 @@ public partial class CalleDorTests
         Assert.Equal(new[] { "AboutDialog" }, Modal(() => m.RunStep(6, true)));
     }
 
-    [Fact] // job 2
+    [Fact]
     public void LicenceStandInRefusesSoTheEditionRunsUnregistered()
     {
         var m = Main();
@@ -70,7 +70,7 @@ public partial class CalleDorTests
         Assert.True(string.IsNullOrEmpty(m.GetRegisteredMail()));
     }
 
-    [Fact] // jobs 3 and 6
+    [Fact]
     public void Step4ThermometersKeepTheLosingOpenRaiseGroupsPerPosition()
     {
         var st = SixMax();
@@ -80,7 +80,7 @@ public partial class CalleDorTests
         Assert.All(mp.Cards, c => Assert.True(c.Amount < 0));
     }
 
-    [Fact] // jobs 3 and 6, step 4's thermometer as HandResultsChart repeats it: the losing groups at the bottom of a seat are summed
+    [Fact] // step 4's thermometer as HandResultsChart repeats it: the losing groups at the bottom of a seat are summed
     public void ThermometerSumsItsLeadingLosingGroups()
     {
         var chart = new ThermalResultsChart.HandResultsChart();
@@ -89,7 +89,7 @@ public partial class CalleDorTests
         Assert.Equal(-600, chart.GetAverageLeadingPercent(), 3);
     }
 
-    [Fact] // job 4
+    [Fact]
     public void OverallStatsComeFromTheHostDatabase()
     {
         var h = HEMData.GetOverallData(true, false, true, From, To, "All Hands", -1, null);
@@ -98,7 +98,7 @@ public partial class CalleDorTests
         Assert.Equal(six.Count(x => x.DidVPIP) * 100f / six.Count, h.CL_VPIP, 3);
     }
 
-    [Fact] // job 5
+    [Fact]
     public void PositionalStatsSplitTheHandsBySeat()
     {
         var byPos = HEMData.GetDataByPosition(true, false, true, From, To, "All Hands", -1, null);
@@ -106,7 +106,7 @@ public partial class CalleDorTests
         Assert.Equal(300, byPos.Sum(h => h.totalhands));
     }
 
-    [Fact] // job 7
+    [Fact]
     public void Step5GroupsTheTroubleHandsAndSavesThem()
     {
         var st = SixMax();
@@ -117,7 +117,7 @@ public partial class CalleDorTests
         Assert.NotNull(Step5Infos.GetStep5Infos(1, true, st, ref all, ref f, ref t, ref g, ref hands, false));
     }
 
-    [Fact] // job 8
+    [Fact]
     public void Step6HoleCardGridReadsHoleCardIdsAndSavesItsFilters()
     {
         Assert.NotNull(Card.GetHoleCardID("AKs"));
@@ -126,7 +126,7 @@ public partial class CalleDorTests
         Assert.NotNull(Step6Infos.GetStep6Infos(1, true, st));
     }
 
-    [Fact] // job 9 (step 8)
+    [Fact] // step 8
     public void Step8SplitsTheHandsByStreetAndSavesThem()
     {
         var st = SixMax();
@@ -137,7 +137,7 @@ public partial class CalleDorTests
             Assert.Equal(st.AllHands.Count(h => (int)h.MaxStreetSeen == street && h.StreetWentAllInAsInt != street), saved[street][1].AllHandsIDs.Count);
     }
 
-    [Fact] // job 16
+    [Fact]
     public void ConfigFilesDecryptIntoStatSections()
     {
         var sections = ConfigReader.GetAllConfigSections(false);
@@ -146,7 +146,7 @@ public partial class CalleDorTests
         Assert.Equal(8 * 6, ConfigReader.GetAllConfigSections(true).Count);
     }
 
-    [Fact] // job 12
+    [Fact]
     public void HandStatisticsCountTheHostsHands()
     {
         var six = SixMax().AllHands;
@@ -155,7 +155,7 @@ public partial class CalleDorTests
         Assert.Equal(six.Count(h => h.DidVPIP) / (float)six.Count, stats.VpipRate(), 4);
     }
 
-    [Fact] // job 13
+    [Fact]
     public void StakeFilterKeepsItsHandsInTheDateRangeAndNonProSeesOnlySmallBlinds()
     {
         var st = SixMax();
@@ -169,7 +169,7 @@ public partial class CalleDorTests
         finally { GlobalClass.Registered = false; }
     }
 
-    [Fact] // job 14
+    [Fact]
     public void DateFilterSettingsPassThroughTheDefaultFilter()
     {
         var first = new DateFilter(true, false, true);
@@ -184,7 +184,7 @@ public partial class CalleDorTests
         Assert.False(second.ShowAll);
     }
 
-    [Fact] // job 15
+    [Fact]
     public void LeakPositionsAreSavedAndReadBackAsOldPositions()
     {
         var st = SixMax();
@@ -196,7 +196,7 @@ public partial class CalleDorTests
         Assert.Equal(new[] { "B", "A" }, StepInfo.GetAllLeakNamesOrdered(true, st));
     }
 
-    [Fact] // job 17
+    [Fact]
     public void StepImageIsUploadedToTheMembersSite()
     {
         Main();
@@ -222,7 +222,7 @@ public partial class CalleDorTests
         Assert.StartsWith("/uploadLBExport.php?trial=", got[1]);
     }
 
-    [Fact] // job 20
+    [Fact]
     public void UpdateListNamesTheNewerDownload()
     {
         string dir = Path.Combine(Path.GetTempPath(), "calledor_update") + "/";
@@ -235,7 +235,7 @@ public partial class CalleDorTests
         Assert.Null(UpdateFuncs.GetFileToDownload("LB"));
     }
 
-    [Fact] // job 20
+    [Fact]
     public void OnlyLaterVersionsCountAsUpdates()
     {
         Assert.True(Mainf.IsOlderVersion("1.9.9.9"));
@@ -243,7 +243,7 @@ public partial class CalleDorTests
         Assert.False(Mainf.IsOlderVersion("2.1.0.0"));
     }
 
-    [Fact] // job 21
+    [Fact]
     public void DoubleClickedHandIsReplayedInTheHost()
     {
         Main();

@@ -7,7 +7,7 @@ using Xunit;
 
 public partial class CalleDorTests
 {
-    [Fact] // job 15: the leaks of a stake kept in the retention file, replaced by the next run's
+    [Fact] // the leaks of a stake kept in the retention file, replaced by the next run's
     public void RetentionKeepsTheLastRunsLeaksOfAStake()
     {
         var st = SixMax();
@@ -23,7 +23,7 @@ public partial class CalleDorTests
         Assert.Equal(("C", -2.5, 40, "12,7"), (c.getLeakName(), c.value, c.chanceToOccur, string.Join(",", c.hands)));
     }
 
-    [Fact] // job 7: step 5 reads back the bb/100 it saved last, not the previous one
+    [Fact] // step 5 reads back the bb/100 it saved last, not the previous one
     public void Step5ReadsBackTheLatestSavedBB100()
     {
         var st = SixMax();
@@ -33,7 +33,7 @@ public partial class CalleDorTests
         Assert.Equal(2.5, Step5Infos.GetStep5Infos(1, true, st, ref all, ref f, ref t, ref gt, ref hands, false).BB100);
     }
 
-    [Fact] // job 8: step 6 keeps a filter's previous bb/100 when it is saved again
+    [Fact] // step 6 keeps a filter's previous bb/100 when it is saved again
     public void Step6KeepsAFiltersPreviousBB100()
     {
         var st = SixMax();
@@ -44,7 +44,7 @@ public partial class CalleDorTests
         Assert.Equal((20.5, first), (leak.BB100, leak.OldBB100));
     }
 
-    [Fact] // job 8: step 6 replaces a filter's advice when it is saved again
+    [Fact] // step 6 replaces a filter's advice when it is saved again
     public void Step6ReplacesAFiltersAdviceWhenSavedAgain()
     {
         var st = SixMax();

@@ -10,7 +10,7 @@ using Xunit;
 
 public partial class CalleDorTests
 {
-    [Fact] // job 10: the opponents the hero lost most to, with their stats from the host report and the shared hands
+    [Fact] // the opponents the hero lost most to, with their stats from the host report and the shared hands
     public void Step9ListsTheBiggestLosersWithTheirReportStatsAndSharedHands()
     {
         // The host report step 9 reads by column: money, hands, bb, then 32 rates (here the hand flags in order).
@@ -32,7 +32,7 @@ public partial class CalleDorTests
         Assert.Equal(opps[0].AllHands.Count, Get<DataGridView>(s9, "dgHands").Rows.Count);
     }
 
-    [Fact] // job 11: nothing in the program calls the detectors; run on the hero's hands, the over-3-bet one finds no such spot
+    [Fact] // nothing in the program calls the detectors; run on the hero's hands, the over-3-bet one finds no such spot
     public void SituationDetectorReportsNoLeakWithoutItsSpots()
         => Assert.Null(HandSituations.LeakReport.SelectBestCandidate2(SixMax(), true, false, false, "All Hands", false, From, To, -1));
 

@@ -7,7 +7,7 @@ using Xunit;
 
 public partial class CalleDorTests
 {
-    [Fact] // job 22: the two other step 1 dashboards
+    [Fact] // the two other step 1 dashboards
     public void OtherDashboardsShowTheClickedStepAndKeepItsNumber()
     {
         Main();
@@ -25,7 +25,7 @@ public partial class CalleDorTests
         }
     }
 
-    [Fact] // job 14: a default kept in hands, filled into a date filter that has no hands unit
+    [Fact] // a default kept in hands, filled into a date filter that has no hands unit
     public void DateFilterWithoutTheHandsUnitTakesADefaultSavedInHands()
     {
         var withHands = new DateFilter(true, true, true);
@@ -41,7 +41,7 @@ public partial class CalleDorTests
         finally { new DateFilter(true, true, true).SetFilterAsDefault(); }
     }
 
-    [Fact] // job 14: a default date range filled into a new date filter survives its first showing
+    [Fact] // a default date range filled into a new date filter survives its first showing
     public void DateFilterShownAfterFillingKeepsTheDefaultRange()
     {
         var first = new DateFilter(true, false, true);
@@ -61,7 +61,7 @@ public partial class CalleDorTests
         finally { new DateFilter(true, true, true).SetFilterAsDefault(); }
     }
 
-    [Fact] // job 14: a date range dialog without the hands unit restores a range saved in hands
+    [Fact] // a date range dialog without the hands unit restores a range saved in hands
     public void DateRangeDialogWithoutTheHandsUnitRestoresARangeSavedInHands()
     {
         var kept = new DateRanges.DateRangeDialog(true, true, true);
@@ -79,7 +79,7 @@ public partial class CalleDorTests
         finally { kept.SaveSettings(); }
     }
 
-    [Fact] // job 3: a seat's thermometer totals every losing hand group, as step 4 reads it for its advice
+    [Fact] // a seat's thermometer totals every losing hand group, as step 4 reads it for its advice
     public void Step4ThermometerTotalsEveryLosingGroup()
     {
         var t = new CalleDor._5Limit.GraphThermometer();

@@ -62,7 +62,7 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
     static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, All).GetValue(o);
     static List<IHM2PlayerHand> Hands => Host.SelectedPlayerHands.ToList();
 
-    [Fact] // Job 18: the module takes the host's services from the container it is handed and keeps the container for the view.
+    [Fact] // the module takes the host's services from the container it is handed and keeps the container for the view.
     public void ModuleTakesHostServices()
     {
         Assert.Equal("Hero", ElbeNexModule.pokerManager.CurrentPlayer.PlayerName);
@@ -70,7 +70,7 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         Assert.NotNull(AppEnv.Instance.Container);
     }
 
-    [Fact] // Job 1: the launcher finds the host's config (registry Uninstall entry), hands the host to the module and its database to the
+    [Fact] // the launcher finds the host's config (registry Uninstall entry), hands the host to the module and its database to the
     // stats queries; Mainf stops at its hidden culture name.
     public void LauncherLoadsHostConfig()
     {
@@ -99,7 +99,7 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         db.Close();
     }
 
-    [Fact] // Job 2: the licence stand-in refuses, so the code's unlicensed path runs: no licence type, no serial, registration page not opened.
+    [Fact] // the licence stand-in refuses, so the code's unlicensed path runs: no licence type, no serial, registration page not opened.
     public void LicenceRefusedRunsUnlicensedPath()
     {
         var main = Mainf.Instance ?? new Mainf();
@@ -111,7 +111,7 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         Assert.False(Activation2.AppState.GetIsActive());
     }
 
-    [Fact] // Job 3: run-all goes through steps 2 to 7 one after the other; a step that fails (hidden strings) is logged and the next runs.
+    [Fact] // run-all goes through steps 2 to 7 one after the other; a step that fails (hidden strings) is logged and the next runs.
     public void StepOneRunsEveryStep()
     {
         var step1 = new UCStep1();
@@ -121,7 +121,7 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         Assert.Equal(4, Get<ElbeNex.Step_1.WaterDrop[]>(step1, "drops").Single(d => d.Selected).StepNumber);
     }
 
-    [Fact] // Job 4: the gauge rating of a stat: 10 inside its range, falling by the slider's step outside it.
+    [Fact] // the gauge rating of a stat: 10 inside its range, falling by the slider's step outside it.
     public void GaugeRatingRule()
     {
         Assert.Equal(10, Mainf.ComputeRatingScore(25, 30, 20, "10x_10"));
@@ -130,7 +130,7 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         Assert.Equal(1, Mainf.ComputeRatingScore(300, 30, 20, "10x_10"));
     }
 
-    [Fact] // Job 6: the range bar of a position summarises its leading losing hand groups.
+    [Fact] // the range bar of a position summarises its leading losing hand groups.
     public void RangeBarSummarisesLosingGroups()
     {
         var bar = new PokerRangeViewer.RangeBarPanel();
@@ -142,7 +142,7 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         Assert.Equal(-250, bar.GetAverageWeightPercent());
     }
 
-    [Fact] // Job 6: a repaint without new ranges keeps one bar colour per group.
+    [Fact] // a repaint without new ranges keeps one bar colour per group.
     public void RangeBarRepaintKeepsColours()
     {
         var bar = new PokerRangeViewer.RangeBarPanel();
@@ -158,7 +158,7 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
     static StatNode Node(string name, double weight, double count, int total) =>
         new StatNode(name, HandRecord.HandBucket.Six, "") { Weight = weight, Count = count, Total = total };
 
-    [Fact] // Job 8: a hand group tile lists its hands; a double-click replays the hand in the host.
+    [Fact] // a hand group tile lists its hands; a double-click replays the hand in the host.
     public void HandGroupListsAndReplaysHands()
     {
         var panel = new App.Selection.DateRangePanel();
@@ -170,7 +170,7 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         Assert.Equal(1002, AppEnv.Instance.LastReplayed);
     }
 
-    [Fact] // Job 9: the hand filters of screen 7 pick the stake's hands by board texture, losers first.
+    [Fact] // the hand filters of screen 7 pick the stake's hands by board texture, losers first.
     public void BoardFiltersPickHands()
     {
         var filters = new Step7DataFiltering();
@@ -195,7 +195,7 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         Assert.Equal("BTN", Hm2PlayerHandHelper.GetPositionType(byGame[1001]));
     }
 
-    [Fact] // Job 12: stats of the selected hands: hand count, net, bb/100, VPIP and PFR shares; the stake filter keeps its window exclusive.
+    [Fact] // stats of the selected hands: hand count, net, bb/100, VPIP and PFR shares; the stake filter keeps its window exclusive.
     public void StatsForSelectedHands()
     {
         var hands = HandFiltering.HandSelector.SelectHands(true, false, false, false, new DateTime(2024, 3, 1), new DateTime(2024, 3, 4), "", Plo, 0, Hands).ToList();
@@ -208,7 +208,7 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         Assert.Equal(1 / 3f, stats.GetPfrPart(), 3);
     }
 
-    [Fact] // Job 11: the period dialog turns the stored choice "this month" (on the first run's other defaults) into its date range.
+    [Fact] // the period dialog turns the stored choice "this month" (on the first run's other defaults) into its date range.
     public void PeriodDialogThisMonth()
     {
         Startup2.StartupChecks.IsThisMonth = true;
@@ -220,7 +220,7 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         Assert.Equal(form.RangeStart.AddMonths(1), form.RangeEnd);
     }
 
-    [Fact] // Job 11: dates restored from the settings stay in the period dialog when it is first shown.
+    [Fact] // dates restored from the settings stay in the period dialog when it is first shown.
     public void PeriodDialogKeepsRestoredDates()
     {
         Startup2.StartupChecks.InstallTime = new DateTime(2024, 3, 2);
@@ -230,7 +230,7 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         Assert.Equal(new DateTime(2024, 3, 2), Get<DateTimePicker>(form, "sinceInput").Value);
     }
 
-    [Fact] // Job 13: the settings files are DES-encrypted with the settings key and read back by it (the key and file names are hidden).
+    [Fact] // the settings files are DES-encrypted with the settings key and read back by it (the key and file names are hidden).
     public void SettingsFileRoundTrip()
     {
         string file = Path.GetTempFileName();
@@ -242,7 +242,7 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         Assert.Null(SettingsStore.SettingsLoader.DecryptFile(file + ".none", "k3yk3yk3"));
     }
 
-    [Fact] // Job 14: the saved rows are written to the stats file with a header line, one line per row of both grids.
+    [Fact] // the saved rows are written to the stats file with a header line, one line per row of both grids.
     public void SavedRowsExport()
     {
         Mainf.LHfile = Path.GetTempFileName();
@@ -259,7 +259,7 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         Assert.Contains("7", lines[1]);
     }
 
-    [Fact] // Job 16: an update is offered when the manifest at the update address holds a newer version for the key.
+    [Fact] // an update is offered when the manifest at the update address holds a newer version for the key.
     public void UpdateCheckReadsManifest()
     {
         string dir = Path.Combine(Path.GetTempPath(), "elbenex_updates");
@@ -272,7 +272,7 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         Assert.False(UpdateService.UpdateHelper.IsUpdateCheckDue("old", false));
     }
 
-    [Fact] // Job 17: the launcher's error log starts anew and then appends time-stamped lines.
+    [Fact] // the launcher's error log starts anew and then appends time-stamped lines.
     public void LauncherLogAppends()
     {
         MainForm.AppendLog("first", false);
@@ -285,7 +285,7 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
     static DataGridViewCellMouseEventArgs Row(int row) => new DataGridViewCellMouseEventArgs(0, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
     static List<ExHm2PlayerHand> ExHands => Hands.Select(h => new ExHm2PlayerHand(h) { NetAmountWon = (double)h.NetAmountWon }).ToList();
 
-    [Fact] // Job 7: a hand statistics tile lists its hands (losers first); a double-click replays the hand in the host.
+    [Fact] // a hand statistics tile lists its hands (losers first); a double-click replays the hand in the host.
     public void HandStatisticsTileListsHands()
     {
         var panel = new Controls.ValueGrid.DateSelectionPanel();
@@ -297,7 +297,7 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         Assert.Equal(1002, AppEnv.Instance.LastReplayed);
     }
 
-    [Fact] // Job 10: selecting an opponent lists the hands played against him; the row's replay tag is set after a hidden column name, so it stays empty.
+    [Fact] // selecting an opponent lists the hands played against him; the row's replay tag is set after a hidden column name, so it stays empty.
     public void OpponentHandsListed()
     {
         var view = new HandHistory.HandHistoryView();
@@ -309,7 +309,7 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         Assert.Null(hands.Rows[0].Tag);
     }
 
-    [Fact] // Job 10: the opponent's hands show the EV difference, stored in cents, in dollars.
+    [Fact] // the opponent's hands show the EV difference, stored in cents, in dollars.
     public void OpponentHandsShowEvInDollars()
     {
         var loaded = new System.Collections.Concurrent.BlockingCollection<IHM2PlayerHand>();
@@ -327,7 +327,7 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         Assert.Equal(2.5, Convert.ToDouble(Get<DataGridView>(view, "dataGridView1").Rows[0].Cells[12].Value));
     }
 
-    [Fact] // Job 15: a note opens in the embedded browser window, in its status view.
+    [Fact] // a note opens in the embedded browser window, in its status view.
     public void NoteOpensInBrowserWindow()
     {
         Mainf.ShowNoteWindow("Medium Ranges", false);
@@ -335,14 +335,14 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         Mainf.ActivationService.Close();
     }
 
-    [Fact] // Jobs 4 and 5: the stat gauges and the results report stop where they read their settings file, whose name is hidden.
+    [Fact] // the stat gauges and the results report stop where they read their settings file, whose name is hidden.
     public void GaugeScreensStopAtHiddenSettingsFile()
     {
         Assert.Throws<ArgumentNullException>(() => SettingsStore.SettingsLoader.ReadSettingLines(false, false));
         Assert.Throws<ArgumentNullException>(() => new App.Shared.CertificateControl());
     }
 
-    [Fact] // Job 19: the screens nothing opens are built.
+    [Fact] // the screens nothing opens are built.
     public void UnopenedScreensBuild()
     {
         new StakeViewer.StakeSummaryPanel().Dispose();

@@ -9,7 +9,7 @@ using Xunit;
 
 public class OmahaTests
 {
-    [Fact] // Job 19: the grade report grades a stat inside its range by its value bands (10 and 3 give 6.5: a minor leak) and
+    [Fact] // the grade report grades a stat inside its range by its value bands (10 and 3 give 6.5: a minor leak) and
     // picks the advice for the side of the target it falls on; the screen itself stops where it reads its hidden settings file.
     public void GradeReportGradesStat()
     {
@@ -26,7 +26,7 @@ public class OmahaTests
         Assert.Throws<ArgumentNullException>(() => new GradeReportView());
     }
 
-    [Fact] // Job 14: the results chart plots the months of a year in order, month 3 before month 10.
+    [Fact] // the results chart plots the months of a year in order, month 3 before month 10.
     public void ChartPlotsMonthsInOrder()
     {
         var rows = new List<string[]> { new[] { "1", "1", "2012", "10" }, new[] { "2", "2", "2012", "3" } };
@@ -34,7 +34,7 @@ public class OmahaTests
         Assert.Equal(new[] { "3", "10" }, rows.Select(r => r[3]));
     }
 
-    [Fact] // Job 5: a report tab whose text never fits its panel is drawn at the smallest font instead of failing.
+    [Fact] // a report tab whose text never fits its panel is drawn at the smallest font instead of failing.
     public void ReportTabTextNeverFitting()
     {
         var report = FormatterServices.GetUninitializedObject(typeof(App.Shared.CertificateControl));
