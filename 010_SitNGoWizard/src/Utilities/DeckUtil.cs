@@ -600,12 +600,12 @@ namespace SitNGoWizard.Utilities
                     }
                     else
                     {
-                        percentage = (double)12 / 1326;
+                        percentage = (double)12 / TOTAL_HAND_COUNT;
                     }
                     break;
                 case 3:
                     // Any three-character hand counts as suited here, whatever its last character.
-                    percentage = (double)4 / 1326;
+                    percentage = (double)4 / TOTAL_HAND_COUNT;
                     break;
             }
             return percentage;
@@ -683,7 +683,7 @@ namespace SitNGoWizard.Utilities
         public static double HandCountToHandRange(int handCount)
         {
             // Example: 12 offsuit combinations give 12/1326, about 0.905%.
-            return ((double)handCount / (double)1326);
+            return ((double)handCount / (double)TOTAL_HAND_COUNT);
         }
 
         /// <summary>
