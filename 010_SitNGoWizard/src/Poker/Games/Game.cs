@@ -447,7 +447,7 @@ namespace SitNGoWizard.Poker.Games {
 		/// <returns>Array of ranked hands</returns>
 		override public string[] GetHeroHandRanking(bool isFinalTable) {
 			List<string> list = new List<string>();
-			if ((HandSources.Quiz == this.HandSource) && (this.HandEquities != null) && (169 == this.HandEquities.Keys.Count)) {
+			if ((HandSources.Quiz == this.HandSource) && (this.HandEquities != null) && (DeckUtil.UNIQUE_HAND_COUNT == this.HandEquities.Keys.Count)) {
 				IEnumerable<string> result = (from e in this.HandEquities.Values
 								where e.IsFinalTable == this.IsFinalTable
 								select e.Hand);
@@ -801,8 +801,8 @@ namespace SitNGoWizard.Poker.Games {
 				value = node.HandRange.ExcludeRange;
 			}
 			// There is a floor on the lower jitter bound.
-			if (value < 0.004524886877828055) {
-				value = 0.004524886877828055;
+			if (value < DeckUtil.MIN_HAND_RANGE) {
+				value = DeckUtil.MIN_HAND_RANGE;
 			}
 			return value;
 		}
