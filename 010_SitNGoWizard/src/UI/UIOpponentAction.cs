@@ -27,10 +27,10 @@ namespace SitNGoWizard.UI
         public string Action { get; private set; }
         private IActionData actionData { get; set; }
         /// <summary>
-        /// Editable only for opponents that did not check, and only while bit 256 of the game flags
+        /// Editable only for opponents that did not check, and only while the game's ReviewOnly flag
         /// is clear.
         /// </summary>
-        public bool AllowEditHandRange { get { return (actionData.Player != actionData.Player.Game.Hero && actionData.ActionType != ActionType.Check && (0 == (256 & (int)actionData.Player.Game.Flags))); } }
+        public bool AllowEditHandRange { get { return (actionData.Player != actionData.Player.Game.Hero && actionData.ActionType != ActionType.Check && (0 == ((int)GameFlags.ReviewOnly & (int)actionData.Player.Game.Flags))); } }
 
         #endregion
 
