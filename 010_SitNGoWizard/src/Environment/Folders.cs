@@ -267,8 +267,7 @@ namespace SitNGoWizard.Environment
 			get
 			{
 				// Three more levels above HM2DesktopFolder.
-				string folderPath = Path.Combine (HM2DesktopFolder, @"..\..\..\SitNGoWizardR1\");
-				return folderPath;
+				return Path.Combine (HM2DesktopFolder, @"..\..\..\SitNGoWizardR1\");
 			}
 		}
 
