@@ -80,9 +80,7 @@ namespace SitNGoWizard.Poker
                 for (int i = 0; i < stacks.Length; ++i)
                     sum_stacks += stacks[i];
 
-                double equity_first = stacks[player] / sum_stacks;
-
-                return equity_first;
+                return stacks[player] / sum_stacks;
             }
 
             double equity = 0;
@@ -224,9 +222,7 @@ namespace SitNGoWizard.Poker
                     sum_stacks += stacks[i];
                 }
 
-                double equity_first = (double) stacks[player] / sum_stacks;
-
-                return equity_first;
+                return (double) stacks[player] / sum_stacks;
             }
 
             // Each recursion level removes one player, so this ends the deep places early. With 9

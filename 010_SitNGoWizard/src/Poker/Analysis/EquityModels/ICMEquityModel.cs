@@ -108,8 +108,7 @@ namespace SitNGoWizard.Poker.Analysis.EquityModels
                     sum += stacks[k];
                 }
 
-                double equity = stacks[player] / sum;
-                return equity;
+                return stacks[player] / sum;
             }
 
             // Sum over every other player finishing first, then recurse on the remaining stacks.
@@ -161,8 +160,7 @@ namespace SitNGoWizard.Poker.Analysis.EquityModels
                     sum += stacks[z];
                 // Dividing as double keeps the fraction. If every stack is zero, this gives NaN
                 // rather than throwing.
-                double e = stacks[player] / (double)sum;
-                return e;
+                return stacks[player] / (double)sum;
             }
 
             // Pruning: once fewer than _minStackCount stacks remain, this branch counts as 0. With
