@@ -200,9 +200,7 @@ namespace SitNGoWizard.Utilities
             double value1 = ComputeLinearInterpolation(rowDelta, m_rowKeys[rowLow], m_rowKeys[rowHigh], m_values2D[rowLow, colLow], m_values2D[rowHigh, colLow]);
             double value2 = ComputeLinearInterpolation(rowDelta, m_rowKeys[rowLow], m_rowKeys[rowHigh], m_values2D[rowLow, colHigh], m_values2D[rowHigh, colHigh]);
 
-            double value = ComputeLinearInterpolation(colDelta, m_colKeys[colLow], m_colKeys[colHigh], value1, value2);
-
-            return value;
+            return ComputeLinearInterpolation(colDelta, m_colKeys[colLow], m_colKeys[colHigh], value1, value2);
         }
     }
 }

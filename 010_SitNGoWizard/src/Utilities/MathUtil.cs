@@ -18,8 +18,7 @@ namespace SitNGoWizard.Utilities
 				return lowValue; // prevent division by zero
 			}
 			double t = (delta - low) / (high - low);
-			double value = t * (highValue - lowValue) + lowValue;
-			return value;
+			return t * (highValue - lowValue) + lowValue;
 		}
 
 		/// <summary>
