@@ -312,8 +312,8 @@ namespace SitNGoWizard.Poker.OpponentModels
                     maxStack = game.Players[i].Stack;
                 }
             }
-            double minimumStack = (maxStack < game.Players[playerIndex].Stack) ? (double) maxStack : (double) game.Players[playerIndex].Stack;
-            return ToBigBlinds((int)minimumStack, game.BigBlind);
+            int minimumStack = (maxStack < game.Players[playerIndex].Stack) ? maxStack : game.Players[playerIndex].Stack;
+            return ToBigBlinds(minimumStack, game.BigBlind);
         }
         
         protected static double ToBigBlinds(int amount, int bigBlind)
