@@ -1480,7 +1480,7 @@ namespace SitNGoWizard.Poker.Games {
 			}
 			int actionIndex = 0;
 			for (int i = 0; i < Actions[0].Count; i++) {
-				IAction action = (IAction)Actions[0][i];
+				IAction action = Actions[0][i];
 				if (ActionType.Decision == (ActionType.Decision & action.ActionType)) {
 					actionIndex = i;
 					break;
