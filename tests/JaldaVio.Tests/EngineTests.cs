@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using Calculations;
-using HQWeMEFrQAbfXXMSPDm;
+using Hands;
 using MessageLog;
 using PlayerStatistics;
 using Settings;

@@ -12,7 +12,7 @@ using Forms.HandRange;
 using HandHistories;
 using HandHistoryFormatting;
 using HandSelectorWindows;
-using HQWeMEFrQAbfXXMSPDm;
+using Hands;
 using NordeVio.Shared.Enums;
 using RangeModels;
 using Reports;
@@ -28,7 +28,7 @@ namespace JaldaVio.Tests
         {
             var main = FrmMain.Instance = new FrmMain();
             main.Show();
-            main.LoadHandHistory(Hands);
+            main.LoadHandHistory(Util.Hands);
             Assert.Equal("2c7d9hJs3c", main.Board);
             Assert.Equal("KsKc", main.SeatHands[1].Cards);
             main.RunEquity();
@@ -73,7 +73,7 @@ namespace JaldaVio.Tests
         public void HandHistoryParseSortExport()
         {
             var hands = new List<HandHistory>();
-            foreach (string block in Hands.Replace("\r", "").Split(new[] { "\n\n" }, 0))
+            foreach (string block in Util.Hands.Replace("\r", "").Split(new[] { "\n\n" }, 0))
             {
                 var lines = new List<string>(block.Split('\n'));
                 var entries = new List<Entry>();

@@ -1,6 +1,6 @@
 using DnI9y5FBywwdRUDDZrH;
 using HandHistories;
-using HQWeMEFrQAbfXXMSPDm;
+using Hands;
 using MessageLog;
 using Settings;
 using Simulator;

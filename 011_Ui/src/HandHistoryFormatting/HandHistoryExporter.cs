@@ -1,5 +1,5 @@
 using HandHistories;
-using HQWeMEFrQAbfXXMSPDm;
+using Hands;
 using khED8RS5831K2yMfYF5;
 using PlayerStatistics;
 using Calculations;

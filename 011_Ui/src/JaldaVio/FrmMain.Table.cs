@@ -12,7 +12,7 @@ using DevComponents.DotNetBar;
 using Equity;
 using HandHistories;
 using HandSelectorWindows;
-using HQWeMEFrQAbfXXMSPDm;
+using Hands;
 using Forms.HandRange;
 using Models;
 using NordeVio.Shared.Enums;

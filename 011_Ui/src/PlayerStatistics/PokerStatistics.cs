@@ -1,5 +1,5 @@
 using NordeVio.Shared.Enums;
-using HQWeMEFrQAbfXXMSPDm;
+using Hands;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;

@@ -4,7 +4,7 @@ namespace Reports
     internal class Report
     {
         internal System.Collections.Generic.List<string> Titles;
-        internal System.Collections.Generic.List<HQWeMEFrQAbfXXMSPDm.Entry> Entries;
+        internal System.Collections.Generic.List<Hands.Entry> Entries;
         internal System.Collections.Generic.List<khED8RS5831K2yMfYF5.Sample> Samples;
         internal System.Collections.Generic.List<khED8RS5831K2yMfYF5.Sample> Alerts;
         internal double TotalWeight;

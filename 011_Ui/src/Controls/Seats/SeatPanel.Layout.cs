@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using CardImages;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using HQWeMEFrQAbfXXMSPDm;
+using Hands;
 
 namespace Controls.Seats
 {

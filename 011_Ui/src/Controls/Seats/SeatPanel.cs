@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using HQWeMEFrQAbfXXMSPDm;
+using Hands;
 
 namespace Controls.Seats
 {

@@ -1,4 +1,4 @@
-namespace HQWeMEFrQAbfXXMSPDm
+namespace Hands
 {
     /// <summary>
     /// One player of a hand or seat: Cards holds a hand ("AhKd") or a range ("QQ,AKs").
