@@ -1,6 +1,6 @@
 using HandHistories;
 using Hands;
-using khED8RS5831K2yMfYF5;
+using PokerActions;
 using PlayerStatistics;
 using Calculations;
 using System;

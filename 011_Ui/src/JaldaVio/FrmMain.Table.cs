@@ -190,8 +190,8 @@ namespace JaldaVio
             {
                 Titles = new List<string> { "Board: " + (this.board.Length > 0 ? this.board : "none") },
                 Entries = entries,
-                Samples = new List<khED8RS5831K2yMfYF5.Sample>(),
-                Alerts = new List<khED8RS5831K2yMfYF5.Sample>(),
+                Samples = new List<PokerActions.Sample>(),
+                Alerts = new List<PokerActions.Sample>(),
                 TotalWeight = this.equityResult.Shares.Count
             });
         }

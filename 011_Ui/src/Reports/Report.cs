@@ -5,8 +5,8 @@ namespace Reports
     {
         internal System.Collections.Generic.List<string> Titles;
         internal System.Collections.Generic.List<Hands.Entry> Entries;
-        internal System.Collections.Generic.List<khED8RS5831K2yMfYF5.Sample> Samples;
-        internal System.Collections.Generic.List<khED8RS5831K2yMfYF5.Sample> Alerts;
+        internal System.Collections.Generic.List<PokerActions.Sample> Samples;
+        internal System.Collections.Generic.List<PokerActions.Sample> Alerts;
         internal double TotalWeight;
         /// <summary>
         /// All four lists start null and TotalWeight starts at zero; create the lists before adding

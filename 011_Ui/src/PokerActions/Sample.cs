@@ -1,4 +1,4 @@
-namespace khED8RS5831K2yMfYF5
+namespace PokerActions
 {
     /// <summary>
     /// One action of a hand: who did what on which street.
