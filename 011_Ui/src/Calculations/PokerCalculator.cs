@@ -1,4 +1,4 @@
-using DnI9y5FBywwdRUDDZrH;
+using HandRecords;
 using HandHistories;
 using Hands;
 using MessageLog;

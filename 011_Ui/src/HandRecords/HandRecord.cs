@@ -1,4 +1,4 @@
-namespace DnI9y5FBywwdRUDDZrH
+namespace HandRecords
 {
     /// <summary>
     /// A player whose hole cards a hand history shows.
