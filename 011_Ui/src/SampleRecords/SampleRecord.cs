@@ -12,7 +12,7 @@ namespace SampleRecords
         public float Elapsed;
         public float Weight;
         public float Score;
-        public QoTFw0SkGXcmDE51NVf.CallStats.stack_depths StackDepths;
+        public CallStatistics.CallStats.stack_depths StackDepths;
         public bool IsSampled;
         public bool IsTruncated;
         public bool IsInlined;

@@ -1,4 +1,4 @@
-namespace QoTFw0SkGXcmDE51NVf
+namespace CallStatistics
 {
     internal class CallStats
     {
