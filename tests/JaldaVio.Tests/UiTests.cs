@@ -191,10 +191,10 @@ namespace JaldaVio.Tests
             App.AssemblyResolving.AssemblyResolver.EnsureHandlerRegistered();
             Assert.Null(Type.GetType("X, NoSuchAssembly"));
             Assert.Null(new Licensing.SerialKeyHelper().BuildKey());
-            FrmMain.Instance = Launch.Program.YYe4Lg3XK8 = new FrmMain { HandHistoryText = "abc" };
+            FrmMain.Instance = Launch.Program.MainForm = new FrmMain { HandHistoryText = "abc" };
             var viewer = new DocumentViewer.DocumentViewerForm("t", "m", "f", true);
             viewer.GetType().GetMethod("OnMaximizeClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(viewer, new object[] { null, null });
-            Assert.Equal(FormWindowState.Maximized, Launch.Program.YYe4Lg3XK8.WindowState);
+            Assert.Equal(FormWindowState.Maximized, Launch.Program.MainForm.WindowState);
             var state = new StatusDisplay.TableState();
             state.UpdateRiskLevel(new StatusDisplay.Likelihood { Phase1 = 5, Phase2 = 3, Phase3 = 2 }, 0);
             Assert.Equal("(3)", F<Label>(state, "phaseTwoLabel").Text);

@@ -13,7 +13,7 @@ namespace DocumentViewer
 {
 	/// <summary>
 	/// Borderless document window whose title bar doubles as a drag handle; maximise and restore
-	/// act on Program.YYe4Lg3XK8, not on this form.
+	/// act on Program.MainForm, not on this form.
 	/// </summary>
 	internal class DocumentViewerForm : FrmDPI
 	{
@@ -253,7 +253,7 @@ namespace DocumentViewer
 		private void OnRestoreClick(object sender, EventArgs args)
 		{
 			this.maximizeButton.Image = Resources.maximise;
-			Program.YYe4Lg3XK8.WindowState = FormWindowState.Normal;
+			Program.MainForm.WindowState = FormWindowState.Normal;
 		}
 
 		
@@ -267,7 +267,7 @@ namespace DocumentViewer
 		private void OnMaximizeClick(object sender, EventArgs args)
 		{
 			this.maximizeButton.Image = Resources.restore;
-			Program.YYe4Lg3XK8.WindowState = FormWindowState.Maximized;
+			Program.MainForm.WindowState = FormWindowState.Maximized;
 		}
 	}
 }

@@ -14,7 +14,7 @@ internal static class Program
 	/// <summary>
 	/// The main window, kept here so other windows (DocumentViewerForm) can maximise or restore it.
 	/// </summary>
-	internal static FrmMain YYe4Lg3XK8;
+	internal static FrmMain MainForm;
 
 	/// <summary>
 	/// STAThread is required because Windows Forms and its COM-based controls need a
@@ -32,8 +32,8 @@ internal static class Program
 		DraggableSplashForm splash = new DraggableSplashForm();
 		splash.Show();
 		Application.DoEvents();
-		Program.YYe4Lg3XK8 = FrmMain.Instance = new FrmMain();
-		Program.YYe4Lg3XK8.Shown += (sender, e) => splash.Close();
-		Application.Run(Program.YYe4Lg3XK8);
+		Program.MainForm = FrmMain.Instance = new FrmMain();
+		Program.MainForm.Shown += (sender, e) => splash.Close();
+		Application.Run(Program.MainForm);
 	}
 }
