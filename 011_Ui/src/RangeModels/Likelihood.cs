@@ -648,11 +648,11 @@ namespace RangeModels
         internal static List<HandRange2> FilterRange(List<HandRange2> handsInRange)
         {
             List<HandRange2> list = new List<HandRange2>();
-            foreach (HandRange2 likelihood23ItemEx in handsInRange)
+            foreach (HandRange2 entry in handsInRange)
             {
-                if (likelihood23ItemEx.IsSelected)
+                if (entry.IsSelected)
                 {
-                    list.Add(likelihood23ItemEx);
+                    list.Add(entry);
                 }
             }
             return list;
