@@ -29,8 +29,8 @@ namespace Calculations
       List<HandRecord> handRecordList = PokerCalculator.LoadHandRecords(handText, players, out streets, out board);
       if (handRecordList.Count < 2)
         return new double[0];
-      List<double[]> shares = EquityCalculatorMain.CalculateEquity(nameof (PokerCalculator), handRecordList.ConvertAll<string>((Converter<HandRecord, string>) (record => record.Cards)), "");
-      return shares == null ? new double[0] : shares.ConvertAll<double>((Converter<double[], double>) (share => share[2])).ToArray();
+      List<double[]> shares = EquityCalculatorMain.CalculateEquity(nameof (PokerCalculator), handRecordList.ConvertAll<string>(record => record.Cards), "");
+      return shares == null ? new double[0] : shares.ConvertAll<double>(share => share[2]).ToArray();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -48,8 +48,8 @@ namespace Calculations
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static object[] BuildRowValues(string name, string value) => new object[2]
     {
-      (object) name,
-      (object) value
+      name,
+      value
     };
 
     [MethodImpl(MethodImplOptions.NoInlining)]
