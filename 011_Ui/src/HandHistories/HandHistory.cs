@@ -69,7 +69,7 @@ namespace HandHistories
       {
         this.HandId = match.Groups[1].Value;
         this.Stakes = match.Groups[2].Value;
-        this.PlayedAt = DateTime.ParseExact(match.Groups[3].Value, "yyyy/MM/dd H:mm:ss", (IFormatProvider) CultureInfo.InvariantCulture);
+        this.PlayedAt = DateTime.ParseExact(match.Groups[3].Value, "yyyy/MM/dd H:mm:ss", CultureInfo.InvariantCulture);
       }
       this.IsRealMoney = this.Stakes != null && this.Stakes.Contains("$");
       this.TableName = Regex.Match(this.Notes, "Table '([^']*)'").Groups[1].Value;
@@ -109,7 +109,7 @@ namespace HandHistories
       if (match.Success)
       {
         string name = match.Groups[1].Value + match.Groups[2].Value;
-        Entry entry = entries.Find((Predicate<Entry>) (item => item.Name == name));
+        Entry entry = entries.Find(item => item.Name == name);
         if (entry != null)
           entry.Cards = match.Groups[3].Value.Replace(" ", "");
       }
@@ -135,7 +135,7 @@ namespace HandHistories
 
     private static double Amount(string text)
     {
-      double.TryParse(text.Replace(",", ""), NumberStyles.Float, (IFormatProvider) CultureInfo.InvariantCulture, out double result);
+      double.TryParse(text.Replace(",", ""), NumberStyles.Float, CultureInfo.InvariantCulture, out double result);
       return result;
     }
 
@@ -159,12 +159,12 @@ namespace HandHistories
     internal static Image CreateCardImage(string[] cards)
     {
       Bitmap bitmap = new Bitmap(Math.Max(1, cards.Length * 30), 21);
-      using (Graphics graphics = Graphics.FromImage((Image) bitmap))
+      using (Graphics graphics = Graphics.FromImage(bitmap))
       {
         for (int index = 0; index < cards.Length; ++index)
           graphics.DrawImage(CardImage.LoadCardImage(cards[index]), index * 30, 0);
       }
-      return (Image) bitmap;
+      return bitmap;
     }
 
     /// <summary>
