@@ -29,13 +29,13 @@ namespace HandHistoryFormatting
     private static string footerText;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private static string FormatEntry(Entry entry, string format) => string.Format((IFormatProvider) CultureInfo.InvariantCulture, format, (object) entry.Name, (object) entry.Seat, (object) entry.Stack, (object) (entry.Cards ?? ""), (object) (entry.Equity * 100.0));
+    private static string FormatEntry(Entry entry, string format) => string.Format(CultureInfo.InvariantCulture, format, entry.Name, entry.Seat, entry.Stack, entry.Cards ?? "", entry.Equity * 100.0);
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private static string FormatSample(Sample sample, string format) => string.Format((IFormatProvider) CultureInfo.InvariantCulture, format, (object) sample.Player, (object) sample.Street, (object) sample.Action, (object) sample.Amount);
+    private static string FormatSample(Sample sample, string format) => string.Format(CultureInfo.InvariantCulture, format, sample.Player, sample.Street, sample.Action, sample.Amount);
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private static string EscapeText(string text) => (string) null;
+    private static string EscapeText(string text) => null;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static string ExportAllHands(List<HandHistory> allHands)
@@ -60,7 +60,7 @@ namespace HandHistoryFormatting
         HandHistoryExporter.ClearFormatting(box);
         box.Text = HandHistoryExporter.ExportAllHands(allHands);
         HandHistoryExporter.ApplyFormatting(box);
-        return Regex.Replace(box.Rtf, "\\[((?:[2-9TJQKA][cdhs] ?)+)\\]", (MatchEvaluator) (match => match.Value + HandHistoryExporter.Picture(HandHistory.CreateCardImage(match.Groups[1].Value.Trim().Split(' ')))));
+        return Regex.Replace(box.Rtf, "\\[((?:[2-9TJQKA][cdhs] ?)+)\\]", match => match.Value + HandHistoryExporter.Picture(HandHistory.CreateCardImage(match.Groups[1].Value.Trim().Split(' '))));
       }
     }
 
@@ -68,8 +68,8 @@ namespace HandHistoryFormatting
     {
       using (MemoryStream memoryStream = new MemoryStream())
       {
-        image.Save((Stream) memoryStream, ImageFormat.Png);
-        return string.Format("{{\\pict\\pngblip\\picw{0}\\pich{1}\\picwgoal{2}\\pichgoal{3} {4}}}", (object) image.Width, (object) image.Height, (object) (image.Width * 15), (object) (image.Height * 15), (object) BitConverter.ToString(memoryStream.ToArray()).Replace("-", ""));
+        image.Save(memoryStream, ImageFormat.Png);
+        return string.Format("{{\\pict\\pngblip\\picw{0}\\pich{1}\\picwgoal{2}\\pichgoal{3} {4}}}", image.Width, image.Height, image.Width * 15, image.Height * 15, BitConverter.ToString(memoryStream.ToArray()).Replace("-", ""));
       }
     }
 
@@ -141,7 +141,7 @@ namespace HandHistoryFormatting
         foreach (Entry entry in entries)
         {
           if (entry.Cards != null && stringList.Count < numArray.Length)
-            stringList.Add(string.Format((IFormatProvider) CultureInfo.InvariantCulture, "{0} {1:0.0}%", (object) entry.Name, (object) (numArray[stringList.Count] * 100.0)));
+            stringList.Add(string.Format(CultureInfo.InvariantCulture, "{0} {1:0.0}%", entry.Name, numArray[stringList.Count] * 100.0));
         }
         equityResultSet.Result = stringList.Count > 0 ? "Pre-flop equity: " + string.Join(", ", stringList.ToArray()) : "";
         stringBuilder.AppendLine(equityResultSet.Result);
@@ -171,7 +171,7 @@ namespace HandHistoryFormatting
     internal static bool HasStreetComment(string street, List<string> streetComments, string comment) => streetComments.Contains(street + ": " + comment);
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static bool HasAnyHand(List<HandHistory> allHands, string handId) => allHands.Exists((Predicate<HandHistory>) (hand => hand.HandId == handId));
+    internal static bool HasAnyHand(List<HandHistory> allHands, string handId) => allHands.Exists(hand => hand.HandId == handId);
 
     /// <summary>
     /// RichTextBox may only be touched from the thread that created it; call these helpers from the
