@@ -40,27 +40,27 @@ namespace DraggableForms
     internal void InitializeControls()
     {
       this.panelMain = new Panel() { Dock = DockStyle.Top, Height = 36, BackColor = Color.FromArgb(0, 41, 70) };
-      this.pictureBox = new PictureBox() { Location = new Point(6, 6), Size = new Size(24, 24), Image = (Image) Resources.calculator_icon };
+      this.pictureBox = new PictureBox() { Location = new Point(6, 6), Size = new Size(24, 24), Image = Resources.calculator_icon };
       this.labelTitle = new Label() { Text = "JaldaVio", Location = new Point(36, 6), AutoSize = true, Font = new Font("Tahoma", 13f), ForeColor = Color.FromArgb(135, 206, 235) };
       this.splitter = new Splitter() { Dock = DockStyle.Top, Height = 2, Enabled = false, BackColor = Color.FromArgb(135, 206, 235) };
       this.panelContent = new Panel() { Dock = DockStyle.Fill, BackColor = Color.FromArgb(22, 37, 55) };
-      this.panelContent.Controls.Add((Control) new Label() { Text = "Equity calculator starting…", Dock = DockStyle.Fill, ForeColor = Color.White, TextAlign = ContentAlignment.MiddleCenter });
+      this.panelContent.Controls.Add(new Label() { Text = "Equity calculator starting…", Dock = DockStyle.Fill, ForeColor = Color.White, TextAlign = ContentAlignment.MiddleCenter });
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal void SetupLayout()
     {
-      this.panelMain.Controls.Add((Control) this.pictureBox);
-      this.panelMain.Controls.Add((Control) this.labelTitle);
-      foreach (Control control in new Control[2]{ (Control) this.panelMain, (Control) this.labelTitle })
+      this.panelMain.Controls.Add(this.pictureBox);
+      this.panelMain.Controls.Add(this.labelTitle);
+      foreach (Control control in new Control[2]{ this.panelMain, this.labelTitle })
       {
         control.MouseDown += new MouseEventHandler(this.HandleMouseDown);
         control.MouseMove += new MouseEventHandler(this.HandleMouseMove);
         control.MouseUp += new MouseEventHandler(this.HandleMouseUp);
       }
-      this.Controls.Add((Control) this.panelContent);
-      this.Controls.Add((Control) this.splitter);
-      this.Controls.Add((Control) this.panelMain);
+      this.Controls.Add(this.panelContent);
+      this.Controls.Add(this.splitter);
+      this.Controls.Add(this.panelMain);
     }
 
     /// <summary>
@@ -111,7 +111,7 @@ namespace DraggableForms
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void InitializeComponent()
     {
-      this.components = (IContainer) new Container();
+      this.components = new Container();
       this.InitializeControls();
       this.SetupLayout();
       this.FormBorderStyle = FormBorderStyle.None;
