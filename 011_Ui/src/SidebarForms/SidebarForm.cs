@@ -57,20 +57,20 @@ namespace SidebarForms
       this.panelTop = new Panel() { Dock = DockStyle.Top, Height = 30, BackColor = Color.FromArgb(0, 41, 70) };
       this.panelBottom = new Panel() { Dock = DockStyle.Fill, BackColor = Color.FromArgb(22, 37, 55) };
       this.labelStatus = new Label() { Dock = DockStyle.Bottom, Height = 20, ForeColor = Color.White };
-      this.panelEx1 = this.Page("About", (Control) new AboutPanel() { Dock = DockStyle.Fill });
-      this.panelEx2 = this.Page("Seats", (Control) new Label() { Dock = DockStyle.Fill, ForeColor = Color.White, Text = "Left click a seat to pick its hands; right click for a range chart, a combo chart or to clear it. A single filled seat plays against a random hand." });
-      this.panelEx3 = this.Page("Board", (Control) new Label() { Dock = DockStyle.Fill, ForeColor = Color.White, Text = "Click the board to pick up to five cards on the Cards tab." });
-      this.panelEx4 = this.Page("Results", (Control) new Label() { Dock = DockStyle.Fill, ForeColor = Color.White, Text = FrmMain.Instance?.statusMessage ?? "" });
+      this.panelEx1 = this.Page("About", new AboutPanel() { Dock = DockStyle.Fill });
+      this.panelEx2 = this.Page("Seats", new Label() { Dock = DockStyle.Fill, ForeColor = Color.White, Text = "Left click a seat to pick its hands; right click for a range chart, a combo chart or to clear it. A single filled seat plays against a random hand." });
+      this.panelEx3 = this.Page("Board", new Label() { Dock = DockStyle.Fill, ForeColor = Color.White, Text = "Click the board to pick up to five cards on the Cards tab." });
+      this.panelEx4 = this.Page("Results", new Label() { Dock = DockStyle.Fill, ForeColor = Color.White, Text = FrmMain.Instance?.statusMessage ?? "" });
     }
 
     private DevComponents.DotNetBar.PanelEx Page(string title, Control content)
     {
-      DevComponents.DotNetBar.PanelEx page = new DevComponents.DotNetBar.PanelEx() { Dock = DockStyle.Fill, Visible = false, Tag = (object) title };
+      DevComponents.DotNetBar.PanelEx page = new DevComponents.DotNetBar.PanelEx() { Dock = DockStyle.Fill, Visible = false, Tag = title };
       page.BackColor = page.Style.BackColor1.Color = page.Style.BackColor2.Color = Color.FromArgb(22, 37, 55);
       page.Controls.Add(content);
       Label label = new Label() { Text = title, Dock = DockStyle.Left, Width = 64, ForeColor = Color.White, TextAlign = ContentAlignment.MiddleCenter, Cursor = Cursors.Hand };
-      label.Click += (EventHandler) ((sender, e) => this.ShowPage(page));
-      this.panelTop.Controls.Add((Control) label);
+      label.Click += (sender, e) => this.ShowPage(page);
+      this.panelTop.Controls.Add(label);
       label.BringToFront();
       return page;
     }
@@ -85,21 +85,21 @@ namespace SidebarForms
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal void InitializeLayout()
     {
-      this.panelMain.Controls.Add((Control) this.labelTitle);
-      this.panelMain.Controls.Add((Control) this.toggleControl);
-      this.panelBottom.Controls.AddRange(new Control[4]{ (Control) this.panelEx1, (Control) this.panelEx2, (Control) this.panelEx3, (Control) this.panelEx4 });
-      this.panelBottom.Controls.Add((Control) this.labelStatus);
-      foreach (Control control in new Control[2]{ (Control) this.panelMain, (Control) this.labelTitle })
+      this.panelMain.Controls.Add(this.labelTitle);
+      this.panelMain.Controls.Add(this.toggleControl);
+      this.panelBottom.Controls.AddRange(new Control[4]{ this.panelEx1, this.panelEx2, this.panelEx3, this.panelEx4 });
+      this.panelBottom.Controls.Add(this.labelStatus);
+      foreach (Control control in new Control[2]{ this.panelMain, this.labelTitle })
       {
         control.MouseDown += new MouseEventHandler(this.HandleMouseDown);
         control.MouseMove += new MouseEventHandler(this.HandleMouseMove);
         control.MouseUp += new MouseEventHandler(this.HandleMouseUp);
       }
       this.toggleControl.StateChanged += new EventHandler(this.HandleToggleStateChanged);
-      this.Controls.Add((Control) this.panelBottom);
-      this.Controls.Add((Control) this.panelTop);
-      this.Controls.Add((Control) this.splitter);
-      this.Controls.Add((Control) this.panelMain);
+      this.Controls.Add(this.panelBottom);
+      this.Controls.Add(this.panelTop);
+      this.Controls.Add(this.splitter);
+      this.Controls.Add(this.panelMain);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -163,7 +163,7 @@ namespace SidebarForms
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void InitializeComponent()
     {
-      this.components = (IContainer) new Container();
+      this.components = new Container();
       this.InitializeControls();
       this.InitializeLayout();
       this.FormBorderStyle = FormBorderStyle.None;
