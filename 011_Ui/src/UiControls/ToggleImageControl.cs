@@ -35,12 +35,12 @@ namespace UiControls
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void InitializeComponent()
     {
-      this.components = (IContainer) new Container();
+      this.components = new Container();
       this.pictureBox = new PictureBox() { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.CenterImage, Cursor = Cursors.Hand };
       this.pictureBox.Click += new EventHandler(this.HandleClick);
       this.pictureBox.MouseEnter += new EventHandler(this.HandleMouseEnter);
       this.pictureBox.MouseLeave += new EventHandler(this.HandleMouseLeave);
-      this.Controls.Add((Control) this.pictureBox);
+      this.Controls.Add(this.pictureBox);
       this.Size = new Size(34, 30);
     }
 
@@ -75,7 +75,7 @@ namespace UiControls
         return;
       this.isChecked = value;
       this.UpdateImage();
-      this.stateChanged?.Invoke((object) this, EventArgs.Empty);
+      this.stateChanged?.Invoke(this, EventArgs.Empty);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
