@@ -306,7 +306,7 @@ order by
                     u.name = DB.Coalesce<string>(user["playername"]);
                     // HEM1 stores the site in site_id whereas HEM2 uses pokersite_id.
                     u.pokerClient = DB.Coalesce<PokerSiteType>(user["site_id"]);
-                    u.userID = ((int)DB.Coalesce<Int32>(user["player_id"])).ToString();
+                    u.userID = DB.Coalesce<Int32>(user["player_id"]).ToString();
                     allUsers.Add( u );
                 }
             }
@@ -376,7 +376,7 @@ order by
 
             XmlElement ArrayElement = doc.CreateElement( "array" );
             foreach( T d in data ) {
-                IOptimusSerializable serializable = (IOptimusSerializable)d;
+                IOptimusSerializable serializable = d;
                 ArrayElement.AppendChild( serializable.Serialize( doc ) );
             }
             doc.DocumentElement.AppendChild( ArrayElement );
