@@ -251,7 +251,6 @@ namespace Updater
                                 stream2.Write(buffer, 0, length);
                                 downloaded += length;
                                 double d3 = downloaded;
-                                double num8 = buffer.Length;
                                 this.totalSizeDownloaded += d3;
                                 double d4 = d3 / ((double) file.Size);
                                 double progress = (int)(d4 * 100);
