@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 namespace MessageLog
 {
 	/// <summary>
-	/// Appends timestamped lines to JaldaVio.log beside the program; flag marks a line as an error.
+	/// Appends timestamped lines to JaldaVio.log beside the program; isError marks a line as an error.
 	/// </summary>
 	internal class MessageLogWriter
 	{
@@ -18,11 +18,11 @@ namespace MessageLog
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void WriteMessage(string message, bool flag)
+		internal static void WriteMessage(string message, bool isError)
 		{
 			lock (MessageLogWriter.LogPath)
 			{
-				File.AppendAllText(MessageLogWriter.LogPath, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss ") + (flag ? "ERROR " : "") + message + Environment.NewLine);
+				File.AppendAllText(MessageLogWriter.LogPath, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss ") + (isError ? "ERROR " : "") + message + Environment.NewLine);
 			}
 		}
 	}
