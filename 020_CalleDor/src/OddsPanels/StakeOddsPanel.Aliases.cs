@@ -6,8 +6,8 @@ using DevComponents.DotNetBar;
 
 namespace OddsPanels
 {
-    // StakeOddsPanel.2.cs reaches the fields of StakeOddsPanel.cs under these names (the step 1 panel of step 7, as UCStep1_Step7),
-    // and the designer's handler names lead to the handlers in StakeOddsPanel.2.cs.
+    // StakeOddsPanel.Rows.cs reaches the fields of StakeOddsPanel.cs under these names (the step 1 panel of step 7, as UCStep1_Step7),
+    // and the designer's handler names lead to the handlers in StakeOddsPanel.Rows.cs.
     internal partial class StakeOddsPanel
     {
         private PanelEx scrollBackPanel;
