@@ -75,7 +75,7 @@ query=string.Concat(parts);}url=baseUrl+query;image.Save(StringTable.StringTable
 response=client.UploadFile(url,StringTable.StringTable.Get(289206));try
 {File.Delete(StringTable.StringTable.Get(289236));}catch(System.Exception deleteError){error=deleteError;}
 result=System.Text.Encoding.ASCII.GetString(response);}catch(System.Exception
- uploadError){error=uploadError;b.ErrorReporter.Report(error, StringTable.StringTable.Get(289266));try
+ uploadError){error=uploadError;ErrorReporting.ErrorReporter.Report(error, StringTable.StringTable.Get(289266));try
 {File.Delete(StringTable.StringTable.Get(289292));}catch(System.Exception deleteError){error=deleteError;}
 // Unregistered copies outside mode 2 skip the options and start uploading at once in a non-modal
 // window; every other case shows the options modally.

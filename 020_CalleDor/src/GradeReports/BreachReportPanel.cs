@@ -8,7 +8,7 @@ using AppRuntime = CalleDor._;
 using ReportSelectionForm = CalleDor._5.LeakHistoryStakeLevels;
 using HistoryStore = CalleDor._5.LeakHistory;
 using Overlays;
-using b;
+using ErrorReporting;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using App.Stats;
-using b;
+using ErrorReporting;
 using Busy;
 using GridControls;
 using HandHistory;

@@ -373,7 +373,7 @@ namespace PokerStatistics {
                 UCStep1New.Instance.UpdateStep(false, 4);
             }
             catch (System.Exception ex) {
-                b.ErrorReporter.Report(ex, Strings.GetString(318882));
+                ErrorReporting.ErrorReporter.Report(ex, Strings.GetString(318882));
             }
 
             // This sits outside the try block so the wait cursor is cleared after both success and

@@ -13,7 +13,7 @@ using BrowserHost;
 using Ui.Dialogs;
 using Components.Design;
 using Helpers;
-using b;
+using ErrorReporting;
 using GroupPanel = DevComponents.DotNetBar.Controls.GroupPanel;
 using PanelEx = DevComponents.DotNetBar.PanelEx;
 

@@ -25,7 +25,7 @@ using wYMD8ZSajJQ7jExux1;
 namespace R6AZG3k6Wdn4e3yK06N
 {
     using HandRecord = CalleDor._5.Hand; using PlayerProfile = CalleDor._5.Stake; using HandFilterDialog = CalleDor._.DateFilter; using DateRangeDialog = CalleDor._5.LeakHistoryStakeLevels;
-    using FilterToggleButton = CalleDor._.LBButton; using HandGridView = CalleDor._5.LBGrid; using ErrorReporter = b.ErrorReporter;
+    using FilterToggleButton = CalleDor._.LBButton; using HandGridView = CalleDor._5.LBGrid; using ErrorReporter = ErrorReporting.ErrorReporter;
     internal class YourAllinHandsTendencies : UserControl
     {
         private HandResultsChart[] myAllinHands;

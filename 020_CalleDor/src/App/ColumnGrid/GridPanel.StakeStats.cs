@@ -15,7 +15,7 @@ using CalleDor._5;
 using Lookup;
 using Options;
 using Ui.Dialogs;
-using b;
+using ErrorReporting;
 using StakePicker;
 using lCVGCwAhX94XHMfsAk;
 

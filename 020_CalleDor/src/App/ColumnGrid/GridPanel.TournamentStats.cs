@@ -188,7 +188,7 @@ namespace App.ColumnGrid
       catch (Exception ex)
       {
         this.Cursor = Cursors.Default;
-        b.ErrorReporter.Report(ex, StringTable.StringTable.Get(133476));
+        ErrorReporting.ErrorReporter.Report(ex, StringTable.StringTable.Get(133476));
       }
     }
 
@@ -471,7 +471,7 @@ namespace App.ColumnGrid
       catch (Exception ex)
       {
         this.Cursor = Cursors.Default;
-        b.ErrorReporter.Report(ex, StringTable.StringTable.Get(133680));
+        ErrorReporting.ErrorReporter.Report(ex, StringTable.StringTable.Get(133680));
       }
       LocaleSwitcher.RestoreCulture();
       this.Cursor = Cursors.Default;

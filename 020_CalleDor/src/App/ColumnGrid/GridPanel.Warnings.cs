@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using CalleDor._5;
 using System.Runtime.CompilerServices;
-using b;
+using ErrorReporting;
 using Options;
 using Localization;
 

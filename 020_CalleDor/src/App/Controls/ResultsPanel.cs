@@ -7,7 +7,7 @@ using System.Collections;
 using System.Collections.Generic;
 using CalleDor._5;
 using DevComponents.DotNetBar;
-using b;
+using ErrorReporting;
 using AppHost = CalleDor._;
 using SessionStats = CalleDor._.HEMData;
 using SessionRecord = CalleDor._5.Step23Info;

@@ -12,7 +12,7 @@ using LeakWarning;
 using Localization;
 using Measurements;
 using PokerHandRules;
-using b;
+using ErrorReporting;
 
 namespace App.Forms
 {

@@ -408,7 +408,7 @@ namespace App.Forms
             }
             catch (Exception ex)
             {
-                b.ErrorReporter.Report(ex);
+                ErrorReporting.ErrorReporter.Report(ex);
             }
         }
     }

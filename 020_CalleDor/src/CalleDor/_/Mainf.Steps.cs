@@ -11,7 +11,7 @@ using System.Drawing.Text;
 using System.Runtime.InteropServices;
 using App.Forms;
 using Busy;
-using b;
+using ErrorReporting;
 using ConfigEditor;
 using Dashboard.Views;
 using HoldemManager.Infrastructure.Interfaces.Services.Poker;

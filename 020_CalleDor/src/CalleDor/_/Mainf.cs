@@ -3,7 +3,7 @@
 namespace CalleDor._
 {
     using System;
-    using b;
+    using ErrorReporting;
 	using DeployLX.Licensing.v4;
 	using Options;
 	using StringTable;

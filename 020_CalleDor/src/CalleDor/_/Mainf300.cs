@@ -103,7 +103,7 @@ namespace CalleDor._ {
                 instanceWorker.RunWorkerAsync();
             } catch (Exception ex) {
 
-                b.ErrorReporter.Report(ex, "Constructor Multitable");
+                ErrorReporting.ErrorReporter.Report(ex, "Constructor Multitable");
 
             }
 

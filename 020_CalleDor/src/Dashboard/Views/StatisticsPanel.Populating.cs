@@ -17,7 +17,7 @@ using ReportItems;
 using RowMergeTool;
 using wDRnAHJmpJnJYpvF8Sf;
 using PreviewPanels;
-using b;
+using ErrorReporting;
 using LeakWarning;
 using Measurements;
 using PokerHandRules;

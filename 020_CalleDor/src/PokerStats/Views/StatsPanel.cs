@@ -838,7 +838,7 @@ namespace PokerStats.Views
             }
             catch (Exception ex)
             {
-                b.ErrorReporter.LogError(ex);
+                ErrorReporting.ErrorReporter.LogError(ex);
             }
         }
 
@@ -1061,7 +1061,7 @@ namespace PokerStats.Views
                 {
                     this.Cursor = Cursors.Default;
                     busyindicator = false;
-                    b.ErrorReporter.ShowError(ex, "Could not load hands");
+                    ErrorReporting.ErrorReporter.ShowError(ex, "Could not load hands");
                     return false;
                 }
             }
@@ -1623,7 +1623,7 @@ namespace PokerStats.Views
             catch (Exception ex)
             {
                 this.Cursor = Cursors.Default;
-                b.ErrorReporter.ShowError(ex, "Could not show hands");
+                ErrorReporting.ErrorReporter.ShowError(ex, "Could not show hands");
             }
         }
 

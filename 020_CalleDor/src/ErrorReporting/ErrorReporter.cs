@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using CalleDor._;
 
-namespace b
+namespace ErrorReporting
 {
     internal static class ErrorReporter
     {
