@@ -65,7 +65,7 @@ namespace StakeReports
             this.oddsPanel = new OddsPanels.StakeOddsPanel();
             this.statsTablePanel = new ED3I3LvCB9JPBOsPWXI.spMoYev5J6lHntymaml();
             this.quotePanel = new QuoteDisplay.QuotePanel();
-            this.resultsPanel = new g.ResultsPanelBase();
+            this.resultsPanel = new StakeReports.ResultsPanelBase();
             this.tickerPanel = new StatsTicker.StatsTickerControl();
             this.mainSplitter = new System.Windows.Forms.Splitter();
             this.limpGroupPanel = new DevComponents.DotNetBar.Controls.GroupPanel();
@@ -758,7 +758,7 @@ namespace StakeReports
         private StatsTicker.StatsTickerControl tickerPanel;
         private StakeInfo.StakeInfoPanel stakeInfoPanel;
         private QuoteDisplay.QuotePanel quotePanel;
-        private g.ResultsPanelBase resultsPanel;
+        private StakeReports.ResultsPanelBase resultsPanel;
         private OddsPanels.StakeOddsPanel oddsPanel;
         private ED3I3LvCB9JPBOsPWXI.spMoYev5J6lHntymaml statsTablePanel;
         private DevComponents.DotNetBar.Controls.GroupPanel graphGroupPanel;
