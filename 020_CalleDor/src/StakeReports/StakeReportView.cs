@@ -63,7 +63,7 @@ namespace StakeReports
             this.pagedResultsView = new ResultsViews.PagedResultsView();
             this.stakeInfoPanel = new StakeInfo.StakeInfoPanel();
             this.oddsPanel = new OddsPanels.StakeOddsPanel();
-            this.statsTablePanel = new ED3I3LvCB9JPBOsPWXI.spMoYev5J6lHntymaml();
+            this.statsTablePanel = new StakeReports.spMoYev5J6lHntymaml();
             this.quotePanel = new QuoteDisplay.QuotePanel();
             this.resultsPanel = new StakeReports.ResultsPanelBase();
             this.tickerPanel = new StatsTicker.StatsTickerControl();
@@ -760,7 +760,7 @@ namespace StakeReports
         private QuoteDisplay.QuotePanel quotePanel;
         private StakeReports.ResultsPanelBase resultsPanel;
         private OddsPanels.StakeOddsPanel oddsPanel;
-        private ED3I3LvCB9JPBOsPWXI.spMoYev5J6lHntymaml statsTablePanel;
+        private StakeReports.spMoYev5J6lHntymaml statsTablePanel;
         private DevComponents.DotNetBar.Controls.GroupPanel graphGroupPanel;
         private System.Windows.Forms.Splitter mainSplitter;
         private System.Windows.Forms.SplitContainer contentSplitContainer;
