@@ -22,7 +22,7 @@ namespace StakeReports
         internal static bool resultViewEnabled = true;
         internal static bool tooltipsEnabled = true;
         bool importRunning = false;
-        private EYMJ6OCqSI5sGgN0Vd.ProgressForm progressForm;
+        private StakeReports.ProgressForm progressForm;
         bool showTabsNext = true;
         bool firstVisibleChange = true;
         [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "SetParent")]
@@ -1468,13 +1468,13 @@ namespace StakeReports
 
         private void ShowProgressForm(object state)
         {
-            progressForm = new EYMJ6OCqSI5sGgN0Vd.ProgressForm((bool)state);
+            progressForm = new StakeReports.ProgressForm((bool)state);
             progressForm.ShowDialog();
         }
 
         private void OnProgressWorkerDoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            progressForm = new EYMJ6OCqSI5sGgN0Vd.ProgressForm((bool)e.Argument);
+            progressForm = new StakeReports.ProgressForm((bool)e.Argument);
             progressForm.ShowDialog();
         }
 

@@ -1,4 +1,4 @@
-namespace EYMJ6OCqSI5sGgN0Vd
+namespace StakeReports
 {
     // StakeReports.StakeReportView's name for the complete-analysis progress window.
     internal class ProgressForm : CalleDor._5.Step_1.Step1CompleteAnalysisProgress
