@@ -25,10 +25,10 @@ namespace Gauges
 		int maxRange = 100;
 
 		// Ranges list
-		List<EuPk7Gbj8KSHJqIht42.DataMarker> markers = new List<EuPk7Gbj8KSHJqIht42.DataMarker>();
+		List<Gauges.DataMarker> markers = new List<Gauges.DataMarker>();
 
 		bool isMouseOver = false;
-		EuPk7Gbj8KSHJqIht42.DataMarker currentMarker = null;
+		Gauges.DataMarker currentMarker = null;
 
 		#endregion
 
@@ -441,7 +441,7 @@ namespace Gauges
 			g.FillEllipse(brush, middleX - (radius), y - (radius), radius * 2f, radius * 2f);
 
 			// for mouse-over displaying values
-			var marker = new EuPk7Gbj8KSHJqIht42.DataMarker(start, end, percent, new Point((int)middleX, y), radius);
+			var marker = new Gauges.DataMarker(start, end, percent, new Point((int)middleX, y), radius);
 			// Each paint adds markers for hit testing. The Contains check avoids duplicates only
 			// as far as DataMarker equality allows, and ChangeRange clears the list whenever the
 			// scale changes.
@@ -511,7 +511,7 @@ namespace Gauges
 			//
 			// Find which record we're in
 			//
-			foreach (EuPk7Gbj8KSHJqIht42.DataMarker marker in markers)
+			foreach (Gauges.DataMarker marker in markers)
 			{
 				// if value is between value-range & value+range
 				if (e.X >= marker.Origin.X - marker.Opacity && e.X <= marker.Origin.X + marker.Opacity && e.Y >= marker.Origin.Y - marker.Opacity && e.Y <= marker.Origin.Y + marker.Opacity)
@@ -588,7 +588,7 @@ namespace Gauges
 				UpdatePositions(false);
 
 				// clear all records 4 tooltip mouse-map
-				markers = new List<EuPk7Gbj8KSHJqIht42.DataMarker>();
+				markers = new List<Gauges.DataMarker>();
 				rangePanel.Refresh();
 			}
 		}

@@ -1,4 +1,4 @@
-namespace EuPk7Gbj8KSHJqIht42
+namespace Gauges
 {
     internal class DataMarker
     {
