@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.Collections.Generic;
 using DevComponents.Editors;
-using StatReports = TukESedbBiCyxxKq4J;
 namespace StakeInfo
 {
     internal class StakeInfoPanel : System.Windows.Forms.UserControl

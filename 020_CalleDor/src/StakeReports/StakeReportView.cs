@@ -1341,10 +1341,10 @@ namespace StakeReports
             // overwrites it.
             int minHands = 10000;
             string urlString = "";
-            TukESedbBiCyxxKq4J.StatReport.ReadPersistedCount(ref minHands, ref urlString, false, currentStake);
+            StatReports.StatReport.ReadPersistedCount(ref minHands, ref urlString, false, currentStake);
             minHandsUpDown.Value = (decimal)minHands;
 
-            List<ReportItems.ReportItem> reportItems = TukESedbBiCyxxKq4J.StatReport.ParseStatInfos(sixMaxMode, currentStake);
+            List<ReportItems.ReportItem> reportItems = StatReports.StatReport.ParseStatInfos(sixMaxMode, currentStake);
 
             // Remove statistics no longer used
             while (limpStatsSplitContainer.Panel1.Controls.Count > 1)
@@ -1435,7 +1435,7 @@ namespace StakeReports
         }
         private void OnMinHandsChanged(object sender, EventArgs e)
         {
-            TukESedbBiCyxxKq4J.StatReport.UpdateAllCounts((int)minHandsUpDown.Value);
+            StatReports.StatReport.UpdateAllCounts((int)minHandsUpDown.Value);
         }
         private void OnUpgradeTabButtonMouseEnter(object sender, EventArgs e)
         {

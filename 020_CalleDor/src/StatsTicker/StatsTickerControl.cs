@@ -9,7 +9,7 @@ using Ky0LRbbvISq4C1NaeIO;
 using LeakStorage;
 using mlWqweJb2JxOQQ59qU1;
 using ReportItems;
-using TukESedbBiCyxxKq4J;
+using StatReports;
 using wDRnAHJmpJnJYpvF8Sf;
 
 namespace StatsTicker

@@ -23,7 +23,7 @@ namespace App.Forms
 		/// database, then groups, sorts and shows them. Only the database path adds a history row
 		/// and saves a report.
 		/// </summary>
-		internal void PopulateStats(bool HolderSiteAccount, bool MergeWithHUStats, bool ShowFilterString, bool RHCPHUNumberSeats6, bool OnlyShowLimit, DateTime FromDate, DateTime ToDate, string FilteredGameVariant, int descriptionSiteIDIn, CalleDor._5.Stake GameStake, List<object[]> savedStatsArray, TukESedbBiCyxxKq4J.StatReport SaveStatObject, bool bypassDBLookup)
+		internal void PopulateStats(bool HolderSiteAccount, bool MergeWithHUStats, bool ShowFilterString, bool RHCPHUNumberSeats6, bool OnlyShowLimit, DateTime FromDate, DateTime ToDate, string FilteredGameVariant, int descriptionSiteIDIn, CalleDor._5.Stake GameStake, List<object[]> savedStatsArray, StatReports.StatReport SaveStatObject, bool bypassDBLookup)
 		{
 			Logger.Log("LeakBuster.LoadStatsForUserControl: function started");
 			Thread.CurrentThread.CurrentCulture = new CultureInfo("EN-us");
@@ -295,7 +295,7 @@ namespace App.Forms
 					// the report.
 					Results.mainGrid.Rows.Insert(0, list4.ToArray());
 					Results.SaveRowsToFile();
-					TukESedbBiCyxxKq4J.StatReport report = new TukESedbBiCyxxKq4J.StatReport();
+					StatReports.StatReport report = new StatReports.StatReport();
 					report.Balance = Math.Round(totalScore, 2);
 					report.SavedAt = DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString();
 					report.Wins = winCount;
@@ -304,7 +304,7 @@ namespace App.Forms
 					report.Rate = rate;
 					report.Games = gameCount;
 					report.Entries = ToStatRows(allRows);
-					TukESedbBiCyxxKq4J.StatReport.SaveReport(report, true, RHCPHUNumberSeats6, OnlyShowLimit, GameStake);
+					StatReports.StatReport.SaveReport(report, true, RHCPHUNumberSeats6, OnlyShowLimit, GameStake);
 					UCStep1New.Instance.RefreshTab(false, 2);
 				}
 				SelectPreview(allRows[0], null);
@@ -401,7 +401,7 @@ namespace App.Forms
 				// The default interval is 10000 hands unless ReadPersistedCount overwrites it.
 				int num = 10000;
 				string CoolDowntextFromDB = null;
-				TukESedbBiCyxxKq4J.StatReport.ReadPersistedCount(ref num, ref CoolDowntextFromDB, RHCPHUNumberSeats6, GameStake);
+				StatReports.StatReport.ReadPersistedCount(ref num, ref CoolDowntextFromDB, RHCPHUNumberSeats6, GameStake);
 				DateTime lastStatSavedDate = DateTime.MinValue;
 				// The stored text is expected as "date,…@handCount". Without '@' or with a
 				// non-integer count, rankings are rebuilt from DateTime.MinValue, meaning all
@@ -457,7 +457,7 @@ namespace App.Forms
 						list32
 							.Add(item);
 					}
-					TukESedbBiCyxxKq4J.StatReport.SaveStatInfos(list32, RHCPHUNumberSeats6, stats.HandCount, GameStake);
+					StatReports.StatReport.SaveStatInfos(list32, RHCPHUNumberSeats6, stats.HandCount, GameStake);
 				}
 			}
 		}

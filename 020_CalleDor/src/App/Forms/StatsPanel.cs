@@ -1,5 +1,5 @@
 using System;
-using Reports = TukESedbBiCyxxKq4J;
+using Reports = StatReports;
 using Dialogs3 = StakePicker;
 using System.Linq;
 using System.Windows.Forms;

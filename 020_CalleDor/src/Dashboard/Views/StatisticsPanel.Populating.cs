@@ -22,7 +22,7 @@ using LeakWarning;
 using Measurements;
 using PokerHandRules;
 using yFhtasJWjh7Qt5S5K44;
-using TukESedbBiCyxxKq4J;
+using StatReports;
 using DjNqwQJG7GPA4blSrtg;
 
 namespace Dashboard.Views

@@ -9,7 +9,7 @@ using Options;
 using ReportItems;
 using Dashboard.Views;
 using CalleDor._5;
-namespace TukESedbBiCyxxKq4J
+namespace StatReports
 {
     using Strings = StringTable.StringTable;
     /// <summary>

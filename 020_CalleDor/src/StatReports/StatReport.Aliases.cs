@@ -1,4 +1,4 @@
-namespace TukESedbBiCyxxKq4J
+namespace StatReports
 {
     partial class StatReport
     {
