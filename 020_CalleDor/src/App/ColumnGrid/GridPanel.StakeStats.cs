@@ -17,7 +17,7 @@ using Options;
 using Ui.Dialogs;
 using ErrorReporting;
 using StakePicker;
-using lCVGCwAhX94XHMfsAk;
+using AdviceStorage;
 
 #endregion
 
@@ -276,7 +276,7 @@ namespace App.ColumnGrid
                 }
                 if (worksheet > 0)
                 {
-                    lCVGCwAhX94XHMfsAk.mnsieco3V2WZnlFAqs excelExport = new mnsieco3V2WZnlFAqs(worksheet, totalScore, averageWinLoss);
+                    AdviceStorage.mnsieco3V2WZnlFAqs excelExport = new mnsieco3V2WZnlFAqs(worksheet, totalScore, averageWinLoss);
                     excelExport.Priority = totalHand;
                     mnsieco3V2WZnlFAqs.SaveRecord(excelExport, array2, showAllMts, s);
                     UCStep1New.Instance.tz(false, 6);

@@ -462,9 +462,9 @@ namespace App.ColumnGrid
         int num12 = this.qb.Checked ? 9 : (this.Cq0vv5JL1o.Checked ? 10 : (this.qd.Checked ? 11 : (this.a52jrXjAK.Checked ? 12 : 0)));
         if (num12 != 0)
         {
-          lCVGCwAhX94XHMfsAk.WarningRecord record = new lCVGCwAhX94XHMfsAk.WarningRecord(num12, num3, bigBlindsPer100);
+          AdviceStorage.WarningRecord record = new AdviceStorage.WarningRecord(num12, num3, bigBlindsPer100);
           record.Priority = num2;
-          lCVGCwAhX94XHMfsAk.WarningRecord.SaveRecord(record, objectArrayList, optionSelected, stake);
+          AdviceStorage.WarningRecord.SaveRecord(record, objectArrayList, optionSelected, stake);
           Assets.UCStep1New.Instance.UpdateStep(false, 6);
         }
       }

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using CalleDor._5;
 
-namespace lCVGCwAhX94XHMfsAk
+namespace AdviceStorage
 {
     // Step 6's saved comparison-filter result (Step6Infos), as the decompiled step 6 views name it.
     internal class WarningRecord : Step6Infos

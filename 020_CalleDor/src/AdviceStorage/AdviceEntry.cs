@@ -6,7 +6,7 @@ using System.Xml;
 using Leaks;
 using LeakStorage;
 
-namespace lCVGCwAhX94XHMfsAk
+namespace AdviceStorage
 {
     internal class AdviceEntry
     {
