@@ -1,4 +1,4 @@
-namespace Iw8HkZ7KmsyK1mf0Xw
+namespace Thermometers
 {
     // QctUii8i8amExNegRH is a renamed copy of CalleDor._5Limit.GraphThermometer; these are its names for that control's helpers.
     internal class Hu3at0Sx1v1munMhBI9 : CalleDor._5.Card

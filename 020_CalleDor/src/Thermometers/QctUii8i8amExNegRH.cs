@@ -9,7 +9,7 @@ using aFqmGlbXU7wxYjnUXiI;
 using Iidp0PGZKeZMRj93bCS;
 using RWvRYYSf3ddrU3tm0Ev;
 using ColorBar;
-namespace Iw8HkZ7KmsyK1mf0Xw
+namespace Thermometers
 {
     using gpML5OSRk1vRUYPKr0g = CalleDor._5.Hand;
     class QctUii8i8amExNegRH : UserControl
