@@ -6,7 +6,7 @@ namespace ThermalResultsChart
     using global::System.Drawing;
     using global::System.Windows.Forms;
     using CalleDor._5.Properties;
-    using R6AZG3k6Wdn4e3yK06N; using HandRecord = CalleDor._5.Hand;
+    using AllinTendencies; using HandRecord = CalleDor._5.Hand;
 
     internal class HandResultsChart : UserControl
     {

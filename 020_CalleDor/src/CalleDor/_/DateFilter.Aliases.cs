@@ -1,6 +1,6 @@
 namespace CalleDor._
 {
-    // Names the renamed screen copies (R6AZG3k6Wdn4e3yK06N) use for this dialog's members.
+    // Names the renamed screen copies (AllinTendencies) use for this dialog's members.
     internal partial class DateFilter
     {
         internal string akyIiFfsJJ => FilterText;

@@ -19,7 +19,7 @@ namespace CalleDor._5
         public DateTime HandTimeStamp;
         public IHM2PlayerHand HM2Hand;
         public long PokerHand_ID;
-        // Names of the renamed screen copies (R6AZG3k6Wdn4e3yK06N, ThermalResultsChart).
+        // Names of the renamed screen copies (AllinTendencies, ThermalResultsChart).
         internal double BigBlindsWon => TotalBBs;
         internal double Evdw6YbiQ3 => TotalBBs;
         internal double WONwIjkt2m => BBS;

@@ -22,7 +22,7 @@ using SCiLmXkBK4ZRHTiDjx6;
 using ueN0ygQ8vlKjVUr0dO8;
 using wYMD8ZSajJQ7jExux1;
 
-namespace R6AZG3k6Wdn4e3yK06N
+namespace AllinTendencies
 {
     using HandRecord = CalleDor._5.Hand; using PlayerProfile = CalleDor._5.Stake; using HandFilterDialog = CalleDor._.DateFilter; using DateRangeDialog = CalleDor._5.LeakHistoryStakeLevels;
     using FilterToggleButton = CalleDor._.LBButton; using HandGridView = CalleDor._5.LBGrid; using ErrorReporter = ErrorReporting.ErrorReporter;

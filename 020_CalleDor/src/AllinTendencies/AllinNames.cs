@@ -5,7 +5,7 @@ using CalleDor._;
 using CalleDor._5;
 using CalleDor._5.Step_1.Simple;
 
-namespace R6AZG3k6Wdn4e3yK06N
+namespace AllinTendencies
 {
     // This screen is the renamed copy of CalleDor._5Limit.UCStep4; these are the names it calls UCStep4's helpers by.
     internal class RangeItem : Step1SimpleViewLeak
