@@ -6,7 +6,7 @@ namespace LeakBusterLimit.Logic
 {
     public partial class HandsStep6Filters
     {
-        // The one-hand tests of stages 0, 1, 3, 6 and 7 are the five tests of HandsStep6Filters.2.cs, in their order.
+        // The one-hand tests of stages 0, 1, 3, 6 and 7 are the five tests of HandsStep6Filters.PreflopTests.cs, in their order.
         private static bool MatchesStage00(H hand) => HasCalledThreeBet(hand);
         private static bool MatchesStage01(H hand) => HasThreeBetWithHoleCards(hand);
         private static bool MatchesStage03(H hand) => IsSqueezeThreeBet(hand);
