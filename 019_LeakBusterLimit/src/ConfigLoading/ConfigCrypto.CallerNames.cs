@@ -6,13 +6,9 @@ namespace ConfigLoading
     partial class ConfigCrypto
     {
         internal static string DefaultKey => EncryptionKey;
-        internal static string DEdyJ16Fq => EncryptionKey;
         internal static string ExtractBetween(string source, string startStr, string endStr, bool last) => ExtractValue(source, startStr, endStr, last);
         internal static string ReadDecrypted(string fileName, string key) => DecryptFile(fileName, key);
-        internal static string dC0qxvQgA(string fileName, string key) => DecryptFile(fileName, key);
         internal static string GetNodeText(XmlDocument doc, string parent, string node) => SelectAttribute(doc, parent, node);
-        internal static string TbPIbM6EO(XmlDocument doc, string parent, string node) => SelectAttribute(doc, parent, node);
         internal static string GetPlayerValue(XmlDocument doc, string parent, string node, bool isPLOM6) => SelectNodeAttribute(doc, parent, node, isPLOM6);
-        internal static string fHWkM34ZP(XmlDocument doc, string parent, string node, bool isPLOM6) => SelectNodeAttribute(doc, parent, node, isPLOM6);
     }
 }

@@ -191,16 +191,16 @@ namespace HandReview
 
             // The config is decrypted from a file path before being parsed. BuildSeatBoxes and
             // RebuildHandGrid each read it again on every call.
-            string configXml = ConfigCrypto.dC0qxvQgA(AppSettings.LogFilePath,
-                ConfigCrypto.DEdyJ16Fq);
+            string configXml = ConfigCrypto.DecryptFile(AppSettings.LogFilePath,
+                ConfigCrypto.EncryptionKey);
             System.Xml.XmlDocument config = new System.Xml.XmlDocument();
             // With no resolver, LoadXml does not fetch external DTDs or entities referenced by the
             // decrypted config.
             config.XmlResolver = null;
             config.LoadXml(configXml);
-            string[] positions = ConfigCrypto.TbPIbM6EO(config, StringTable.UKeqML7TX(772), 
+            string[] positions = ConfigCrypto.SelectAttribute(config, StringTable.UKeqML7TX(772), 
                 StringTable.UKeqML7TX(790)).Split(',');
-            string[] statNames = ConfigCrypto.TbPIbM6EO(config, StringTable.UKeqML7TX(812), 
+            string[] statNames = ConfigCrypto.SelectAttribute(config, StringTable.UKeqML7TX(812), 
                 StringTable.UKeqML7TX(830)).Split(',');
             int boxLeft = 10;
             int boxTop = 50;
@@ -217,11 +217,11 @@ namespace HandReview
                     string statName = statNames[statIndex];
                     string key = statName + StringTable.UKeqML7TX(846) + positions[positionIndex];
 
-                    string sixMaxIdealMax = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(856), useLargeStakes);
-                    string sixMaxIdealMin = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(878), useLargeStakes);
-                    string fullIdealMax = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(898), useLargeStakes);
-                    string fullIdealMin = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(920), useLargeStakes);
-                    string sixMaxWarnMax = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(940), useLargeStakes);
+                    string sixMaxIdealMax = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(856), useLargeStakes);
+                    string sixMaxIdealMin = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(878), useLargeStakes);
+                    string fullIdealMax = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(898), useLargeStakes);
+                    string fullIdealMin = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(920), useLargeStakes);
+                    string sixMaxWarnMax = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(940), useLargeStakes);
                     // An empty warn bound falls back to the ideal bound. That makes the warning
                     // band zero-wide, so a value just outside the ideal range counts straight away
                     // as a leak.
@@ -229,42 +229,42 @@ namespace HandReview
                     {
                         sixMaxWarnMax = sixMaxIdealMax;
                     }
-                    string sixMaxWarnMin = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(962), useLargeStakes);
+                    string sixMaxWarnMin = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(962), useLargeStakes);
                     if (sixMaxWarnMin == "")
                     {
                         sixMaxWarnMin = sixMaxIdealMin;
                     }
-                    string fullWarnMax = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(982), useLargeStakes);
+                    string fullWarnMax = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(982), useLargeStakes);
                     if (fullWarnMax == "")
                     {
                         fullWarnMax = fullIdealMax;
                     }
-                    string fullWarnMin = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(1004), useLargeStakes);
+                    string fullWarnMin = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(1004), useLargeStakes);
                     if (fullWarnMin == "")
                     {
                         fullWarnMin = fullIdealMin;
                     }
-                    string sixMaxScoreA = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(1024), useLargeStakes);
-                    string sixMaxScoreB = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(1046), useLargeStakes);
-                    string fullScoreA = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(1066), useLargeStakes);
-                    string fullScoreB = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(1088), useLargeStakes);
-                    string sixMaxScoreRange = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(1108), useLargeStakes) +
+                    string sixMaxScoreA = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(1024), useLargeStakes);
+                    string sixMaxScoreB = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(1046), useLargeStakes);
+                    string fullScoreA = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(1066), useLargeStakes);
+                    string fullScoreB = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(1088), useLargeStakes);
+                    string sixMaxScoreRange = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(1108), useLargeStakes) +
                         StringTable.UKeqML7TX(1126) +
-                        ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(1132), useLargeStakes);
-                    string fullScoreRange = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(1150), useLargeStakes) +
+                        ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(1132), useLargeStakes);
+                    string fullScoreRange = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(1150), useLargeStakes) +
                         StringTable.UKeqML7TX(1168) +
-                        ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(1174), useLargeStakes);
-                    string highAdvice = ConfigCrypto.fHWkM34ZP(config, key,
+                        ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(1174), useLargeStakes);
+                    string highAdvice = ConfigCrypto.SelectNodeAttribute(config, key,
                         StringTable.UKeqML7TX(1192), useLargeStakes);
-                    string highLinkText = ConfigCrypto.fHWkM34ZP(config, key,
+                    string highLinkText = ConfigCrypto.SelectNodeAttribute(config, key,
                         StringTable.UKeqML7TX(1218), useLargeStakes);
-                    string highLinkUrl = ConfigCrypto.fHWkM34ZP(config, key,
+                    string highLinkUrl = ConfigCrypto.SelectNodeAttribute(config, key,
                         StringTable.UKeqML7TX(1256), useLargeStakes);
-                    string lowAdvice = ConfigCrypto.fHWkM34ZP(config, key,
+                    string lowAdvice = ConfigCrypto.SelectNodeAttribute(config, key,
                         StringTable.UKeqML7TX(1292), useLargeStakes);
-                    string lowLinkText = ConfigCrypto.fHWkM34ZP(config, key,
+                    string lowLinkText = ConfigCrypto.SelectNodeAttribute(config, key,
                         StringTable.UKeqML7TX(1316), useLargeStakes);
-                    string lowLinkUrl = ConfigCrypto.fHWkM34ZP(config, key,
+                    string lowLinkUrl = ConfigCrypto.SelectNodeAttribute(config, key,
                         StringTable.UKeqML7TX(1352), useLargeStakes);
 
                     string[] highAdviceGroup = new string[] { highAdvice, highLinkText, highLinkUrl };
@@ -403,16 +403,16 @@ namespace HandReview
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RebuildHandGrid(bool refreshOnly)
         {
-            string configXml = ConfigCrypto.dC0qxvQgA(AppSettings.LogFilePath,
-                ConfigCrypto.DEdyJ16Fq);
+            string configXml = ConfigCrypto.DecryptFile(AppSettings.LogFilePath,
+                ConfigCrypto.EncryptionKey);
             System.Xml.XmlDocument config = new System.Xml.XmlDocument();
             // Same as in BuildSeatBoxes: no external entities are resolved while the config text
             // is parsed.
             config.XmlResolver = null;
             config.LoadXml(configXml);
-            string[] positions = ConfigCrypto.TbPIbM6EO(config, StringTable.UKeqML7TX(2004),
+            string[] positions = ConfigCrypto.SelectAttribute(config, StringTable.UKeqML7TX(2004),
                 StringTable.UKeqML7TX(2022)).Split(',');
-            string[] statNames = ConfigCrypto.TbPIbM6EO(config, StringTable.UKeqML7TX(2044),
+            string[] statNames = ConfigCrypto.SelectAttribute(config, StringTable.UKeqML7TX(2044),
                 StringTable.UKeqML7TX(2062)).Split(',');
 
             DataGridView grid = handGrid;
@@ -478,54 +478,54 @@ namespace HandReview
                 {
                     string key = statName + StringTable.UKeqML7TX(2114) + positions[position];
 
-                    string sixMaxIdealMax = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(2124), useLargeStakes);
-                    string sixMaxIdealMin = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(2146), useLargeStakes);
-                    string fullIdealMax = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(2166), useLargeStakes);
-                    string fullIdealMin = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(2188), useLargeStakes);
-                    string sixMaxWarnMax = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(2208), useLargeStakes);
+                    string sixMaxIdealMax = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(2124), useLargeStakes);
+                    string sixMaxIdealMin = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(2146), useLargeStakes);
+                    string fullIdealMax = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(2166), useLargeStakes);
+                    string fullIdealMin = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(2188), useLargeStakes);
+                    string sixMaxWarnMax = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(2208), useLargeStakes);
                     // Same fallback as in BuildSeatBoxes. An empty warn bound collapses onto the
                     // ideal bound, leaving no warning band on that side.
                     if (sixMaxWarnMax == "")
                     {
                         sixMaxWarnMax = sixMaxIdealMax;
                     }
-                    string sixMaxWarnMin = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(2230), useLargeStakes);
+                    string sixMaxWarnMin = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(2230), useLargeStakes);
                     if (sixMaxWarnMin == "")
                     {
                         sixMaxWarnMin = sixMaxIdealMin;
                     }
-                    string fullWarnMax = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(2250), useLargeStakes);
+                    string fullWarnMax = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(2250), useLargeStakes);
                     if (fullWarnMax == "")
                     {
                         fullWarnMax = fullIdealMax;
                     }
-                    string fullWarnMin = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(2272), useLargeStakes);
+                    string fullWarnMin = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(2272), useLargeStakes);
                     if (fullWarnMin == "")
                     {
                         fullWarnMin = fullIdealMin;
                     }
-                    string sixMaxScoreA = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(2292), useLargeStakes);
-                    string sixMaxScoreB = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(2314), useLargeStakes);
-                    string fullScoreA = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(2334), useLargeStakes);
-                    string fullScoreB = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(2356), useLargeStakes);
-                    string sixMaxScoreRange = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(2376), useLargeStakes) +
+                    string sixMaxScoreA = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(2292), useLargeStakes);
+                    string sixMaxScoreB = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(2314), useLargeStakes);
+                    string fullScoreA = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(2334), useLargeStakes);
+                    string fullScoreB = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(2356), useLargeStakes);
+                    string sixMaxScoreRange = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(2376), useLargeStakes) +
                         StringTable.UKeqML7TX(2394) +
-                        ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(2400), useLargeStakes);
-                    string fullScoreRange = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(2418), useLargeStakes) +
+                        ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(2400), useLargeStakes);
+                    string fullScoreRange = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(2418), useLargeStakes) +
                         StringTable.UKeqML7TX(2436) +
-                        ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(2442), useLargeStakes);
-                    string highAdvice = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(2460), useLargeStakes);
-                    string highLinkText = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(2486), useLargeStakes);
-                    string highLinkUrl = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(2524), useLargeStakes);
-                    string lowAdvice = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(2560), useLargeStakes);
-                    string lowLinkText = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(2584), useLargeStakes);
-                    string lowLinkUrl = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(2620), useLargeStakes);
+                        ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(2442), useLargeStakes);
+                    string highAdvice = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(2460), useLargeStakes);
+                    string highLinkText = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(2486), useLargeStakes);
+                    string highLinkUrl = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(2524), useLargeStakes);
+                    string lowAdvice = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(2560), useLargeStakes);
+                    string lowLinkText = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(2584), useLargeStakes);
+                    string lowLinkUrl = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(2620), useLargeStakes);
 
                     string[] highAdviceGroup = new string[] { highAdvice, highLinkText, highLinkUrl };
                     string[] lowAdviceGroup = new string[] { lowAdvice, lowLinkText, lowLinkUrl };
 
-                    string filterIdsA = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(2654), useLargeStakes);
-                    string filterIdsB = ConfigCrypto.fHWkM34ZP(config, key, StringTable.UKeqML7TX(2682), useLargeStakes);
+                    string filterIdsA = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(2654), useLargeStakes);
+                    string filterIdsB = ConfigCrypto.SelectNodeAttribute(config, key, StringTable.UKeqML7TX(2682), useLargeStakes);
                     // The cell label is "min" + separator + "max" of the six-max ideal range,
                     // whatever table size is loaded later. FillGridStats overwrites row 0 with the
                     // range for the loaded size.
@@ -1173,7 +1173,7 @@ namespace HandReview
             document.Load(AppSettings.BaseDirectory +
                 StringTable.UKeqML7TX(3152));
 
-            string[] positions = ConfigCrypto.TbPIbM6EO(document, StringTable.UKeqML7TX(3184),
+            string[] positions = ConfigCrypto.SelectAttribute(document, StringTable.UKeqML7TX(3184),
                 StringTable.UKeqML7TX(3202)).Split(',');
             System.Collections.ArrayList knownPositions = new System.Collections.ArrayList(positions);
             System.Xml.XmlNodeList nodes = document.GetElementsByTagName(
