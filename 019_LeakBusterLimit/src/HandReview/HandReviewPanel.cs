@@ -419,7 +419,7 @@ namespace HandReview
 
             if (!refreshOnly)
             {
-                Logger.dC0qxvQgA(StringTable.UKeqML7TX(2078));
+                Logger.Log(StringTable.UKeqML7TX(2078));
 
                 // clear the seat boxes
                 foreach (RichTextBox box in seatTextBoxes)

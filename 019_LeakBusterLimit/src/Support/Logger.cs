@@ -9,6 +9,5 @@ namespace Support
         internal static void Log(string text) => Log(text, true);
         internal static void DoTrace(string text) => Log(text, true);
         internal static void TextToLog(string text) => Log(text, true);
-        internal static void dC0qxvQgA(string text) => Log(text, true);
     }
 }

@@ -149,7 +149,7 @@ namespace LeakBusterLimit.UI
 			{
 				// A conversion failure ends this row's processing part way. The score cell may
 				// already be set while the colour and icon are not.
-				Logger.dC0qxvQgA(StringTable.UKeqML7TX(17742) + ex);
+				Logger.Log(StringTable.UKeqML7TX(17742) + ex);
 			}
 		}
 
