@@ -1121,7 +1121,7 @@ namespace HandReview
             // Centred on this panel's screen position. It is set again after Show, which can move
             // the form.
             loadingForm.Location = new Point(origin.X + Width / 2 - loadingForm.Width / 2, origin.Y + Height / 2 - loadingForm.Height / 2);
-            loadingForm.pFw53K8oX((bool)e.Argument);
+            loadingForm.SetTitle((bool)e.Argument);
             loadingForm.Show();
             loadingForm.Location = new Point(origin.X + Width / 2 - loadingForm.Width / 2, origin.Y + Height / 2 - loadingForm.Height / 2);
 

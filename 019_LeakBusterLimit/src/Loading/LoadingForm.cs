@@ -4,7 +4,5 @@ namespace Loading
     internal class LoadingForm : Overlays.WaitForm
     {
         internal LoadingForm(bool isWin) : base(isWin) { }
-
-        internal void pFw53K8oX(bool isWin) => SetTitle(isWin);
     }
 }
