@@ -45,7 +45,7 @@ values (1,1,1,'2024-01-05',6,1,5,3,3,4,1200,true,true,3,'R',21),(2,1,1,'2024-01-
         }
         Host = new HM2Host(Cs, "Hero");
         new LeakBusterLimitModule(Host, Host, Host);
-        Options.OptionsForm.DrMAIFRfV(Cs);
+        Options.OptionsForm.ApplyConnection(Cs);
     }
 
     static T F<T>(object o, string name) => (T)o.GetType().GetField(name, All).GetValue(o);

@@ -966,10 +966,10 @@ namespace HandReview
             // empty answer leaves the settings as they are.
             if (AppSettings.ServerAddress == "")
             {
-                string connection = OptionsForm.hIx5RdwZm();
+                string connection = OptionsForm.AskForConnection();
                 if (connection != "")
                 {
-                    OptionsForm.DrMAIFRfV(connection);
+                    OptionsForm.ApplyConnection(connection);
                     MainfLimit.SaveDatabaseConfig();
                 }
             }

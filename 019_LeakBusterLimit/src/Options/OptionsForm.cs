@@ -32,14 +32,14 @@ namespace Options
         internal string GetSummary() => new NpgsqlConnectionStringBuilder(ConnectionString) { Password = null }.ConnectionString;
 
         // Asks for the connection; "" when the dialog is cancelled.
-        internal static string hIx5RdwZm()
+        internal static string AskForConnection()
         {
             using (var form = new OptionsForm())
                 return form.ShowDialog() == DialogResult.OK ? form.ConnectionString : "";
         }
 
         // Takes a connection string into the settings SaveDatabaseConfig stores.
-        internal static void DrMAIFRfV(string connection)
+        internal static void ApplyConnection(string connection)
         {
             var b = new NpgsqlConnectionStringBuilder(connection);
             AppSettings.ProfileName = b.Host;
