@@ -1030,9 +1030,9 @@ namespace HandReview
                 if (picker.IsDisposed || picker.ShowDialog() != DialogResult.OK)
                     return;
 
-                stake = picker.HmOWRHqOS;
-                gameDescription = picker.HmOWRHqOS.GameTypeDescription;
-                sixMax = picker.HmOWRHqOS.Is6Max;
+                stake = picker.SelectedLimitStake;
+                gameDescription = picker.SelectedLimitStake.GameTypeDescription;
+                sixMax = picker.SelectedLimitStake.Is6Max;
             }
 
             BackgroundWorker worker = new BackgroundWorker();
