@@ -135,7 +135,7 @@ namespace LeakBusterLimit.UI
 			this.PreviousControl = new StateButton();
 			this.LeftSpacerLabel = new StateButton();
 			this.RightSpacerLabel = new StateButton();
-			this.Loader = new j.PlayerSelector();
+			this.Loader = new PlayerSelection.PlayerSelector();
 			this.Monitor = new B1abRw3Nj4IGrjw292.OverlayPanel();
 			this.Wizard = new HandReviewPanel();
 			this.Activity = new BoardView();

@@ -25,7 +25,7 @@ using System.Threading;
 using System.Windows.Forms;
 using WindowHosting;
 using LeakBusterLimit.Logic;
-using j;
+using PlayerSelection;
 using B1abRw3Nj4IGrjw292;
 using Options;
 
