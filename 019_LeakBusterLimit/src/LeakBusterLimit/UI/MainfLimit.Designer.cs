@@ -136,7 +136,7 @@ namespace LeakBusterLimit.UI
 			this.LeftSpacerLabel = new StateButton();
 			this.RightSpacerLabel = new StateButton();
 			this.Loader = new PlayerSelection.PlayerSelector();
-			this.Monitor = new B1abRw3Nj4IGrjw292.OverlayPanel();
+			this.Monitor = new OverlayPanels.OverlayPanel();
 			this.Wizard = new HandReviewPanel();
 			this.Activity = new BoardView();
 			this.Player = new ProcessHostControl();

@@ -26,7 +26,7 @@ using System.Windows.Forms;
 using WindowHosting;
 using LeakBusterLimit.Logic;
 using PlayerSelection;
-using B1abRw3Nj4IGrjw292;
+using OverlayPanels;
 using Options;
 
 #endregion

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace B1abRw3Nj4IGrjw292
+namespace OverlayPanels
 {
     // A full-size page of the control that no step shows; its content is not in the tree.
     internal class OverlayPanel : UserControl
