@@ -21,7 +21,7 @@ namespace LeakBusterLimit.Properties
 
     internal partial class Resources
     {
-        internal static Bitmap t1IcteAQs() => (Bitmap)ResourceManager.GetObject("t1IcteAQs", resourceCulture);
+        internal static Bitmap LoadNarrowButtonBitmap() => (Bitmap)ResourceManager.GetObject("t1IcteAQs", resourceCulture);
         internal static Bitmap LoadRedBitmap() => (Bitmap)ResourceManager.GetObject("LoadRedBitmap", resourceCulture);
     }
 }

@@ -306,7 +306,7 @@ namespace Buttons
             // Which image is chosen depends first on state (checked, then hovered, then normal)
             // and then on width. Widths of 260 and up, 20 and under, and (for the normal state
             // only) under 50 each get their own image.
-            Bitmap image = IsChecked ? LeakBusterLimit.Properties.Resources.LoadBitmap10() : isHovered ? this.Width >= 260 ? LeakBusterLimit.Properties.Resources.LoadBitmap13() : this.Width <= 20 ? LeakBusterLimit.Properties.Resources.LoadBitmap15() : LeakBusterLimit.Properties.Resources.LoadBitmap12() : this.Width >= 260 ? LeakBusterLimit.Properties.Resources.LoadBitmap06() : this.Width <= 20 ? LeakBusterLimit.Properties.Resources.t1IcteAQs() : this.Width < 50 ? LeakBusterLimit.Properties.Resources.LoadBitmap07() : LeakBusterLimit.Properties.Resources.LoadBitmap05();
+            Bitmap image = IsChecked ? LeakBusterLimit.Properties.Resources.LoadBitmap10() : isHovered ? this.Width >= 260 ? LeakBusterLimit.Properties.Resources.LoadBitmap13() : this.Width <= 20 ? LeakBusterLimit.Properties.Resources.LoadBitmap15() : LeakBusterLimit.Properties.Resources.LoadBitmap12() : this.Width >= 260 ? LeakBusterLimit.Properties.Resources.LoadBitmap06() : this.Width <= 20 ? LeakBusterLimit.Properties.Resources.LoadNarrowButtonBitmap() : this.Width < 50 ? LeakBusterLimit.Properties.Resources.LoadBitmap07() : LeakBusterLimit.Properties.Resources.LoadBitmap05();
             // A 52 x 23 button replaces whatever image was chosen above with its own three-state
             // set.
             if (this.Width == 52 && this.Height == 23)
