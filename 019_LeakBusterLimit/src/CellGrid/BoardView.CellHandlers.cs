@@ -54,21 +54,21 @@ namespace CellGrid
 						{
 							if (includeCancelled && current.IsCancelled)
 							{
-								total += (double)current.Amount;
+								total += current.Amount;
 							}
 							// A record matching several enabled flags is added only once, for the
 							// first flag it matches.
 							else if (includeActive && current.IsActive)
 							{
-								total += (double)current.Amount;
+								total += current.Amount;
 							}
 							else if (includePaid && current.IsPaid)
 							{
-								total += (double)current.Amount;
+								total += current.Amount;
 							}
 							else if (includeDirty && current.IsDirty)
 							{
-								total += (double)current.Amount;
+								total += current.Amount;
 							}
 						}
 					}
