@@ -1721,7 +1721,7 @@ namespace HandReview
                 // absorbs the rounding remainder and each group fills its header row exactly.
                 int cellHeight = rowHeight / 4;
                 if (((row + 1) % 4 == 0))
-                    cellHeight = (int)(rowHeight - 3 * (rowHeight / 4));
+                    cellHeight = rowHeight - 3 * (rowHeight / 4);
                 for (int column = firstColumn; column < (firstColumn + columnCount); ++column)
                 {
                     string cellText = handGrid.Rows[row].Cells[column].Value == null ? 
