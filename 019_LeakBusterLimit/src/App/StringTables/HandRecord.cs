@@ -16,8 +16,7 @@ namespace App.StringTables
 		{
 			// Returns the stored reference without a copy, so changes made through the returned
 			// hand show up in this record too.
-			IHM2PlayerHand result = this.PlayerHand;
-			return result;
+			return this.PlayerHand;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -33,8 +32,7 @@ namespace App.StringTables
 		{
 			// String fields start as null until their setter runs, so callers need to handle null
 			// from any getter on a new record.
-			string result = this.Name;
-			return result;
+			return this.Name;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -48,8 +46,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetAlias()
 		{
-			string result = this.Alias;
-			return result;
+			return this.Alias;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -61,8 +58,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetAddress()
 		{
-			string result = this.Address;
-			return result;
+			return this.Address;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -76,8 +72,7 @@ namespace App.StringTables
 		{
 			// This reads the private IsActive2 field, not the public IsActive field. The two flags
 			// are set separately, and changing one leaves the other as it was.
-			bool result = this.IsActive2;
-			return result;
+			return this.IsActive2;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -91,8 +86,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetStatus()
 		{
-			string result = this.Status;
-			return result;
+			return this.Status;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -104,8 +98,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetNotes()
 		{
-			string result = this.Notes;
-			return result;
+			return this.Notes;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -117,8 +110,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetTooltip()
 		{
-			string result = this.Tooltip;
-			return result;
+			return this.Tooltip;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -130,8 +122,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetCaption()
 		{
-			string result = this.Caption;
-			return result;
+			return this.Caption;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -143,8 +134,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetFooter()
 		{
-			string result = this.Footer;
-			return result;
+			return this.Footer;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -156,8 +146,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetHeader()
 		{
-			string result = this.Header;
-			return result;
+			return this.Header;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -169,8 +158,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetPrefix()
 		{
-			string result = this.Prefix;
-			return result;
+			return this.Prefix;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -182,8 +170,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetSuffix()
 		{
-			string result = this.Suffix;
-			return result;
+			return this.Suffix;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -195,8 +182,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetSummary()
 		{
-			string result = this.Summary;
-			return result;
+			return this.Summary;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -208,8 +194,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetDescription()
 		{
-			string result = this.Description;
-			return result;
+			return this.Description;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -221,8 +206,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetCategory()
 		{
-			string result = this.Category;
-			return result;
+			return this.Category;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -234,8 +218,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetGroup()
 		{
-			string result = this.Group;
-			return result;
+			return this.Group;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -247,8 +230,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetTag()
 		{
-			string result = this.Tag;
-			return result;
+			return this.Tag;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -260,8 +242,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetCode()
 		{
-			string result = this.Code;
-			return result;
+			return this.Code;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -273,8 +254,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetSymbol()
 		{
-			string result = this.Symbol;
-			return result;
+			return this.Symbol;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -286,8 +266,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetColor()
 		{
-			string result = this.Color;
-			return result;
+			return this.Color;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -299,8 +278,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetFormat()
 		{
-			string result = this.Format;
-			return result;
+			return this.Format;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -312,8 +290,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetPattern()
 		{
-			string result = this.Pattern;
-			return result;
+			return this.Pattern;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -325,8 +302,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetMode()
 		{
-			string result = this.Mode;
-			return result;
+			return this.Mode;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -338,8 +314,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetSource()
 		{
-			string result = this.Source;
-			return result;
+			return this.Source;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -351,8 +326,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetTarget()
 		{
-			string result = this.Target;
-			return result;
+			return this.Target;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -364,8 +338,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetReference()
 		{
-			string result = this.Reference;
-			return result;
+			return this.Reference;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -377,8 +350,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetKey()
 		{
-			string result = this.Key;
-			return result;
+			return this.Key;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -390,8 +362,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public double GetWeight()
 		{
-			double result = this.Weight;
-			return result;
+			return this.Weight;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -405,8 +376,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetKind()
 		{
-			string result = this.Kind;
-			return result;
+			return this.Kind;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -418,8 +388,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetOrigin()
 		{
-			string result = this.Origin;
-			return result;
+			return this.Origin;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -433,8 +402,7 @@ namespace App.StringTables
 		{
 			// Scope is kept in the Category2 field, which is separate from Category. SetCategory
 			// does not change this value, and SetScope does not change GetCategory.
-			string result = this.Category2;
-			return result;
+			return this.Category2;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -447,8 +415,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetChannel()
 		{
-			string result = this.Channel;
-			return result;
+			return this.Channel;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -460,8 +427,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetRegion()
 		{
-			string result = this.Region;
-			return result;
+			return this.Region;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -473,8 +439,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetLocale()
 		{
-			string result = this.Locale;
-			return result;
+			return this.Locale;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -486,8 +451,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetVersion()
 		{
-			string result = this.Version;
-			return result;
+			return this.Version;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -499,8 +463,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetBuild()
 		{
-			string result = this.Build;
-			return result;
+			return this.Build;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -512,8 +475,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetRevision()
 		{
-			string result = this.Revision;
-			return result;
+			return this.Revision;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -525,8 +487,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetSignature()
 		{
-			string result = this.Signature;
-			return result;
+			return this.Signature;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -538,8 +499,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetHash()
 		{
-			string result = this.Hash;
-			return result;
+			return this.Hash;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -551,8 +511,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetToken()
 		{
-			string result = this.Token;
-			return result;
+			return this.Token;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -564,8 +523,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetStamp()
 		{
-			string result = this.Stamp;
-			return result;
+			return this.Stamp;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -577,8 +535,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetMarker()
 		{
-			string result = this.Marker;
-			return result;
+			return this.Marker;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -590,8 +547,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetLabel()
 		{
-			string result = this.Label;
-			return result;
+			return this.Label;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -603,8 +559,7 @@ namespace App.StringTables
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool GetIsVisible()
 		{
-			bool result = this.IsVisible;
-			return result;
+			return this.IsVisible;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
