@@ -13,16 +13,14 @@ namespace LeakBusterLimit.Logic
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool HasCalledThreeBet(IHM2PlayerHand e)
         {
-            bool n = e.CalledPreflopThreeBet;
-            return n;
+            return e.CalledPreflopThreeBet;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool HasThreeBetWithHoleCards(IHM2PlayerHand e)
         {
             // Both the hole cards and the three-bet must match; an unlisted hand is never flagged.
-            bool n = stringSetD.Contains(e.HoleCardString) && e.DidThreeBet;
-            return n;
+            return stringSetD.Contains(e.HoleCardString) && e.DidThreeBet;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -31,22 +29,19 @@ namespace LeakBusterLimit.Logic
             // Flags only a three-bet made facing a raise, after an opener from one of the listed
             // positions, with a hand in the wider set; all four conditions must hold, so a
             // three-bet in any other spot is left to the narrower hand check.
-            bool n = (e.PreflopActionFacingPlayer == PreflopActionFacingPlayerType.Raisers) && firstRaiserPositions.Contains((PositionType)e.FirstRaiserPositionType) && stringSetC.Contains(e.HoleCardString) && e.DidThreeBet;
-            return n;
+            return (e.PreflopActionFacingPlayer == PreflopActionFacingPlayerType.Raisers) && firstRaiserPositions.Contains((PositionType)e.FirstRaiserPositionType) && stringSetC.Contains(e.HoleCardString) && e.DidThreeBet;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool HasFourBet(IHM2PlayerHand e)
         {
-            bool n = e.DidFourBet;
-            return n;
+            return e.DidFourBet;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool HasCalledFourBet(IHM2PlayerHand e)
         {
-            bool n = e.CalledPreflopFourBet;
-            return n;
+            return e.CalledPreflopFourBet;
         }
     }
 }
