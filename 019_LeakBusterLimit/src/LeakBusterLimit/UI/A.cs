@@ -17,8 +17,7 @@ namespace LeakBusterLimit.UI
     {
         private static decimal GetNetWon(IHM2PlayerHand hand)
         {
-            decimal netWon = hand.NetAmountWon;
-            return netWon;
+            return hand.NetAmountWon;
         }
 
         static MainfLimit()
