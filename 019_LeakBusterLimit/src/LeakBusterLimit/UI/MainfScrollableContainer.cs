@@ -75,8 +75,7 @@ namespace LeakBusterLimit.UI
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                MainfLimit result = mainForm;
-                return result;
+                return mainForm;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private set
