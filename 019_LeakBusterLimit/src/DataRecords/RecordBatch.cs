@@ -29,8 +29,7 @@ namespace DataRecords
         public static string BuildLabel(string name)
         {
             // BuildLabel ignores name.
-            string n = "";
-            return n;
+            return "";
         }
 
     }
