@@ -392,8 +392,7 @@ namespace PokerStatsReport
         {
             DateTime startDate = DateTime.Today.AddDays(1d);
             DateTime endDate = DateTime.MinValue;
-            List<PlayerStatsRow> rows = QueryPlayerStats(cashGames, groupByHand, showAll, startDate, endDate, gameType, handLimit, playerFilter);
-            return rows;
+            return QueryPlayerStats(cashGames, groupByHand, showAll, startDate, endDate, gameType, handLimit, playerFilter);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -440,8 +439,7 @@ namespace PokerStatsReport
                 Support.Logger.Log(query);
             }
 
-            List<PlayerStatsRow> rows = QueryStatsRows(query);
-            return rows;
+            return QueryStatsRows(query);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1462,351 +1460,301 @@ namespace PokerStatsReport
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery0()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(457758);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(457758);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery1()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(458098);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(458098);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery2()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(458766);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(458766);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery3()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(459620);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(459620);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery4()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(460412);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(460412);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery5()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(461200);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(461200);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery6()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(462332);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(462332);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery7()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(462508);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(462508);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery8()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(462750);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(462750);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery9()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(462994);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(462994);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery10()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(463324);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(463324);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery11()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(463620);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(463620);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery12()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(463918);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(463918);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery13()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(464250);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(464250);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery14()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(464490);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(464490);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery15()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(464858);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(464858);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery16()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(465368);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(465368);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery17()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(465950);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(465950);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery18()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(466094);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(466094);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery19()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(467420);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(467420);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery20()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(467906);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(467906);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery21()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(468328);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(468328);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery22()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(468648);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(468648);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery23()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(469022);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(469022);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery24()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(469644);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(469644);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery25()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(470030);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(470030);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery26()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(470338);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(470338);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery27()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(470532);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(470532);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery28()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(470964);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(470964);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery29()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(471318);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(471318);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery30()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(471642);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(471642);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery31()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(472008);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(472008);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery32()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(472458);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(472458);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery33()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(472836);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(472836);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery34()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(473060);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(473060);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery35()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(473346);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(473346);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery36()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(473590);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(473590);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery37()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(474046);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(474046);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery38()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(474386);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(474386);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery39()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(474572);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(474572);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery40()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(476846);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(476846);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery41()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(479074);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(479074);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery42()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(481210);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(481210);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery43()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(481286);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(481286);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery44()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(481524);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(481524);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery45()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(481928);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(481928);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery46()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(482376);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(482376);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery47()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(482452);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(482452);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery48()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(482526);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(482526);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetStatQuery49()
         {
-            string query = BuildStatQueryPrefix() + Resources2.StringTable.GetString(484024);
-            return query;
+            return BuildStatQueryPrefix() + Resources2.StringTable.GetString(484024);
         }
 
         static PlayerStatsRow()
