@@ -100,10 +100,10 @@ namespace RennoRio.Controls
 
         public void PlayHandToEnd()
         {
-            // QpuNvfuXfw stays true for the whole bulk replay, so the SetX methods skip clearing
+            // _isBulkReplaying stays true for the whole bulk replay, so the SetX methods skip clearing
             // bet text. UpdatePlayerBets then writes every seat once at the end.
             MFrNc5ZksM.Stop();
-            QpuNvfuXfw = true;
+            _isBulkReplaying = true;
 
             ResetTable();
 
@@ -117,7 +117,7 @@ namespace RennoRio.Controls
             }
 
             MFrNc5ZksM.Start();
-            QpuNvfuXfw = false;
+            _isBulkReplaying = false;
 
             UpdatePlayerBets();
         }
@@ -125,7 +125,7 @@ namespace RennoRio.Controls
         public void PlayHandToIndex(int index)
         {
             MFrNc5ZksM.Stop();
-            QpuNvfuXfw = true;
+            _isBulkReplaying = true;
 
             ResetTable();
 
@@ -149,7 +149,7 @@ namespace RennoRio.Controls
             ActionIndex = actionCounter - 1;
 
             MFrNc5ZksM.Start();
-            QpuNvfuXfw = false;
+            _isBulkReplaying = false;
 
             UpdatePlayerBets();
         }
@@ -178,14 +178,14 @@ namespace RennoRio.Controls
                     return;
                 }
                 // Bets are refreshed while actions remain, or at the end of the list when
-                // kHUNoAZ8MT is set.
-                if (ActionIndex < sIhNijrkZS.Count - 1 || kHUNoAZ8MT)
+                // _actionEnteredByHand is set.
+                if (ActionIndex < sIhNijrkZS.Count - 1 || _actionEnteredByHand)
                     UpdatePlayerBets();
 
-                if (this.XYJNUYIVvw)
+                if (this._isAutoPlaying)
                 {
                     // When ActionIndex + 1 exceeds the count, the play button image is reset and
-                    // XYJNUYIVvw is cleared, so the next tick goes to StopPlayback.
+                    // _isAutoPlaying is cleared, so the next tick goes to StopPlayback.
                     if (ActionIndex + 1 <= this.sIhNijrkZS.Count)
                     {
                         while (ActionIndex + 1 <= this.sIhNijrkZS.Count)
@@ -204,7 +204,7 @@ namespace RennoRio.Controls
                     else
                     {
                         btnPlay.Source = new BitmapImage(new Uri("/RennoRio.Controls;component/Images/_PLAY.png", UriKind.Relative));
-                        XYJNUYIVvw = false;
+                        _isAutoPlaying = false;
                     }
                     ResetTable();
                 }
@@ -310,7 +310,7 @@ namespace RennoRio.Controls
             if (xQXNXfTttY != null)
                 xQXNXfTttY(this, new EventArgs());
 
-            gu4NMHI69I = false;
+            _betControlsReady = false;
 
             if (IsPlayOnly)
             {
@@ -319,8 +319,8 @@ namespace RennoRio.Controls
                     var imgBorder = (Image)UIHelper.FindChild(MainGrid, "seatBorder" + player.SeatNumber, typeof(Image));
 
                     // The acting border appears only on the seat the shadow table says acts next,
-                    // and never while XYJNUYIVvw is set.
-                    if (ShadowTable.CurrentHand.GetNextPlayerToAct() == null || ShadowTable.CurrentHand.GetNextPlayerToAct().Name != player.Name || XYJNUYIVvw)
+                    // and never while _isAutoPlaying is set.
+                    if (ShadowTable.CurrentHand.GetNextPlayerToAct() == null || ShadowTable.CurrentHand.GetNextPlayerToAct().Name != player.Name || _isAutoPlaying)
                     {
                         imgBorder.Source = new BitmapImage(new Uri("/RennoRio.Controls;component/Images/seat_border_none.png", UriKind.Relative));
                     }
@@ -344,7 +344,7 @@ namespace RennoRio.Controls
 
         private void SetFold(TablePlayer player)
         {
-            if (!QpuNvfuXfw)
+            if (!_isBulkReplaying)
             {
                 var tbPlayerBet = (TextBlock)UIHelper.FindChild(MainGrid, "tbPlayerBet" + player.SeatNumber, typeof(TextBlock));
                 tbPlayerBet.Text = "";
@@ -365,7 +365,7 @@ namespace RennoRio.Controls
 
         private void SetCheck(TablePlayer player)
         {
-            if (!QpuNvfuXfw)
+            if (!_isBulkReplaying)
             {
                 var tbPlayerBet = (TextBlock)UIHelper.FindChild(MainGrid, "tbPlayerBet" + player.SeatNumber, typeof(TextBlock));
                 tbPlayerBet.Text = "";
@@ -374,7 +374,7 @@ namespace RennoRio.Controls
 
         private void SetBigBlind(TablePlayer player, decimal amount)
         {
-            if (!QpuNvfuXfw)
+            if (!_isBulkReplaying)
             {
                 var tbPlayerBet = (TextBlock)UIHelper.FindChild(MainGrid, "tbPlayerBet" + player.SeatNumber, typeof(TextBlock));
                 tbPlayerBet.Text = "";
@@ -398,7 +398,7 @@ namespace RennoRio.Controls
 
         private void SetCall(TablePlayer player, decimal amount)
         {
-            if (!QpuNvfuXfw)
+            if (!_isBulkReplaying)
             {
                 var tbPlayerBet = (TextBlock)UIHelper.FindChild(MainGrid, "tbPlayerBet" + player.SeatNumber, typeof(TextBlock));
                 tbPlayerBet.Text = "";
@@ -418,7 +418,7 @@ namespace RennoRio.Controls
 
         private void SetRaise(TablePlayer player, decimal amount)
         {
-            if (!QpuNvfuXfw)
+            if (!_isBulkReplaying)
             {
                 var tbPlayerBet = (TextBlock)UIHelper.FindChild(MainGrid, "tbPlayerBet" + player.SeatNumber, typeof(TextBlock));
                 tbPlayerBet.Text = "";
@@ -447,7 +447,7 @@ namespace RennoRio.Controls
 
         private void SetSmallBlind(TablePlayer player, decimal amount)
         {
-            if (!QpuNvfuXfw)
+            if (!_isBulkReplaying)
             {
                 var tbPlayerBet = (TextBlock)UIHelper.FindChild(MainGrid, "tbPlayerBet" + player.SeatNumber, typeof(TextBlock));
                 tbPlayerBet.Text = "";

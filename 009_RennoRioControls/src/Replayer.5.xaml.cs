@@ -17,7 +17,7 @@ namespace RennoRio.Controls
     {
         /// <summary>
         /// Highlights the seat whose turn it is and sets up the bet buttons and slider once per
-        /// decision, guarded by gu4NMHI69I. When no listed player is to act, it instead prompts for
+        /// decision, guarded by _betControlsReady. When no listed player is to act, it instead prompts for
         /// the next board street, one street per call.
         /// </summary>
         void UpdateBetControls()
@@ -38,10 +38,10 @@ namespace RennoRio.Controls
                     typeof(Image));
 
                 // The plain seat image is shown when nobody is to act, when it is another player's
-                // turn, or when XYJNUYIVvw is set.
+                // turn, or when _isAutoPlaying is set.
                 if (ShadowTable.CurrentHand.GetNextPlayerToAct() == null ||
                     ShadowTable.CurrentHand.GetNextPlayerToAct().Name != player.Name ||
-                    XYJNUYIVvw)
+                    _isAutoPlaying)
                 {
                     img.Source = new BitmapImage(
                         new Uri("/RennoRio.Controls;component/Images/TablePlayer.png", UriKind.Relative));
@@ -68,7 +68,7 @@ namespace RennoRio.Controls
                     btnLeft.Visibility = Visibility.Visible;
                     btnCenter.Visibility = Visibility.Collapsed;
 
-                    if (!gu4NMHI69I)
+                    if (!_betControlsReady)
                     {
                         var bBlindAmount = ShadowTable.CurrentHand.BigBlind;
                         // The minimum bet is clamped to the stack so the slider range stays valid.
@@ -89,12 +89,12 @@ namespace RennoRio.Controls
 
                         txtBetAmount.Visibility =
                            betSize.Visibility = Visibility.Visible;
-                        gu4NMHI69I = true;
+                        _betControlsReady = true;
                     }
                 }
                 else
                 {
-                    if (!gu4NMHI69I)
+                    if (!_betControlsReady)
                     {
                         // This is the amount still owed to call. For example, with a last bet of
                         // 10 and 4 already put in, it is 6.
@@ -155,7 +155,7 @@ namespace RennoRio.Controls
                                 txtBetAmount.Visibility = Visibility.Visible;
                         }
 
-                        gu4NMHI69I = true;
+                        _betControlsReady = true;
                     }
                 }
             }
@@ -168,9 +168,9 @@ namespace RennoRio.Controls
             f4DPT1uUN7();
 
             // Board cards are prompted for only after a player action has been processed here,
-            // since ProcessPlayerAction sets kHUNoAZ8MT and RetrieveHandsClicked clears it. They
+            // since ProcessPlayerAction sets _actionEnteredByHand and RetrieveHandsClicked clears it. They
             // are also skipped when exactly one player is human.
-            if (!kHUNoAZ8MT ||
+            if (!_actionEnteredByHand ||
                 Hand.PlayersByName.Count(k => k.Value.IsHuman) == 1)
                 return;
 
@@ -283,7 +283,7 @@ namespace RennoRio.Controls
         {
             try
             {
-                QpuNvfuXfw = IFJN692a9S = true;
+                _isBulkReplaying = _actionButtonClicked = true;
 
                 // If the next recorded action has the same kind as the chosen one, the replay
                 // steps forward through its own log instead of processing a new action. This
@@ -295,10 +295,10 @@ namespace RennoRio.Controls
                     return;
                 }
 
-                // QpuNvfuXfw is reset only on this path. After a recorded-step match or an
+                // _isBulkReplaying is reset only on this path. After a recorded-step match or an
                 // exception it stays true.
                 ProcessPlayerAction((TableAction)btnLeft.Tag);
-                QpuNvfuXfw = false;
+                _isBulkReplaying = false;
             }
             catch(Exception ex)
             {
@@ -312,7 +312,7 @@ namespace RennoRio.Controls
         {
             try
             {
-                QpuNvfuXfw = IFJN692a9S = true;
+                _isBulkReplaying = _actionButtonClicked = true;
 
                 // Here the recorded data must match too, so a call of a different amount is
                 // processed as a new action.
@@ -325,7 +325,7 @@ namespace RennoRio.Controls
                 }
 
                 ProcessPlayerAction((TableAction)btnCenter.Tag);
-                QpuNvfuXfw = false;
+                _isBulkReplaying = false;
             }
             catch (Exception ex)
             {
@@ -339,7 +339,7 @@ namespace RennoRio.Controls
         {
             try
             {
-                QpuNvfuXfw = IFJN692a9S = true;
+                _isBulkReplaying = _actionButtonClicked = true;
 
                 // Both the kind and the amount text must match the recorded action. Any other size
                 // is treated as a new action.
@@ -352,7 +352,7 @@ namespace RennoRio.Controls
                 }
 
                 ProcessPlayerAction((TableAction)btnRight.Tag);
-                QpuNvfuXfw = false;
+                _isBulkReplaying = false;
             }
             catch (Exception ex)
             {
@@ -380,7 +380,7 @@ namespace RennoRio.Controls
             // The next comparison in the button handlers starts after the last logged action.
             ActionIndex = count;
 
-            kHUNoAZ8MT = true;
+            _actionEnteredByHand = true;
         }
 
         void RetrieveHandsClicked(object sender,
@@ -388,7 +388,7 @@ namespace RennoRio.Controls
         {
             try
             {
-                kHUNoAZ8MT = false;
+                _actionEnteredByHand = false;
 
                 // int.Parse throws on blank or non-numeric text. The catch below reports that as
                 // an error.
@@ -511,17 +511,17 @@ namespace RennoRio.Controls
                 var visible = Visibility.Hidden;
                 // The flag is also stored in GlobalController below, so the choice carries over to
                 // other replays.
-                rfnNsOu37a = false;
+                _isHudShown = false;
 
                 if (cbHud.IsChecked == true)
                 {
                     visible = Visibility.Visible;
-                    rfnNsOu37a = true;
+                    _isHudShown = true;
 
                     jeiPAYcttI();
                 }
 
-                GlobalController.IsShowHUDReplayer = rfnNsOu37a;
+                GlobalController.IsShowHUDReplayer = _isHudShown;
 
                 foreach (var player in Hand.PlayersByName.Values)
                 {

@@ -41,14 +41,14 @@ namespace RennoRio.Controls
         internal Label lblTest, lblInstructions, lblMaxHands;
 
         /// <summary>Set while the replay plays by itself.</summary>
-        bool XYJNUYIVvw;
+        bool _isAutoPlaying;
         /// <summary>Set while actions are replayed in bulk, so per-action text is not redrawn.</summary>
-        bool QpuNvfuXfw;
+        bool _isBulkReplaying;
         /// <summary>Set once the bet controls are laid out for the current decision.</summary>
-        bool gu4NMHI69I;
+        bool _betControlsReady;
         /// <summary>Set once a player action was entered by hand, so the board is asked for next.</summary>
-        bool kHUNoAZ8MT;
-        bool IFJN692a9S, rfnNsOu37a;
+        bool _actionEnteredByHand;
+        bool _actionButtonClicked, _isHudShown;
         Hand _heroHand;
         Dictionary<string, int> _dhash;
         Dictionary<string, string> _nameMap;
@@ -147,7 +147,7 @@ namespace RennoRio.Controls
         /// </summary>
         void ContinueReplay(object sender, EventArgs e)
         {
-            if (XYJNUYIVvw || Hand == null) return;
+            if (_isAutoPlaying || Hand == null) return;
             UpdatePlayerBets();
             foreach (var player in Hand.PlayersByName.Values)
                 Find<TextBlock>("plyrRemainder" + player.SeatNumber).Tag = Find<TextBlock>("tbPlayerBet" + player.SeatNumber).Tag;
@@ -163,7 +163,7 @@ namespace RennoRio.Controls
 
         void StopPlayback()
         {
-            XYJNUYIVvw = false;
+            _isAutoPlaying = false;
             btnPlay.Source = new BitmapImage(new Uri("pack://application:,,,/RennoRio.Controls;component/HandReplayer/Images/Play.png"));
         }
 
@@ -246,14 +246,14 @@ namespace RennoRio.Controls
         void StepBack()
         {
             int target = ActionIndex - 1;
-            QpuNvfuXfw = true;
+            _isBulkReplaying = true;
             LoadHand(Hand, false);
             for (int i = ActionIndex + 1; i <= target && i < sIhNijrkZS.Count; i++)
             {
                 PlayTableAction(sIhNijrkZS[i], i);
                 ActionIndex = i;
             }
-            QpuNvfuXfw = false;
+            _isBulkReplaying = false;
             ContinueReplay(null, null);
         }
 

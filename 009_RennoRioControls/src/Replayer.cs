@@ -252,7 +252,7 @@ namespace RennoRio.Controls
 
                         // The "winner!" text is suppressed while this flag is set. The jump
                         // handlers below set it for the length of their replay.
-                        if (!QpuNvfuXfw)
+                        if (!_isBulkReplaying)
                         {
                             var textblockwon = (TextBlock)UIHelper.FindChild(MainGrid, "textWonSeat" + player.SeatNumber, typeof(TextBlock));
                             textblockwon.Text = "winner!";
@@ -283,7 +283,7 @@ namespace RennoRio.Controls
             try
             {
                 // The same button toggles between playing and paused.
-                XYJNUYIVvw = !XYJNUYIVvw;
+                _isAutoPlaying = !_isAutoPlaying;
 
                 // The timer is stopped while the state changes and started again at the end, so no
                 // tick runs against a half-updated table.
@@ -299,7 +299,7 @@ namespace RennoRio.Controls
                     image.Source = new BitmapImage(new Uri("pack://application:,,,/RennoRio.Controls;component/HandReplayer/Images/Transparent.png"));
                 };
 
-                if (XYJNUYIVvw)
+                if (_isAutoPlaying)
                 {
                     btnPlay.Source = new BitmapImage(new Uri("pack://application:,,,/RennoRio.Controls;component/HandReplayer/Images/Pause.png"));
                     SetControlStatus();
@@ -388,7 +388,7 @@ namespace RennoRio.Controls
                     return;
 
                 MFrNc5ZksM.Stop();
-                QpuNvfuXfw = true;
+                _isBulkReplaying = true;
 
                 SetControlStatus();
 
@@ -415,7 +415,7 @@ namespace RennoRio.Controls
                         break;
                     ProcessAction(sIhNijrkZS[i], i);
                 }
-                gu4NMHI69I = false;
+                _betControlsReady = false;
                 // The final position depends on whether the end index lies inside the list.
                 if (v_EndIndex < sIhNijrkZS.Count)
                 {
@@ -430,7 +430,7 @@ namespace RennoRio.Controls
                     ContinueReplay(null, null);
 
                 MFrNc5ZksM.Start();
-                QpuNvfuXfw = false;
+                _isBulkReplaying = false;
                 RevealCards();
             }
             catch (Exception ex)
@@ -450,7 +450,7 @@ namespace RennoRio.Controls
             try
             {
                 MFrNc5ZksM.Stop();
-                QpuNvfuXfw = true;
+                _isBulkReplaying = true;
 
                 SetControlStatus();
 
@@ -471,10 +471,10 @@ namespace RennoRio.Controls
 
                         // The flag decides whether the checkpoint action itself counts as current
                         // or as the next action to show.
-                        if (kHUNoAZ8MT)
+                        if (_actionEnteredByHand)
                         {
                             ActionIndex = v_EndIndex - 1;
-                            gu4NMHI69I = false;
+                            _betControlsReady = false;
                         }
                         else
                         {
@@ -489,7 +489,7 @@ namespace RennoRio.Controls
                     ContinueReplay(null, null);
 
                 MFrNc5ZksM.Start();
-                QpuNvfuXfw = false;
+                _isBulkReplaying = false;
                 RevealCards();
             }
             catch (Exception ex)
@@ -509,7 +509,7 @@ namespace RennoRio.Controls
             try
             {
                 MFrNc5ZksM.Stop();
-                QpuNvfuXfw = true;
+                _isBulkReplaying = true;
 
                 SetControlStatus();
 
@@ -528,7 +528,7 @@ namespace RennoRio.Controls
                     ContinueReplay(null, null);
 
                 MFrNc5ZksM.Start();
-                QpuNvfuXfw = false;
+                _isBulkReplaying = false;
                 RevealCards();
             }
             catch (Exception ex)
