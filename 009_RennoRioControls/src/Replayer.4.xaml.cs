@@ -20,11 +20,11 @@ namespace RennoRio.Controls
             MaximumSampleEventArgs args = new MaximumSampleEventArgs();
             // The handler fills MaximumHands on the args; that value is then forwarded to any
             // refresh subscriber.
-            zFCNDQFfed(this, args);
+            sampleRequested(this, args);
 
-            if (MiJN9V7M2i != null)
+            if (refreshRequested != null)
             {
-                MiJN9V7M2i(this, new ReplayerRefreshEventArgs() { MaximumSample = args.MaximumHands });
+                refreshRequested(this, new ReplayerRefreshEventArgs() { MaximumSample = args.MaximumHands });
             }
         }
 
@@ -45,8 +45,8 @@ namespace RennoRio.Controls
 
         public void Kill()
         {
-            if (MFrNc5ZksM != null)
-                MFrNc5ZksM.Stop();
+            if (timer != null)
+                timer.Stop();
         }
 
         private void FillPlayerEx(TablePlayer player, Hand map)
@@ -102,21 +102,21 @@ namespace RennoRio.Controls
         {
             // _isBulkReplaying stays true for the whole bulk replay, so the SetX methods skip clearing
             // bet text. UpdatePlayerBets then writes every seat once at the end.
-            MFrNc5ZksM.Stop();
+            timer.Stop();
             _isBulkReplaying = true;
 
             ResetTable();
 
             // Resumes from the action after ActionIndex. After the loop, ActionIndex is the last
             // valid index, or is left unchanged if nothing remained.
-            for (int i = ActionIndex + 1; i < sIhNijrkZS.Count; i++)
+            for (int i = ActionIndex + 1; i < _actions.Count; i++)
             {
-                PlayTableAction(sIhNijrkZS[i], i);
+                PlayTableAction(_actions[i], i);
 
                 ActionIndex = i;
             }
 
-            MFrNc5ZksM.Start();
+            timer.Start();
             _isBulkReplaying = false;
 
             UpdatePlayerBets();
@@ -124,7 +124,7 @@ namespace RennoRio.Controls
 
         public void PlayHandToIndex(int index)
         {
-            MFrNc5ZksM.Stop();
+            timer.Stop();
             _isBulkReplaying = true;
 
             ResetTable();
@@ -136,9 +136,9 @@ namespace RennoRio.Controls
             int handCounter = 0;
             while (handCounter < index)
             {
-                PlayTableAction(sIhNijrkZS[actionCounter], actionCounter);
+                PlayTableAction(_actions[actionCounter], actionCounter);
 
-                if (sIhNijrkZS[actionCounter].Action.In(TableActions.Check, TableActions.SB, TableActions.Call, TableActions.BB, TableActions.Flop, TableActions.Turn, TableActions.River))
+                if (_actions[actionCounter].Action.In(TableActions.Check, TableActions.SB, TableActions.Call, TableActions.BB, TableActions.Flop, TableActions.Turn, TableActions.River))
                     handCounter++;
 
                 actionCounter++;
@@ -148,7 +148,7 @@ namespace RennoRio.Controls
             // PlayHandToEnd uses.
             ActionIndex = actionCounter - 1;
 
-            MFrNc5ZksM.Start();
+            timer.Start();
             _isBulkReplaying = false;
 
             UpdatePlayerBets();
@@ -173,29 +173,29 @@ namespace RennoRio.Controls
         {
             try
             {
-                if (Hand == null || sIhNijrkZS == null)
+                if (Hand == null || _actions == null)
                 {
                     return;
                 }
                 // Bets are refreshed while actions remain, or at the end of the list when
                 // _actionEnteredByHand is set.
-                if (ActionIndex < sIhNijrkZS.Count - 1 || _actionEnteredByHand)
+                if (ActionIndex < _actions.Count - 1 || _actionEnteredByHand)
                     UpdatePlayerBets();
 
                 if (this._isAutoPlaying)
                 {
                     // When ActionIndex + 1 exceeds the count, the play button image is reset and
                     // _isAutoPlaying is cleared, so the next tick goes to StopPlayback.
-                    if (ActionIndex + 1 <= this.sIhNijrkZS.Count)
+                    if (ActionIndex + 1 <= this._actions.Count)
                     {
-                        while (ActionIndex + 1 <= this.sIhNijrkZS.Count)
+                        while (ActionIndex + 1 <= this._actions.Count)
                         {
                             // Post-increment: the action at the old index is played and
                             // ActionIndex already points past it. The loop keeps playing until an
                             // action returns true, so actions of an unlisted type are skipped in
                             // the same tick rather than costing a tick each.
                             int index = ActionIndex++;
-                            if (PlayTableAction(sIhNijrkZS[index], index))
+                            if (PlayTableAction(_actions[index], index))
                             {
                                 break;
                             }
@@ -305,10 +305,10 @@ namespace RennoRio.Controls
                     break;
             }
 
-            lblTest.Content = index + @"/" + sIhNijrkZS.Count;
+            lblTest.Content = index + @"/" + _actions.Count;
 
-            if (xQXNXfTttY != null)
-                xQXNXfTttY(this, new EventArgs());
+            if (actionAdvanced != null)
+                actionAdvanced(this, new EventArgs());
 
             _betControlsReady = false;
 

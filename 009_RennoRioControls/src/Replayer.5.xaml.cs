@@ -165,7 +165,7 @@ namespace RennoRio.Controls
             if (exists)
                 return;
 
-            f4DPT1uUN7();
+            SetControlStatus();
 
             // Board cards are prompted for only after a player action has been processed here,
             // since ProcessPlayerAction sets _actionEnteredByHand and RetrieveHandsClicked clears it. They
@@ -184,13 +184,13 @@ namespace RennoRio.Controls
 
                 // The replay list gets the deal with empty data, while ShadowTable receives the
                 // chosen cards.
-                sIhNijrkZS.Add(new TableAction(TableActions.DealFlop, "", ""));
+                _actions.Add(new TableAction(TableActions.DealFlop, "", ""));
 
                 ShadowTable.ProcessAction(new TableAction(TableActions.DealFlop, "", e.Cards),
                                           false,
                                           null);
 
-                gD3Pxb5b8H(e.Cards);
+                WriteResult(e.Cards);
                 return;
             }
 
@@ -203,8 +203,8 @@ namespace RennoRio.Controls
                 e.ShowDialog();
                 Hand.BoardCards = e.Cards;
 
-                sIhNijrkZS.Add(new TableAction(TableActions.DealTurn, "", ""));
-                kb7PWlBe7M(e.Cards);
+                _actions.Add(new TableAction(TableActions.DealTurn, "", ""));
+                WriteResultTurn(e.Cards);
 
                 ShadowTable.ProcessAction(new TableAction(TableActions.DealTurn, "", e.Cards),
                                           false,
@@ -220,8 +220,8 @@ namespace RennoRio.Controls
                 e.ShowDialog();
                 Hand.BoardCards = e.Cards;
 
-                sIhNijrkZS.Add(new TableAction(TableActions.DealRiver, "", ""));
-                vU2PSvVUtp(e.Cards);
+                _actions.Add(new TableAction(TableActions.DealRiver, "", ""));
+                WriteResultRiver(e.Cards);
 
                 ShadowTable.ProcessAction(new TableAction(TableActions.DealRiver, "", e.Cards),
                                           false,
@@ -288,10 +288,10 @@ namespace RennoRio.Controls
                 // If the next recorded action has the same kind as the chosen one, the replay
                 // steps forward through its own log instead of processing a new action. This
                 // button compares the kind only.
-                if (sIhNijrkZS.Count > ActionIndex + 1 &&
-                    sIhNijrkZS[ActionIndex + 1].Action == ((TableAction)btnLeft.Tag).Action)
+                if (_actions.Count > ActionIndex + 1 &&
+                    _actions[ActionIndex + 1].Action == ((TableAction)btnLeft.Tag).Action)
                 {
-                    CyFP6xTUPX(null, null);
+                    icNext_MouseLeftButtonDown(null, null);
                     return;
                 }
 
@@ -302,8 +302,8 @@ namespace RennoRio.Controls
             }
             catch(Exception ex)
             {
-                if (S0iNCshr1v != null)
-                    S0iNCshr1v(this, new ReplayerErrorEventArgs(Hand, ex, "Error Processing Player Action"));
+                if (error != null)
+                    error(this, new ReplayerErrorEventArgs(Hand, ex, "Error Processing Player Action"));
             }
         }
 
@@ -316,11 +316,11 @@ namespace RennoRio.Controls
 
                 // Here the recorded data must match too, so a call of a different amount is
                 // processed as a new action.
-                if (sIhNijrkZS.Count > ActionIndex + 1 &&
-                    sIhNijrkZS[ActionIndex + 1].Action == ((TableAction)btnCenter.Tag).Action &&
-                    sIhNijrkZS[ActionIndex + 1].Data == ((TableAction)btnCenter.Tag).Data)
+                if (_actions.Count > ActionIndex + 1 &&
+                    _actions[ActionIndex + 1].Action == ((TableAction)btnCenter.Tag).Action &&
+                    _actions[ActionIndex + 1].Data == ((TableAction)btnCenter.Tag).Data)
                 {
-                    CyFP6xTUPX(null, null);
+                    icNext_MouseLeftButtonDown(null, null);
                     return;
                 }
 
@@ -329,8 +329,8 @@ namespace RennoRio.Controls
             }
             catch (Exception ex)
             {
-                if (S0iNCshr1v != null)
-                    S0iNCshr1v(this, new ReplayerErrorEventArgs(Hand, ex, "Error Processing Player Action"));
+                if (error != null)
+                    error(this, new ReplayerErrorEventArgs(Hand, ex, "Error Processing Player Action"));
             }
         }
 
@@ -343,11 +343,11 @@ namespace RennoRio.Controls
 
                 // Both the kind and the amount text must match the recorded action. Any other size
                 // is treated as a new action.
-                if (sIhNijrkZS.Count > ActionIndex + 1 &&
-                    sIhNijrkZS[ActionIndex + 1].Action == ((TableAction)btnRight.Tag).Action &&
-                    sIhNijrkZS[ActionIndex + 1].Data == ((TableAction)btnRight.Tag).Data)
+                if (_actions.Count > ActionIndex + 1 &&
+                    _actions[ActionIndex + 1].Action == ((TableAction)btnRight.Tag).Action &&
+                    _actions[ActionIndex + 1].Data == ((TableAction)btnRight.Tag).Data)
                 {
-                    CyFP6xTUPX(null, null);
+                    icNext_MouseLeftButtonDown(null, null);
                     return;
                 }
 
@@ -356,8 +356,8 @@ namespace RennoRio.Controls
             }
             catch (Exception ex)
             {
-                if (S0iNCshr1v != null)
-                    S0iNCshr1v(this, new ReplayerErrorEventArgs(Hand, ex, "Error Processing Player Action"));
+                if (error != null)
+                    error(this, new ReplayerErrorEventArgs(Hand, ex, "Error Processing Player Action"));
             }
         }
 
@@ -372,9 +372,9 @@ namespace RennoRio.Controls
 
             for (var i = ActionIndex; i < count; i++)
             {
-                if (sIhNijrkZS.Count <= i)
+                if (_actions.Count <= i)
                     break;
-                kfZP8OH6dG(sIhNijrkZS[i], i);
+                PlayTableAction(_actions[i], i);
             }
 
             // The next comparison in the button handlers starts after the last logged action.
@@ -393,13 +393,13 @@ namespace RennoRio.Controls
                 // int.Parse throws on blank or non-numeric text. The catch below reports that as
                 // an error.
                 var sample = int.Parse(txtMaximumHands.Text.Trim());
-                if (MiJN9V7M2i != null)
-                    MiJN9V7M2i(this, new ReplayerRefreshEventArgs { MaximumSample = sample });
+                if (refreshRequested != null)
+                    refreshRequested(this, new ReplayerRefreshEventArgs { MaximumSample = sample });
             }
             catch (Exception ex)
             {
-                if (S0iNCshr1v != null)
-                    S0iNCshr1v(this, new ReplayerErrorEventArgs(Hand, ex, "Error Retreiving Hand"));
+                if (error != null)
+                    error(this, new ReplayerErrorEventArgs(Hand, ex, "Error Retreiving Hand"));
             }
         }
 
@@ -411,8 +411,8 @@ namespace RennoRio.Controls
             }
             catch(Exception ex)
             {
-                if (S0iNCshr1v != null)
-                    S0iNCshr1v(this, new ReplayerErrorEventArgs(Hand, ex, "Error Processing Quick Action"));
+                if (error != null)
+                    error(this, new ReplayerErrorEventArgs(Hand, ex, "Error Processing Quick Action"));
             }
         }
 
@@ -493,13 +493,13 @@ namespace RennoRio.Controls
                     oldBoardString += Hand.BoardCards.Split()[i] + " ";
 
                 Hand.BoardCards = oldBoardString.Trim();
-                if (RlbNpOEDA2 != null)
-                    RlbNpOEDA2(this, new HoleCardsEventArgs(Hand.BoardCards));
+                if (boardCardsChanged != null)
+                    boardCardsChanged(this, new HoleCardsEventArgs(Hand.BoardCards));
             }
             catch(Exception ex)
             {
-                if (S0iNCshr1v != null)
-                    S0iNCshr1v(this, new ReplayerErrorEventArgs(Hand, ex, "Error Editing Board Cards"));
+                if (error != null)
+                    error(this, new ReplayerErrorEventArgs(Hand, ex, "Error Editing Board Cards"));
             }
         }
 
@@ -518,7 +518,7 @@ namespace RennoRio.Controls
                     visible = Visibility.Visible;
                     _isHudShown = true;
 
-                    jeiPAYcttI();
+                    DisplayNotes();
                 }
 
                 GlobalController.IsShowHUDReplayer = _isHudShown;
@@ -533,8 +533,8 @@ namespace RennoRio.Controls
             }
             catch(Exception ex)
             {
-                if (S0iNCshr1v != null)
-                    S0iNCshr1v(this, new ReplayerErrorEventArgs(Hand, ex, "Error Changing HUD Check"));
+                if (error != null)
+                    error(this, new ReplayerErrorEventArgs(Hand, ex, "Error Changing HUD Check"));
             }
         }
 
@@ -607,17 +607,17 @@ namespace RennoRio.Controls
 
         void AppendActionReplay(object sender, RoutedEventArgs e)
         {
-            if (lgYNRshryq == null)
+            if (reportRequested == null)
                 return;
 
             TablePlayer player;
             TableActions actualAction;
             // When no hand is found for the sender, no report is requested.
-            var hand = IxZPg2qwVb(sender, out player, out actualAction);
+            var hand = GetHandThroughAction(sender, out player, out actualAction);
             if (hand == null)
                 return;
 
-            lgYNRshryq(this, new MeisterReportEventArgs
+            reportRequested(this, new MeisterReportEventArgs
             {
                 Hand = hand,
                 Player = player,
@@ -628,18 +628,18 @@ namespace RennoRio.Controls
 
         void AppendFrequencyByTextureFlop(object sender, RoutedEventArgs e)
         {
-            if (lgYNRshryq == null)
+            if (reportRequested == null)
                 return;
 
             TablePlayer player;
             TableActions actualAction;
             // This is the same lookup as for the action replay. Only the report type and texture
             // differ.
-            var hand = IxZPg2qwVb(sender, out player, out actualAction);
+            var hand = GetHandThroughAction(sender, out player, out actualAction);
             if (hand == null)
                 return;
 
-            lgYNRshryq(this, new MeisterReportEventArgs
+            reportRequested(this, new MeisterReportEventArgs
             {
                 Hand = hand,
                 Player = player,
@@ -651,16 +651,16 @@ namespace RennoRio.Controls
 
         void AppendFrequencyByTextureTurn(object sender, RoutedEventArgs e)
         {
-            if (lgYNRshryq == null)
+            if (reportRequested == null)
                 return;
 
             TablePlayer player;
             TableActions actualAction;
-            var hand = IxZPg2qwVb(sender, out player, out actualAction);
+            var hand = GetHandThroughAction(sender, out player, out actualAction);
             if (hand == null)
                 return;
 
-            lgYNRshryq(this, new MeisterReportEventArgs
+            reportRequested(this, new MeisterReportEventArgs
             {
                 Hand = hand,
                 Player = player,
@@ -672,16 +672,16 @@ namespace RennoRio.Controls
 
         void AppendFrequencyByTextureRiver(object sender, RoutedEventArgs e)
         {
-            if (lgYNRshryq == null)
+            if (reportRequested == null)
                 return;
 
             TablePlayer player;
             TableActions actualAction;
-            var hand = IxZPg2qwVb(sender, out player, out actualAction);
+            var hand = GetHandThroughAction(sender, out player, out actualAction);
             if (hand == null)
                 return;
 
-            lgYNRshryq(this, new MeisterReportEventArgs
+            reportRequested(this, new MeisterReportEventArgs
             {
                 Hand = hand,
                 Player = player,

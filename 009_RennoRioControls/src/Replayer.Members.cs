@@ -58,20 +58,10 @@ namespace RennoRio.Controls
         public bool AutoUpdateNotes { get; set; } = true;
         public event EventHandler<MeisterReportEventArgs> ShowdownReportRequest;
 
-        List<TableAction> sIhNijrkZS { get { return _actions; } set { _actions = value; } }
         List<TableAction> _sortedActionLog { get { return _actions; } set { _actions = value; } }
-        Bitmap[] dlYNWdE5qS { get { return _deck; } }
-        DispatcherTimer MFrNc5ZksM { get { return timer; } }
-        int eLVNSdk4CF { get { return _eventCounter; } }
         EventHandler<QuickFindRangeEventArgs> QuickFindRange { get { return quickRangeRequested; } }
         EventHandler<QuickFindRangeEventArgs> QuickFindOpponentRange { get { return quickReactionRequested; } }
         EventHandler<MaximumSampleEventArgs> MaximizedHandsEvent { get { return sampleRequested; } }
-        EventHandler<MaximumSampleEventArgs> zFCNDQFfed { get { return sampleRequested; } }
-        EventHandler<ReplayerRefreshEventArgs> MiJN9V7M2i { get { return refreshRequested; } }
-        EventHandler<ReplayerErrorEventArgs> S0iNCshr1v { get { return error; } }
-        EventHandler<EventArgs> xQXNXfTttY { get { return actionAdvanced; } }
-        EventHandler<HoleCardsEventArgs> RlbNpOEDA2 { get { return boardCardsChanged; } }
-        EventHandler<MeisterReportEventArgs> lgYNRshryq { get { return reportRequested; } }
         EventHandler<MeisterReportEventArgs> MeisterReportRequest { get { return reportRequested; } }
 
         void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) { }
@@ -123,16 +113,8 @@ namespace RennoRio.Controls
 
         void timer_Tick(object sender, EventArgs e) { t_Tick(sender, e); }
         void ProcessAction(TableAction action, int index) { PlayTableAction(action, index); }
-        bool kfZP8OH6dG(TableAction action, int index) { return PlayTableAction(action, index); }
-        void CyFP6xTUPX(object sender, MouseButtonEventArgs e) { icNext_MouseLeftButtonDown(sender, e); }
-        Hand IxZPg2qwVb(object sender, out TablePlayer player, out TableActions action) { return GetHandThroughAction(sender, out player, out action); }
         Hand GetHeroHandForReporting(object sender, out TablePlayer player, out TableActions action) { return GetHandThroughAction(sender, out player, out action); }
         Hand GetHeroHandForReporting(object sender, out TablePlayer player) { return GetCurrentHand(sender, out player); }
-        void gD3Pxb5b8H(string cards) { WriteResult(cards); }
-        void kb7PWlBe7M(string cards) { WriteResultTurn(cards); }
-        void vU2PSvVUtp(string cards) { WriteResultRiver(cards); }
-        void f4DPT1uUN7() { SetControlStatus(); }
-        void jeiPAYcttI() { DisplayNotes(); }
         void DisplayNotes() { ClearTableEx(); }
         Bitmap GetChipsFromBet(decimal amount)
         {
@@ -248,9 +230,9 @@ namespace RennoRio.Controls
             int target = ActionIndex - 1;
             _isBulkReplaying = true;
             LoadHand(Hand, false);
-            for (int i = ActionIndex + 1; i <= target && i < sIhNijrkZS.Count; i++)
+            for (int i = ActionIndex + 1; i <= target && i < _actions.Count; i++)
             {
-                PlayTableAction(sIhNijrkZS[i], i);
+                PlayTableAction(_actions[i], i);
                 ActionIndex = i;
             }
             _isBulkReplaying = false;

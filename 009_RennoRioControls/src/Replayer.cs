@@ -107,7 +107,7 @@ namespace RennoRio.Controls
                             new Size(Convert.ToInt16(bitmap.PhysicalDimension.Width / 5.0), Convert.ToInt16(bitmap.PhysicalDimension.Height / 3.0))));
                     // Row-major index (row * 5 + column) gives 0..14. It must match the order of
                     // chipBetValues in ConvertChipStackToBitmap.
-                    dlYNWdE5qS[j * 5 + i] = bmpImage;
+                    _deck[j * 5 + i] = bmpImage;
                 }
             }
         }
@@ -174,7 +174,7 @@ namespace RennoRio.Controls
                         graphics = Graphics.FromImage(bitmappokerchip);
                         // Chips of one denomination stack upward by 4 px each (y = 14 - 4j), so
                         // tall stacks climb toward the top edge.
-                        graphics.DrawImage(dlYNWdE5qS[i], (chipcount - 1) * 24, 12 - j * 4 + 2, 24, 19);
+                        graphics.DrawImage(_deck[i], (chipcount - 1) * 24, 12 - j * 4 + 2, 24, 19);
                         graphics.Dispose();
                     }
                 }
@@ -287,7 +287,7 @@ namespace RennoRio.Controls
 
                 // The timer is stopped while the state changes and started again at the end, so no
                 // tick runs against a half-updated table.
-                MFrNc5ZksM.Stop();
+                timer.Stop();
 
                 SetControlStatus();
 
@@ -311,12 +311,12 @@ namespace RennoRio.Controls
                     btnPlay.Source = new BitmapImage(new Uri("pack://application:,,,/RennoRio.Controls;component/HandReplayer/Images/Play.png"));
                 }
 
-                MFrNc5ZksM.Start();
+                timer.Start();
             }
             catch (Exception ex)
             {
-                if (S0iNCshr1v != null)
-                    S0iNCshr1v(this, new ReplayerErrorEventArgs(Hand, ex, "Error playing"));
+                if (error != null)
+                    error(this, new ReplayerErrorEventArgs(Hand, ex, "Error playing"));
             }
         }
 
@@ -329,9 +329,9 @@ namespace RennoRio.Controls
         {
             try
             {
-                MFrNc5ZksM.Stop();
+                timer.Stop();
 
-                if (ActionIndex + 1 < sIhNijrkZS.Count)
+                if (ActionIndex + 1 < _actions.Count)
                 {
                     SetControlStatus();
 
@@ -339,23 +339,23 @@ namespace RennoRio.Controls
                     // further, but ProcessAction still gets this first index.
                     int actionindex = ++ActionIndex;
 
-                    TableAction v_Action = sIhNijrkZS[actionindex];
+                    TableAction v_Action = _actions[actionindex];
                     // Actions of kinds not in this list are skipped, so one click always lands on
                     // a visible action or on the last action.
                     while(!(new[]{TableActions.BoardCard, TableActions.Bet, TableActions.Check, TableActions.Fold, TableActions.Call, TableActions.Raise, TableActions.FlyinRegularBlind, TableActions.FlyinSmallBlind, TableActions.FlyinBigBlind, TableActions.Shows, TableActions.Mucks}.Contains(v_Action.Action)))
                     {
-                        if (ActionIndex + 1 == sIhNijrkZS.Count) break;
-                        v_Action = sIhNijrkZS[++ActionIndex];
+                        if (ActionIndex + 1 == _actions.Count) break;
+                        v_Action = _actions[++ActionIndex];
                     };
 
                     ProcessAction(v_Action, actionindex);
 
-                    if (ActionIndex+1 < sIhNijrkZS.Count)
+                    if (ActionIndex+1 < _actions.Count)
                     {
                         // In play-only mode, a blind that follows is processed in the same step.
-                        if (new[]{TableActions.FlyinRegularBlind, TableActions.FlyinSmallBlind, TableActions.FlyinBigBlind}.Contains(sIhNijrkZS[ActionIndex + 1].Action) && IsPlayOnly)
+                        if (new[]{TableActions.FlyinRegularBlind, TableActions.FlyinSmallBlind, TableActions.FlyinBigBlind}.Contains(_actions[ActionIndex + 1].Action) && IsPlayOnly)
                         {
-                            v_Action = sIhNijrkZS[++ActionIndex];
+                            v_Action = _actions[++ActionIndex];
                             ProcessAction(v_Action, actionindex);
                         }
                     }
@@ -365,12 +365,12 @@ namespace RennoRio.Controls
                 if (!IsPlayOnly)
                     ContinueReplay(null, null);
 
-                MFrNc5ZksM.Start();
+                timer.Start();
             }
             catch (Exception ex)
             {
-                if (S0iNCshr1v != null)
-                    S0iNCshr1v(this, new ReplayerErrorEventArgs(Hand, ex, "Error stepping forward one action"));
+                if (error != null)
+                    error(this, new ReplayerErrorEventArgs(Hand, ex, "Error stepping forward one action"));
             }
         }
 
@@ -383,22 +383,22 @@ namespace RennoRio.Controls
         {
             try
             {
-                // Jumping ahead is not allowed before index eLVNSdk4CF.
-                if (ActionIndex < eLVNSdk4CF)
+                // Jumping ahead is not allowed before index _eventCounter.
+                if (ActionIndex < _eventCounter)
                     return;
 
-                MFrNc5ZksM.Stop();
+                timer.Stop();
                 _isBulkReplaying = true;
 
                 SetControlStatus();
 
                 int v_EndIndex = ActionIndex;
 
-                if (sIhNijrkZS.Count > 0)
+                if (_actions.Count > 0)
                 {
                     // When the list ends with a blind, the replay stops two actions earlier, so it
                     // does not run into that blind.
-                    if (new[]{TableActions.FlyinRegularBlind, TableActions.FlyinSmallBlind, TableActions.FlyinBigBlind}.Contains(sIhNijrkZS.Last().Action))
+                    if (new[]{TableActions.FlyinRegularBlind, TableActions.FlyinSmallBlind, TableActions.FlyinBigBlind}.Contains(_actions.Last().Action))
                     {
                         v_EndIndex -= 2;
                     }
@@ -411,13 +411,13 @@ namespace RennoRio.Controls
                 {
                     // This guard stops the loop at the end of the list even if v_EndIndex is past
                     // it.
-                    if (i >= sIhNijrkZS.Count)
+                    if (i >= _actions.Count)
                         break;
-                    ProcessAction(sIhNijrkZS[i], i);
+                    ProcessAction(_actions[i], i);
                 }
                 _betControlsReady = false;
                 // The final position depends on whether the end index lies inside the list.
-                if (v_EndIndex < sIhNijrkZS.Count)
+                if (v_EndIndex < _actions.Count)
                 {
                     ActionIndex = v_EndIndex - 1;
                 }
@@ -429,14 +429,14 @@ namespace RennoRio.Controls
                 if (!IsPlayOnly)
                     ContinueReplay(null, null);
 
-                MFrNc5ZksM.Start();
+                timer.Start();
                 _isBulkReplaying = false;
                 RevealCards();
             }
             catch (Exception ex)
             {
-                if (S0iNCshr1v != null)
-                    S0iNCshr1v(this, new ReplayerErrorEventArgs(Hand, ex, "Error fastforwarding actions"));
+                if (error != null)
+                    error(this, new ReplayerErrorEventArgs(Hand, ex, "Error fastforwarding actions"));
             }
         }
 
@@ -449,24 +449,24 @@ namespace RennoRio.Controls
         {
             try
             {
-                MFrNc5ZksM.Stop();
+                timer.Stop();
                 _isBulkReplaying = true;
 
                 SetControlStatus();
 
                 bool loop = true;
                 // The search goes backward for the nearest blind action, or for the index just
-                // before eLVNSdk4CF. It stops at the first match.
+                // before _eventCounter. It stops at the first match.
                 for (int i = ActionIndex - 1; i >= 0 && loop; i--)
                 {
-                    if (new[]{TableActions.FlyinRegularBlind, TableActions.FlyinSmallBlind, TableActions.FlyinBigBlind}.Contains(sIhNijrkZS[i].Action) || i == eLVNSdk4CF - 1)
+                    if (new[]{TableActions.FlyinRegularBlind, TableActions.FlyinSmallBlind, TableActions.FlyinBigBlind}.Contains(_actions[i].Action) || i == _eventCounter - 1)
                     {
                         int v_EndIndex = i;
 
                         LoadHand(Hand, false);
                         for (int j = ActionIndex + 1; j <= v_EndIndex; j++)
                         {
-                            ProcessAction(sIhNijrkZS[j], j);
+                            ProcessAction(_actions[j], j);
                         }
 
                         // The flag decides whether the checkpoint action itself counts as current
@@ -488,14 +488,14 @@ namespace RennoRio.Controls
                 if (!IsPlayOnly)
                     ContinueReplay(null, null);
 
-                MFrNc5ZksM.Start();
+                timer.Start();
                 _isBulkReplaying = false;
                 RevealCards();
             }
             catch (Exception ex)
             {
-                if (S0iNCshr1v != null)
-                    S0iNCshr1v(this, new ReplayerErrorEventArgs(Hand, ex, "Error moving back to last checkpoint"));
+                if (error != null)
+                    error(this, new ReplayerErrorEventArgs(Hand, ex, "Error moving back to last checkpoint"));
             }
         }
 
@@ -508,33 +508,33 @@ namespace RennoRio.Controls
         {
             try
             {
-                MFrNc5ZksM.Stop();
+                timer.Stop();
                 _isBulkReplaying = true;
 
                 SetControlStatus();
 
                 // Actions are processed one by one up to and including the next blind, which is
                 // the checkpoint. Without one, the replay runs to the end.
-                for (int i = ActionIndex + 1; i < sIhNijrkZS.Count; i++)
+                for (int i = ActionIndex + 1; i < _actions.Count; i++)
                 {
-                    ProcessAction(sIhNijrkZS[i], i);
+                    ProcessAction(_actions[i], i);
                     ActionIndex = i;
 
-                    if (new[]{TableActions.FlyinRegularBlind, TableActions.FlyinSmallBlind, TableActions.FlyinBigBlind}.Contains(sIhNijrkZS[i].Action))
+                    if (new[]{TableActions.FlyinRegularBlind, TableActions.FlyinSmallBlind, TableActions.FlyinBigBlind}.Contains(_actions[i].Action))
                         break;
                 }
 
                 if (!IsPlayOnly)
                     ContinueReplay(null, null);
 
-                MFrNc5ZksM.Start();
+                timer.Start();
                 _isBulkReplaying = false;
                 RevealCards();
             }
             catch (Exception ex)
             {
-                if (S0iNCshr1v != null)
-                    S0iNCshr1v(this, new ReplayerErrorEventArgs(Hand, ex, "Error moving forward to next checkpoint"));
+                if (error != null)
+                    error(this, new ReplayerErrorEventArgs(Hand, ex, "Error moving forward to next checkpoint"));
             }
         }
 
