@@ -22,7 +22,7 @@ namespace DorbeRex.Business
       /// </summary>
       private static bool ShouldShowInNotesPopup(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Definition.IsShowInNotesPopup;
+         return pair.Note.Definition.IsShowInNotesPopup;
       }
 
       /// <summary>
@@ -31,7 +31,7 @@ namespace DorbeRex.Business
       /// </summary>
       private static string GetOutputText9(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Definition.Output;
+         return pair.Note.Definition.Output;
       }
 
       /// <summary>
@@ -40,7 +40,7 @@ namespace DorbeRex.Business
       /// </summary>
       private static long GetVariableScore2(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.VariableScore;
+         return pair.Note.VariableScore;
       }
 
       /// <summary>
@@ -49,7 +49,7 @@ namespace DorbeRex.Business
       /// </summary>
       private static int GetOpportunities6(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Opportunities;
+         return pair.Note.Opportunities;
       }
 
       /// <summary>
@@ -60,7 +60,7 @@ namespace DorbeRex.Business
       {
          // Math.Abs throws OverflowException for int.MinValue, so a deviation of that value fails
          // here instead of producing a key.
-         return -Math.Abs(pair.n.Deviation);
+         return -Math.Abs(pair.Note.Deviation);
       }
 
       /// <summary>
@@ -69,7 +69,7 @@ namespace DorbeRex.Business
       /// </summary>
       private static NoteDetails GetNoteDetails(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n;
+         return pair.Note;
       }
 
       /// <summary>
@@ -99,37 +99,37 @@ namespace DorbeRex.Business
 
       private static bool ShouldShowInNotesPopup2(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Definition.IsShowInNotesPopup;
+         return pair.Note.Definition.IsShowInNotesPopup;
       }
 
       private static decimal GetNotePriority22(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Definition.NotePriority;
+         return pair.Note.Definition.NotePriority;
       }
 
       private static string GetOutputText22(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Definition.Output;
+         return pair.Note.Definition.Output;
       }
 
       private static long GetVariableScore22(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.VariableScore;
+         return pair.Note.VariableScore;
       }
 
       private static int GetOpportunities2(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return -Math.Abs(pair.n.Deviation);
+         return -Math.Abs(pair.Note.Deviation);
       }
 
       private static int GetNegatedAbsoluteDeviation2(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Opportunities;
+         return pair.Note.Opportunities;
       }
 
       private static NoteDetails GetNoteDetails2(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n;
+         return pair.Note;
       }
 
       private static string GetPrefix2(NoteDetails details)
@@ -152,7 +152,7 @@ namespace DorbeRex.Business
 
       private static bool ShouldShowInNotesPopup3(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Definition.IsShowInNotesPopup;
+         return pair.Note.Definition.IsShowInNotesPopup;
       }
 
       /// <summary>
@@ -161,32 +161,32 @@ namespace DorbeRex.Business
       /// </summary>
       private static int GetNegatedAbsoluteDeviation3(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return -Math.Abs(pair.n.Deviation);
+         return -Math.Abs(pair.Note.Deviation);
       }
 
       private static decimal GetNotePriority3(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Definition.NotePriority;
+         return pair.Note.Definition.NotePriority;
       }
 
       private static string GetOutputText3(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Definition.Output;
+         return pair.Note.Definition.Output;
       }
 
       private static long GetVariableScore32(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.VariableScore;
+         return pair.Note.VariableScore;
       }
 
       private static int GetOpportunities32(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Opportunities;
+         return pair.Note.Opportunities;
       }
 
       private static NoteDetails GetNoteDetails3(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n;
+         return pair.Note;
       }
 
       private static string GetEntryKey3(KeyValuePair<string, int> entry)
@@ -204,7 +204,7 @@ namespace DorbeRex.Business
 
       private static bool ShouldShowInNotesPopup4(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Definition.IsShowInNotesPopup;
+         return pair.Note.Definition.IsShowInNotesPopup;
       }
 
       /// <summary>
@@ -213,32 +213,32 @@ namespace DorbeRex.Business
       /// </summary>
       private static int GetNegatedAbsoluteDeviation4(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return -Math.Abs(pair.n.Deviation);
+         return -Math.Abs(pair.Note.Deviation);
       }
 
       private static decimal GetNotePriority4(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Definition.NotePriority;
+         return pair.Note.Definition.NotePriority;
       }
 
       private static int GetOpportunities4(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Opportunities;
+         return pair.Note.Opportunities;
       }
 
       private static string GetOutputText4(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Definition.Output;
+         return pair.Note.Definition.Output;
       }
 
       private static long GetVariableScore43(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.VariableScore;
+         return pair.Note.VariableScore;
       }
 
       private static NoteDetails GetNoteDetails4(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n;
+         return pair.Note;
       }
 
       private static string GetPrefix4(NoteDetails details)
@@ -261,7 +261,7 @@ namespace DorbeRex.Business
 
       private static bool ShouldShowInNotesPopup5(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Definition.IsShowInNotesPopup;
+         return pair.Note.Definition.IsShowInNotesPopup;
       }
 
       /// <summary>
@@ -270,32 +270,32 @@ namespace DorbeRex.Business
       /// </summary>
       private static int GetNegatedAbsoluteDeviation5(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return -Math.Abs(pair.n.Deviation);
+         return -Math.Abs(pair.Note.Deviation);
       }
 
       private static int GetOpportunities53(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Opportunities;
+         return pair.Note.Opportunities;
       }
 
       private static decimal GetNotePriority52(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Definition.NotePriority;
+         return pair.Note.Definition.NotePriority;
       }
 
       private static string GetOutputText52(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Definition.Output;
+         return pair.Note.Definition.Output;
       }
 
       private static long GetVariableScore52(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.VariableScore;
+         return pair.Note.VariableScore;
       }
 
       private static NoteDetails GetNoteDetails5(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n;
+         return pair.Note;
       }
 
       private static string GetPrefix52(NoteDetails details)
@@ -318,7 +318,7 @@ namespace DorbeRex.Business
 
       private static bool ShouldShowInNotesPopup6(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Definition.IsShowInNotesPopup;
+         return pair.Note.Definition.IsShowInNotesPopup;
       }
 
       /// <summary>
@@ -327,32 +327,32 @@ namespace DorbeRex.Business
       /// </summary>
       private static int GetNegatedAbsoluteDeviation6(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return -Math.Abs(pair.n.Deviation);
+         return -Math.Abs(pair.Note.Deviation);
       }
 
       private static int GetOpportunities62(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Opportunities;
+         return pair.Note.Opportunities;
       }
 
       private static string GetOutputText6(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Definition.Output;
+         return pair.Note.Definition.Output;
       }
 
       private static long GetVariableScore62(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.VariableScore;
+         return pair.Note.VariableScore;
       }
 
       private static decimal GetNotePriority62(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Definition.NotePriority;
+         return pair.Note.Definition.NotePriority;
       }
 
       private static NoteDetails GetNoteDetails6(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n;
+         return pair.Note;
       }
 
       private static string GetPrefix62(NoteDetails details)
@@ -375,7 +375,7 @@ namespace DorbeRex.Business
 
       private static bool ShouldShowInNotesPopup7(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Definition.IsShowInNotesPopup;
+         return pair.Note.Definition.IsShowInNotesPopup;
       }
 
       /// <summary>
@@ -384,32 +384,32 @@ namespace DorbeRex.Business
       /// </summary>
       private static int GetNegatedAbsoluteDeviation7(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return -Math.Abs(pair.n.Deviation);
+         return -Math.Abs(pair.Note.Deviation);
       }
 
       private static string GetOutputText72(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Definition.Output;
+         return pair.Note.Definition.Output;
       }
 
       private static long GetVariableScore7(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.VariableScore;
+         return pair.Note.VariableScore;
       }
 
       private static decimal GetNotePriority72(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Definition.NotePriority;
+         return pair.Note.Definition.NotePriority;
       }
 
       private static int GetOpportunities7(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Opportunities;
+         return pair.Note.Opportunities;
       }
 
       private static NoteDetails GetNoteDetails7(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n;
+         return pair.Note;
       }
 
       private static string GetPrefix7(NoteDetails details)
@@ -432,7 +432,7 @@ namespace DorbeRex.Business
 
       private static bool ShouldShowInNotesPopup8(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Definition.IsShowInNotesPopup;
+         return pair.Note.Definition.IsShowInNotesPopup;
       }
 
       /// <summary>
@@ -441,32 +441,32 @@ namespace DorbeRex.Business
       /// </summary>
       private static int GetNegatedAbsoluteDeviation8(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return -Math.Abs(pair.n.Deviation);
+         return -Math.Abs(pair.Note.Deviation);
       }
 
       private static string GetOutputText8(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Definition.Output;
+         return pair.Note.Definition.Output;
       }
 
       private static long GetVariableScore82(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.VariableScore;
+         return pair.Note.VariableScore;
       }
 
       private static int GetOpportunities8(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Opportunities;
+         return pair.Note.Opportunities;
       }
 
       private static decimal GetNotePriority82(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n.Definition.NotePriority;
+         return pair.Note.Definition.NotePriority;
       }
 
       private static NoteDetails GetNoteDetails8(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.n;
+         return pair.Note;
       }
 
       private static string GetPrefix8(NoteDetails details)

@@ -26,7 +26,7 @@ namespace DorbeRex.Business
 		{
 			// This is the int Value of the member g. It is read as-is, so a count of zero or a
 			// negative count comes back unchanged.
-			return pair.g.Value;
+			return pair.Group.Value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -34,7 +34,7 @@ namespace DorbeRex.Business
 		{
 			// This goes through Definition, so a null note or a null Definition throws
 			// NullReferenceException. The priority stays a decimal, so no rounding happens here.
-			return pair.n.Definition.NotePriority;
+			return pair.Note.Definition.NotePriority;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -42,21 +42,21 @@ namespace DorbeRex.Business
 		{
 			// Output is returned as stored. It may be null or empty, and this helper does not
 			// check either case.
-			return pair.n.Definition.Output;
+			return pair.Note.Definition.Output;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static long GetVariableScore9(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
 			// VariableScore is read as a long. Narrowing it to int in a caller could overflow.
-			return pair.n.VariableScore;
+			return pair.Note.VariableScore;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static int GetOpportunities5(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
 			// Opportunities is returned as stored. A value of zero is passed through unchanged.
-			return pair.n.Opportunities;
+			return pair.Note.Opportunities;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -66,7 +66,7 @@ namespace DorbeRex.Business
 			// fails there instead of returning a value. For any other input the result is zero or
 			// negative. For example, deviations of 3 and -5 give -3 and -5, so a descending order
 			// on this value puts the smaller absolute deviation first.
-			return -Math.Abs(pair.n.Deviation);
+			return -Math.Abs(pair.Note.Deviation);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -74,7 +74,7 @@ namespace DorbeRex.Business
 		{
 			// This returns the same NoteDetails reference held in n, not a copy, so changes made
 			// through it are visible to every pair that shares the note.
-			return pair.n;
+			return pair.Note;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -104,7 +104,7 @@ namespace DorbeRex.Business
 		private static int GetOccurrenceCount2(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
 			// This reads the same count as GetOccurrenceCount.
-			return pair.g.Value;
+			return pair.Group.Value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -112,20 +112,20 @@ namespace DorbeRex.Business
 		{
 			// This reads the same decimal priority as GetNotePriority, and a null Definition
 			// throws the same way.
-			return pair.n.Definition.NotePriority;
+			return pair.Note.Definition.NotePriority;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string GetOutputText23(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.Definition.Output;
+			return pair.Note.Definition.Output;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static long GetVariableScore23(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
 			// This returns the long score without narrowing it.
-			return pair.n.VariableScore;
+			return pair.Note.VariableScore;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -134,19 +134,19 @@ namespace DorbeRex.Business
 			// This has the same rule as the other negated-deviation helpers: it throws
 			// OverflowException for int.MinValue, returns 0 for a zero deviation, and otherwise
 			// returns a negative value where a larger distance from zero gives a smaller result.
-			return -Math.Abs(pair.n.Deviation);
+			return -Math.Abs(pair.Note.Deviation);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static int GetOpportunities22(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.Opportunities;
+			return pair.Note.Opportunities;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static NoteDetails GetNote22(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n;
+			return pair.Note;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -172,7 +172,7 @@ namespace DorbeRex.Business
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static int GetOccurrenceCount3(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.g.Value;
+			return pair.Group.Value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -180,37 +180,37 @@ namespace DorbeRex.Business
 		{
 			// This negates the absolute deviation, so -4 and 4 both give -4. The sign of Deviation
 			// is lost, and int.MinValue throws instead of wrapping.
-			return -Math.Abs(pair.n.Deviation);
+			return -Math.Abs(pair.Note.Deviation);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static decimal GetNotePriority32(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.Definition.NotePriority;
+			return pair.Note.Definition.NotePriority;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string GetOutputText32(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.Definition.Output;
+			return pair.Note.Definition.Output;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static long GetVariableScore3(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.VariableScore;
+			return pair.Note.VariableScore;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static int GetOpportunities3(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.Opportunities;
+			return pair.Note.Opportunities;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static NoteDetails GetNote3(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n;
+			return pair.Note;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -236,7 +236,7 @@ namespace DorbeRex.Business
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static int GetOccurrenceCount4(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.g.Value;
+			return pair.Group.Value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -244,37 +244,37 @@ namespace DorbeRex.Business
 		{
 			// This negates the absolute deviation. A deviation of 0 gives 0, which is the largest
 			// value this helper can return.
-			return -Math.Abs(pair.n.Deviation);
+			return -Math.Abs(pair.Note.Deviation);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static decimal GetNotePriority42(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.Definition.NotePriority;
+			return pair.Note.Definition.NotePriority;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static int GetOpportunities42(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.Opportunities;
+			return pair.Note.Opportunities;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string GetOutputText42(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.Definition.Output;
+			return pair.Note.Definition.Output;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static long GetVariableScore42(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.VariableScore;
+			return pair.Note.VariableScore;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static NoteDetails GetNote4(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n;
+			return pair.Note;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -300,44 +300,44 @@ namespace DorbeRex.Business
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static int GetOccurrenceCount5(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.g.Value;
+			return pair.Group.Value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static int GetNegatedDeviation5(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
 			// This negates the absolute deviation. int.MinValue throws OverflowException.
-			return -Math.Abs(pair.n.Deviation);
+			return -Math.Abs(pair.Note.Deviation);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static int GetOpportunities52(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.Opportunities;
+			return pair.Note.Opportunities;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static decimal GetNotePriority5(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.Definition.NotePriority;
+			return pair.Note.Definition.NotePriority;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string GetOutputText5(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.Definition.Output;
+			return pair.Note.Definition.Output;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static long GetVariableScore5(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.VariableScore;
+			return pair.Note.VariableScore;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static NoteDetails GetNote5(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n;
+			return pair.Note;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -363,44 +363,44 @@ namespace DorbeRex.Business
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static int GetOccurrenceCount6(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.g.Value;
+			return pair.Group.Value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static int GetNegatedDeviation6(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
 			// This negates the absolute deviation. int.MinValue throws OverflowException.
-			return -Math.Abs(pair.n.Deviation);
+			return -Math.Abs(pair.Note.Deviation);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static int GetOpportunities63(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.Opportunities;
+			return pair.Note.Opportunities;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string GetOutputText62(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.Definition.Output;
+			return pair.Note.Definition.Output;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static long GetVariableScore6(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.VariableScore;
+			return pair.Note.VariableScore;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static decimal GetNotePriority6(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.Definition.NotePriority;
+			return pair.Note.Definition.NotePriority;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static NoteDetails GetNote6(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n;
+			return pair.Note;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -426,44 +426,44 @@ namespace DorbeRex.Business
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static int GetOccurrenceCount7(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.g.Value;
+			return pair.Group.Value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static int GetNegatedDeviation7(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
 			// This negates the absolute deviation. int.MinValue throws OverflowException.
-			return -Math.Abs(pair.n.Deviation);
+			return -Math.Abs(pair.Note.Deviation);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string GetOutputText7(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.Definition.Output;
+			return pair.Note.Definition.Output;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static long GetVariableScore72(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.VariableScore;
+			return pair.Note.VariableScore;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static decimal GetNotePriority7(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.Definition.NotePriority;
+			return pair.Note.Definition.NotePriority;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static int GetOpportunities72(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.Opportunities;
+			return pair.Note.Opportunities;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static NoteDetails GetNote7(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n;
+			return pair.Note;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -489,44 +489,44 @@ namespace DorbeRex.Business
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static int GetOccurrenceCount8(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.g.Value;
+			return pair.Group.Value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static int GetNegatedDeviation8(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
 			// This negates the absolute deviation. int.MinValue throws OverflowException.
-			return -Math.Abs(pair.n.Deviation);
+			return -Math.Abs(pair.Note.Deviation);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string GetOutputText82(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.Definition.Output;
+			return pair.Note.Definition.Output;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static long GetVariableScore8(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.VariableScore;
+			return pair.Note.VariableScore;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static int GetOpportunities82(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.Opportunities;
+			return pair.Note.Opportunities;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static decimal GetNotePriority8(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n.Definition.NotePriority;
+			return pair.Note.Definition.NotePriority;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static NoteDetails GetNote8(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			return pair.n;
+			return pair.Note;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -100,13 +100,13 @@ namespace RennoRio.Business
 
     public class NotePair<T1, T2>
     {
-        public T1 n;
-        public T2 g;
+        public T1 Note;
+        public T2 Group;
 
-        public NotePair(T1 n, T2 g)
+        public NotePair(T1 note, T2 group)
         {
-            this.n = n;
-            this.g = g;
+            Note = note;
+            Group = group;
         }
     }
 
