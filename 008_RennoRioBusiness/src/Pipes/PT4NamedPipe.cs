@@ -85,8 +85,7 @@ namespace RennoRio.Business.Pipes
             if (setValEnd == -1)
                 return Define.Constant("");
 
-            string retVal = json.Substring(setValStart + 1, setValEnd - setValStart - 1);
-            return retVal;
+            return json.Substring(setValStart + 1, setValEnd - setValStart - 1);
         }
 
         /// <summary>
