@@ -528,7 +528,7 @@ namespace Rennorio.Controls
                                     // throws, and the error is logged below.
                                     long databaseIndex1 = (long)shape.Tag;
 
-                                    Hand h = GlobalController.Databases[(int)sp.DatabaseIndex].GetHandByID((int)databaseIndex1);
+                                    Hand h = GlobalController.Databases[sp.DatabaseIndex].GetHandByID((int)databaseIndex1);
 
                                     if (replayerRequested != null)
                                     {

@@ -475,15 +475,15 @@ namespace RennoRio.Controls
 
             flop1.Source = new BitmapImage(new Uri("/RennoRio.Controls;component/Images/Cards/Cards/" + cards[0] + "_u.bmp", UriKind.Relative));
             flop1.Visibility = Visibility.Visible;
-            flop1.Tag = (object)cards[0];
+            flop1.Tag = cards[0];
 
             flop2.Source = new BitmapImage(new Uri("/RennoRio.Controls;component/Images/Cards/Cards/" + cards[1] + "_u.bmp", UriKind.Relative));
             flop2.Visibility = Visibility.Visible;
-            flop2.Tag = (object)cards[1];
+            flop2.Tag = cards[1];
 
             flop3.Source = new BitmapImage(new Uri("/RennoRio.Controls;component/Images/Cards/Cards/" + cards[2] + "_u.bmp", UriKind.Relative));
             flop3.Visibility = Visibility.Visible;
-            flop3.Tag = (object)cards[2];
+            flop3.Tag = cards[2];
 
             StreetPhase();
         }
@@ -499,19 +499,19 @@ namespace RennoRio.Controls
 
             turn1.Source = new BitmapImage(new Uri("/RennoRio.Controls;component/Images/Cards/Cards/" + cards[0] + "_u.bmp", UriKind.Relative));
             turn1.Visibility = Visibility.Visible;
-            turn1.Tag = (object)cards[0];
+            turn1.Tag = cards[0];
 
             turn2.Source = new BitmapImage(new Uri("/RennoRio.Controls;component/Images/Cards/Cards/" + cards[1] + "_u.bmp", UriKind.Relative));
             turn2.Visibility = Visibility.Visible;
-            turn2.Tag = (object)cards[1];
+            turn2.Tag = cards[1];
 
             turn3.Source = new BitmapImage(new Uri("/RennoRio.Controls;component/Images/Cards/Cards/" + cards[2] + "_u.bmp", UriKind.Relative));
             turn3.Visibility = Visibility.Visible;
-            turn3.Tag = (object)cards[2];
+            turn3.Tag = cards[2];
 
             turn4.Source = new BitmapImage(new Uri("/RennoRio.Controls;component/Images/Cards/Cards/" + cards[3] + "_u.bmp", UriKind.Relative));
             turn4.Visibility = Visibility.Visible;
-            turn4.Tag = (object)cards[3];
+            turn4.Tag = cards[3];
 
             StreetPhase();
         }

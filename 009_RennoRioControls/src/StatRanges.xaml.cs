@@ -436,7 +436,7 @@ namespace RennoRio.Controls
                 decisionStackStat.TrackerStat.Maximum = definition.WinRateMax;
                 // WinRateSample is a decimal in the definition but an int on the holder, so the
                 // cast drops any fraction.
-                decisionStackStat.TrackerStat.MinimumSample = (int) definition.WinRateSample;
+                decisionStackStat.TrackerStat.MinimumSample = definition.WinRateSample;
                 if (decisionStackStat.IsFiltered) usedStats.Add(decisionStackStat);
                 numPlayersStat.TrackerStat.Minimum = definition.PvRatioMin;
                 numPlayersStat.TrackerStat.Maximum = definition.PvRatioMax;

@@ -53,7 +53,7 @@ namespace RennoRio.Controls
                     }
                     else
                     {
-                        num = Math.Round((decimal)(Calculator.WinOdds(str, "", (ulong)0L, 1) * 100M));
+                        num = Math.Round(Calculator.WinOdds(str, "", (ulong)0L, 1) * 100M);
                     }
                 }
                 else
@@ -104,7 +104,7 @@ namespace RennoRio.Controls
                             num = Evaluate.GetOmahaDistanceFromTheNuts(str, str2);
                             if (num == -1M)
                             {
-                                num = Math.Round((decimal)Calculator.WinOdds(str, str2, 0UL, 1), 2) * 100M;
+                                num = Math.Round(Calculator.WinOdds(str, str2, 0UL, 1), 2) * 100M;
                             }
                         }
                         else
@@ -114,7 +114,7 @@ namespace RennoRio.Controls
                     }
                 }
                 string str5 = num.ToString("f2");
-                TimeSpan span = (TimeSpan)(DateTime.Now - now);
+                TimeSpan span = DateTime.Now - now;
                 MessageBox.Show("Strength: " + str5 + "\n" + text + "\nComputation Time: " + span.TotalMilliseconds, "Strength Test", MessageBoxButton.OK, MessageBoxImage.Asterisk);
             }
             catch (Exception)
