@@ -199,7 +199,7 @@ namespace DorbeRex.Business
                 groups = Math.Max(1, groups);
                 var sample = notes.Where(n => n.Instances + n.Opportunities >= minimumOpportunities).ToList();
                 SeriesName = report.ToString();
-                Func<NoteDetails, int> bucket = n => Math.Min(groups - 1, (int)(n.Success * groups / 100));
+                Func<NoteDetails, int> bucket = n => Math.Min(groups - 1, n.Success * groups / 100);
                 string Label(int b) => (b * 100 / groups) + "-" + ((b + 1) * 100 / groups) + "%";
                 IEnumerable<KeyValuePair<string, double>> Per(Func<IEnumerable<NoteDetails>, double> value) =>
                     Enumerable.Range(0, groups).Select(b => new KeyValuePair<string, double>(Label(b), value(sample.Where(n => bucket(n) == b))));
