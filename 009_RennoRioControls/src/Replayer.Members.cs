@@ -66,7 +66,7 @@ namespace RennoRio.Controls
 
         void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) { }
 
-        private sealed partial class t
+        private sealed partial class ActionOffMatcher
         {
             public TableAction action;
         }
