@@ -23,8 +23,7 @@ namespace RennoRio.Controls
             {
                 // Any type other than DorbeRex reads TrackerStat, so TrackerStat must be set for
                 // those types, and NCStat for DorbeRex.
-                StatType statType = this.StatType;
-                if (statType != StatType.DorbeRex)
+                if (this.StatType != StatType.DorbeRex)
                 {
                     return TrackerStat.DisplayName;
                 }
@@ -53,29 +52,21 @@ namespace RennoRio.Controls
                 if (Minimum == new decimal(0) && Maximum != new decimal(0))
                 {
                     // Example: Minimum 0, Maximum 25 gives "≤25 of VPIP(…)".
-                    string str2 = text;
-                    decimal maximum = Maximum;
-                    text = str2 + "≤" + maximum.ToString() + " ";
+                    text = text + "≤" + Maximum.ToString() + " ";
                 }
                 else if (Minimum != new decimal(0) && Maximum == new decimal(0))
                 {
-                    decimal minimum = Minimum;
                     // Example: Minimum 10, Maximum 0 gives "10≤ of …", with no upper bound shown.
-                    text = minimum.ToString() + "≤ ";
+                    text = Minimum.ToString() + "≤ ";
                 }
                 else if (Minimum != new decimal(0) && Maximum != new decimal(0))
                 {
-                    decimal decimal4 = Minimum;
-                    string str3 = decimal4.ToString();
-                    string str4 = "≤ ";
-                    decimal decimal5 = Maximum;
-                    text = str3 + str4 + decimal5.ToString() + " ";
+                    text = Minimum.ToString() + "≤ " + Maximum.ToString() + " ";
                 }
                 // A sample of zero means no sample limit and adds nothing.
                 if (MinimumSample != 0)
                 {
-                    object obj2 = text;
-                    text = string.Concat(new object[] { obj2, "≤Sample≤", MinimumSample, " " });
+                    text = string.Concat(new object[] { text, "≤Sample≤", MinimumSample, " " });
                 }
                 // StatName reads the backing object, so a missing TrackerStat or NCStat makes this
                 // throw.
@@ -100,8 +91,7 @@ namespace RennoRio.Controls
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                StatType statType = this.StatType;
-                if (statType != StatType.DorbeRex)
+                if (this.StatType != StatType.DorbeRex)
                 {
                     return TrackerStat.Minimum;
                 }
@@ -110,8 +100,7 @@ namespace RennoRio.Controls
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                StatType statType = this.StatType;
-                if (statType == StatType.DorbeRex)
+                if (this.StatType == StatType.DorbeRex)
                 {
                     NCStat.MinimumFrequency = value;
                 }
@@ -126,8 +115,7 @@ namespace RennoRio.Controls
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                StatType statType = this.StatType;
-                if (statType != StatType.DorbeRex)
+                if (this.StatType != StatType.DorbeRex)
                 {
                     return TrackerStat.Maximum;
                 }
@@ -136,8 +124,7 @@ namespace RennoRio.Controls
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                StatType statType = this.StatType;
-                if (statType == StatType.DorbeRex)
+                if (this.StatType == StatType.DorbeRex)
                 {
                     NCStat.MaximumFrequency = value;
                 }
@@ -152,8 +139,7 @@ namespace RennoRio.Controls
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                StatType statType = this.StatType;
-                if (statType != StatType.DorbeRex)
+                if (this.StatType != StatType.DorbeRex)
                 {
                     return TrackerStat.MinimumSample;
                 }
@@ -162,8 +148,7 @@ namespace RennoRio.Controls
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                StatType statType = this.StatType;
-                if (statType == StatType.DorbeRex)
+                if (this.StatType == StatType.DorbeRex)
                 {
                     NCStat.MinimumInstances = value;
                 }
