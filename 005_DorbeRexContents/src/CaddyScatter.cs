@@ -196,8 +196,7 @@ namespace DorbeRex.Contents
                 this.Height = this.cnvMain.Height + 15.0;
                 this.Width = this.cnvMain.Width + 20.0;
                 step = 6;
-                List<ScatterPoint> source = points;
-                decimal maxRatio = source.Max<ScatterPoint>(scatterPoint => scatterPoint.PotRatio);
+                decimal maxRatio = points.Max<ScatterPoint>(scatterPoint => scatterPoint.PotRatio);
                 // The x axis always spans pot ratios from 0 to between 1.2 and 4. Bigger bets are
                 // pinned to the right edge, and small ones still leave room to the right of the 1x
                 // line.

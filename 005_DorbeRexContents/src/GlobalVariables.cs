@@ -110,8 +110,7 @@ namespace DorbeRex.Contents
 
             var u = new pnlTaskProcessor(model, tasks);
             u.Caption = "Tasks";
-            var childPage = u;
-            MainPage.documentGroup1.Items.Add(childPage);
+            MainPage.documentGroup1.Items.Add(u);
             // The new tab was appended last, so Count - 1 selects it.
             MainPage.documentGroup1.SelectedTabIndex = MainPage.documentGroup1.Items.Count - 1;
         }

@@ -478,8 +478,7 @@ namespace DorbeRex.Contents
                                         PlayerNoteSearchResult pnsr = new PlayerNoteSearchResult();
                                         pnsr.SetPlayerNote(nd);
                                         pnsr.SetEnemyNote(ns);
-                                        PlayerNoteSearchResult pnsr2 = pnsr;
-                                        foundPlayerNoteHistory.Add(pnsr2);
+                                        foundPlayerNoteHistory.Add(pnsr);
                                     }
                                 }
                             }
