@@ -15,7 +15,7 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Utilities;
-using uXKQdLGIcuI3q3fnCL;
+using StakeSelector;
 using PokerRecords;
 using ErrorHandling;
 using xnUFey56tuCMmBRVrod;

@@ -10,7 +10,7 @@ using ElbeNex.Logic;
 using PromptDialogs;
 using UpdateService;
 using Access;
-using uXKQdLGIcuI3q3fnCL;
+using StakeSelector;
 
 namespace ElbeNex
 {

@@ -19,7 +19,7 @@ using PokerRangeViewer;
 using StepRecords;
 using Widgets;
 using Filters;
-using uXKQdLGIcuI3q3fnCL;
+using StakeSelector;
 using ErrorHandling;
 using Guards;
 

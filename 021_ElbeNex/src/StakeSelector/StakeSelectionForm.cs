@@ -260,7 +260,7 @@ internal class StakeSelectionForm : Form
 		{
 			// Index 2 opens a stake picker filtered by the shared period; cancelling or a disposed
 			// picker restores the previous game type and keeps the old stake.
-			uXKQdLGIcuI3q3fnCL.StakeSelectionDialog stakeDialog = new uXKQdLGIcuI3q3fnCL.StakeSelectionDialog(ElbeNex.Stake.GetAllStakes(Session.IsAllTime, Session.RangeStart, Session.RangeEnd, Session.PeriodLabel, Session.LastNumber, ShowAll));
+			StakeSelector.StakeSelectionDialog stakeDialog = new StakeSelector.StakeSelectionDialog(ElbeNex.Stake.GetAllStakes(Session.IsAllTime, Session.RangeStart, Session.RangeEnd, Session.PeriodLabel, Session.LastNumber, ShowAll));
 			if (stakeDialog.IsDisposed || stakeDialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
 			{
 				// Setting SelectedIndex re-enters this handler with the old index, which clears

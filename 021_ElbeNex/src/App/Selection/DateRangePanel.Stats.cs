@@ -14,7 +14,7 @@ using PokerHandRecords;
 using Prompts;
 using Guards;
 using ActionSizing;
-using uXKQdLGIcuI3q3fnCL;
+using StakeSelector;
 using ErrorHandling;
 using xnUFey56tuCMmBRVrod;
 

@@ -415,7 +415,7 @@ namespace App.Shared
                 this.Cursor = Cursors.WaitCursor;
                 // Loading the stakes can take time, so the wait cursor is shown while the list is
                 // built.
-                uXKQdLGIcuI3q3fnCL.StakeSelectionDialog stakeDialog = new uXKQdLGIcuI3q3fnCL.StakeSelectionDialog(ElbeNex.Stake.GetAllStakes(isRegistered, absoluteDateFrom, absoluteDateTo, tournamentTypeID, gameNumberToWin, isTrialExpired));
+                StakeSelector.StakeSelectionDialog stakeDialog = new StakeSelector.StakeSelectionDialog(ElbeNex.Stake.GetAllStakes(isRegistered, absoluteDateFrom, absoluteDateTo, tournamentTypeID, gameNumberToWin, isTrialExpired));
                 this.Cursor = Cursors.Default;
                 // A stake dialog that has already disposed itself is treated like a cancel.
                 if (!stakeDialog.IsDisposed && stakeDialog.ShowDialog() == DialogResult.OK)

@@ -56,7 +56,7 @@ namespace Controls.ValueGrid
         {
             if (this.filterCombo.SelectedIndex == 2)
             {
-                var u = new uXKQdLGIcuI3q3fnCL.StakeSelectionDialog(
+                var u = new StakeSelector.StakeSelectionDialog(
                     ElbeNex.Stake.GetAllStakes(
                           datePicker.IsAllTime,
                           datePicker.RangeStart,

@@ -30,7 +30,7 @@ namespace Selection
     }
 }
 
-namespace uXKQdLGIcuI3q3fnCL
+namespace StakeSelector
 {
     // 020's one-stake picker over the stakes' names; bz (also SelectedStake) is the stake chosen with OK. With no
     // stakes it shows the about form and closes, as the picker does.
