@@ -299,10 +299,10 @@ namespace ChartDashboard
                 {
                     return;
                 }
-                stake = dialogChooseStakes.bz;
-                gameTypeDescription = StringTable.n6IpLpbJd(534464) + dialogChooseStakes.bz.GameTypeDescription;
-                gameTypeBuilder = dialogChooseStakes.bz.GameTypeID;
-                gameType6Max = dialogChooseStakes.bz.Is6Max;
+                stake = dialogChooseStakes.SelectedStake;
+                gameTypeDescription = StringTable.n6IpLpbJd(534464) + dialogChooseStakes.SelectedStake.GameTypeDescription;
+                gameTypeBuilder = dialogChooseStakes.SelectedStake.GameTypeID;
+                gameType6Max = dialogChooseStakes.SelectedStake.Is6Max;
             }
             Application.DoEvents();
             BackgroundWorker backgroundWorker = new BackgroundWorker();

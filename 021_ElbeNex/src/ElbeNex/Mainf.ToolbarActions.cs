@@ -127,7 +127,7 @@ namespace ElbeNex
 				var stakeSelectionDialog = new StakeSelectionDialog(Stake.GetAllStakes(true, DateTime.MinValue, DateTime.Now, "All Tourneys", -1, false));
 				if (!stakeSelectionDialog.IsDisposed && (stakeSelectionDialog.ShowDialog() == DialogResult.OK))
 				{
-					StakeInfo = stakeSelectionDialog.bz;
+					StakeInfo = stakeSelectionDialog.SelectedStake;
 					SearchBox.Text = StakeInfo.NameAndCurrencyAndGameType;
 				}
 				else

@@ -1631,13 +1631,13 @@ namespace GradeReportUi
                 if (AGW.IsDisposed || AGW.ShowDialog() != DialogResult.OK)
                     return;
 
-                SelsctedDaysAliases = AGW.bz;
+                SelsctedDaysAliases = AGW.SelectedStake;
 
-                sStatName = TextResources.lteveJY1T1(7470) + AGW.bz.GameTypeDescription;
+                sStatName = TextResources.lteveJY1T1(7470) + AGW.SelectedStake.GameTypeDescription;
 
-                iAdHandSelect = AGW.bz.GameTypeID;
+                iAdHandSelect = AGW.SelectedStake.GameTypeID;
 
-                bPercentMode = AGW.bz.Is6Max;
+                bPercentMode = AGW.SelectedStake.Is6Max;
             }
 
             Application.DoEvents();

@@ -32,13 +32,12 @@ namespace Selection
 
 namespace StakeSelector
 {
-    // 020's one-stake picker over the stakes' names; bz (also SelectedStake) is the stake chosen with OK. With no
+    // 020's one-stake picker over the stakes' names; SelectedStake is the stake chosen with OK. With no
     // stakes it shows the about form and closes, as the picker does.
     internal class StakeSelectionDialog : StakePicker.StakeListDialog
     {
         private readonly List<Stake> stakes;
-        internal Stake bz => stakes.Find(s => s.NameAndCurrencyAndGameType == SelectedText);
-        internal new Stake SelectedStake => bz;
+        internal new Stake SelectedStake => stakes.Find(s => s.NameAndCurrencyAndGameType == SelectedText);
 
         public StakeSelectionDialog(List<Stake> stakes) : base(stakes.Count > 0 ? stakes.ConvertAll(s => s.NameAndCurrencyAndGameType) : new List<string> { "" })
         {

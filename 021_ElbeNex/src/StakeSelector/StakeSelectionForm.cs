@@ -268,7 +268,7 @@ internal class StakeSelectionForm : Form
 				gameTypeComboBox.SelectedIndex = previousIndex;
 				return;
 			}
-			SelectedStake = stakeDialog.bz;
+			SelectedStake = stakeDialog.SelectedStake;
 		}
 		else
 		{

@@ -371,7 +371,7 @@ namespace App.Selection
 					this.stakeCombo.SelectedIndexChanged += this.OnStakeSelectionChanged;
 					return;
 				}
-				this.currentStake = stakeDialog.bz;
+				this.currentStake = stakeDialog.SelectedStake;
 			}
 			else
 			{

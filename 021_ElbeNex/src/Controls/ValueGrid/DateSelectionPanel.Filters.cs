@@ -75,7 +75,7 @@ namespace Controls.ValueGrid
                     this.filterCombo.SelectedIndexChanged += new System.EventHandler(this.OnFilterComboChanged);
                     return;
                 }
-                this.currentFilter = u.bz;
+                this.currentFilter = u.SelectedStake;
             }
             else this.currentFilter = null;
             this.RefreshFilter();
