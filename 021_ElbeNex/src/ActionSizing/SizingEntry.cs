@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
-using fPPRQpqcKgy7diI4yeh;
+using SettingsStore;
 using PokerStats2;
 
 namespace ActionSizing

@@ -1160,7 +1160,7 @@ namespace Dashboard
         {
             // The stake config is written before the step is loaded, so the step loads with the
             // current switch and stake.
-            fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.WriteStakeConfig(true, UCStep1.Instance.maxSwitchOn, UCStep1.Instance.currentStake);
+            SettingsStore.StakeSettingsStorage.WriteStakeConfig(true, UCStep1.Instance.maxSwitchOn, UCStep1.Instance.currentStake);
             UCStep1.Instance.LoadStep(false, 2);
         }
         #endregion

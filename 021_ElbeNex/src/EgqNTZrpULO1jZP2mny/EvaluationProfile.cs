@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Linq;
 using StatInfo = PokerRecords.AnalysisRecord;
-using DocumentStore = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage;
+using DocumentStore = SettingsStore.StakeSettingsStorage;
 
 namespace EgqNTZrpULO1jZP2mny
 {

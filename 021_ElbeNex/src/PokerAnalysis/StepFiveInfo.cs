@@ -64,7 +64,7 @@ namespace PokerAnalysis
 			try
 			{
 				List<PokerHandRecords.HandRecord> list = new List<PokerHandRecords.HandRecord>();
-				XmlDocument xmlDocument = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.LoadDocument();
+				XmlDocument xmlDocument = SettingsStore.StakeSettingsStorage.LoadDocument();
 				XmlElement xmlElement = StepFiveInfo.FindLatestReview();
 				// Each child's text is "net,bigBlinds"; an entry with no comma makes index 1 throw
 				// and drops the whole list.
@@ -99,7 +99,7 @@ namespace PokerAnalysis
 			List<string> result;
 			try
 			{
-				XmlDocument xmlDocument = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.LoadDocument();
+				XmlDocument xmlDocument = SettingsStore.StakeSettingsStorage.LoadDocument();
 				XmlElement xmlElement;
 				if (stake == null)
 				{
@@ -107,7 +107,7 @@ namespace PokerAnalysis
 				}
 				else
 				{
-					xmlElement = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.FindStakeElement(xmlDocument, stake);
+					xmlElement = SettingsStore.StakeSettingsStorage.FindStakeElement(xmlDocument, stake);
 				}
 				XmlElement xmlElement3 = xmlElement.GetElementsByTagName("AdviceLines")[0] as XmlElement;
 				List<string> list2 = new List<string>();
@@ -133,7 +133,7 @@ namespace PokerAnalysis
 		/// </summary>
 		internal static XmlElement FindLatestReview()
 		{
-			XmlDocument xmlDocument = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.LoadDocument();
+			XmlDocument xmlDocument = SettingsStore.StakeSettingsStorage.LoadDocument();
 			XmlNodeList elementsByTagName = xmlDocument.GetElementsByTagName("OmahaOHvsOHReview");
 			XmlElement xmlElement = null;
 			DateTime t = DateTime.MinValue;
@@ -179,7 +179,7 @@ namespace PokerAnalysis
 			try
 			{
 				StepFiveInfo info = new StepFiveInfo();
-				XmlDocument xmlDocument = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.LoadDocument();
+				XmlDocument xmlDocument = SettingsStore.StakeSettingsStorage.LoadDocument();
 				XmlElement xmlElement;
 				if (stake == null)
 				{
@@ -187,7 +187,7 @@ namespace PokerAnalysis
 				}
 				else
 				{
-					xmlElement = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.FindStakeElement(xmlDocument, stake);
+					xmlElement = SettingsStore.StakeSettingsStorage.FindStakeElement(xmlDocument, stake);
 				}
 				// With useLatestReview the attributes come from the latest review's Informations
 				// child.
@@ -234,9 +234,9 @@ namespace PokerAnalysis
 				{
 					if (stake != null)
 					{
-						fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.AddStakeEntry(stake);
+						SettingsStore.StakeSettingsStorage.AddStakeEntry(stake);
 					}
-					XmlDocument xmlDocument = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.LoadDocument();
+					XmlDocument xmlDocument = SettingsStore.StakeSettingsStorage.LoadDocument();
 					XmlElement xmlElement;
 					if (stake == null)
 					{
@@ -246,7 +246,7 @@ namespace PokerAnalysis
 					}
 					else
 					{
-						xmlElement = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.FindStakeElement(xmlDocument, stake);
+						xmlElement = SettingsStore.StakeSettingsStorage.FindStakeElement(xmlDocument, stake);
 					}
 					XmlElement xmlElement2 = xmlElement.GetElementsByTagName("Informations")[0] as XmlElement;
 					xmlElement2.Attributes["ReviewDateTime"].Value = Utilities.Formatting.GetTimestamp();
@@ -304,7 +304,7 @@ namespace PokerAnalysis
 							xmlElement2.AppendChild(xmlElement3);
 						}
 					}
-					XmlElement xmlElement9 = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.GetOrCreateChild(xmlDocument, xmlElement2, "PreflopAdvices");
+					XmlElement xmlElement9 = SettingsStore.StakeSettingsStorage.GetOrCreateChild(xmlDocument, xmlElement2, "PreflopAdvices");
 					xmlElement9.InnerText = "";
 					foreach (string text in allAdvices)
 					{
@@ -316,7 +316,7 @@ namespace PokerAnalysis
 						xmlElement10.InnerText = text.ToString();
 						xmlElement9.AppendChild(xmlElement10);
 					}
-					XmlElement xmlElement11 = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.GetOrCreateChild(xmlDocument, xmlElement2, "PreflopHands");
+					XmlElement xmlElement11 = SettingsStore.StakeSettingsStorage.GetOrCreateChild(xmlDocument, xmlElement2, "PreflopHands");
 					xmlElement11.InnerXml = "";
 					foreach (PokerHandRecords.HandRecord handRecord in allHands)
 					{
@@ -325,7 +325,7 @@ namespace PokerAnalysis
 						xmlElement12.InnerText = handRecord.GetNetAmountWonText().ToString() + "," + handRecord.totalBigBlinds.ToString();
 						xmlElement11.AppendChild(xmlElement12);
 					}
-					fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.SaveDocument(xmlDocument);
+					SettingsStore.StakeSettingsStorage.SaveDocument(xmlDocument);
 					return;
 				}
 				catch (Exception ex)
@@ -338,7 +338,7 @@ namespace PokerAnalysis
 					}
 					// Rebuilds the store before the retry, so existing content is replaced by
 					// defaults.
-					fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.CreateDefaultDocument();
+					SettingsStore.StakeSettingsStorage.CreateDefaultDocument();
 				}
 				num++;
 			}

@@ -16,7 +16,7 @@ namespace PokerStats
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void Reload()
 		{
-			XmlDocument xmlDocument = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.LoadDocument();
+			XmlDocument xmlDocument = SettingsStore.StakeSettingsStorage.LoadDocument();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -25,7 +25,7 @@ namespace PokerStats
 			XmlDocument xmlDocument = new XmlDocument();
 			try
 			{
-				xmlDocument = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.LoadDocument();
+				xmlDocument = SettingsStore.StakeSettingsStorage.LoadDocument();
 				XmlElement xmlElement;
 				if (stake == null)
 				{
@@ -42,7 +42,7 @@ namespace PokerStats
 				}
 				else
 				{
-					xmlElement = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.FindStakeElement(xmlDocument, stake);
+					xmlElement = SettingsStore.StakeSettingsStorage.FindStakeElement(xmlDocument, stake);
 				}
 				XmlElement xmlElement3 = (XmlElement)xmlElement.GetElementsByTagName(StringTable.StringTable.Get(415756))[0];
 				// On any failure initialRange becomes 30, even if it was parsed before the second
@@ -62,14 +62,14 @@ namespace PokerStats
 			XmlDocument xmlDocument = new XmlDocument();
 			try
 			{
-				xmlDocument = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.LoadDocument();
+				xmlDocument = SettingsStore.StakeSettingsStorage.LoadDocument();
 				// This writes to every element with this tag, global and per stake alike. Elements
 				// lacking the attribute make it throw, and nothing is saved.
 				foreach (XmlElement xmlElement in xmlDocument.GetElementsByTagName(StringTable.StringTable.Get(415844)))
 				{
 					xmlElement.Attributes[StringTable.StringTable.Get(415890)].Value = initialRange.ToString();
 				}
-				fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.SaveDocument(xmlDocument);
+				SettingsStore.StakeSettingsStorage.SaveDocument(xmlDocument);
 			}
 			catch (Exception)
 			{
@@ -82,7 +82,7 @@ namespace PokerStats
 			XmlDocument xmlDocument = new XmlDocument();
 			try
 			{
-				xmlDocument = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.LoadDocument();
+				xmlDocument = SettingsStore.StakeSettingsStorage.LoadDocument();
 				XmlElement xmlElement;
 				if (stake == null)
 				{
@@ -99,11 +99,11 @@ namespace PokerStats
 				}
 				else
 				{
-					xmlElement = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.FindStakeElement(xmlDocument, stake);
+					xmlElement = SettingsStore.StakeSettingsStorage.FindStakeElement(xmlDocument, stake);
 				}
 				XmlElement xmlElement3 = (XmlElement)xmlElement.GetElementsByTagName(StringTable.StringTable.Get(415932))[0];
 				xmlElement3.Attributes[StringTable.StringTable.Get(415978)].Value = persistQuestions;
-				fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.SaveDocument(xmlDocument);
+				SettingsStore.StakeSettingsStorage.SaveDocument(xmlDocument);
 			}
 			catch (Exception)
 			{
@@ -120,7 +120,7 @@ namespace PokerStats
 			AnalysisRecord analysisRecord;
 			try
 			{
-				xmlDocument = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.LoadDocument();
+				xmlDocument = SettingsStore.StakeSettingsStorage.LoadDocument();
 				if (stake == null)
 				{
 					XmlElement xmlElement3;
@@ -136,7 +136,7 @@ namespace PokerStats
 				}
 				else
 				{
-					xmlElement = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.FindStakeElement(xmlDocument, stake);
+					xmlElement = SettingsStore.StakeSettingsStorage.FindStakeElement(xmlDocument, stake);
 				}
 				XmlElement xmlElement4 = (XmlElement)xmlElement.GetElementsByTagName(StringTable.StringTable.Get(416022))[0];
 				foreach (object obj in xmlElement4.ChildNodes)
@@ -173,9 +173,9 @@ namespace PokerStats
 				{
 					if (stake != null)
 					{
-						fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.AddStakeEntry(stake);
+						SettingsStore.StakeSettingsStorage.AddStakeEntry(stake);
 					}
-					XmlDocument xmlDocument = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.LoadDocument();
+					XmlDocument xmlDocument = SettingsStore.StakeSettingsStorage.LoadDocument();
 					XmlElement xmlElement;
 					if (stake == null)
 					{
@@ -192,7 +192,7 @@ namespace PokerStats
 					}
 					else
 					{
-						xmlElement = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.FindStakeElement(xmlDocument, stake);
+						xmlElement = SettingsStore.StakeSettingsStorage.FindStakeElement(xmlDocument, stake);
 					}
 					XmlElement xmlElement3 = (XmlElement)xmlElement.GetElementsByTagName(StringTable.StringTable.Get(416136))[0];
 					// The stored value is a timestamp, a separator and the count, in that order.
@@ -214,7 +214,7 @@ namespace PokerStats
 						xmlElement4.Attributes.Append(xmlAttribute3);
 						xmlElement3.AppendChild(xmlElement4);
 					}
-					fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.SaveDocument(xmlDocument);
+					SettingsStore.StakeSettingsStorage.SaveDocument(xmlDocument);
 					break;
 				}
 				catch (Exception ex)
@@ -223,7 +223,7 @@ namespace PokerStats
 					{
 						throw ex;
 					}
-					fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.CreateDefaultDocument();
+					SettingsStore.StakeSettingsStorage.CreateDefaultDocument();
 				}
 			}
 		}
@@ -233,7 +233,7 @@ namespace PokerStats
 		{
 			try
 			{
-				XmlDocument xmlDocument = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.LoadDocument();
+				XmlDocument xmlDocument = SettingsStore.StakeSettingsStorage.LoadDocument();
 				XmlElement xmlElement;
 				if (stake == null)
 				{
@@ -250,7 +250,7 @@ namespace PokerStats
 				}
 				else
 				{
-					xmlElement = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.FindStakeElement(xmlDocument, stake);
+					xmlElement = SettingsStore.StakeSettingsStorage.FindStakeElement(xmlDocument, stake);
 				}
 				XmlElement xmlElement3;
 				if (fullboardRange)
@@ -273,7 +273,7 @@ namespace PokerStats
 						break;
 					}
 				}
-				fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.SaveDocument(xmlDocument);
+				SettingsStore.StakeSettingsStorage.SaveDocument(xmlDocument);
 			}
 			catch (Exception)
 			{
@@ -315,7 +315,7 @@ namespace PokerStats
 				}
 			}
 			opponentName = null;
-			List<string> list = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.GetStakeNames();
+			List<string> list = SettingsStore.StakeSettingsStorage.GetStakeNames();
 			using (List<string>.Enumerator enumerator = list.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
@@ -367,7 +367,7 @@ namespace PokerStats
 			XmlDocument xmlDocument = new XmlDocument();
 			try
 			{
-				xmlDocument = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.LoadDocument();
+				xmlDocument = SettingsStore.StakeSettingsStorage.LoadDocument();
 				XmlElement xmlElement;
 				if (stake == null)
 				{
@@ -375,7 +375,7 @@ namespace PokerStats
 				}
 				else
 				{
-					xmlElement = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.FindStakeElement(xmlDocument, stake);
+					xmlElement = SettingsStore.StakeSettingsStorage.FindStakeElement(xmlDocument, stake);
 				}
 				XmlElement xmlElement3;
 				if (filterAll)
@@ -422,7 +422,7 @@ namespace PokerStats
 					analysisRecord.IsBlind = bool.Parse(xmlNode.ChildNodes[8].InnerText);
 					try
 					{
-						XmlElement xmlElement5 = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.FindChild(xmlDocument, (XmlElement)xmlNode, StringTable.StringTable.Get(416814));
+						XmlElement xmlElement5 = SettingsStore.StakeSettingsStorage.FindChild(xmlDocument, (XmlElement)xmlNode, StringTable.StringTable.Get(416814));
 						// A record is dropped only when its flag element exists and holds false
 						// and useHandRange is false. A malformed flag keeps the record.
 						if (xmlElement5 != null && !bool.Parse(xmlElement5.InnerText) && !useHandRange)
@@ -456,7 +456,7 @@ namespace PokerStats
 				// decrypted text.
 				xmlDocument.XmlResolver = null;
 				xmlDocument.LoadXml(text);
-				XmlElement xmlElement = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.FindElementByFirstAttribute(xmlDocument);
+				XmlElement xmlElement = SettingsStore.StakeSettingsStorage.FindElementByFirstAttribute(xmlDocument);
 				XmlElement xmlElement2 = (XmlElement)xmlElement.GetElementsByTagName(StringTable.StringTable.Get(416864))[0];
 				string text2 = xmlElement2.GetAttribute(StringTable.StringTable.Get(416882));
 				// The first marker is found case-insensitively, but the cut keeps the original
@@ -607,7 +607,7 @@ namespace PokerStats
 				XmlDocument xmlDocument = new XmlDocument();
 				xmlDocument.XmlResolver = null;
 				xmlDocument.LoadXml(text);
-				XmlElement xmlElement = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.FindElementByFirstAttribute(xmlDocument);
+				XmlElement xmlElement = SettingsStore.StakeSettingsStorage.FindElementByFirstAttribute(xmlDocument);
 				XmlElement xmlElement2 = (XmlElement)xmlElement.GetElementsByTagName(StringTable.StringTable.Get(417040))[0];
 				List<object[]> list = new List<object[]>();
 				bool flag = false;
@@ -735,9 +735,9 @@ namespace PokerStats
 				{
 					if (stake != null)
 					{
-						fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.AddStakeEntry(stake);
+						SettingsStore.StakeSettingsStorage.AddStakeEntry(stake);
 					}
-					XmlDocument xmlDocument = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.LoadDocument();
+					XmlDocument xmlDocument = SettingsStore.StakeSettingsStorage.LoadDocument();
 					bool flag = false;
 					// This only probes whether a readable config exists at the same place. Null
 					// switches to the alternate tag names below.
@@ -753,7 +753,7 @@ namespace PokerStats
 					}
 					else
 					{
-						xmlElement = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.FindStakeElement(xmlDocument, stake);
+						xmlElement = SettingsStore.StakeSettingsStorage.FindStakeElement(xmlDocument, stake);
 					}
 					Logger.LogAdvanced(StringTable.StringTable.Get(417400) + xmlElement.OuterXml);
 					XmlElement xmlElement2;
@@ -823,7 +823,7 @@ namespace PokerStats
 						Logger.LogAdvanced(xmlElement4.OuterXml);
 					}
 					Logger.LogAdvanced(StringTable.StringTable.Get(418166));
-					fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.SaveDocument(xmlDocument);
+					SettingsStore.StakeSettingsStorage.SaveDocument(xmlDocument);
 					break;
 				}
 				catch (Exception ex)
@@ -833,7 +833,7 @@ namespace PokerStats
 					{
 						throw ex;
 					}
-					fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.CreateDefaultDocument();
+					SettingsStore.StakeSettingsStorage.CreateDefaultDocument();
 				}
 			}
 		}

@@ -4,7 +4,6 @@ using System.Xml;
 using PokerStats2;
 using SettingsStore;
 using Activation2;
-using fPPRQpqcKgy7diI4yeh;
 
 namespace RangeAnalysis
 {

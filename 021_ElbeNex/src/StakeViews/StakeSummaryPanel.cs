@@ -1392,7 +1392,7 @@ namespace StakeViews
         {
             // Saves the stake configuration before switching steps, using the current values held
             // by UCStep1.Instance.
-            fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.WriteStakeConfig(false, ElbeNex.UCStep1.Instance.maxSwitchOn, ElbeNex.UCStep1.Instance.currentStake);
+            SettingsStore.StakeSettingsStorage.WriteStakeConfig(false, ElbeNex.UCStep1.Instance.maxSwitchOn, ElbeNex.UCStep1.Instance.currentStake);
             ElbeNex.UCStep1.Instance.LoadStep(false, 3);
         }
 

@@ -35,12 +35,12 @@ namespace StepRecords
         {
             try
             {
-                var document = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.LoadDocument();
+                var document = SettingsStore.StakeSettingsStorage.LoadDocument();
                 XmlElement section, valueElement;
                 if (stake == null)
                     section = (XmlElement)document.GetElementsByTagName(alternate ? StringTable.StringTable.n6IpLpbJd(427222) : StringTable.StringTable.n6IpLpbJd(427214))[0];
                 else
-                    section = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.FindStakeElement(document, stake);
+                    section = SettingsStore.StakeSettingsStorage.FindStakeElement(document, stake);
 
                 valueElement = (XmlElement)section.GetElementsByTagName(StringTable.StringTable.n6IpLpbJd(427236))[0];
                 return valueElement.Attributes[0].Value;
@@ -62,18 +62,18 @@ namespace StepRecords
                     // The stake entry is added before loading, so FindStakeElement can locate a
                     // section for this stake in the freshly loaded document.
                     if (stake != null)
-                        fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.AddStakeEntry(stake);
-                    var document = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.LoadDocument();
+                        SettingsStore.StakeSettingsStorage.AddStakeEntry(stake);
+                    var document = SettingsStore.StakeSettingsStorage.LoadDocument();
                     XmlElement section;
 
                     if (stake == null)
                         section = (XmlElement)document.GetElementsByTagName(alternate ? StringTable.StringTable.n6IpLpbJd(427258) : StringTable.StringTable.n6IpLpbJd(427250))[0];
                     else
-                        section = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.FindStakeElement(document, stake);
+                        section = SettingsStore.StakeSettingsStorage.FindStakeElement(document, stake);
 
                     var valueElement = (XmlElement)section.GetElementsByTagName(StringTable.StringTable.n6IpLpbJd(427272))[0];
                     valueElement.Attributes[0].Value = value;
-                    fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.SaveDocument(document);
+                    SettingsStore.StakeSettingsStorage.SaveDocument(document);
                     break;
                 }
                 catch (Exception ex)
@@ -81,7 +81,7 @@ namespace StepRecords
 
                     if (attempt == 2)
                         throw ex;
-                    fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.CreateDefaultDocument();
+                    SettingsStore.StakeSettingsStorage.CreateDefaultDocument();
                 }
             }
         }
@@ -94,12 +94,12 @@ namespace StepRecords
             try
             {
                 var info = new StepInfo();
-                var document = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.LoadDocument();
+                var document = SettingsStore.StakeSettingsStorage.LoadDocument();
                 XmlElement section;
                 if (stake == null)
                     section = (XmlElement)document.GetElementsByTagName(alternate ? StringTable.StringTable.n6IpLpbJd(427294) : StringTable.StringTable.n6IpLpbJd(427286))[0];
                 else
-                    section = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.FindStakeElement(document, stake);
+                    section = SettingsStore.StakeSettingsStorage.FindStakeElement(document, stake);
 
                 var stepsElement = (XmlElement)section.GetElementsByTagName(StringTable.StringTable.n6IpLpbJd(427308))[0];
                 // The step name is transformed with the same replacement used in SaveStepInfos.
@@ -142,12 +142,12 @@ namespace StepRecords
             try
             {
                 List<object[]> advices = new List<object[]>();
-                var document = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.LoadDocument();
+                var document = SettingsStore.StakeSettingsStorage.LoadDocument();
                 XmlElement section;
                 if (stake == null)
                     section = (XmlElement)document.GetElementsByTagName(alternate ? StringTable.StringTable.n6IpLpbJd(427358) : StringTable.StringTable.n6IpLpbJd(427350))[0];
                 else
-                    section = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.FindStakeElement(document, stake);
+                    section = SettingsStore.StakeSettingsStorage.FindStakeElement(document, stake);
 
                 var stepsElement = (XmlElement)section.GetElementsByTagName(StringTable.StringTable.n6IpLpbJd(427372))[0];
                 var stepElement = (XmlElement)stepsElement.GetElementsByTagName(stepName.Replace(StringTable.StringTable.n6IpLpbJd(427386), StringTable.StringTable.n6IpLpbJd(427392)))[0];
@@ -199,13 +199,13 @@ namespace StepRecords
                 try
                 {
                     if (stake != null)
-                        fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.AddStakeEntry(stake);
-                    var document = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.LoadDocument();
+                        SettingsStore.StakeSettingsStorage.AddStakeEntry(stake);
+                    var document = SettingsStore.StakeSettingsStorage.LoadDocument();
                     XmlElement section;
                     if (stake == null)
                         section = (XmlElement)document.GetElementsByTagName(alternate ? StringTable.StringTable.n6IpLpbJd(427484) : StringTable.StringTable.n6IpLpbJd(427476))[0];
                     else
-                        section = fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.FindStakeElement(document, stake);
+                        section = SettingsStore.StakeSettingsStorage.FindStakeElement(document, stake);
 
                     ElbeNex.Logger.LogAdvanced(StringTable.StringTable.n6IpLpbJd(427498) + section.OuterXml.ToString());
                     var stepsElement = (XmlElement)section.GetElementsByTagName(StringTable.StringTable.n6IpLpbJd(427524))[0];
@@ -254,7 +254,7 @@ namespace StepRecords
                     }
 
                     ElbeNex.Logger.LogAdvanced(StringTable.StringTable.n6IpLpbJd(427720));
-                    fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.SaveDocument(document);
+                    SettingsStore.StakeSettingsStorage.SaveDocument(document);
                     break;
                 }
                 catch (Exception ex)
@@ -262,7 +262,7 @@ namespace StepRecords
                     ElbeNex.Logger.LogAdvanced(ex.ToString());
                     if (attempt == 2)
                         throw ex;
-                    fPPRQpqcKgy7diI4yeh.StakeSettingsStorage.CreateDefaultDocument();
+                    SettingsStore.StakeSettingsStorage.CreateDefaultDocument();
                 }
             }
         }

@@ -5,7 +5,7 @@ using System.Xml;
 using System.IO;
 using ElbeNex;
 
-namespace fPPRQpqcKgy7diI4yeh
+namespace SettingsStore
 {
     class StakeSettingsStorage
     {
