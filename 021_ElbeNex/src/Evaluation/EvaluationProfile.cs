@@ -5,7 +5,7 @@ using System.Linq;
 using StatInfo = PokerRecords.AnalysisRecord;
 using DocumentStore = SettingsStore.StakeSettingsStorage;
 
-namespace EgqNTZrpULO1jZP2mny
+namespace Evaluation
 {
     internal class EvaluationProfile
     {
