@@ -52,7 +52,7 @@ namespace ChartDashboard
             DetailLabel.Text = string.Empty;
             // Runtime setup only: the grid columns, singleton registration, chart and tooltips are
             // skipped whenever the checker returns false.
-            if (DesignModeChecker.x3bpgm6IB(this))
+            if (DesignModeChecker.IsRuntime(this))
             {
                 // Turns off cross-thread checking for every control in the process, which the
                 // progress window's worker thread relies on.

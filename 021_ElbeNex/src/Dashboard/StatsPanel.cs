@@ -803,7 +803,7 @@ namespace Dashboard
         #region Main Functions
         private void StatsPanel_Load(object sender, EventArgs e)
         {
-            if (Guards.DesignModeChecker.x3bpgm6IB(this))
+            if (Guards.DesignModeChecker.IsRuntime(this))
             {
                 LoadStats(true, null);
             }
@@ -815,7 +815,7 @@ namespace Dashboard
 
         internal void LoadStats(bool uh, Stake stake)
         {
-            if (!Guards.DesignModeChecker.x3bpgm6IB(this))
+            if (!Guards.DesignModeChecker.IsRuntime(this))
             {
                 return;
             }

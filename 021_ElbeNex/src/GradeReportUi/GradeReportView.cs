@@ -1029,7 +1029,7 @@ namespace GradeReportUi
 
             lblTop.Text = "";
 
-            if (!DesignModeCheck.EfDSqCrVKK(this))
+            if (!DesignModeChecker.IsRuntime(this))
                 return;
 
             Control.CheckForIllegalCrossThreadCalls = false;

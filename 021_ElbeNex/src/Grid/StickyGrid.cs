@@ -50,7 +50,7 @@ internal class StickyGrid : DataGridViewX
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
     {
-        if (DesignModeChecker.VAN5rMNwN(this))
+        if (DesignModeChecker.IsDesignMode(this))
             return;
 
         base.OnCellPainting(e);

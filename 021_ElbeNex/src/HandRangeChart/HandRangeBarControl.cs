@@ -273,9 +273,9 @@ namespace HandRangeChart
         {
             colorBarLoseRate.BackColor = Color.FromKnownColor(KnownColor.ControlLight);
             colorBarLoseRate.BorderStyle = BorderStyle.None;
-            // Drawing goes ahead only when DesignModeChecker.ILqZmetyGw returns true for this
+            // Drawing goes ahead only when DesignModeChecker.IsRuntime returns true for this
             // control. Otherwise the bar keeps whatever it last showed.
-            if (!DesignModeChecker.ILqZmetyGw(this))
+            if (!DesignModeChecker.IsRuntime(this))
                 return;
             // The flag is copied and cleared first, so labels are rebuilt only on the first paint
             // after a load or repaint request. Later paints redraw ticks and colours but leave the

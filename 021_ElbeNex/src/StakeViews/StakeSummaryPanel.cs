@@ -1063,9 +1063,9 @@ namespace StakeViews
 
         private void StakeSummaryPanel_Load(object sender, EventArgs e)
         {
-            // ShowStake repeats the same check and returns without loading when x3bpgm6IB is
+            // ShowStake repeats the same check and returns without loading when IsRuntime is
             // false, so the call here only acts when that check passes.
-            if (Guards.DesignModeChecker.x3bpgm6IB(this))
+            if (Guards.DesignModeChecker.IsRuntime(this))
             {
                 ShowStake(true, null);
             }
@@ -1082,7 +1082,7 @@ namespace StakeViews
         /// </summary>
         internal void ShowStake(bool refresh, ElbeNex.Stake stake)
         {
-            if (!Guards.DesignModeChecker.x3bpgm6IB(this)) return;
+            if (!Guards.DesignModeChecker.IsRuntime(this)) return;
             PokerStats.StatConfig positionStats = PokerStats.StatConfig.LoadConfig(true, false, refresh, stake, false);
             ShowStats(positionStats, null, true);
             // The behind half is loaded second because ShowStats needs the in-position result as

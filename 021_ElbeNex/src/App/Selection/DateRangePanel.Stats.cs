@@ -307,7 +307,7 @@ namespace App.Selection
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnIdleUpdate(object sender, EventArgs e)
 		{
-			bool flag = !DesignModeChecker.VAN5rMNwN(this);
+			bool flag = !DesignModeChecker.IsDesignMode(this);
 			if (flag)
 			{
 				// Runs at most once per pending request; the flag is cleared after DoEvents so the

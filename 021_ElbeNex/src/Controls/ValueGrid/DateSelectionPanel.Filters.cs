@@ -11,7 +11,7 @@ namespace Controls.ValueGrid
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void RefreshWhenIdle(object e, EventArgs o)
         {
-            if (DesignModeCheck.pXASWU6FFb(this)) return;
+            if (DesignModeChecker.IsDesignMode(this)) return;
             if (this.Visible && this.Ol5fDrogWF && !this.isBusy)
             {
                 System.Windows.Forms.Application.DoEvents();

@@ -65,7 +65,7 @@ namespace Controls.ValueGrid
 
             // In the designer, the code stops here, so Instance is not set and the filter handler
             // is not detached.
-            if (DesignModeCheck.pXASWU6FFb(this)) return;
+            if (DesignModeChecker.IsDesignMode(this)) return;
 
             Instance = this;
             // Detached here so that setting SelectedIndex during setup cannot fire the filter
