@@ -398,7 +398,7 @@ namespace ChartDashboard
             }
             catch (Exception ex)
             {
-                ErrorReporter.PEHAAb4gg(ex);
+                ErrorReporter.HandleError(ex);
             }
         }
     }

@@ -10,10 +10,6 @@ namespace ErrorHandling
         internal static void ReportError(Exception ex, string where) => Report(ex, where);
         internal static void LogError(Exception ex, string where) => Report(ex, where);
         internal static void LogException(Exception ex, string where) => Report(ex, where);
-        internal static void VAN5rMNwN(Exception ex, string where) => Report(ex, where);
-        internal static void db7ophP5bx(Exception ex, string where) => Report(ex, where);
         internal static void HandleError(Exception ex) => Report(ex, "");
-        internal static void PEHAAb4gg(Exception ex) => Report(ex, "");
-        internal static void aeuoYWN3b9(Exception ex) => Report(ex, "");
     }
 }

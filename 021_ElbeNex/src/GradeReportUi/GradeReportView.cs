@@ -1754,7 +1754,7 @@ namespace GradeReportUi
             }
             catch (Exception ex)
             {
-                ErrorReporter.aeuoYWN3b9(ex);
+                ErrorReporter.HandleError(ex);
             }
         }
 
@@ -2082,7 +2082,7 @@ namespace GradeReportUi
 
             catch (Exception exc)
             {
-                ErrorReporter.db7ophP5bx(exc, TextResources.lteveJY1T1(7814));
+                ErrorReporter.Report(exc, TextResources.lteveJY1T1(7814));
             }
 
             Logger.LogMessage(TextResources.lteveJY1T1(7838));

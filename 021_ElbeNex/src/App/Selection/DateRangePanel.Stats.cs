@@ -158,7 +158,7 @@ namespace App.Selection
 					// The cursor is reset before the error is reported, so the report does not
 					// show under a wait cursor.
 					this.Cursor = Cursors.Default;
-					ErrorReporter.VAN5rMNwN(ex, StringTable.n6IpLpbJd(202850));
+					ErrorReporter.Report(ex, StringTable.n6IpLpbJd(202850));
 				}
 				CultureHelper.RestoreLocale();
 				this.Cursor = Cursors.Default;
@@ -271,7 +271,7 @@ namespace App.Selection
 				catch (Exception ex)
 				{
 					this.Cursor = Cursors.Default;
-					ErrorReporter.VAN5rMNwN(ex, StringTable.n6IpLpbJd(202922));
+					ErrorReporter.Report(ex, StringTable.n6IpLpbJd(202922));
 				}
 				this.Cursor = Cursors.Default;
 				CultureHelper.RestoreLocale();
