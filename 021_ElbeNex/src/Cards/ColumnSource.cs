@@ -15,9 +15,9 @@ namespace Cards
     {
         internal enum HandCategory { Tier0, Tier1, Tier2, Tier3, Tier4, Tier5, Tier6, Tier7, Tier8, Unknown }
 
-        internal static HandCategory[] htvIGOjS5T => HandRecord.allBuckets.Select(b => (HandCategory)(int)b).ToArray();
+        internal static HandCategory[] AllCategories => HandRecord.allBuckets.Select(b => (HandCategory)(int)b).ToArray();
 
-        internal static string xloqPA5wjC(HandCategory category, string group) => HandRecord.FindHandGroupValue((HandRecord.HandBucket)(int)category, group);
+        internal static string FindHandGroupValue(HandCategory category, string group) => HandRecord.FindHandGroupValue((HandRecord.HandBucket)(int)category, group);
 
         internal static Image GetCardsImage(string[] cards) => HandRecord.RenderHandImage(cards);
 

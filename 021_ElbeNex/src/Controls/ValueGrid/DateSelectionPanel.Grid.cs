@@ -137,14 +137,14 @@ namespace Controls.ValueGrid
                 // pixel of overlap, so the starting value of 34 above is never used.
                 x = 21;
 
-                foreach (ColumnSource.HandCategory position in ColumnSource.htvIGOjS5T)
+                foreach (ColumnSource.HandCategory position in ColumnSource.AllCategories)
                 {
-                    String result = ColumnSource.xloqPA5wjC(position, pokerType);
+                    String result = ColumnSource.FindHandGroupValue(position, pokerType);
                     // The lookup falls back to two suffixed variants of the type name; a cell
                     // whose three lookups all return null stays empty and gets the silver
                     // bottom-label colouring.
-                    if (result == null) result = ColumnSource.xloqPA5wjC(position, pokerType + TextResources.lteveJY1T1(128112));
-                    if (result == null) result = ColumnSource.xloqPA5wjC(position, pokerType + TextResources.lteveJY1T1(128118));
+                    if (result == null) result = ColumnSource.FindHandGroupValue(position, pokerType + TextResources.lteveJY1T1(128112));
+                    if (result == null) result = ColumnSource.FindHandGroupValue(position, pokerType + TextResources.lteveJY1T1(128118));
 
                     PanelEx statPanel = CreateCell(false, result == null);
                     statPanel.Text = ((result != null) ? result : "");
