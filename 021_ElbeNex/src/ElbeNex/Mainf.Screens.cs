@@ -8,7 +8,7 @@ namespace ElbeNex {
 	public partial class Mainf : UserControl {
 		private void SendSupportEmail(object e, EventArgs @as) {
 			if (ProductCatalog.ShowDialog() == DialogResult.OK) {
-				string by = "<Event date=\"" + ProductCatalog.tq4OOPIKd.Text + "\"";
+				string by = "<Event date=\"" + ProductCatalog.DateBox.Text + "\"";
 				char @do = '\n';
 				char @if = '\r';
 				string @in = by;
@@ -16,21 +16,21 @@ namespace ElbeNex {
 				string[] on = new string[] {
 					@is,
 					" time=\"",
-					ProductCatalog.GRw3ueTAc.Text,
+					ProductCatalog.TimeBox.Text,
 					@do.ToString(),
 					@if.ToString(),
 					"\""
 				};
 				by = string.Concat(on);
-				by = by + " name=\"" + ProductCatalog.N178TjHRL.Text;
+				by = by + " name=\"" + ProductCatalog.NameBox.Text;
 				System.Diagnostics.Process or = new System.Diagnostics.Process();
 				string vl = "{0}-{1}-{2}-{3}-{4}";
 				object[] vm = new object[] {
 					"http://www.elbenex.com/hustlertv/forum/tagger/?date=",
 					"varDate",
-					StringTable.n6IpLpbJd(488044) + ProductCatalog.tq4OOPIKd.Text,
-					StringTable.n6IpLpbJd(488062) + ProductCatalog.GRw3ueTAc.Text,
-					StringTable.n6IpLpbJd(488080) + ProductCatalog.N178TjHRL.Text
+					StringTable.n6IpLpbJd(488044) + ProductCatalog.DateBox.Text,
+					StringTable.n6IpLpbJd(488062) + ProductCatalog.TimeBox.Text,
+					StringTable.n6IpLpbJd(488080) + ProductCatalog.NameBox.Text
 				};
 				string vn = string.Format(vl, vm);
 				or.StartInfo.FileName = vn;
