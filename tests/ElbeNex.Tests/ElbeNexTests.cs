@@ -92,7 +92,7 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         Assert.Equal("Hero", ElbeNexModule.pokerManager.CurrentPlayer.PlayerName);
         Assert.Null(Get<object>(Mainf.Instance, "HeaderPanel"));
         Mainf.Instance.LoadDatabaseConfig();
-        Assert.Equal("elbenex_tests", ConnectionSettings.whIqqC0123);
+        Assert.Equal("elbenex_tests", ConnectionSettings.Database);
         var db = new Database.DatabaseContext2();
         var reader = db.ExecuteReader("select count(*) from players");
         Assert.True(reader.Read() && (long)reader[0] == 2);

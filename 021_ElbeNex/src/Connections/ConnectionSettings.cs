@@ -11,7 +11,7 @@ namespace Connections
 // The host database's connection values (host, user, password, database, application name), filled by Mainf.LoadDatabaseConfig.
 internal static class ConnectionSettings
 {
-    internal static string eoXqxTsuYc = "127.0.0.1", u93qcBJsrB = "postgres", Xfiq8eBlRn = "", whIqqC0123 = "", OS3qWWqPUU = "LeakBuster";
+    internal static string Host = "127.0.0.1", UserName = "postgres", Password = "", Database = "", ApplicationName = "LeakBuster";
     internal static bool NeverClear;
 
     internal static bool Registered => AppState.GetIsActive();

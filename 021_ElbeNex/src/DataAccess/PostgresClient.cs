@@ -22,11 +22,11 @@ namespace DataAccess
 
             // Rewrites the application name in place, so it holds the replaced text for every
             // later instance too.
-            ConnectionSettings.OS3qWWqPUU = ConnectionSettings.OS3qWWqPUU.Replace("dbserver.example", "203.0.113.10");
+            ConnectionSettings.ApplicationName = ConnectionSettings.ApplicationName.Replace("dbserver.example", "203.0.113.10");
 
             // Pooling is on (in Npgsql 4 terms: no reset on close, SSL when the server offers it), so closed
             // connections return to the pool rather than being torn down.
-            string strConn = @"port=5432; host=" + ConnectionSettings.eoXqxTsuYc + ";user id=" + ConnectionSettings.u93qcBJsrB + "; password=" + ConnectionSettings.Xfiq8eBlRn + "; database=" + ConnectionSettings.whIqqC0123 + "; pooling = true; No Reset On Close=true; SSL Mode=Prefer; Trust Server Certificate=true; Application Name=" + ConnectionSettings.OS3qWWqPUU + ";";
+            string strConn = @"port=5432; host=" + ConnectionSettings.Host + ";user id=" + ConnectionSettings.UserName + "; password=" + ConnectionSettings.Password + "; database=" + ConnectionSettings.Database + "; pooling = true; No Reset On Close=true; SSL Mode=Prefer; Trust Server Certificate=true; Application Name=" + ConnectionSettings.ApplicationName + ";";
 
             Connection = new NpgsqlConnection(strConn);
         }

@@ -325,10 +325,10 @@ namespace ElbeNex
 			string connectionString = ElbeNexModule.configurationService?.ConnectionString;
 			if (connectionString == null) return;
 			NpgsqlConnectionStringBuilder builder = new NpgsqlConnectionStringBuilder(connectionString);
-			ConnectionSettings.eoXqxTsuYc = builder.Host;
-			ConnectionSettings.u93qcBJsrB = builder.Username;
-			ConnectionSettings.Xfiq8eBlRn = builder.Password;
-			ConnectionSettings.whIqqC0123 = builder.Database;
+			ConnectionSettings.Host = builder.Host;
+			ConnectionSettings.UserName = builder.Username;
+			ConnectionSettings.Password = builder.Password;
+			ConnectionSettings.Database = builder.Database;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
         private void OnAboutClicked(object sender, EventArgs e)
