@@ -325,7 +325,7 @@ namespace ChartDashboard
             WaitDialog progressWindow = new WaitDialog(false);
             Point point = PointToScreen(Location);
             progressWindow.Location = new Point(point.X + (Width / 2) - (progressWindow.Width / 2), point.Y + (Height / 2) - (progressWindow.Height / 2));
-            progressWindow.naG5tEGYx((bool)a.Argument);
+            progressWindow.SetTitle((bool)a.Argument);
             progressWindow.Show();
             // Positioned a second time after Show, presumably because the window's size can change
             // once it is shown and centering needs the final size.

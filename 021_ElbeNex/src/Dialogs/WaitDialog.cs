@@ -6,7 +6,6 @@ namespace Dialogs
         public WaitDialog(bool topMost) : base(topMost) { }
 
         internal void startListening(bool isWin) => SetTitle(isWin);
-        internal void naG5tEGYx(bool isWin) => SetTitle(isWin);
         internal void ShowAllInFilter(bool isWin) => SetTitle(isWin);
     }
 }

@@ -1678,7 +1678,7 @@ namespace GradeReportUi
 
 
 
-            wForm.naG5tEGYx((bool)e.Argument);
+            wForm.SetTitle((bool)e.Argument);
 
             wForm.Show();
             wForm.Location = new Point((position.X) + this.Width / 2 - wForm.Width / 2,
