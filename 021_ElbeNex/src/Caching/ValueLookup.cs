@@ -28,7 +28,7 @@ namespace Caching
 		{
 			Database.DatabaseContext2 @as = new Database.DatabaseContext2();
 			string safeKey = e == null ? null : e.Replace("'", "''");
-			NpgsqlDataReader @do = @as.iz(StringTable.StringTable.n6IpLpbJd(528166) + safeKey + StringTable.StringTable.n6IpLpbJd(528282));
+			NpgsqlDataReader @do = @as.OpenReader(StringTable.StringTable.n6IpLpbJd(528166) + safeKey + StringTable.StringTable.n6IpLpbJd(528282));
 			string @if = null;
 			string @in;
 			bool @is = !@do.Read();
@@ -37,7 +37,7 @@ namespace Caching
 				@if = @do[StringTable.StringTable.n6IpLpbJd(528288)].ToString();
 			}
 			@do.Close();
-			@as.pxnA17mKa();
+			@as.CloseConnection();
 			@in = @if;
 			return @in;
 		}

@@ -8,9 +8,7 @@ namespace Database
     {
         internal NpgsqlDataReader ExecuteReader(string sql) => OpenReader(sql);
         internal NpgsqlDataReader GetnSQLDataReader(string sql) => OpenReader(sql);
-        internal NpgsqlDataReader iz(string sql) => OpenReader(sql);
         internal void resetCache() => CloseConnection();
-        internal void pxnA17mKa() => CloseConnection();
         internal void Close() => CloseConnection();
     }
 }
