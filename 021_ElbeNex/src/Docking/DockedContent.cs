@@ -25,7 +25,6 @@ namespace Docking
 
         internal void ClearStatus() => ShowStatus("", "", false);
         internal void Clear() => ClearStatus();
-        internal void Roq50PSr4() => ClearStatus();
         internal void Release() => UseWaitCursor = false;
     }
 }

@@ -108,7 +108,7 @@ namespace ElbeNex {
 					}
 				} else {
 					ActivationPanel.Visible = false;
-					ReportBuilder.Roq50PSr4();
+					ReportBuilder.ClearStatus();
 					this.SuspendLayout();
 					DefaultConfig.SuspendLayout();
 					DefaultConfig.Hide();
