@@ -19,7 +19,4 @@ internal static class ProgressIndicator
         window?.Close();
         window = null;
     }
-
-    internal static void FGj4UMgrKE() => Start();
-    internal static void fm34foSyWD() => Stop();
 }
