@@ -10,12 +10,12 @@ namespace ElbeNex
     internal class UCStep1 : UserControl
     {
         internal static UCStep1 Instance;
-        internal static bool snipRlMUm6, advancedMode = true, showAverage;
-        internal static bool ShowPercentage => snipRlMUm6;
-        internal static bool ShowPercent => snipRlMUm6;
-        internal static bool UseBigBlinds => snipRlMUm6;
-        internal static bool ShowBigBlindRate => snipRlMUm6;
-        internal static bool ShowWeightPercent => snipRlMUm6;
+        internal static bool percentMode, advancedMode = true, showAverage;
+        internal static bool ShowPercentage => percentMode;
+        internal static bool ShowPercent => percentMode;
+        internal static bool UseBigBlinds => percentMode;
+        internal static bool ShowBigBlindRate => percentMode;
+        internal static bool ShowWeightPercent => percentMode;
         internal static bool uY379s43wa => advancedMode;
         internal static readonly AnalysisProgress ProgressTracker = new AnalysisProgress();
 
@@ -41,7 +41,7 @@ namespace ElbeNex
             Controls.AddRange(drops);
             Controls.AddRange(new Control[] { maxSwitch, statusLabel, runAllButton, percentBox, tipsBox, Step5, Step7 });
             maxSwitch.SwitchChanged += (s, e) => { maxSwitchOn = maxSwitch.IsOn; RefreshSummaries(); };
-            percentBox.CheckedChanged += (s, e) => { snipRlMUm6 = percentBox.Checked; RefreshSummaries(); };
+            percentBox.CheckedChanged += (s, e) => { percentMode = percentBox.Checked; RefreshSummaries(); };
             tipsBox.CheckedChanged += (s, e) => lwcbOj4r6();
             runAllButton.Click += (s, e) => RunCompleteAnalysis();
             DoubleBuffered = true;

@@ -294,7 +294,7 @@ namespace App.Selection
 					if (flag2)
 					{
 						((Control)panelEx).Text = node.Label;
-						((Control)panelEx).Text = ((Control)panelEx).Text + Environment.NewLine + (UCStep1.snipRlMUm6 ? (Math.Round(node.Value, 1) + StringTable.n6IpLpbJd(202984)) : Math.Round(node.Weight, 2).ToString(StringTable.n6IpLpbJd(202970)));
+						((Control)panelEx).Text = ((Control)panelEx).Text + Environment.NewLine + (UCStep1.percentMode ? (Math.Round(node.Value, 1) + StringTable.n6IpLpbJd(202984)) : Math.Round(node.Weight, 2).ToString(StringTable.n6IpLpbJd(202970)));
 					}
 					else
 					{

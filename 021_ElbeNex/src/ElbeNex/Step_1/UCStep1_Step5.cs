@@ -96,43 +96,43 @@ namespace ElbeNex.Step_1
 
                Double conf_success = res.Action1Value;
                Double conf_fail = res.Action1Percent;
-               // When the static flag UCStep1.snipRlMUm6 is set, each cell shows the
+               // When the static flag UCStep1.percentMode is set, each cell shows the
                // ActionNPercent value rounded to one decimal with a literal "%" appended.
                // Otherwise it shows ActionNValue formatted with "P", which multiplies by 100, so
                // 0.1234 rounds to 0.12 and displays as about "12.00 %". The colour follows
                // whichever value is shown: above zero is dark green, while zero or below is dark
                // red.
-               Double conf_to_show = UCStep1.snipRlMUm6 ? conf_fail : conf_success;
+               Double conf_to_show = UCStep1.percentMode ? conf_fail : conf_success;
 
-               panels[0].Text = (UCStep1.snipRlMUm6 ? Math.Round(conf_fail, 1).ToString() + "%" : Math.Round(conf_success, 2).ToString("P"));
+               panels[0].Text = (UCStep1.percentMode ? Math.Round(conf_fail, 1).ToString() + "%" : Math.Round(conf_success, 2).ToString("P"));
                panels[0].Style.ForeColor.Color = (conf_to_show > 0 ? Color.DarkGreen : Color.DarkRed);
 
                conf_success = res.Action2Value;
                conf_fail = res.Action2Percent;
-               conf_to_show = UCStep1.snipRlMUm6 ? conf_fail : conf_success;
+               conf_to_show = UCStep1.percentMode ? conf_fail : conf_success;
 
-               panels[1].Text = (UCStep1.snipRlMUm6 ? Math.Round(conf_fail, 1).ToString() + "%" : Math.Round(conf_success, 2).ToString("P"));
+               panels[1].Text = (UCStep1.percentMode ? Math.Round(conf_fail, 1).ToString() + "%" : Math.Round(conf_success, 2).ToString("P"));
                panels[1].Style.ForeColor.Color = (conf_to_show > 0 ? Color.DarkGreen : Color.DarkRed);
 
                conf_success = res.Action3Value;
                conf_fail = res.Action3Percent;
-               conf_to_show = UCStep1.snipRlMUm6 ? conf_fail : conf_success;
+               conf_to_show = UCStep1.percentMode ? conf_fail : conf_success;
 
-               panels[2].Text = (UCStep1.snipRlMUm6 ? Math.Round(conf_fail, 1).ToString() + "%" : Math.Round(conf_success, 2).ToString("P"));
+               panels[2].Text = (UCStep1.percentMode ? Math.Round(conf_fail, 1).ToString() + "%" : Math.Round(conf_success, 2).ToString("P"));
                panels[2].Style.ForeColor.Color = (conf_to_show > 0 ? Color.DarkGreen : Color.DarkRed);
 
                conf_success = res.Action4Value;
                conf_fail = res.Action4Percent;
-               conf_to_show = UCStep1.snipRlMUm6 ? conf_fail : conf_success;
+               conf_to_show = UCStep1.percentMode ? conf_fail : conf_success;
 
-               panels[3].Text = (UCStep1.snipRlMUm6 ? Math.Round(conf_fail, 1).ToString() + "%" : Math.Round(conf_success, 2).ToString("P"));
+               panels[3].Text = (UCStep1.percentMode ? Math.Round(conf_fail, 1).ToString() + "%" : Math.Round(conf_success, 2).ToString("P"));
                panels[3].Style.ForeColor.Color = (conf_to_show > 0 ? Color.DarkGreen : Color.DarkRed);
 
                conf_success = res.Action5Value;
                conf_fail = res.Action5Percent;
-               conf_to_show = UCStep1.snipRlMUm6 ? conf_fail : conf_success;
+               conf_to_show = UCStep1.percentMode ? conf_fail : conf_success;
 
-               panels[4].Text = (UCStep1.snipRlMUm6 ? Math.Round(conf_fail, 1).ToString() + "%" : Math.Round(conf_success, 2).ToString("P"));
+               panels[4].Text = (UCStep1.percentMode ? Math.Round(conf_fail, 1).ToString() + "%" : Math.Round(conf_success, 2).ToString("P"));
                panels[4].Style.ForeColor.Color = (conf_to_show > 0 ? Color.DarkGreen : Color.DarkRed);
             }
             catch (Exception) { }
