@@ -123,7 +123,7 @@ namespace CustomControls
         {
             // The tooltip's Active flag is refreshed on every enter, even when the button is
             // disabled or inactive.
-            toolTip.Active = ElbeNex.UCStep1.uY379s43wa;
+            toolTip.Active = ElbeNex.UCStep1.advancedMode;
 
             if (!this.Enabled || !IsActive) return;
 

@@ -16,7 +16,6 @@ namespace ElbeNex
         internal static bool UseBigBlinds => percentMode;
         internal static bool ShowBigBlindRate => percentMode;
         internal static bool ShowWeightPercent => percentMode;
-        internal static bool uY379s43wa => advancedMode;
         internal static readonly AnalysisProgress ProgressTracker = new AnalysisProgress();
 
         internal bool maxSwitchOn = true;
