@@ -9,7 +9,7 @@ namespace ElbeNex
     {
         // Fills the hand group table ("6max,group" -> subgroup -> hands). The group data is not in the tree,
         // so the table starts empty and every hand reads as belonging to no group.
-        private void jg() => handGroups = new Dictionary<string, Dictionary<string, string[]>>();
+        private void LoadHandGroups() => handGroups = new Dictionary<string, Dictionary<string, string[]>>();
 
         // The same lookups under the names the hand statistics panel uses.
         internal string GetGroupName(string hh) => GetSingularName(hh);

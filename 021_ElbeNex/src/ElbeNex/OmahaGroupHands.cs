@@ -25,8 +25,8 @@ namespace ElbeNex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private OmahaGroupHands()
         {
-            this.jg();
-            // BuildLookup reads handGroups, so jg has to run first; if handGroups is still null
+            this.LoadHandGroups();
+            // BuildLookup reads handGroups, so LoadHandGroups has to run first; if handGroups is still null
             // the catch below leaves cardLookup empty.
             this.BuildLookup();
         }
