@@ -51,13 +51,13 @@ namespace Controls.ValueGrid
             // today is included.
             if (datePicker.IsAllTime)
             {
-                hfifY4Ugvg = new DateTime(1970, 1, 10);
+                startDate = new DateTime(1970, 1, 10);
                 endDate = DateTime.Today.AddDays(1);
                 dateButton.Text = datePicker.PeriodDescription;
             }
             else
             {
-                hfifY4Ugvg = datePicker.RangeStart;
+                startDate = datePicker.RangeStart;
                 endDate = datePicker.RangeEnd;
                 dateButton.Text = datePicker.PeriodDescription;
             }

@@ -32,7 +32,7 @@ namespace Controls.ValueGrid
         private List<Cards.ColumnSource> itemSources;
         private List<Session.CellTag> cellTags;
         private int selectionIndex, activeIndex;
-        private bool isInitialized, isBusy, Ol5fDrogWF;
-        private DateTime hfifY4Ugvg, endDate;
+        private bool isInitialized, isBusy, isIdleRefreshPending;
+        private DateTime startDate, endDate;
     }
 }

@@ -12,12 +12,12 @@ namespace Controls.ValueGrid
         private void RefreshWhenIdle(object e, EventArgs o)
         {
             if (DesignModeChecker.IsDesignMode(this)) return;
-            if (this.Visible && this.Ol5fDrogWF && !this.isBusy)
+            if (this.Visible && this.isIdleRefreshPending && !this.isBusy)
             {
                 System.Windows.Forms.Application.DoEvents();
                 // The flag is reset so that later idle events do not pump messages again until it
                 // is set once more.
-                this.Ol5fDrogWF = false;
+                this.isIdleRefreshPending = false;
             }
         }
 

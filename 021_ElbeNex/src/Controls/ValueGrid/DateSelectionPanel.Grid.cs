@@ -49,7 +49,7 @@ namespace Controls.ValueGrid
 
 
 
-            Ol5fDrogWF = true;
+            isIdleRefreshPending = true;
 
             isBusy = false;
 
