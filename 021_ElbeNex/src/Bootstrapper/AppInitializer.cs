@@ -4,6 +4,5 @@ namespace Bootstrapper
     internal static class AppInitializer
     {
         internal static void Initialize() { }
-        internal static void f0Xb9ZgTAurJZ() { }
     }
 }

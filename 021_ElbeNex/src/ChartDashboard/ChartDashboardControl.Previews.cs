@@ -29,7 +29,7 @@ namespace ChartDashboard
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ChartDashboardControl()
         {
-            AppInitializer.f0Xb9ZgTAurJZ();
+            AppInitializer.Initialize();
             components = null;
             columnNames = new List<string>(new[]
             {

@@ -183,7 +183,7 @@ internal class StakeSelectionForm : Form
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public StakeSelectionForm()
 	{
-		Bootstrapper.AppInitializer.f0Xb9ZgTAurJZ();
+		Bootstrapper.AppInitializer.Initialize();
 		StartDate = new DateTime(1970, 1, 1);
 		// Tomorrow, so hands from today fall inside an end-exclusive range.
 		EndDate = DateTime.Today.AddDays(1.0);
@@ -280,7 +280,7 @@ internal class StakeSelectionForm : Form
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	static StakeSelectionForm()
 	{
-		Bootstrapper.AppInitializer.f0Xb9ZgTAurJZ();
+		Bootstrapper.AppInitializer.Initialize();
 		Session = new Filters.DateRangeForm(StringTable.StringTable.n6IpLpbJd(241392), false, true);
 	}
 }
