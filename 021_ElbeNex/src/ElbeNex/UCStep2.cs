@@ -42,7 +42,7 @@ namespace ElbeNex
     private DataGridViewTextBoxColumn PFR;
     private DataGridViewImageColumn Sample;
     internal static UCStep2 Instance = null;
-    private ScoreGaugeControl ap;
+    private ScoreGaugeControl selectedGauge;
     private PanelEx backButtonInPlayerTypeExpanded;
     private PanelEx panelEx2;
     private PanelEx btnRightShiftPlayerType;
@@ -452,7 +452,7 @@ namespace ElbeNex
     public UCStep2()
     {
       this.components = null;
-      this.ap = null;
+      this.selectedGauge = null;
       this.InitializeComponent();
       UCStep2.Instance = this;
       // In the designer only the layout is built; tooltips and z-order need the running
@@ -616,7 +616,7 @@ namespace ElbeNex
       this.backButtonInPlayerTypeExpanded.Tag = null;
       this.backButtonInPlayerTypeExpanded.Hide();
       this.btnRightShiftPlayerType.Hide();
-      this.ap = null;
+      this.selectedGauge = null;
       this.AddEditSearchViewStats.Hide();
       this.setToolTips();
     }
@@ -624,7 +624,7 @@ namespace ElbeNex
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void PlayerTypeListClickHandler(ScoreGaugeControl ap)
     {
-      this.ap = ap;
+      this.selectedGauge = ap;
       if (ap == null || ap.IsUnavailable)
       {
         this.setSummaryPanelBelow(ap != null);
@@ -740,7 +740,7 @@ namespace ElbeNex
     private void GoHomeHandler_1(object sender, EventArgs e)
     {
       this.AllStatsPreviewControl_DataGridViewColumns.ShowOptions();
-      this.PlayerTypeListClickHandler(this.ap);
+      this.PlayerTypeListClickHandler(this.selectedGauge);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
