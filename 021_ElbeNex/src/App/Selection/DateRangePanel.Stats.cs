@@ -52,7 +52,7 @@ namespace App.Selection
 				this.infoPopup.Hide();
 				try
 				{
-					((DataGridView)this.handsGrid).Rows.Clear();
+					this.handsGrid.Rows.Clear();
 					// Clearing the seat radios keeps the panel in one mode; the seat refresh
 					// clears the size radios the same way.
 					this.ClearSeatRadios();
@@ -73,7 +73,7 @@ namespace App.Selection
 							HandRecord.HandBucket kind = OmahaGroupHands.Instance.GetHandKind(hand.Hm2PlayerHand.HoleCardString);
 							// Panels from GetTaggedPanels are assumed to carry a StatNode tag; any
 							// other tag makes node null here.
-							StatNode node = ((Control)panel).Tag as StatNode;
+							StatNode node = panel.Tag as StatNode;
 							bool flag2 = singularName == node.Name && kind == node.Street;
 							if (flag2)
 							{
@@ -104,7 +104,7 @@ namespace App.Selection
 					int totalHands = 0;
 					foreach (PanelEx panel in this.GetTaggedPanels())
 					{
-						StatNode node = ((Control)panel).Tag as StatNode;
+						StatNode node = panel.Tag as StatNode;
 						// Empty tiles are skipped, which keeps the per-100 division below from
 						// dividing by zero and leaves their text unchanged.
 						bool flag4 = node.Total > 0;
@@ -118,9 +118,9 @@ namespace App.Selection
 							// Big blinds per 100 hands for the tile, e.g. 12.5 bb over 50 hands
 							// gives 12.5 * 100 / 50 = 25.
 							node.Value = node.Count * 100.0 / (double)node.Total;
-							((Control)panel).Text = string.Concat(new string[]
+							panel.Text = string.Concat(new string[]
 							{
-								((Control)panel).Text,
+								panel.Text,
 								Environment.NewLine,
 								Math.Round(node.Value, 2).ToString(),
 								StringTable.n6IpLpbJd(202832)
@@ -199,7 +199,7 @@ namespace App.Selection
 				this.Cursor = Cursors.WaitCursor;
 				try
 				{
-					((DataGridView)this.handsGrid).Rows.Clear();
+					this.handsGrid.Rows.Clear();
 					this.ClearFormatRadios();
 					this.ResetPanels();
 					List<ExHm2PlayerHand> list = HandRecord.GetNetHandsByAction(this.SeatOneRadio.Checked, this.SeatTwoRadio.Checked, this.SeatThreeRadio.Checked, this.SeatFourRadio.Checked, this.SeatSixRadio.Checked, this.SeatFiveRadio.Checked, stakeOption, includeHidden, period, start, end, stake);
@@ -210,7 +210,7 @@ namespace App.Selection
 						{
 							string singularName = OmahaGroupHands.Instance.GetSingularName(hand.Hm2PlayerHand.HoleCardString);
 							HandRecord.HandBucket kind = OmahaGroupHands.Instance.GetHandKind(hand.Hm2PlayerHand.HoleCardString);
-							StatNode node = ((Control)panel).Tag as StatNode;
+							StatNode node = panel.Tag as StatNode;
 							bool flag2 = singularName == node.Name && kind == node.Street;
 							if (flag2)
 							{
@@ -227,7 +227,7 @@ namespace App.Selection
 					int totalHands = 0;
 					foreach (PanelEx panel in this.GetTaggedPanels())
 					{
-						StatNode node = ((Control)panel).Tag as StatNode;
+						StatNode node = panel.Tag as StatNode;
 						bool flag3 = node.Total > 0;
 						if (flag3)
 						{
@@ -235,9 +235,9 @@ namespace App.Selection
 							totalCount += node.Count;
 							totalHands += node.Total;
 							node.Value = node.Count * 100.0 / (double)node.Total;
-							((Control)panel).Text = string.Concat(new string[]
+							panel.Text = string.Concat(new string[]
 							{
-								((Control)panel).Text,
+								panel.Text,
 								Environment.NewLine,
 								Math.Round(node.Value, 2).ToString(),
 								StringTable.n6IpLpbJd(202904)
@@ -284,21 +284,21 @@ namespace App.Selection
 			foreach (object obj in this.pnlGraphAttachHolder.Controls)
 			{
 				PanelEx panelEx = (PanelEx)obj;
-				bool flag = ((Control)panelEx).Tag == null;
+				bool flag = panelEx.Tag == null;
 				if (!flag)
 				{
-					StatNode node = ((Control)panelEx).Tag as StatNode;
+					StatNode node = panelEx.Tag as StatNode;
 					// Only tiles already showing a result are given a value line; the rest revert
 					// to their bare label.
-					bool flag2 = ((Control)panelEx).Text.Contains(StringTable.n6IpLpbJd(202962));
+					bool flag2 = panelEx.Text.Contains(StringTable.n6IpLpbJd(202962));
 					if (flag2)
 					{
-						((Control)panelEx).Text = node.Label;
-						((Control)panelEx).Text = ((Control)panelEx).Text + Environment.NewLine + (UCStep1.percentMode ? (Math.Round(node.Value, 1) + StringTable.n6IpLpbJd(202984)) : Math.Round(node.Weight, 2).ToString(StringTable.n6IpLpbJd(202970)));
+						panelEx.Text = node.Label;
+						panelEx.Text = panelEx.Text + Environment.NewLine + (UCStep1.percentMode ? (Math.Round(node.Value, 1) + StringTable.n6IpLpbJd(202984)) : Math.Round(node.Weight, 2).ToString(StringTable.n6IpLpbJd(202970)));
 					}
 					else
 					{
-						((Control)panelEx).Text = node.Label;
+						panelEx.Text = node.Label;
 					}
 				}
 			}
@@ -329,7 +329,7 @@ namespace App.Selection
 			if (!flag)
 			{
 				// Each row's Tag must hold the hand it shows; otherwise hand is null.
-				ExHm2PlayerHand hand = ((DataGridView)this.handsGrid).Rows[e.RowIndex].Tag as ExHm2PlayerHand;
+				ExHm2PlayerHand hand = this.handsGrid.Rows[e.RowIndex].Tag as ExHm2PlayerHand;
 				AppEnv.Instance.LeakBusterCallback.ReplayHand2(hand.Hm2PlayerHand.GameNumber);
 			}
 		}
