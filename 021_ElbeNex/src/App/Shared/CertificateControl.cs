@@ -101,15 +101,15 @@ namespace App.Shared
             GridHolder = new GridExport.RowListForm();
             isExpanded = true;
             displayTitle = (string)null;
-            currentState = (Mail.SeriesData)null;
+            currentState = null;
             dialogAccepted = false;
-            components = (IContainer)null;
+            components = null;
             InitializeComponent();
             // Stops here in the designer, so settings, the grid columns and the static Instance
             // are left untouched at design time.
             if (Guards.DesignModeChecker.IsDesignMode((object)this))
                 return;
-            ((Control)gaugeChart).Size = ((Control)gaugeImage).Size;
+            gaugeChart.Size = gaugeImage.Size;
             statusLabel.Text = "";
             // This is turned off process-wide. RunWaitWindow reads this control's size and
             // position, and pumps messages, from a BackgroundWorker thread.
@@ -140,41 +140,41 @@ namespace App.Shared
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ApplyTooltips()
         {
-            toolTip.SetToolTip((Control)helpLink, Utilities.Formatting.WrapText(StringTable.StringTable.Get(117018)));
-            toolTip.SetToolTip((Control)summaryPanel, Utilities.Formatting.WrapText(StringTable.StringTable.Get(117176)));
-            toolTip.SetToolTip((Control)headerPanel, Utilities.Formatting.WrapText(StringTable.StringTable.Get(117272)));
-            toolTip.SetToolTip((Control)historyPanel, Utilities.Formatting.WrapText(StringTable.StringTable.Get(117374)));
-            toolTip.SetToolTip((Control)legendPanel, Utilities.Formatting.WrapText(StringTable.StringTable.Get(117476)));
+            toolTip.SetToolTip(helpLink, Utilities.Formatting.WrapText(StringTable.StringTable.Get(117018)));
+            toolTip.SetToolTip(summaryPanel, Utilities.Formatting.WrapText(StringTable.StringTable.Get(117176)));
+            toolTip.SetToolTip(headerPanel, Utilities.Formatting.WrapText(StringTable.StringTable.Get(117272)));
+            toolTip.SetToolTip(historyPanel, Utilities.Formatting.WrapText(StringTable.StringTable.Get(117374)));
+            toolTip.SetToolTip(legendPanel, Utilities.Formatting.WrapText(StringTable.StringTable.Get(117476)));
             rightCallout.SetTooltipText(Utilities.Formatting.WrapText(StringTable.StringTable.Get(117550)));
             gameTypeBox.SetTooltipText(Utilities.Formatting.WrapText(StringTable.StringTable.Get(117896)));
-            toolTip.SetToolTip((Control)gaugeImage, Utilities.Formatting.WrapText(StringTable.StringTable.Get(118372)));
-            toolTip.SetToolTip((Control)headerLabelTwo, Utilities.Formatting.WrapText(StringTable.StringTable.Get(118688)));
-            toolTip.SetToolTip((Control)footerLabel, Utilities.Formatting.WrapText(StringTable.StringTable.Get(118852)));
-            toolTip.SetToolTip((Control)headerLabelOne, Utilities.Formatting.WrapText(StringTable.StringTable.Get(119188)));
-            toolTip.SetToolTip((Control)expandIcon, Utilities.Formatting.WrapText(StringTable.StringTable.Get(119374)));
+            toolTip.SetToolTip(gaugeImage, Utilities.Formatting.WrapText(StringTable.StringTable.Get(118372)));
+            toolTip.SetToolTip(headerLabelTwo, Utilities.Formatting.WrapText(StringTable.StringTable.Get(118688)));
+            toolTip.SetToolTip(footerLabel, Utilities.Formatting.WrapText(StringTable.StringTable.Get(118852)));
+            toolTip.SetToolTip(headerLabelOne, Utilities.Formatting.WrapText(StringTable.StringTable.Get(119188)));
+            toolTip.SetToolTip(expandIcon, Utilities.Formatting.WrapText(StringTable.StringTable.Get(119374)));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdateGauge(int score)
         {
-            ((Control)gaugeChart).BackColor = Color.Green;
-            GraphPane graphPane = ((ZedGraphControl)gaugeChart).GraphPane;
-            ((PaneBase)graphPane).Title.IsVisible = false;
-            ((PaneBase)graphPane).Title.FontSpec.Size = 80f;
-            ((PaneBase)graphPane).Legend.IsVisible = false;
-            ((UserControl)gaugeChart).BorderStyle = BorderStyle.None;
-            ((LineBase)((Chart)graphPane.Chart).Border).IsVisible = false;
-            ((LineBase)((PaneBase)graphPane).Border).IsVisible = false;
-            ((LineBase)((PaneBase)graphPane).Border).Width = 0.0f;
-            ((LineBase)((Chart)graphPane.Chart).Border).Width = 0.0f;
-            ((PaneBase)graphPane).Fill.Type = FillType.Solid;
-            ((Fill)graphPane.Chart.Fill).Type = FillType.Solid;
-            ((PaneBase)graphPane).Fill.Color = Color.White;
-            ((Fill)graphPane.Chart.Fill).Color = Color.White;
-            ((Axis)graphPane.XAxis).IsVisible = false;
-            ((Axis)graphPane.Y2Axis).IsVisible = false;
-            ((Axis)graphPane.YAxis).IsVisible = false;
-            ((List<CurveItem>)graphPane.CurveList).Clear();
+            gaugeChart.BackColor = Color.Green;
+            GraphPane graphPane = gaugeChart.GraphPane;
+            graphPane.Title.IsVisible = false;
+            graphPane.Title.FontSpec.Size = 80f;
+            graphPane.Legend.IsVisible = false;
+            gaugeChart.BorderStyle = BorderStyle.None;
+            graphPane.Chart.Border.IsVisible = false;
+            graphPane.Border.IsVisible = false;
+            graphPane.Border.Width = 0.0f;
+            graphPane.Chart.Border.Width = 0.0f;
+            graphPane.Fill.Type = FillType.Solid;
+            graphPane.Chart.Fill.Type = FillType.Solid;
+            graphPane.Fill.Color = Color.White;
+            graphPane.Chart.Fill.Color = Color.White;
+            graphPane.XAxis.IsVisible = false;
+            graphPane.Y2Axis.IsVisible = false;
+            graphPane.YAxis.IsVisible = false;
+            graphPane.CurveList.Clear();
             double num1 = 0.0;
             // Maps the raw score onto a 0 to 100 gauge fill in bands. For example, 50000 gives 50,
             // 75000 gives 55, 100000 gives 65, 150000 gives about 76.7, 200000 gives 90, and
@@ -201,23 +201,23 @@ namespace App.Shared
             // precision before the value is widened back to double.
             GasGaugeNeedle gasGaugeNeedle = new GasGaugeNeedle(StringTable.StringTable.Get(119556), (double)(float)(100.0 - percentageFill), Color.Black);
             gasGaugeNeedle.LabelDetail.Text = percentageFill.ToString();
-            ((GraphObj)gasGaugeNeedle.LabelDetail).IsVisible = true;
-            ((List<CurveItem>)graphPane.CurveList).Add((CurveItem)gasGaugeNeedle);
+            gasGaugeNeedle.LabelDetail.IsVisible = true;
+            graphPane.CurveList.Add(gasGaugeNeedle);
             GasGaugeRegion gasGaugeRegion1 = new GasGaugeRegion(StringTable.StringTable.Get(119572), 0.0, 33.0, Color.Green);
             GasGaugeRegion gasGaugeRegion2 = new GasGaugeRegion(StringTable.StringTable.Get(119586), 33.0, 66.0, Color.Yellow);
             GasGaugeRegion gasGaugeRegion3 = new GasGaugeRegion(StringTable.StringTable.Get(119602), 66.0, 100.0, Color.Red);
-            ((List<CurveItem>)graphPane.CurveList).Add((CurveItem)gasGaugeRegion1);
-            ((List<CurveItem>)graphPane.CurveList).Add((CurveItem)gasGaugeRegion2);
-            ((List<CurveItem>)graphPane.CurveList).Add((CurveItem)gasGaugeRegion3);
-            ((ZedGraphControl)gaugeChart).AxisChange();
-            ((UserControl)gaugeChart).Refresh();
-            ((UserControl)gaugeChart).Update();
-            Bitmap bitmap = ((PaneBase)graphPane).GetImage();
+            graphPane.CurveList.Add(gasGaugeRegion1);
+            graphPane.CurveList.Add(gasGaugeRegion2);
+            graphPane.CurveList.Add(gasGaugeRegion3);
+            gaugeChart.AxisChange();
+            gaugeChart.Refresh();
+            gaugeChart.Update();
+            Bitmap bitmap = graphPane.GetImage();
             // The pixel at (1,1) is taken as the background, which is the white pane fill set
             // above. Every pixel of that colour becomes transparent, so any white inside the gauge
             // turns clear as well.
             bitmap.MakeTransparent(bitmap.GetPixel(1, 1));
-            gaugeImage.Image = (Image)bitmap;
+            gaugeImage.Image = bitmap;
             // Passes the same bitmap and fill to the results panel. Its static Instance must
             // already exist when a gauge is drawn.
             ReportViewer.ResultsPanel.Instance.SetThumbnail(bitmap, percentageFill);
@@ -238,17 +238,17 @@ namespace App.Shared
             foreach (ScoreGaugeControl allStatPreview in allStatPreviews)
             {
                 allStatPreview.RefreshDisplay();
-                ((Control)allStatPreview).Location = new Point(0, num);
+                allStatPreview.Location = new Point(0, num);
                 // Leaves 17 pixels free on the right of the container.
-                allStatPreview.Width = ((Control)contentPanel2).Width - 17;
+                allStatPreview.Width = contentPanel2.Width - 17;
                 allStatPreview.MouseClick += new MouseEventHandler(SelectPreview);
                 allStatPreview.MouseEnter += new EventHandler(ShowBlockedCursor);
                 allStatPreview.MouseLeave += new EventHandler(ResetCursorOnLeave);
-                ((Control)contentPanel2).Controls.Add((Control)allStatPreview);
+                contentPanel2.Controls.Add(allStatPreview);
                 allStatPreview.Refresh();
                 // Steps down by one pixel less than the height, so adjacent previews share a
                 // border line.
-                num += ((Control)allStatPreview).Height - 1;
+                num += allStatPreview.Height - 1;
             }
         }
 
@@ -274,8 +274,8 @@ namespace App.Shared
             PictureBox pictureBox = sender as PictureBox;
             Graphics graphics = e.Graphics;
             Pen pen = new Pen(Brushes.Black, 1f);
-            graphics.DrawLine(pen, 0, 0, 0, ((Control)pictureBox).Height);
-            graphics.DrawLine(pen, ((Control)pictureBox).Width, 0, ((Control)pictureBox).Width, ((Control)pictureBox).Height);
+            graphics.DrawLine(pen, 0, 0, 0, pictureBox.Height);
+            graphics.DrawLine(pen, pictureBox.Width, 0, pictureBox.Width, pictureBox.Height);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -323,27 +323,27 @@ namespace App.Shared
             if (expanded)
             {
                 // Records the height before growing, so a later collapse can restore it exactly.
-                expandedPanelHeight = ((Control)expandedPanel).Height;
+                expandedPanelHeight = expandedPanel.Height;
                 expandIcon.Image = ElbeNex.Properties.Resources.LoadBitmap003();
-                ((Control)expandedPanel).BringToFront();
-                ((Control)collapsedPanel).BringToFront();
-                ((Control)collapsedPanel).Location = ((Control)contentPanel).Location;
+                expandedPanel.BringToFront();
+                collapsedPanel.BringToFront();
+                collapsedPanel.Location = contentPanel.Location;
                 // The gap between the bottom of the collapsed panel and the top of the expanded
                 // panel. The expanded panel moves up into the gap and grows by the same amount, so
                 // its bottom edge stays put.
-                int num = ((Control)expandedPanel).Top - ((Control)collapsedPanel).Bottom;
-                ((Control)expandedPanel).Location = new Point(((Control)expandedPanel).Location.X, ((Control)collapsedPanel).Bottom);
-                ((Control)expandedPanel).Height = ((Control)expandedPanel).Height + num;
+                int num = expandedPanel.Top - collapsedPanel.Bottom;
+                expandedPanel.Location = new Point(expandedPanel.Location.X, collapsedPanel.Bottom);
+                expandedPanel.Height = expandedPanel.Height + num;
             }
             else
             {
                 expandIcon.Image = ElbeNex.Properties.Resources.LoadBitmap004();
                 // The amount the panel grew on expand. Removing it from the height and adding it
                 // to Y restores the old size while keeping the bottom edge fixed.
-                int num = ((Control)expandedPanel).Height - expandedPanelHeight;
-                ((Control)expandedPanel).Height = ((Control)expandedPanel).Height - num;
-                ((Control)expandedPanel).Location = new Point(((Control)expandedPanel).Location.X, ((Control)expandedPanel).Location.Y + num);
-                ((Control)collapsedPanel).Location = new Point(((Control)collapsedPanel).Location.X, ((Control)expandedPanel).Top - ((Control)collapsedPanel).Height);
+                int num = expandedPanel.Height - expandedPanelHeight;
+                expandedPanel.Height = expandedPanel.Height - num;
+                expandedPanel.Location = new Point(expandedPanel.Location.X, expandedPanel.Location.Y + num);
+                collapsedPanel.Location = new Point(collapsedPanel.Location.X, expandedPanel.Top - collapsedPanel.Height);
             }
             panelExpanded = expanded;
         }
@@ -382,7 +382,7 @@ namespace App.Shared
             int gameNumberToWin = -1;
             string tournamentTypeDescription = (string)null;
             string gameTypeId = (string)null;
-            ElbeNex.Stake stake = (ElbeNex.Stake)null;
+            ElbeNex.Stake stake = null;
             bool confirmed;
             // Cancelling the first dialog leaves without showing anything. Every value below is
             // only used after OK.
