@@ -27,7 +27,7 @@ namespace Controls.ValueGrid
             // A row index of -1 is the column header, which has no hand to replay.
             if (o.RowIndex == -1) return;
 
-            var t = ((System.Windows.Forms.DataGridView)this.dataGrid).Rows[o.RowIndex].Tag as 
+            var t = this.dataGrid.Rows[o.RowIndex].Tag as 
                 ElbeNex.Logic.ExHm2PlayerHand;
             ElbeNex.HM2.AppEnv.Instance.LeakBusterCallback.ReplayHand2(t.Hm2PlayerHand.GameNumber);
         }
