@@ -137,8 +137,8 @@ namespace Controls.ValueGrid
         panelEx.Tag as global::Session.CellTag;
       global::System.Collections.Generic.List<global::ElbeNex.Logic.ExHm2PlayerHand>
         playerHands = cellTag.Hands;
-      ((global::System.Windows.Forms.DataGridView)dataGrid).EnableHeadersVisualStyles = false;
-      ((global::System.Windows.Forms.DataGridView)dataGrid).Rows.Clear();
+      dataGrid.EnableHeadersVisualStyles = false;
+      dataGrid.Rows.Clear();
       try
       {
         // The group's list is sorted in place by net amount won before the rows are added. This
@@ -219,7 +219,7 @@ namespace Controls.ValueGrid
           // The column order here must match the grid's column definitions. Column 13 is styled by
           // index below.
           int index =
-            ((global::System.Windows.Forms.DataGridView)dataGrid).Rows.Add(new object[]
+            dataGrid.Rows.Add(new object[]
             {
               exHm2PlayerHand.Hm2PlayerHand.HandTimestamp,
               exHm2PlayerHand.Hm2PlayerHand.GameTypeDescription,
@@ -245,14 +245,14 @@ namespace Controls.ValueGrid
               image2,
               exHm2PlayerHand.Hm2PlayerHand.WinningPlayerNetAmountWon * 100m
             });
-          ((global::System.Windows.Forms.DataGridView)dataGrid).Rows[
+          dataGrid.Rows[
             index].DefaultCellStyle.BackColor = (exHm2PlayerHand.NetAmountWon < 0.0) ?
             global::System.Drawing.Color.FromArgb(247, 143, 143) : global::System.Drawing.Color.FromArgb(170, 215, 189);
-          ((global::System.Windows.Forms.DataGridView)dataGrid).Rows[index].Cells[13].Style.ForeColor =
+          dataGrid.Rows[index].Cells[13].Style.ForeColor =
             ((exHm2PlayerHand.NetAmountWon < 0.0) ? global::System.Drawing.Color.DarkRed :
             global::System.Drawing.Color.DarkGreen);
-          ((global::System.Windows.Forms.DataGridView)dataGrid).Rows[index].Tag = exHm2PlayerHand;
-          ((global::System.Windows.Forms.DataGridView)dataGrid).Rows[index].Selected = false;
+          dataGrid.Rows[index].Tag = exHm2PlayerHand;
+          dataGrid.Rows[index].Selected = false;
         }
       }
       catch (global::System.Exception ex)
@@ -295,13 +295,13 @@ namespace Controls.ValueGrid
       global::DevComponents.DotNetBar.PanelEx panelEx = obj as global::DevComponents.DotNetBar.PanelEx;
       // The tooltip shows the tile text on one line. Newlines are removed, so the caption and the
       // appended rate run together.
-      if (((global::System.Windows.Forms.Control)panelEx).Text.Contains(global::System.Environment.NewLine))
+      if (panelEx.Text.Contains(global::System.Environment.NewLine))
       {
-        toolTip.SetToolTip(panelEx, ((global::System.Windows.Forms.Control)panelEx).Text.Replace(
+        toolTip.SetToolTip(panelEx, panelEx.Text.Replace(
           global::System.Environment.NewLine, ""));
         return;
       }
-      toolTip.SetToolTip(panelEx, ((global::System.Windows.Forms.Control)panelEx).Text);
+      toolTip.SetToolTip(panelEx, panelEx.Text);
     }
 
     [global::System.Runtime.CompilerServices.MethodImpl(
@@ -427,7 +427,7 @@ namespace Controls.ValueGrid
       badge.Hide();
       try
       {
-        ((global::System.Windows.Forms.DataGridView)dataGrid).Rows.Clear();
+        dataGrid.Rows.Clear();
         ClearFilterRadios();
         ResetPanels();
         global::System.Collections.Generic.List<global::ElbeNex.Logic.ExHm2PlayerHand>
@@ -591,7 +591,7 @@ namespace Controls.ValueGrid
       Cursor = global::System.Windows.Forms.Cursors.WaitCursor;
       try
       {
-        ((global::System.Windows.Forms.DataGridView)dataGrid).Rows.Clear();
+        dataGrid.Rows.Clear();
         ClearSortOptions();
         ResetPanels();
         global::System.Collections.Generic.List<global::ElbeNex.Logic.ExHm2PlayerHand>
@@ -694,18 +694,18 @@ namespace Controls.ValueGrid
           // Only tiles whose text carries the matching suffix get a second line. It shows the rate
           // to one decimal or the net won as currency, depending on ShowBigBlindRate. All other
           // tiles go back to the bare caption.
-          if (((global::System.Windows.Forms.Control)panelEx).Text.Contains("heldBBs"))
+          if (panelEx.Text.Contains("heldBBs"))
           {
-            ((global::System.Windows.Forms.Control)panelEx).Text = cellTag.Caption;
-            ((global::System.Windows.Forms.Control)panelEx).Text =
-              ((global::System.Windows.Forms.Control)panelEx).Text +
+            panelEx.Text = cellTag.Caption;
+            panelEx.Text =
+              panelEx.Text +
               Environment.NewLine + (global::ElbeNex.UCStep1.ShowBigBlindRate ?
               (Math.Round(cellTag.BigBlindsPer100, 1) + "$/2heldBBs") :
               Math.Round(cellTag.NetWon, 2).ToString("C2"));
           }
           else
           {
-            ((global::System.Windows.Forms.Control)panelEx).Text = cellTag.Caption;
+            panelEx.Text = cellTag.Caption;
           }
         }
       }
