@@ -126,26 +126,26 @@ namespace ElbeNex {
 						StepOnePanel.Show();
 					}
 					if (e == 3) {
-						((Control)DefaultConfig).BringToFront();
+						DefaultConfig.BringToFront();
 						DefaultConfig.Show();
 					} else {
 						DefaultConfig.Hide();
 					}
 					if (e == 2) {
-						((Control)StepTwoPanel).BringToFront();
+						StepTwoPanel.BringToFront();
 						StepTwoPanel.Show();
-						((Control)StepTwoPanel).Visible = true;
+						StepTwoPanel.Visible = true;
 					} else {
 						StepTwoPanel.Hide();
 					}
 					if (e == 9) {
-						((Control)ProgressTracker).BringToFront();
+						ProgressTracker.BringToFront();
 						ProgressTracker.Show();
 					} else {
 						ProgressTracker.Hide();
 					}
 					if (e == 5) {
-						((Control)ThemeSettings).BringToFront();
+						ThemeSettings.BringToFront();
 						ThemeSettings.Show();
 						if (!IsLicenseValid && !@as) {
 							Application.DoEvents();
@@ -173,12 +173,12 @@ namespace ElbeNex {
 					Slot12.Visible = e == 10;
 					Slot14.Visible = (e == 1 && Activation2.AppState.GetIsActive());
 					ServerComboBox.Visible = e == 7;
-					((Control)FooterPanel).Hide();
-					((Control)ExportService).Hide();
+					FooterPanel.Hide();
+					ExportService.Hide();
 					if (e == 7) {
 						ServerComboBox.SelectedIndex = 0;
-						((Control)FooterPanel).BringToFront();
-						((Control)FooterPanel).Show();
+						FooterPanel.BringToFront();
+						FooterPanel.Show();
 						if (!by) {
 							OnSelectionChanged(ServerComboBox, null);
 						}
@@ -268,7 +268,7 @@ namespace ElbeNex {
 
 		private void OnMenuItemClick(object e, EventArgs @as) {
 			Widgets.HoverButton by = e as Widgets.HoverButton;
-			int @do = Convert.ToInt16(((Control)by).Tag.ToString());
+			int @do = Convert.ToInt16(by.Tag.ToString());
 			if (by.isInteractive) {
 				Slot1.IsActivated = by.Equals(Slot1);
 				Slot2.IsActivated = by.Equals(Slot2);
@@ -295,7 +295,7 @@ namespace ElbeNex {
 
 		internal void SelectView(int e, bool @as) {
 			Widgets.HoverButton by = (e != 1) ? ((e != 2) ? ((e != 3) ? ((e != 4) ? ((e != 5) ? ((e != 6) ? ((e != 7) ? ((e != 8) ? ((e != 9) ? Slot13 : Slot8) : Slot6) : Slot7) : Slot5) : Slot4) : Slot15) : Slot3) : Slot2) : Slot1;
-			int @do = Convert.ToInt16(((Control)by).Tag.ToString());
+			int @do = Convert.ToInt16(by.Tag.ToString());
 			if (by.isInteractive) {
 				Slot1.IsActivated = by.Equals(Slot1);
 				Slot2.IsActivated = by.Equals(Slot2);
@@ -324,7 +324,7 @@ namespace ElbeNex {
 		private void OnFilterSelectionChanged(object e, EventArgs @as) {
 			System.Windows.Forms.ListBox by = e as System.Windows.Forms.ListBox;
 			if (by.SelectedIndex >= 0) {
-				RunFilter(((Control)by).Text);
+				RunFilter(by.Text);
 			}
 		}
 
@@ -333,7 +333,7 @@ namespace ElbeNex {
 				ServerComboBox.SelectedIndexChanged -= new EventHandler(OnSelectionChanged);
 				OnMenuItemClick(Slot7, null);
 				ServerComboBox.SelectedIndexChanged += new EventHandler(OnSelectionChanged);
-				((Control)ServerComboBox).Text = filterTxt;
+				ServerComboBox.Text = filterTxt;
 			} else {
 				Prompts.ConfirmForm by = new Prompts.ConfirmForm();
 				by.ShowDialog();
