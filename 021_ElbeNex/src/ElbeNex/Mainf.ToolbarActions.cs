@@ -95,7 +95,7 @@ namespace ElbeNex
 			// RowIndex is -1 for a header double-click, which has no hand to replay.
 			if (e.RowIndex != -1)
 			{
-				var row = ((DataGridView)ExportService).Rows[e.RowIndex].Tag as IHM2PlayerHand;
+				var row = ExportService.Rows[e.RowIndex].Tag as IHM2PlayerHand;
 				AppEnv.Instance.LeakBusterCallback.ReplayHand2(row.GameNumber);
 			}
 		}
