@@ -919,13 +919,13 @@ namespace PokerHandRecords
           image2 = HandRecord.cardSheet.Clone(new Rectangle(0, (4 - num3) * num2, num1, num2), HandRecord.cardSheet.PixelFormat);
         else
           image2 = HandRecord.cardSheet.Clone(new Rectangle((13 - num4) * num1, (4 - num3) * num2, num1, num2), HandRecord.cardSheet.PixelFormat);
-        return (Image) image2;
+        return image2;
       }
       catch (Exception)
       {
         image1 = new Bitmap(cardWidth * 3, cardHeight);
       }
-      return (Image) image1;
+      return image1;
     }
 
     public static Image RenderHandImage(string[] cards)
@@ -938,7 +938,7 @@ namespace PokerHandRecords
         if (card == null || card.Equals(StringTable.Get(523222)))
           return (Image) new Bitmap(1, 1);
       }
-      Graphics graphics = Graphics.FromImage((Image) image1);
+      Graphics graphics = Graphics.FromImage(image1);
       int x = 0;
       try
       {
@@ -946,7 +946,7 @@ namespace PokerHandRecords
         {
           int num3 = int.Parse(cards[index]);
           Bitmap image2 = (Bitmap) HandRecord.cardImages[num3];
-          graphics.DrawImage((Image) image2, new Rectangle(x, 0, cardWidth, cardHeight));
+          graphics.DrawImage(image2, new Rectangle(x, 0, cardWidth, cardHeight));
           x += cardWidth;
         }
       }
@@ -954,7 +954,7 @@ namespace PokerHandRecords
       {
         image1 = new Bitmap(cardWidth * 3, cardHeight);
       }
-      return (Image) image1;
+      return image1;
     }
 
     static HandRecord()
