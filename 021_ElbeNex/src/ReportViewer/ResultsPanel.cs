@@ -498,7 +498,7 @@ namespace ReportViewer
             headerPanel.Style.Class = "";
             headerPanel.Style.CornerDiameter = 3;
             headerPanel.Style.CornerType = DevComponents.DotNetBar.eCornerType.Rounded;
-            headerPanel.Style.Font = (Font)new Font(StringTable.StringTable.Get(413990), 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            headerPanel.Style.Font = new Font(StringTable.StringTable.Get(413990), 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             headerPanel.Style.TextAlignment = DevComponents.DotNetBar.eStyleTextAlignment.Center;
             headerPanel.Style.TextColor = Color.Black;
             headerPanel.Style.TextLineAlignment = DevComponents.DotNetBar.eStyleTextAlignment.Near;
@@ -533,7 +533,7 @@ namespace ReportViewer
             statsButton.Style.BackColor2.Color = Color.Red;
             statsButton.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
             statsButton.Style.BorderColor.Color = Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(146)))), ((int)(((byte)(118)))));
-            statsButton.Style.Font = (Font)new Font(StringTable.StringTable.Get(414186), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            statsButton.Style.Font = new Font(StringTable.StringTable.Get(414186), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             statsButton.Style.ForeColor.Color = Color.White;
             statsButton.Style.GradientAngle = 90;
             statsButton.StyleMouseOver.Alignment = StringAlignment.Center;
@@ -559,7 +559,7 @@ namespace ReportViewer
             middleButton.Style.BackColor2.Color = Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(241)))), ((int)(((byte)(235)))));
             middleButton.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
             middleButton.Style.BorderColor.Color = Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(146)))), ((int)(((byte)(118)))));
-            middleButton.Style.Font = (Font)new Font(StringTable.StringTable.Get(414284), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            middleButton.Style.Font = new Font(StringTable.StringTable.Get(414284), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             middleButton.Style.ForeColor.Color = Color.Black;
             middleButton.Style.GradientAngle = 90;
             middleButton.StyleMouseOver.Alignment = StringAlignment.Center;
@@ -583,7 +583,7 @@ namespace ReportViewer
             gridButton.Style.BackColor2.Color = Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(241)))), ((int)(((byte)(235)))));
             gridButton.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
             gridButton.Style.BorderColor.Color = Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(146)))), ((int)(((byte)(118)))));
-            gridButton.Style.Font = (Font)new Font(StringTable.StringTable.Get(414358), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            gridButton.Style.Font = new Font(StringTable.StringTable.Get(414358), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             gridButton.Style.ForeColor.Color = Color.Black;
             gridButton.Style.GradientAngle = 90;
             gridButton.StyleMouseOver.Alignment = StringAlignment.Center;
@@ -634,7 +634,7 @@ namespace ReportViewer
             extraButton.Style.BackColor2.Color = Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(241)))), ((int)(((byte)(235)))));
             extraButton.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
             extraButton.Style.BorderColor.Color = Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(146)))), ((int)(((byte)(118)))));
-            extraButton.Style.Font = (Font)new Font(StringTable.StringTable.Get(414610), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            extraButton.Style.Font = new Font(StringTable.StringTable.Get(414610), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             extraButton.Style.ForeColor.Color = Color.Black;
             extraButton.Style.GradientAngle = 90;
             extraButton.StyleMouseOver.Alignment = StringAlignment.Center;
