@@ -390,8 +390,7 @@ namespace App.Shared
                 blockLeft = x + 100;
             }
 
-            Image retnImg = image;
-            return retnImg;
+            return image;
         }
 
     }
