@@ -125,8 +125,7 @@ namespace Dialogs
                 }
             }
 
-            List<string[]> sorted = result;
-            return sorted;
+            return result;
         }
 
         private void AddModuleButtons(Panel panel, List<string[]> allModules)
