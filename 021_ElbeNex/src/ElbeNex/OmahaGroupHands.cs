@@ -17,8 +17,7 @@ namespace ElbeNex
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                OmahaGroupHands current = OmahaGroupHands.instance;
-                return current;
+                return OmahaGroupHands.instance;
             }
         }
 
