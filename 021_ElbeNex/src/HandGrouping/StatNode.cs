@@ -38,8 +38,7 @@ namespace HandGrouping
 
         internal bool GetExpanded()
         {
-            bool result = this.expanded;
-            return result;
+            return this.expanded;
         }
 
         internal void SetExpanded(bool value)
