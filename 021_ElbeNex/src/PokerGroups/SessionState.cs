@@ -12,8 +12,7 @@ namespace PokerGroups
 		{
 			get
 			{
-				HandRecord.HandBucket result = this.context;
-				return result;
+				return this.context;
 			}
 			private set
 			{
@@ -25,8 +24,7 @@ namespace PokerGroups
 		{
 			get
 			{
-				string result = this.title;
-				return result;
+				return this.title;
 			}
 			private set
 			{
