@@ -722,8 +722,7 @@ namespace PositionStatsUi
 			}
 			EncoderParameters encoderParameters = new EncoderParameters();
 			encoderParameters.Param[0] = new EncoderParameter(Encoder.Quality, 100L);
-			Image image2 = image;
-			return image2;
+			return image;
 		}
 
 		internal void ResetPeriodSelection()
