@@ -23,8 +23,7 @@ namespace ToggleControls
 		/// </summary>
 		public bool IsOn()
 		{
-			var R = isOn;
-			return R;
+			return isOn;
 		}
 
 		/// <summary>
