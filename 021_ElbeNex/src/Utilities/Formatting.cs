@@ -99,8 +99,7 @@ namespace Utilities
                     text2 = text2 + (text2.Equals("") ? "" : " ") + text3;
                 }
             }
-            string result = text;
-            return result;
+            return text;
         }
 
         internal static void FitLabelText(string text, float size, System.Windows.Forms.Label label)
