@@ -74,15 +74,13 @@ namespace App.Selection
 							// Panels from GetTaggedPanels are assumed to carry a StatNode tag; any
 							// other tag makes node null here.
 							StatNode node = panel.Tag as StatNode;
-							bool flag2 = singularName == node.Name && kind == node.Street;
-							if (flag2)
+							if (singularName == node.Name && kind == node.Street)
 							{
 								node.Weight += hand.NetAmountWon;
 								node.Count += hand.TotalBbs;
 								node.Total++;
 								node.Hands.Add(hand);
-								bool flag3 = !node.GetExpanded();
-								if (flag3)
+								if (!node.GetExpanded())
 								{
 									node.SetExpanded(true);
 								}
@@ -107,8 +105,7 @@ namespace App.Selection
 						StatNode node = panel.Tag as StatNode;
 						// Empty tiles are skipped, which keeps the per-100 division below from
 						// dividing by zero and leaves their text unchanged.
-						bool flag4 = node.Total > 0;
-						if (flag4)
+						if (node.Total > 0)
 						{
 							totalWeight += node.Weight;
 							ownWeight += node.Children[0].Weight;
@@ -142,8 +139,7 @@ namespace App.Selection
 					// 0 means no size radio is checked; the early return already rules this out,
 					// so the summary is always stored here.
 					int format = this.FormatSevenRadio.Checked ? 7 : (this.FormatEightRadio.Checked ? 8 : (this.FormatNineRadio.Checked ? 9 : 0));
-					bool flag5 = format != 0;
-					if (flag5)
+					if (format != 0)
 					{
 						// Overall rate across all tiles; if no hand matched any tile, totalHands
 						// is 0 and the double division yields NaN rather than throwing.
@@ -192,8 +188,7 @@ namespace App.Selection
 					break;
 				}
 			}
-			bool flag = !noneChecked;
-			if (flag)
+			if (!noneChecked)
 			{
 				CultureHelper.ApplyLocaleOverrides();
 				this.Cursor = Cursors.WaitCursor;
@@ -211,8 +206,7 @@ namespace App.Selection
 							string singularName = OmahaGroupHands.Instance.GetSingularName(hand.Hm2PlayerHand.HoleCardString);
 							HandRecord.HandBucket kind = OmahaGroupHands.Instance.GetHandKind(hand.Hm2PlayerHand.HoleCardString);
 							StatNode node = panel.Tag as StatNode;
-							bool flag2 = singularName == node.Name && kind == node.Street;
-							if (flag2)
+							if (singularName == node.Name && kind == node.Street)
 							{
 								node.Weight += hand.NetAmountWon;
 								node.Count += hand.TotalBbs;
@@ -228,8 +222,7 @@ namespace App.Selection
 					foreach (PanelEx panel in this.GetTaggedPanels())
 					{
 						StatNode node = panel.Tag as StatNode;
-						bool flag3 = node.Total > 0;
-						if (flag3)
+						if (node.Total > 0)
 						{
 							totalWeight += node.Weight;
 							totalCount += node.Count;
@@ -259,8 +252,7 @@ namespace App.Selection
 					// Any other state falls through to 6, so seat is never 0 and this check always
 					// passes. SeatSixRadio is passed to the query but is not tested here.
 					int seat = this.SeatOneRadio.Checked ? 1 : (this.SeatTwoRadio.Checked ? 2 : (this.SeatThreeRadio.Checked ? 3 : (this.SeatFourRadio.Checked ? 4 : (this.SeatFiveRadio.Checked ? 5 : 6))));
-					bool flag4 = seat != 0;
-					if (flag4)
+					if (seat != 0)
 					{
 						double countRate = (double)totalCount * 100.0 / (double)totalHands;
 						SizingEntry sizingEntry = new SizingEntry(seat, totalWeight, countRate);
@@ -290,8 +282,7 @@ namespace App.Selection
 					StatNode node = panelEx.Tag as StatNode;
 					// Only tiles already showing a result are given a value line; the rest revert
 					// to their bare label.
-					bool flag2 = panelEx.Text.Contains(StringTable.n6IpLpbJd(202962));
-					if (flag2)
+					if (panelEx.Text.Contains(StringTable.n6IpLpbJd(202962)))
 					{
 						panelEx.Text = node.Label;
 						panelEx.Text = panelEx.Text + Environment.NewLine + (UCStep1.percentMode ? (Math.Round(node.Value, 1) + StringTable.n6IpLpbJd(202984)) : Math.Round(node.Weight, 2).ToString(StringTable.n6IpLpbJd(202970)));
@@ -312,8 +303,7 @@ namespace App.Selection
 			{
 				// Runs at most once per pending request; the flag is cleared after DoEvents so the
 				// next idle pass does nothing.
-				bool flag2 = this.Visible && this.isIdleRefreshPending && !this.suppressRefresh;
-				if (flag2)
+				if (this.Visible && this.isIdleRefreshPending && !this.suppressRefresh)
 				{
 					Application.DoEvents();
 					this.isIdleRefreshPending = false;
@@ -357,12 +347,10 @@ namespace App.Selection
 		private void OnStakeSelectionChanged(object sender, EventArgs e)
 		{
 			// Index 2 opens the stake picker; every other index clears the stake filter.
-			bool flag = this.stakeCombo.SelectedIndex == 2;
-			if (flag)
+			if (this.stakeCombo.SelectedIndex == 2)
 			{
 				StakeSelectionDialog stakeDialog = new StakeSelectionDialog(Stake.GetAllStakes(this.filterOptions.IsAllTime, this.filterOptions.RangeStart, this.filterOptions.RangeEnd, this.filterOptions.PeriodLabel, this.filterOptions.LastNumber, this.filterOptions.IncludeHidden));
-				bool flag2 = stakeDialog.IsDisposed || stakeDialog.ShowDialog() != DialogResult.OK;
-				if (flag2)
+				if (stakeDialog.IsDisposed || stakeDialog.ShowDialog() != DialogResult.OK)
 				{
 					// The handler is detached while the old index is restored, so the revert does
 					// not reopen the dialog or refresh; the earlier stake stays in effect.
@@ -386,8 +374,7 @@ namespace App.Selection
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ApplyPendingRefresh()
 		{
-			bool flag = !this.isLoaded;
-			if (flag)
+			if (!this.isLoaded)
 			{
 				this.ReloadStats();
 			}
