@@ -251,8 +251,7 @@ namespace ElbeNex.Step_1
          /// </summary>
          void LoadResultDescriptionPanel()
         {
-            bool bln= Strings.Count == 0;
-            if (bln)
+            if (Strings.Count == 0)
             {
                 pbResultLeft.Visible = false;
                 pbResultRight.Visible = false;
@@ -281,8 +280,7 @@ namespace ElbeNex.Step_1
         private void pbResult_Click(object sender, MouseEventArgs e)
         {
             // pbResultLeft moves forward to the next string and pbResultRight moves back.
-            bool sss= sender == pbResultLeft;
-            if (sss)
+            if (sender == pbResultLeft)
                 ResultCollectionCouner++;
             else
                 ResultCollectionCouner--;
