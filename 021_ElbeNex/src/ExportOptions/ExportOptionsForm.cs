@@ -44,8 +44,7 @@ namespace ExportOptions
 		{
 			// The date-range dialog is static and shared by every instance, so a period chosen
 			// here carries over to later instances.
-			bool flag = ExportOptionsForm.SharedSettings.ShowDialog() == DialogResult.OK;
-			if (flag)
+			if (ExportOptionsForm.SharedSettings.ShowDialog() == DialogResult.OK)
 			{
 				// Dates are copied only on OK; a cancelled dialog leaves the previous range in
 				// place.
@@ -62,8 +61,7 @@ namespace ExportOptions
 		private void ApplyDateRange()
 		{
 			// All time ignores the stored range and uses the same fixed bounds as the constructor.
-			bool flag = ExportOptionsForm.SharedSettings.IsAllTime;
-			if (flag)
+			if (ExportOptionsForm.SharedSettings.IsAllTime)
 			{
 				this.StartDate = new DateTime(1970, 1, 10);
 				this.EndDate = DateTime.Today.AddDays(1.0);
@@ -80,8 +78,7 @@ namespace ExportOptions
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
