@@ -279,8 +279,7 @@ namespace GridExport
 				{
 					// A null entry in a stored tuple would throw here, because GetCellText returns
 					// null for empty cells.
-					bool flag2 = !array[i].Equals(e[i]);
-					if (flag2)
+					if (!array[i].Equals(e[i]))
 					{
 						flag = false;
 						break;
@@ -444,8 +443,7 @@ namespace GridExport
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
