@@ -28,8 +28,7 @@ namespace LocaleSettings
 		{
 			// Once an override is pending the originals are not read again, so a second call
 			// cannot capture the already overridden values as originals.
-			bool flag = CultureHelper.needsOverride;
-			if (!flag)
+			if (!CultureHelper.needsOverride)
 			{
 				try
 				{
