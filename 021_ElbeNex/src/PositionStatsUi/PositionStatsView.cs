@@ -32,8 +32,7 @@ namespace PositionStatsUi
 		{
 			// Only designer-owned components such as the tooltip are disposed here. Child controls
 			// go through base.Dispose.
-			bool flag1 = disposing && components != null;
-			if (flag1)
+			if (disposing && components != null)
 			{
 				components.Dispose();
 			}
@@ -878,8 +877,7 @@ namespace PositionStatsUi
 
 		private void periodButton_Click(object sender, EventArgs e)
 		{
-			bool flag = dateRangeForm.ShowDialog() == DialogResult.OK;
-			if (flag)
+			if (dateRangeForm.ShowDialog() == DialogResult.OK)
 			{
 				ApplyPeriod();
 				RefreshStats();
@@ -894,8 +892,7 @@ namespace PositionStatsUi
 
 		private void ApplyPeriod()
 		{
-			bool flag = dateRangeForm.IsAllTime;
-			if (flag)
+			if (dateRangeForm.IsAllTime)
 			{
 				// All-time uses a fixed early start and an end of tomorrow, so hands from today
 				// fall inside the range.
@@ -995,14 +992,12 @@ namespace PositionStatsUi
 		{
 			// Index 2 means a specific stake, and its dialog is built from the current date-range
 			// settings.
-			bool flag = stakeComboBox.SelectedIndex == 2;
-			if (flag)
+			if (stakeComboBox.SelectedIndex == 2)
 			{
 				StakeSelectionDialog stakeDialog = new StakeSelectionDialog(Stake.GetAllStakes(dateRangeForm.IsAllTime, dateRangeForm.RangeStart, dateRangeForm.RangeEnd, dateRangeForm.PeriodLabel, dateRangeForm.LastNumber, dateRangeForm.IncludeHidden));
 				// A disposed dialog or any result other than OK reverts the combo to the previous
 				// index. The handler is detached so the revert does not re-enter this method.
-				bool flag2 = !(!stakeDialog.IsDisposed && stakeDialog.ShowDialog() == DialogResult.OK);
-				if (flag2)
+				if (!(!stakeDialog.IsDisposed && stakeDialog.ShowDialog() == DialogResult.OK))
 				{
 					stakeComboBox.SelectedIndexChanged -= stakeComboBox_SelectedIndexChanged;
 					stakeComboBox.SelectedIndex = lastStakeIndex;
@@ -1816,14 +1811,12 @@ namespace PositionStatsUi
 		private void positionPanel_LabelClicked(object sender, EventArgs e)
 		{
 			Label label = sender as Label;
-			bool flag = label.Tag != null;
-			if (flag)
+			if (label.Tag != null)
 			{
 				handsGrid.Rows.Clear();
 				StatNode node = label.Tag as StatNode;
 				List<StatNode> list = HandRecord.BuildHandGroups(selectedStake, dateRangeForm.PeriodLabel, dateRangeForm.IsAllTime, stakeComboBox.SelectedIndex == 0, dateRangeForm.IncludeHidden, dateRangeForm.RangeStart, dateRangeForm.RangeEnd, gameTypeComboBox.Text, node.Position, false, node);
-				bool flag2 = list.Count != 0;
-				if (flag2)
+				if (list.Count != 0)
 				{
 					List<ExHm2PlayerHand> hands = list[0].Hands;
 					foreach (ExHm2PlayerHand exHm2PlayerHand in hands)
