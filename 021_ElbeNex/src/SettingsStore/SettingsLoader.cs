@@ -160,8 +160,7 @@ namespace SettingsStore
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Hashtable GetSettings()
         {
-            bool flag = SettingsLoader.SettingsCache == null;
-            if (flag)
+            if (SettingsLoader.SettingsCache == null)
             {
                 SettingsLoader.SettingsCache = SettingsLoader.LoadSettings(false);
             }
@@ -257,11 +256,9 @@ namespace SettingsStore
                         {
                             string str = array4[k];
                             int num4 = 0;
-                            bool flag = int.TryParse(str, out num4);
-                            if (flag)
+                            if (int.TryParse(str, out num4))
                             {
-                                bool flag2 = !seriesData.PeakIndices.Contains(num4);
-                                if (flag2)
+                                if (!seriesData.PeakIndices.Contains(num4))
                                 {
                                     seriesData.PeakIndices.Add(num4);
                                 }
@@ -277,11 +274,9 @@ namespace SettingsStore
                         {
                             string str2 = array6[k];
                             int num5 = 0;
-                            bool flag3 = int.TryParse(str2, out num5);
-                            if (flag3)
+                            if (int.TryParse(str2, out num5))
                             {
-                                bool flag4 = !seriesData.TroughIndices.Contains(num5);
-                                if (flag4)
+                                if (!seriesData.TroughIndices.Contains(num5))
                                 {
                                     seriesData.TroughIndices.Add(num5);
                                 }
@@ -290,8 +285,7 @@ namespace SettingsStore
                         try
                         {
                             key = SettingsLoader.ReadXmlValue(xmlDocument, text2, Strings.GetString(537884));
-                            bool flag5 = key != null && key != "";
-                            if (flag5)
+                            if (key != null && key != "")
                             {
                                 string value3 = key.Substring(0, key.IndexOf('~')).Trim();
                                 array4 = value3.Split(new char[]
@@ -329,8 +323,7 @@ namespace SettingsStore
                                 }
                             }
                             key = SettingsLoader.ReadXmlValue(xmlDocument, text2, Strings.GetString(537910));
-                            bool flag6 = key != null && key != "";
-                            if (flag6)
+                            if (key != null && key != "")
                             {
                                 string value5 = key.Substring(0, key.IndexOf('~')).Trim();
                                 array4 = value5.Split(new char[]
@@ -368,8 +361,7 @@ namespace SettingsStore
                                 }
                             }
                             key = SettingsLoader.ReadXmlValue(xmlDocument, text2, Strings.GetString(537936));
-                            bool flag7 = key != null && key != "";
-                            if (flag7)
+                            if (key != null && key != "")
                             {
                                 string value7 = key.Substring(0, key.IndexOf('~')).Trim();
                                 array4 = value7.Split(new char[]
@@ -407,8 +399,7 @@ namespace SettingsStore
                                 }
                             }
                             key = SettingsLoader.ReadXmlValue(xmlDocument, text2, Strings.GetString(537954));
-                            bool flag8 = key != null && key != "";
-                            if (flag8)
+                            if (key != null && key != "")
                             {
                                 string value9 = key.Substring(0, key.IndexOf('~')).Trim();
                                 array4 = value9.Split(new char[]
@@ -446,8 +437,7 @@ namespace SettingsStore
                                 }
                             }
                             key = SettingsLoader.ReadXmlValue(xmlDocument, text2, Strings.GetString(537972));
-                            bool flag9 = key != null && key != "";
-                            if (flag9)
+                            if (key != null && key != "")
                             {
                                 string value11 = key.Substring(0, key.IndexOf('~')).Trim();
                                 array4 = value11.Split(new char[]
@@ -485,8 +475,7 @@ namespace SettingsStore
                                 }
                             }
                             key = SettingsLoader.ReadXmlValue(xmlDocument, text2, Strings.GetString(537990));
-                            bool flag10 = key != null && key != "";
-                            if (flag10)
+                            if (key != null && key != "")
                             {
                                 string value13 = key.Substring(0, key.IndexOf('~')).Trim();
                                 array4 = value13.Split(new char[]
@@ -577,16 +566,14 @@ namespace SettingsStore
             string result;
             string xpath = string.Format(Strings.GetString(538102), name, field);
             XmlNode xmlNode = document.DocumentElement.SelectSingleNode(xpath);
-            bool flag = xmlNode == null;
-            if (flag)
+            if (xmlNode == null)
             {
                 result = "";
             }
             else
             {
                 XmlAttribute xmlAttribute = xmlNode.Attributes[Strings.GetString(538264)];
-                bool flag2 = xmlAttribute == null;
-                if (flag2)
+                if (xmlAttribute == null)
                 {
                     result = "";
                 }
