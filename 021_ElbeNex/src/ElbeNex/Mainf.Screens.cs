@@ -11,10 +11,8 @@ namespace ElbeNex {
 				string by = "<Event date=\"" + ProductCatalog.DateBox.Text + "\"";
 				char @do = '\n';
 				char @if = '\r';
-				string @in = by;
-				string @is = @in;
 				string[] on = new string[] {
-					@is,
+					by,
 					" time=\"",
 					ProductCatalog.TimeBox.Text,
 					@do.ToString(),
@@ -282,7 +280,6 @@ namespace ElbeNex {
 				Slot13.IsActivated = by.Equals(Slot13);
 				ShowResultLabels();
 			}
-			int @is = @do;
 			bool on = false;
 			int @or;
 			if (@as != null) {
@@ -290,7 +287,7 @@ namespace ElbeNex {
 			} else {
 				@or = 1;
 			}
-			ShowScreen(@is, on, @or != 0);
+			ShowScreen(@do, on, @or != 0);
 		}
 
 		internal void SelectView(int e, bool @as) {
