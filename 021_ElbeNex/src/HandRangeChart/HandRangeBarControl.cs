@@ -200,8 +200,8 @@ namespace HandRangeChart
         }
 
         /// <summary>
-        /// Walks the sorted ranges and stops at the first entry whose zc0cIXKHu9() is zero or more.
-        /// It returns at most 5 summaries, with pfScUmb5Wd rounded to 2 places.
+        /// Walks the sorted ranges and stops at the first entry whose GetPercent() is zero or more.
+        /// It returns at most 5 summaries, with Count rounded to 2 places.
         /// </summary>
         internal List<RangeSummary> GetTopRanges(int height)
         {
@@ -223,7 +223,7 @@ namespace HandRangeChart
         }
 
         /// <summary>
-        /// Returns clTctcqnAH of the last entry before the first non-negative one, not a running
+        /// Returns Weight of the last entry before the first non-negative one, not a running
         /// total. It returns 0 when the first entry is already non-negative or the list is empty.
         /// </summary>
         internal double GetLastValueBeforeThreshold()
@@ -238,7 +238,7 @@ namespace HandRangeChart
         }
 
         /// <summary>
-        /// Sums pfScUmb5Wd of the entries before the threshold, times 100, divided by their number.
+        /// Sums Count of the entries before the threshold, times 100, divided by their number.
         /// For example, 0.1, 0.2 and 0.3 give 60 / 3 = 20. With no entries this is 0.0 / 0 in
         /// double arithmetic, which is NaN.
         /// </summary>
@@ -429,8 +429,8 @@ namespace HandRangeChart
         }
 
         /// <summary>
-        /// In-place selection sort, ascending by zc0cIXKHu9() when UseBigBlinds is set and by
-        /// clTctcqnAH otherwise. handRanges is the caller's list, so the caller sees the new order.
+        /// In-place selection sort, ascending by GetPercent() when UseBigBlinds is set and by
+        /// Weight otherwise. handRanges is the caller's list, so the caller sees the new order.
         /// The Get* methods rely on this order to stop at the first non-negative entry.
         /// </summary>
         private void sortByExploitAbsOrBAC()
