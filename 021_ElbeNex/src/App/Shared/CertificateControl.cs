@@ -100,14 +100,14 @@ namespace App.Shared
             isRunning = false;
             GridHolder = new GridExport.RowListForm();
             isExpanded = true;
-            displayTitle = (string)null;
+            displayTitle = null;
             currentState = null;
             dialogAccepted = false;
             components = null;
             InitializeComponent();
             // Stops here in the designer, so settings, the grid columns and the static Instance
             // are left untouched at design time.
-            if (Guards.DesignModeChecker.IsDesignMode((object)this))
+            if (Guards.DesignModeChecker.IsDesignMode(this))
                 return;
             gaugeChart.Size = gaugeImage.Size;
             statusLabel.Text = "";
@@ -378,10 +378,10 @@ namespace App.Shared
             bool isRegistered = true;
             DateTime absoluteDateFrom = Session.StartDate;
             DateTime absoluteDateTo = Session.NextCheckDate;
-            string tournamentTypeID = (string)null;
+            string tournamentTypeID = null;
             int gameNumberToWin = -1;
-            string tournamentTypeDescription = (string)null;
-            string gameTypeId = (string)null;
+            string tournamentTypeDescription = null;
+            string gameTypeId = null;
             ElbeNex.Stake stake = null;
             bool confirmed;
             // Cancelling the first dialog leaves without showing anything. Every value below is
@@ -434,7 +434,7 @@ namespace App.Shared
             BackgroundWorker backgroundWorker = new BackgroundWorker();
             backgroundWorker.DoWork += new DoWorkEventHandler(RunWaitWindow);
             // The false argument is passed on to the wait dialog's SetMode.
-            backgroundWorker.RunWorkerAsync((object)false);
+            backgroundWorker.RunWorkerAsync(false);
             // Locale overrides apply only for the duration of ShowResults and are restored
             // afterwards.
             LocaleSettings.CultureHelper.ApplyLocaleOverrides();
