@@ -26,7 +26,7 @@ public class LBRadioButton : UserControl
     // 
     // pbRadioButton
     // 
-    this.pbRadioButton.Image = (System.Drawing.Image)ElbeNex.Properties.Resources.LoadBitmap001();
+    this.pbRadioButton.Image = ElbeNex.Properties.Resources.LoadBitmap001();
     this.pbRadioButton.Location = new System.Drawing.Point(0, 0);
     this.pbRadioButton.Name = "pbRadioButton";
     this.pbRadioButton.Size = new System.Drawing.Size(12, 12);
