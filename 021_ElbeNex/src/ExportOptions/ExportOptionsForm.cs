@@ -159,7 +159,7 @@ namespace ExportOptions
 			this.periodTextBox.Size = new Size(182, 18);
 			this.periodTextBox.TabIndex = 30;
 			this.periodTextBox.Text = StringTable.GetString(3594);
-			this.periodPictureBox.Image = (Image)Resources.LoadBitmap028();
+			this.periodPictureBox.Image = Resources.LoadBitmap028();
 			this.periodPictureBox.Location = new Point(346, 86);
 			this.periodPictureBox.Name = StringTable.GetString(3634);
 			this.periodPictureBox.Size = new Size(13, 17);
