@@ -936,7 +936,7 @@ namespace PokerHandRecords
       foreach (string card in cards)
       {
         if (card == null || card.Equals(StringTable.Get(523222)))
-          return (Image) new Bitmap(1, 1);
+          return new Bitmap(1, 1);
       }
       Graphics graphics = Graphics.FromImage(image1);
       int x = 0;
