@@ -324,7 +324,7 @@ namespace PositionStatsUi
 			legendKeyLabel4.Size = new Size(38, 13);
 			legendKeyLabel4.TabIndex = 6;
 			legendKeyLabel4.Text = Strings.Get(17908);
-			uploadPictureBox.Image = (Image)ElbeNex.Properties.Resources.LoadBitmap038();
+			uploadPictureBox.Image = ElbeNex.Properties.Resources.LoadBitmap038();
 			uploadPictureBox.Location = new Point(190, 13);
 			uploadPictureBox.Name = Strings.Get(17922);
 			uploadPictureBox.Size = new Size(17, 18);
