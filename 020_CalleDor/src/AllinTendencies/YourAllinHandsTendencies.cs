@@ -291,11 +291,11 @@ namespace AllinTendencies
 
                         myAllinHands[i].Show();
 
-                        var allHands = HandRecord.eAS9qb1oG3(profile, aggr,
+                        var allHands = HandRecord.GetPreflopStartingHandsGroup(profile, aggr,
                             eliminateShortTags, overwriteCache, containsMain,
                             startDate, endDate, position, PositionValues[i]);
 
-                        allHands = HandRecord.JX59ugt7U1(allHands);
+                        allHands = HandRecord.SortHandsByBB100OrNetAmountWon(allHands);
 
                         myAllinHands[i].LoadHands(categoryNames[i], allHands);
                         myAllinHands[i].Tag = allHands;
@@ -477,12 +477,12 @@ namespace AllinTendencies
 
             var resres = 0;
             // Only the first i hands are examined, in the list's existing order (all callers pass
-            // 8). A hand counts when its V7OwKO1Xgm value is one of the listed entries and its net
+            // 8). A hand counts when its HoleCardsString value is one of the listed entries and its net
             // amount is below zero.
             for (var k = 0; k < Math.Min(hands.Count, i); k++)
             {
                 var r = hands[k];
-                if (seats.Contains(r.V7OwKO1Xgm) && r.NetAmountWon < 0f)
+                if (seats.Contains(r.HoleCardsString) && r.NetAmountWon < 0f)
                 {
                     resres++;
                     listLosses.Add(r);
@@ -505,7 +505,7 @@ namespace AllinTendencies
 
             var resres = 0;
             foreach (var r in hands)
-                if (r.Evdw6YbiQ3 < 0d)
+                if (r.TotalBBs < 0d)
                 {
                     filtered.Add(r);
                     resres++;
@@ -556,7 +556,7 @@ namespace AllinTendencies
         {
             var nr = 0;
             foreach (var r in allHands)
-                nr += r.eXpwacm6Ek;
+                nr += r.TotalHands;
             return nr;
         }
 
@@ -581,73 +581,73 @@ namespace AllinTendencies
                 if (player.Equals(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240546)))
                 {
                     // A pattern is listed only when at least 2 of the first 8 hands are matching
-                    // losses. Its item carries the result of jaC9Ss9tUt and the summed eXpwacm6Ek
+                    // losses. Its item carries the result of CalculateBB100ForHands and the summed TotalHands
                     // of those losses.
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240554)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240684), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240764), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240684), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240764), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240776)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240808), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240860), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240808), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240860), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240872)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240922), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240998), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240922), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240998), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241010)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241076), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241132), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241076), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241132), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241144)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241196), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241272), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241196), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241272), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                 }
                 else if (player.Equals(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241284)))
                 {
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241292)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241422), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241498), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241422), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241498), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241510)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241542), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241594), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241542), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241594), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241606)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241656), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241732), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241656), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241732), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241744)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241810), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241866), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241810), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241866), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241878)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241930), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242006), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(241930), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242006), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                 }
                 if (player.Equals(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242018)))
                 {
                     GetNegativeResultHands(ref listHands, player);
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242026)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242158), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242234), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242158), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242234), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242246)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242278), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242330), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242278), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242330), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242342)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242394), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242470), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242394), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242470), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242482)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242548), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242604), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242548), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242604), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242616)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242668), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242744), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242668), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242744), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                 }
                 if (player.Equals(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242756)))
                 {
                     GetNegativeResultHands(ref listHands, player);
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242766)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242898), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242976), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242898), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242976), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(242988)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243020), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243074), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243020), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243074), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243086)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243138), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243216), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243138), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243216), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243228)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243294), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243352), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243294), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243352), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243364)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243416), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243494), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243416), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243494), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                 }
                 if (player.Equals(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243506)))
                 {
                     GetNegativeResultHands(ref listHands, player);
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243514)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243646), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243722), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243646), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243722), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243734)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243766), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243818), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243766), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243818), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243830)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243882), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243958), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243882), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243958), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(243970)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244036), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244092), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244036), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244092), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244104)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244156), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244232), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244156), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244232), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                 }
             }
             else if (position.Equals(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244244)))
@@ -655,67 +655,67 @@ namespace AllinTendencies
                 if (player.Equals(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244266)))
                 {
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244274)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244406), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244478), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244406), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244478), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244490)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244522), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244570), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244522), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244570), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244582)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244632), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244704), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244632), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244704), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244716)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244782), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244834), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244782), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244834), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244846)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244898), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244970), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244898), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244970), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                 }
                 if (player.Equals(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244982)))
                 {
                     GetNegativeResultHands(ref listHands, player);
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(244990)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245122), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245194), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245122), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245194), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245206)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245274), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245346), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245274), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245346), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245358)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245424), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245476), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245424), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245476), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245488)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245540), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245612), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245540), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245612), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                 }
                 if (player.Equals(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245624)))
                 {
                     GetNegativeResultHands(ref listHands, player);
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245634)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245766), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245840), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245766), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245840), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245852)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245904), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245978), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245904), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245978), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(245990)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246056), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246110), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246056), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246110), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246122)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246174), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246248), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246174), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246248), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                 }
                 if (player.Equals(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246260)))
                 {
                     GetNegativeResultHands(ref listHands, player);
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246268)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246400), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246472), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246400), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246472), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246484)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246516), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246564), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246516), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246564), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246576)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246628), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246700), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246628), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246700), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246712)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246844), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246916), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246844), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246916), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246928)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246980), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247052), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(246980), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247052), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                 }
                 if (player.Equals(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247064)))
                 {
                     GetNegativeResultHands(ref listHands, player);
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247072)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247204), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247276), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247204), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247276), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247288)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247320), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247368), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247320), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247368), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247380)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247432), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247504), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247432), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247504), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247516)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247648), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247720), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247648), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247720), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247732)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247784), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247856), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247784), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247856), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                 }
             }
             else if (position.Equals(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247868)))
@@ -723,66 +723,66 @@ namespace AllinTendencies
                 if (player.Equals(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247884)))
                 {
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(247892)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248024), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248090), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248024), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248090), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248102)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248134), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248176), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248134), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248176), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248188)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248240), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248306), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248240), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248306), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248318)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248384), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248430), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248384), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248430), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248442)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248494), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248560), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248494), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248560), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                 }
                 if (player.Equals(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248572)))
                 {
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248580)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248712), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248778), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248712), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248778), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248790)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248822), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248864), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248822), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248864), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248876)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248928), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248994), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248928), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(248994), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249006)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249072), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249118), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249072), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249118), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249130)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249182), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249248), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249182), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249248), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                 }
                 if (player.Equals(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249260)))
                 {
                     GetNegativeResultHands(ref listHands, player);
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249268)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249400), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249466), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249400), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249466), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249478)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249510), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249552), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249510), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249552), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249564)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249616), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249682), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249616), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249682), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249694)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249760), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249806), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249760), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249806), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249818)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249870), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249936), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249870), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249936), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                 }
                 if (player.Equals(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249948)))
                 {
                     GetNegativeResultHands(ref listHands, player);
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(249958)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250090), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250158), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250090), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250158), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250170)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250202), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250246), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250202), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250246), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250258)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250310), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250378), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250310), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250378), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250390)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250456), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250504), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250456), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250504), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250516)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250568), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250636), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250568), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250636), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                 }
                 if (player.Equals(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250648)))
                 {
                     GetNegativeResultHands(ref listHands, player);
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250656)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250788), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250854), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250788), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250854), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250866)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250932), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250998), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250932), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(250998), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251010)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251062), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251128), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251062), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251128), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                 }
             }
             else if (position.Equals(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251140)))
@@ -790,71 +790,71 @@ namespace AllinTendencies
                 if (player.Equals(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251158)))
                 {
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251166)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251298), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251326), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251298), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251326), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251338)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251370), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251414), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251370), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251414), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251426)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251478), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251546), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251478), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251546), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251558)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251624), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251672), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251624), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251672), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251684)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251736), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251804), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251736), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251804), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                 }
                 if (player.Equals(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251816)))
                 {
                     GetNegativeResultHands(ref listHands, player);
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251824)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251956), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252024), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(251956), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252024), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252036)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252068), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252112), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252068), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252112), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252124)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252176), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252246), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252176), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252246), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252258)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252324), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252372), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252324), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252372), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252384)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252436), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252504), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252436), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252504), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                 }
                 if (player.Equals(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252516)))
                 {
                     GetNegativeResultHands(ref listHands, player);
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252526)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252658), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252728), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252658), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252728), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252740)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252772), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252818), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252772), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252818), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252830)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252882), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252952), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252882), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252952), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(252964)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253030), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253080), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253030), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253080), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253092)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253144), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253214), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253144), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253214), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                 }
                 if (player.Equals(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253226)))
                 {
                     GetNegativeResultHands(ref listHands, player);
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253234)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253366), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253434), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253366), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253434), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253446)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253478), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253522), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253478), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253522), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253534)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253586), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253654), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253586), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253654), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253666)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253732), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253780), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253732), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253780), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253792)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253844), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253912), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253844), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253912), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                 }
                 if (player.Equals(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253924)))
                 {
                     GetNegativeResultHands(ref listHands, player);
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(253932)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254064), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254132), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254064), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254132), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254144)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254176), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254220), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254176), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254220), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254232)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254284), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254352), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254284), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254352), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254364)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254430), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254478), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254430), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254478), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                     if (GetFilteredLossHands(ref listHands, player, 8, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254490)) >= 2)
-                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254542), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254610), HandRecord.jaC9Ss9tUt(listHands), CountAllHandWon(listHands)));
+                        list.Add(new RangeItem(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254542), AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254610), HandRecord.CalculateBB100ForHands(listHands), CountAllHandWon(listHands)));
                 }
             }
 
@@ -951,7 +951,7 @@ namespace AllinTendencies
 
                     // The query uses the same filters as RefreshStats, plus the position key for
                     // TimeFilter's index and two values from the clicked hand.
-                    var originalHands = HandRecord.oUT9jdoBC3(filterProfile, dateSelectionForm.N9KIBFE8hV, dateSelectionForm.QeOIYlR3fN, Limits.SelectedIndex == 0, dateSelectionForm.pY7IMtT53D, dateSelectionForm.OWkICvAkfF, dateSelectionForm.E0pI5yTVLo, positionNames[TimeFilter.SelectedIndex], row.HlBw8UrfYI, row.V7OwKO1Xgm);
+                    var originalHands = HandRecord.GetPreflopStartingHandsUnGroup(filterProfile, dateSelectionForm.N9KIBFE8hV, dateSelectionForm.QeOIYlR3fN, Limits.SelectedIndex == 0, dateSelectionForm.pY7IMtT53D, dateSelectionForm.OWkICvAkfF, dateSelectionForm.E0pI5yTVLo, positionNames[TimeFilter.SelectedIndex], row.FromPosition, row.HoleCardsString);
 
                     // The grid is rebuilt from scratch on each click.
                     dataGridView5.Rows.Clear();
@@ -962,7 +962,7 @@ namespace AllinTendencies
                         // as -25.5. The row is red when that value is negative, otherwise green.
                         var netamountwon = Math.Round((double)(r.NetAmountWon / 100f), 2);
 
-                        var i = dataGridView5.Rows.Add(r.HandTimeStamp, Math.Round(r.WONwIjkt2m, 2), netamountwon);
+                        var i = dataGridView5.Rows.Add(r.HandTimeStamp, Math.Round(r.BBS, 2), netamountwon);
                         // The hand is stored on the row so a double click can reach its game
                         // number.
                         dataGridView5.Rows[i].Tag = r;
@@ -996,7 +996,7 @@ namespace AllinTendencies
             // A double click on the header row has index -1 and is ignored.
             if (e.RowIndex == -1) return;
             var tag = dataGridView5.Rows[e.RowIndex].Tag as HandRecord;
-            CalleDor._5.LeakBusterControl.TKCzzVVEM9.ReplayHand2(tag.L20wO4UByM.GameNumber);
+            CalleDor._5.LeakBusterControl.TKCzzVVEM9.ReplayHand2(tag.HM2Hand.GameNumber);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -183,7 +183,7 @@ namespace Thermometers
 
             // The list is replaced by the result of this call before drawing, and that result is
             // what later queries read.
-            hands = gpML5OSRk1vRUYPKr0g.yAqiQjLQjP(hands);
+            hands = gpML5OSRk1vRUYPKr0g.SortHandsByBB100OrNetAmountWon(hands);
             foreach (gpML5OSRk1vRUYPKr0g handItem in hands)
             {
                 // The result is big blinds won per 100 units of BB100, for example 3 * 100 / 50 =

@@ -21,21 +21,10 @@ namespace CalleDor._5
         public long PokerHand_ID;
         // Names of the renamed screen copies (AllinTendencies, ThermalResultsChart).
         internal double BigBlindsWon => TotalBBs;
-        internal double Evdw6YbiQ3 => TotalBBs;
-        internal double WONwIjkt2m => BBS;
         internal int HandCount => TotalHands;
-        internal int eXpwacm6Ek => TotalHands;
         internal string HandName => HoleCardsString;
-        internal string V7OwKO1Xgm => HoleCardsString;
         internal string handTitle => HoleCardsString;
-        internal PositionType HlBw8UrfYI => FromPosition;
-        internal IHM2PlayerHand L20wO4UByM => HM2Hand;
-        internal static List<Hand> eAS9qb1oG3(Stake stake, string gameType, bool showAll, bool is6Max, bool is5Max, DateTime from, DateTime to, string scenario, PositionType position) => GetPreflopStartingHandsGroup(stake, gameType, showAll, is6Max, is5Max, from, to, scenario, position);
-        internal static List<Hand> oUT9jdoBC3(Stake stake, string gameType, bool showAll, bool is6Max, bool is5Max, DateTime from, DateTime to, string scenario, PositionType position, string holeCards) => GetPreflopStartingHandsUnGroup(stake, gameType, showAll, is6Max, is5Max, from, to, scenario, position, holeCards);
-        internal static List<Hand> JX59ugt7U1(List<Hand> hands) => SortHandsByBB100OrNetAmountWon(hands);
         internal static List<Hand> SortByResult(List<Hand> hands) => SortHandsByBB100OrNetAmountWon(hands);
-        internal static List<Hand> yAqiQjLQjP(List<Hand> hands) => SortHandsByBB100OrNetAmountWon(hands);
-        internal static double jaC9Ss9tUt(List<Hand> hands) => CalculateBB100ForHands(hands);
 
         // "AKs", "AKo" or "22": higher rank first, cards as suit * 13 + rank (rank 0 = ace).
         internal static string GroupName(int[] cards)
