@@ -11,30 +11,8 @@ namespace App.ColumnGrid
 	internal partial class GridPanel
 	{
 		private Label captionLabel;
-		private List<BorderedLabel> RcBv1BCHtn => buttons;
-		private List<string> WrGvNejYM3 => cellTexts;
-		private List<string> B5Tv7koMYF => cellIds;
-		private DateRanges.DateRangeDialog qu => filterOptions;
-		private CalleDor._5.Stake qt => currentStake;
 		private bool oZTvz9jhAq { set { IsReady = value; } }
-		private RadioButton qa => handTypeRaiseRadio;
-		private RadioButton fSIsHWA3Y => handTypeCallRadio;
-		private RadioButton ZkI1kwS3e => handTypeSqueezeRadio;
-		private RadioButton Qr2Ncc7dN => handTypeThreeBetRadio;
-		private RadioButton H3B7NATpW => handTypeFourBetRadio;
-		private RadioButton pz => handTypeAllRadio;
-		private RadioButton LQqZ6p6Q9 => handTypeLimpRadio;
-		private RadioButton hp630LyPI => handTypeBlindRadio;
-		private RadioButton qb => extraRadio1;
-		private RadioButton Cq0vv5JL1o => extraRadio2;
-		private RadioButton qd => extraRadio3;
-		private RadioButton a52jrXjAK => extraRadio4;
-		private DataGridView TQ1Mwpgwv => handGrid;
-		private ToolTip yPDvoeaSK0 => hintTooltip;
 		private Label qf => summaryLabel;
-		private Label DIIvIkyiPk => detailLabel;
-		private Label lpAvlpgndB => chartLegendLabel;
-		private Panel j1F0naZMw => gridPanel;
 		private double GetRowNetAmount(string key) => GetWeight(key);
 		private int GetRowHandCount(string key) => GetRank(key);
 

@@ -21,22 +21,22 @@ namespace App.ColumnGrid
     [MethodImpl(MethodImplOptions.NoInlining)]
     private double GetWeight(string key)
     {
-      // WrGvNejYM3 must share its order with RcBv1BCHtn. A key not found yields 0.
+      // cellTexts must share its order with buttons. A key not found yields 0.
       int index;
-      return (index = this.WrGvNejYM3.IndexOf(key)) != -1 ? (double) ((Lookup.RecordLookup) this.RcBv1BCHtn[index].Tag).Weight : 0.0;
+      return (index = this.cellTexts.IndexOf(key)) != -1 ? (double) ((Lookup.RecordLookup) this.buttons[index].Tag).Weight : 0.0;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private int GetRank(string key)
     {
       int index;
-      return (index = this.WrGvNejYM3.IndexOf(key)) != -1 ? ((Lookup.RecordLookup) this.RcBv1BCHtn[index].Tag).Rank : 0;
+      return (index = this.cellTexts.IndexOf(key)) != -1 ? ((Lookup.RecordLookup) this.buttons[index].Tag).Rank : 0;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void ResetButtons()
     {
-      foreach (BorderedLabel control in this.j1F0naZMw.Controls)
+      foreach (BorderedLabel control in this.gridPanel.Controls)
       {
         int length;
         // Only the text before the first newline is kept, so the figure appended by
@@ -54,7 +54,7 @@ namespace App.ColumnGrid
       LocaleSwitcher.ApplyEnglishCulture();
       this.Cursor = Cursors.WaitCursor;
       // All borders are cleared first so that only the clicked cell shows one.
-      foreach (BorderedLabel button in this.RcBv1BCHtn)
+      foreach (BorderedLabel button in this.buttons)
       {
         button.ShowBorder = false;
         button.Refresh();
@@ -66,19 +66,19 @@ namespace App.ColumnGrid
       // lookup.Source limits the query to the clicked cell's hands. The date-range flag compares
       // against a localized string.
       var summaryHands = HandSummary.FilterLeakingHands(
-        this.qt, 
-        this.pz.Checked, 
-        this.qa.Checked, 
-        this.fSIsHWA3Y.Checked, 
-        this.ZkI1kwS3e.Checked, 
-        this.Qr2Ncc7dN.Checked, 
-        this.H3B7NATpW.Checked, 
-        this.LQqZ6p6Q9.Checked, 
-        this.hp630LyPI.Checked,
-         this.qb.Checked,  this.qb.Checked, 
-         this.Cq0vv5JL1o.Checked, this.Cq0vv5JL1o.Checked, this.qd.Checked, this.qd.Checked, this.a52jrXjAK.Checked, this.a52jrXjAK.Checked,
+        this.currentStake, 
+        this.handTypeAllRadio.Checked, 
+        this.handTypeRaiseRadio.Checked, 
+        this.handTypeCallRadio.Checked, 
+        this.handTypeSqueezeRadio.Checked, 
+        this.handTypeThreeBetRadio.Checked, 
+        this.handTypeFourBetRadio.Checked, 
+        this.handTypeLimpRadio.Checked, 
+        this.handTypeBlindRadio.Checked,
+         this.extraRadio1.Checked,  this.extraRadio1.Checked, 
+         this.extraRadio2.Checked, this.extraRadio2.Checked, this.extraRadio3.Checked, this.extraRadio3.Checked, this.extraRadio4.Checked, this.extraRadio4.Checked,
           this.DateRangeCombo.Text.Equals(StringTable.StringTable.Get(133226)),
-           this.qu.IncludeTime, this.qu.Period, this.qu.RangeStart, this.qu.RangeEnd, true, lookup.Source);
+           this.filterOptions.IncludeTime, this.filterOptions.Period, this.filterOptions.RangeStart, this.filterOptions.RangeEnd, true, lookup.Source);
       this.FillHandGrid(summaryHands);
       LocaleSwitcher.RestoreCulture();
       this.Cursor = Cursors.Default;
@@ -87,7 +87,7 @@ namespace App.ColumnGrid
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void FillHandGrid(List<HandSummary> allHands)
     {
-      this.TQ1Mwpgwv.Rows.Clear();
+      this.handGrid.Rows.Clear();
 
       // An exception in any row stops filling. Rows already added stay, and the error is reported
       // rather than rethrown.
@@ -175,14 +175,14 @@ namespace App.ColumnGrid
         }
         // EV is stored in cents and is shown in currency rounded to two places, e.g. 1234 shows as
         // 12.34. Net won is also shown divided by the hand's big blind.
-        int index = this.TQ1Mwpgwv.Rows.Add((object) hand.HandTimestamp, (object) hand.GameTypeDescription, (object) image2, (object) hand.PreflopActionsString, (object) image4, (object) hand.FlopActionsString, (object) image6, (object) hand.TurnActionsString, (object) image5, (object) hand.RiverActionsString, (object) hand.NetAmountWon, (object) (hand.NetAmountWon / hand.HandBigBlindSize), (object) Math.Round((double) hand.EVDifferenceInCents / 100.0, 2), (object) s2, (object) s1, (object) hand.preflop_action_string(), (object) (hand.StreetWentAllIn == StreetType.None ? "" : ((object) hand.StreetWentAllIn).ToString()), (object) (hand.EquityPCTWhenAllin == -1 ? "" : (hand.EquityPCTWhenAllin / 100).ToString()), (object) hand.WinningPlayerName, (object) image3, (object) "");
+        int index = this.handGrid.Rows.Add((object) hand.HandTimestamp, (object) hand.GameTypeDescription, (object) image2, (object) hand.PreflopActionsString, (object) image4, (object) hand.FlopActionsString, (object) image6, (object) hand.TurnActionsString, (object) image5, (object) hand.RiverActionsString, (object) hand.NetAmountWon, (object) (hand.NetAmountWon / hand.HandBigBlindSize), (object) Math.Round((double) hand.EVDifferenceInCents / 100.0, 2), (object) s2, (object) s1, (object) hand.preflop_action_string(), (object) (hand.StreetWentAllIn == StreetType.None ? "" : ((object) hand.StreetWentAllIn).ToString()), (object) (hand.EquityPCTWhenAllin == -1 ? "" : (hand.EquityPCTWhenAllin / 100).ToString()), (object) hand.WinningPlayerName, (object) image3, (object) "");
         // A loss colours the row red. Zero or a win colours it green, matching the grid cell
         // shades.
-        this.TQ1Mwpgwv.Rows[index].DefaultCellStyle.BackColor = hand.NetAmountWon < new Decimal(0) ? Color.FromArgb(247, 143, 143) : Color.FromArgb(170, 215, 189);
-        this.TQ1Mwpgwv.Rows[index].Cells[StringTable.StringTable.Get(133452)].Style.ForeColor = hand.NetAmountWon < new Decimal(0) ? Color.DarkRed : Color.DarkGreen;
+        this.handGrid.Rows[index].DefaultCellStyle.BackColor = hand.NetAmountWon < new Decimal(0) ? Color.FromArgb(247, 143, 143) : Color.FromArgb(170, 215, 189);
+        this.handGrid.Rows[index].Cells[StringTable.StringTable.Get(133452)].Style.ForeColor = hand.NetAmountWon < new Decimal(0) ? Color.DarkRed : Color.DarkGreen;
         // The hand is kept on the row so later handlers can reach it without another query.
-        this.TQ1Mwpgwv.Rows[index].Tag = (object) hand;
-        this.TQ1Mwpgwv.Rows[index].Selected = false;
+        this.handGrid.Rows[index].Tag = (object) hand;
+        this.handGrid.Rows[index].Selected = false;
       }
       }
       catch (Exception ex)
@@ -217,7 +217,7 @@ namespace App.ColumnGrid
       if (!label.Text.Contains(Environment.NewLine))
         return;
       // The + 2 skips the two-character Windows newline, leaving only the figure for the tooltip.
-      this.yPDvoeaSK0.SetToolTip((Control) label, Assets.UCStep1New.ShowInBigBlinds ? label.Text.Substring(label.Text.IndexOf(Environment.NewLine) + 2) + StringTable.StringTable.Get(133506) : label.Text.Substring(label.Text.IndexOf(Environment.NewLine) + 2));
+      this.hintTooltip.SetToolTip((Control) label, Assets.UCStep1New.ShowInBigBlinds ? label.Text.Substring(label.Text.IndexOf(Environment.NewLine) + 2) + StringTable.StringTable.Get(133506) : label.Text.Substring(label.Text.IndexOf(Environment.NewLine) + 2));
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -239,20 +239,20 @@ namespace App.ColumnGrid
     internal void ApplyFilters(Assets.Stake stake, bool optionSelected, bool includeTime, string period, DateTime fromDate, DateTime toDate)
     {
       // Each stake radio is checked alone and loaded in turn, so stats are built for one format at
-      // a time. Without full access only qa and fSIsHWA3Y are processed.
+      // a time. Without full access only handTypeRaiseRadio and handTypeCallRadio are processed.
       foreach (RadioButton radioButton in new RadioButton[8]
       {
-        this.qa,
-        this.fSIsHWA3Y,
-        this.ZkI1kwS3e,
-        this.Qr2Ncc7dN,
-        this.H3B7NATpW,
-        this.pz,
-        this.LQqZ6p6Q9,
-        this.hp630LyPI
+        this.handTypeRaiseRadio,
+        this.handTypeCallRadio,
+        this.handTypeSqueezeRadio,
+        this.handTypeThreeBetRadio,
+        this.handTypeFourBetRadio,
+        this.handTypeAllRadio,
+        this.handTypeLimpRadio,
+        this.handTypeBlindRadio
       })
       {
-        if (Options.AppEnvironment.HasFullAccess() || radioButton.Equals((object) this.qa) || radioButton.Equals((object) this.fSIsHWA3Y))
+        if (Options.AppEnvironment.HasFullAccess() || radioButton.Equals((object) this.handTypeRaiseRadio) || radioButton.Equals((object) this.handTypeCallRadio))
         {
           this.ClearStakeChecks();
           radioButton.Checked = true;
@@ -263,14 +263,14 @@ namespace App.ColumnGrid
       this.ClearStakeChecks();
       foreach (RadioButton radioButton in new RadioButton[4]
       {
-        this.qb,
-        this.Cq0vv5JL1o,
-        this.qd,
-        this.a52jrXjAK
+        this.extraRadio1,
+        this.extraRadio2,
+        this.extraRadio3,
+        this.extraRadio4
       })
       {
-        // Without full access only qb is loaded. Each load saves its own warning record.
-        if (Options.AppEnvironment.HasFullAccess() || radioButton.Equals((object) this.qb))
+        // Without full access only extraRadio1 is loaded. Each load saves its own warning record.
+        if (Options.AppEnvironment.HasFullAccess() || radioButton.Equals((object) this.extraRadio1))
         {
           this.ClearTournamentChecks();
           radioButton.Checked = true;
@@ -283,7 +283,7 @@ namespace App.ColumnGrid
       this.ResetButtons();
       this.ClearStakeChecks();
       this.ClearTournamentChecks();
-      foreach (BorderedLabel button in this.RcBv1BCHtn)
+      foreach (BorderedLabel button in this.buttons)
       {
         button.BackColor = Color.White;
         button.ForeColor = Color.Black;
@@ -291,13 +291,13 @@ namespace App.ColumnGrid
         button.Refresh();
       }
       this.qf.Text = "";
-      this.DIIvIkyiPk.Text = "";
+      this.detailLabel.Text = "";
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal void RefreshHands()
     {
-      this.LoadTournamentStats(false, this.qt, this.DateRangeCombo.Text.Equals(StringTable.StringTable.Get(133652)), this.qu.IncludeTime, this.qu.Period, this.qu.RangeStart, this.qu.RangeEnd);
+      this.LoadTournamentStats(false, this.currentStake, this.DateRangeCombo.Text.Equals(StringTable.StringTable.Get(133652)), this.filterOptions.IncludeTime, this.filterOptions.Period, this.filterOptions.RangeStart, this.filterOptions.RangeEnd);
       // LoadTournamentStats handles its own exceptions, so this flag is always set once the reload
       // returns.
       this.oZTvz9jhAq = true;
@@ -319,20 +319,20 @@ namespace App.ColumnGrid
     {
       LocaleSwitcher.ApplyEnglishCulture();
       this.Cursor = Cursors.WaitCursor;
-      this.lpAvlpgndB.Hide();
+      this.chartLegendLabel.Hide();
       try
       {
-        this.TQ1Mwpgwv.Rows.Clear();
+        this.handGrid.Rows.Clear();
         // Stake radios are cleared, so the grid reflects tournament formats only.
         this.ClearStakeChecks();
         this.ResetButtons();
         // Both result sets are merged. The first call passes false for every second flag of each
         // pair and for the flag after the dates. The second call repeats each checked flag and
         // passes true.
-        List<HandSummary> summaryHands = HandSummary.FilterLeakingHands(this.qt, this.pz.Checked, this.qa.Checked, this.fSIsHWA3Y.Checked, this.ZkI1kwS3e.Checked, this.Qr2Ncc7dN.Checked, this.H3B7NATpW.Checked, this.LQqZ6p6Q9.Checked, this.hp630LyPI.Checked, this.qb.Checked, false, this.Cq0vv5JL1o.Checked, false, this.qd.Checked, false, this.a52jrXjAK.Checked, false, optionSelected, includeTime, period, fromDate, toDate, false, null);
-        summaryHands.AddRange((IEnumerable<HandSummary>) HandSummary.FilterLeakingHands(this.qt, this.pz.Checked, this.qa.Checked, this.fSIsHWA3Y.Checked, this.ZkI1kwS3e.Checked, this.Qr2Ncc7dN.Checked, this.H3B7NATpW.Checked, this.LQqZ6p6Q9.Checked, this.hp630LyPI.Checked, this.qb.Checked, this.qb.Checked, this.Cq0vv5JL1o.Checked, this.Cq0vv5JL1o.Checked, this.qd.Checked, this.qd.Checked, this.a52jrXjAK.Checked, this.a52jrXjAK.Checked, optionSelected, includeTime, period, fromDate, toDate, true, null));
+        List<HandSummary> summaryHands = HandSummary.FilterLeakingHands(this.currentStake, this.handTypeAllRadio.Checked, this.handTypeRaiseRadio.Checked, this.handTypeCallRadio.Checked, this.handTypeSqueezeRadio.Checked, this.handTypeThreeBetRadio.Checked, this.handTypeFourBetRadio.Checked, this.handTypeLimpRadio.Checked, this.handTypeBlindRadio.Checked, this.extraRadio1.Checked, false, this.extraRadio2.Checked, false, this.extraRadio3.Checked, false, this.extraRadio4.Checked, false, optionSelected, includeTime, period, fromDate, toDate, false, null);
+        summaryHands.AddRange((IEnumerable<HandSummary>) HandSummary.FilterLeakingHands(this.currentStake, this.handTypeAllRadio.Checked, this.handTypeRaiseRadio.Checked, this.handTypeCallRadio.Checked, this.handTypeSqueezeRadio.Checked, this.handTypeThreeBetRadio.Checked, this.handTypeFourBetRadio.Checked, this.handTypeLimpRadio.Checked, this.handTypeBlindRadio.Checked, this.extraRadio1.Checked, this.extraRadio1.Checked, this.extraRadio2.Checked, this.extraRadio2.Checked, this.extraRadio3.Checked, this.extraRadio3.Checked, this.extraRadio4.Checked, this.extraRadio4.Checked, optionSelected, includeTime, period, fromDate, toDate, true, null));
 
-        foreach (BorderedLabel button in this.RcBv1BCHtn)
+        foreach (BorderedLabel button in this.buttons)
         {
           button.BackColor = Color.White;
           button.ForeColor = Color.Black;
@@ -378,9 +378,9 @@ namespace App.ColumnGrid
               0.0,
               0.0
             };
-            // A key is only created for hole cards in B5Tv7koMYF. Hands with any other cards are
+            // A key is only created for hole cards in cellIds. Hands with any other cards are
             // dropped and do not count towards num1 or num2.
-            if (this.B5Tv7koMYF.Contains(summaryHand.HoleCards))
+            if (this.cellIds.Contains(summaryHand.HoleCards))
             {
               numArray2[2] = (double) (summaryHand.IsArchived ? 2 : 1);
               numArray2[3] = summaryHand.IsArchived ? 0.0 : (double) summaryHand.NetAmountWon;
@@ -398,8 +398,8 @@ namespace App.ColumnGrid
         foreach (DictionaryEntry dictionaryEntry in hashtable)
         {
           int index;
-          // B5Tv7koMYF and RcBv1BCHtn are index-aligned, so a key's position picks its grid cell.
-          if ((index = this.B5Tv7koMYF.IndexOf(((object) dictionaryEntry.Key).ToString())) != -1)
+          // cellIds and buttons are index-aligned, so a key's position picks its grid cell.
+          if ((index = this.cellIds.IndexOf(((object) dictionaryEntry.Key).ToString())) != -1)
           {
             double[] numArray = dictionaryEntry.Value as double[];
             int num6 = (int) numArray[0];
@@ -408,7 +408,7 @@ namespace App.ColumnGrid
             double num9 = numArray[3];
             double num10 = numArray[4];
             double num11 = numArray[5];
-            BorderedLabel button = this.RcBv1BCHtn[index];
+            BorderedLabel button = this.buttons[index];
             Color color = Color.FromArgb(170, 215, 189);
             button.ForeColor = Color.Black;
             // Blue means both live and archived hands won, and black means both lost. Light red
@@ -459,7 +459,7 @@ namespace App.ColumnGrid
       });
         // Each tournament radio maps to a warning slot from 9 to 12. With none checked the value
         // is 0 and no record is saved.
-        int num12 = this.qb.Checked ? 9 : (this.Cq0vv5JL1o.Checked ? 10 : (this.qd.Checked ? 11 : (this.a52jrXjAK.Checked ? 12 : 0)));
+        int num12 = this.extraRadio1.Checked ? 9 : (this.extraRadio2.Checked ? 10 : (this.extraRadio3.Checked ? 11 : (this.extraRadio4.Checked ? 12 : 0)));
         if (num12 != 0)
         {
           AdviceStorage.WarningRecord record = new AdviceStorage.WarningRecord(num12, num3, bigBlindsPer100);
