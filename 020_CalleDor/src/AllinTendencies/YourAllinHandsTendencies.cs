@@ -99,8 +99,8 @@ namespace AllinTendencies
                 {
                     // The dialog's text is refreshed first so the label it exposes matches the new
                     // language.
-                    dateSelectionForm.pBZ6eSL96s();
-                    DateLimitControl.Text = dateSelectionForm.akyIiFfsJJ;
+                    dateSelectionForm.RefreshInfos();
+                    DateLimitControl.Text = dateSelectionForm.FilterText;
                 }
             }
         }
@@ -248,7 +248,7 @@ namespace AllinTendencies
             // Limits index 0 is passed as containsMain. The position string is taken from
             // positionNames by TimeFilter's index, so TimeFilter must have a selection; an index
             // of -1 would throw here.
-            ShowRow(false, filterProfile, dateSelectionForm.N9KIBFE8hV, dateSelectionForm.QeOIYlR3fN, Limits.SelectedIndex == 0, dateSelectionForm.pY7IMtT53D, dateSelectionForm.OWkICvAkfF, dateSelectionForm.E0pI5yTVLo, positionNames[TimeFilter.SelectedIndex]);
+            ShowRow(false, filterProfile, dateSelectionForm.GameType, dateSelectionForm.ShowAll, Limits.SelectedIndex == 0, dateSelectionForm.Is5Max, dateSelectionForm.dtrFrom, dateSelectionForm.dtrTo, positionNames[TimeFilter.SelectedIndex]);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -415,7 +415,7 @@ namespace AllinTendencies
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void ApplyFilterChange()
         {
-            dateSelectionForm.LqO6My39dj();
+            dateSelectionForm.FillFilterFromDefault();
             RefreshDateLimitLabel();
         }
 
@@ -426,17 +426,17 @@ namespace AllinTendencies
             {
                 // When this flag is set, the range covers everything from a fixed early date
                 // through tomorrow, so hands from today are included.
-                if (dateSelectionForm.QeOIYlR3fN)
+                if (dateSelectionForm.ShowAll)
                 {
                     LocalTimeStart = new DateTime(1970, 1, 10);
                     LocalTimeEnd = DateTime.Today.AddDays(1);
-                    DateLimitControl.Text = dateSelectionForm.akyIiFfsJJ;
+                    DateLimitControl.Text = dateSelectionForm.FilterText;
                 }
                 else
                 {
-                    LocalTimeStart = dateSelectionForm.OWkICvAkfF;
-                    LocalTimeEnd = dateSelectionForm.E0pI5yTVLo;
-                    DateLimitControl.Text = dateSelectionForm.akyIiFfsJJ;
+                    LocalTimeStart = dateSelectionForm.dtrFrom;
+                    LocalTimeEnd = dateSelectionForm.dtrTo;
+                    DateLimitControl.Text = dateSelectionForm.FilterText;
                 }
 
                 var len = DateLimitControl.Text.Length;
@@ -523,9 +523,9 @@ namespace AllinTendencies
 
             if (Limits.SelectedIndex == 2)
             {
-                var dialog = new DateRangeDialog(PlayerProfile.VdhBRF8a99(dateSelectionForm.QeOIYlR3fN,
-                    dateSelectionForm.OWkICvAkfF, dateSelectionForm.E0pI5yTVLo, dateSelectionForm.N9KIBFE8hV,
-                    dateSelectionForm.PWrIlYDZpK, dateSelectionForm.pY7IMtT53D));
+                var dialog = new DateRangeDialog(PlayerProfile.VdhBRF8a99(dateSelectionForm.ShowAll,
+                    dateSelectionForm.dtrFrom, dateSelectionForm.dtrTo, dateSelectionForm.GameType,
+                    dateSelectionForm.LastHands, dateSelectionForm.Is5Max));
                 // On cancel, the previous index is restored with the handler detached. Without
                 // that, the reset would rerun this handler and reopen or refresh.
                 if (dialog.IsDisposed || dialog.ShowDialog() != DialogResult.OK)
@@ -951,7 +951,7 @@ namespace AllinTendencies
 
                     // The query uses the same filters as RefreshStats, plus the position key for
                     // TimeFilter's index and two values from the clicked hand.
-                    var originalHands = HandRecord.GetPreflopStartingHandsUnGroup(filterProfile, dateSelectionForm.N9KIBFE8hV, dateSelectionForm.QeOIYlR3fN, Limits.SelectedIndex == 0, dateSelectionForm.pY7IMtT53D, dateSelectionForm.OWkICvAkfF, dateSelectionForm.E0pI5yTVLo, positionNames[TimeFilter.SelectedIndex], row.FromPosition, row.HoleCardsString);
+                    var originalHands = HandRecord.GetPreflopStartingHandsUnGroup(filterProfile, dateSelectionForm.GameType, dateSelectionForm.ShowAll, Limits.SelectedIndex == 0, dateSelectionForm.Is5Max, dateSelectionForm.dtrFrom, dateSelectionForm.dtrTo, positionNames[TimeFilter.SelectedIndex], row.FromPosition, row.HoleCardsString);
 
                     // The grid is rebuilt from scratch on each click.
                     dataGridView5.Rows.Clear();
