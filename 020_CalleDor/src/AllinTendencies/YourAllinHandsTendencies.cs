@@ -168,9 +168,9 @@ namespace AllinTendencies
 
             // The header line is drawn only when asked for and when GetRegisteredMail yields a
             // value; it sits 24 px below the title.
-            if (header && CalleDor.@_.Mainf.LAUdWN7A8g.GetRegisteredMail() != null)
+            if (header && CalleDor.@_.Mainf.instance.GetRegisteredMail() != null)
             {
-                text = CalleDor.@_.Mainf.LAUdWN7A8g.GetRegisteredMail();
+                text = CalleDor.@_.Mainf.instance.GetRegisteredMail();
                 fsize = i.MeasureString(text, subTitleFont);
                 i.DrawString(text, subTitleFont, Brushes.White, 100 + (t.Width - 100) / 2 - fsize.Width / 2f, 89f);
             }

@@ -278,7 +278,7 @@ namespace GradeReports
                           (raise ? statsOutput.icl19aKXFW : statsOutput.jvW1QJbsKr);
 			// The score must be stored before EstimateRiskScore runs, because that method averages
 			// its band result with S81KYI5dDK.
-			int score = AppRuntime.Mainf.sqRgUPlJiD((float)statsOutput.Ej4KMOeTYO, (float)firstLimit, (float)secondLimit, buildup_player);
+			int score = AppRuntime.Mainf.GetMultiplierIndex((float)statsOutput.Ej4KMOeTYO, (float)firstLimit, (float)secondLimit, buildup_player);
 			statsOutput.S81KYI5dDK = score;
 			float riskScore = EstimateRiskScore(statsOutput);
 			statsOutput.Di1Kk1dYdp = riskScore;
@@ -469,7 +469,7 @@ namespace GradeReports
 			// as activated are skipped to avoid duplicates.
 			foreach (int activated_t in station.AO91NIvpoA)
 			{
-				itemList.Items.Add(AppRuntime.Mainf.EaYWc3DLOZ[activated_t + 1]);
+				itemList.Items.Add(AppRuntime.Mainf.stepNames[activated_t + 1]);
 			}
 			foreach (int deactivated_t in station.jAb1UVXQ6n)
 			{
@@ -477,7 +477,7 @@ namespace GradeReports
 				{
 				}
 				else
-					itemList.Items.Add(AppRuntime.Mainf.EaYWc3DLOZ[deactivated_t + 1]);
+					itemList.Items.Add(AppRuntime.Mainf.stepNames[deactivated_t + 1]);
 			}
 			// Positions and heights are captured before the panels are moved so the two-panel
 			// layout can reuse the secondary panel's height.
@@ -649,7 +649,7 @@ namespace GradeReports
 			ListBox dropdown = sender as ListBox;
 			if (!(dropdown.SelectedIndex < 0))
 			{
-				AppRuntime.Mainf.teAWpwyuRh.RunFilter(itemList.Text);
+				AppRuntime.Mainf.instance.RunFilter(itemList.Text);
 			}
 		}
 
@@ -663,7 +663,7 @@ namespace GradeReports
 			// action name.
 			if (!isDemo && (sender as DevComponents.DotNetBar.PanelEx).Text.ToLower().Trim().EndsWith(StringTable.o5Ga6BgERqv(8082)))
 				actionName = StringTable.o5Ga6BgERqv(8106);
-			AppRuntime.Mainf.yl9gGgrETH(actionName);
+			AppRuntime.Mainf.OpenItem(actionName);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

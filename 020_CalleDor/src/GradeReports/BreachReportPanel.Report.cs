@@ -142,7 +142,7 @@ namespace GradeReports
 			graphics.DrawString(text, titleFont, Brushes.White, (float)(int)Math.Round(540.0 - (double)graphics.MeasureString(text, titleFont).Width / 2.0), 65f);
 			if (showRegisteredMail)
 			{
-				text = AppRuntime.Mainf.teAWpwyuRh.GetRegisteredMail();
+				text = AppRuntime.Mainf.instance.GetRegisteredMail();
 				graphics.DrawString(text, mailFont, Brushes.White, (float)(int)Math.Round(540.0 - (double)graphics.MeasureString(text, mailFont).Width / 2.0), 89f);
 			}
 			int boxX = 415;

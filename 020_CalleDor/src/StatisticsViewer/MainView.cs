@@ -404,7 +404,7 @@ namespace StatisticsViewer
             IsSixMaxGame = settings.GameType6Max;
             TooltipsEnabled = settings.ShowTooltips;
 
-            ShellLauncher.Mainf.dUPDpBWgFx.yFvajFsoul();
+            ShellLauncher.Mainf.instance.yFvajFsoul();
 
             ShellLauncher.Logger.aaD6UGI7mp(StringResources.Rq5rrkZBEpY(269306));
 
@@ -513,7 +513,7 @@ namespace StatisticsViewer
 
                     // Each stage marks its step number (2 to 8) and posts a message before the
                     // work starts. DoEvents keeps this window painting between the blocking calls.
-                    ShellLauncher.Mainf.dUPDpBWgFx.euuaIXAhLP(2, true);
+                    ShellLauncher.Mainf.instance.RunStep(2, true);
                     // This blocks until the progress thread has assigned progressForm.
                     ShowProgressMessage(StringResources.Rq5rrkZBEpY(269952));
                     Application.DoEvents();
@@ -524,7 +524,7 @@ namespace StatisticsViewer
 
                     Thread.Sleep(1000);
 
-                    ShellLauncher.Mainf.dUPDpBWgFx.euuaIXAhLP(3, true);
+                    ShellLauncher.Mainf.instance.RunStep(3, true);
                     ShowProgressMessage(StringResources.Rq5rrkZBEpY(270006));
                     Application.DoEvents();
 
@@ -532,7 +532,7 @@ namespace StatisticsViewer
 
                     Application.DoEvents();
 
-                    ShellLauncher.Mainf.dUPDpBWgFx.euuaIXAhLP(4, true);
+                    ShellLauncher.Mainf.instance.RunStep(4, true);
                     ShowProgressMessage(StringResources.Rq5rrkZBEpY(270060));
                     Application.DoEvents();
 
@@ -540,7 +540,7 @@ namespace StatisticsViewer
 
                     Application.DoEvents();
 
-                    ShellLauncher.Mainf.dUPDpBWgFx.euuaIXAhLP(5, true);
+                    ShellLauncher.Mainf.instance.RunStep(5, true);
                     ShowProgressMessage(StringResources.Rq5rrkZBEpY(270114));
                     Application.DoEvents();
 
@@ -554,7 +554,7 @@ namespace StatisticsViewer
                     {
                         ProcessingHub.ProcessingService.pkY24dTCn5 = true;
 
-                        ShellLauncher.Mainf.dUPDpBWgFx.euuaIXAhLP(6, true);
+                        ShellLauncher.Mainf.instance.RunStep(6, true);
                         ShowProgressMessage(StringResources.Rq5rrkZBEpY(270168));
                         Application.DoEvents();
 
@@ -564,15 +564,15 @@ namespace StatisticsViewer
 
                         Application.DoEvents();
 
-                        ShellLauncher.Mainf.dUPDpBWgFx.euuaIXAhLP(7, true);
+                        ShellLauncher.Mainf.instance.RunStep(7, true);
                         ShowProgressMessage(StringResources.Rq5rrkZBEpY(270222));
                         Application.DoEvents();
 
-                        ShellLauncher.Mainf.dUPDpBWgFx.Ss6aWIoYZi(session, gameName, sixMax, rebuild, allGames, fromDate, toDate);
+                        ShellLauncher.Mainf.instance.Ss6aWIoYZi(session, gameName, sixMax, rebuild, allGames, fromDate, toDate);
 
                         Application.DoEvents();
 
-                        ShellLauncher.Mainf.dUPDpBWgFx.euuaIXAhLP(8, true);
+                        ShellLauncher.Mainf.instance.RunStep(8, true);
                         ShowProgressMessage(StringResources.Rq5rrkZBEpY(270276));
                         Application.DoEvents();
 
@@ -607,7 +607,7 @@ namespace StatisticsViewer
                     Application.DoEvents();
 
                     // Step 1 is marked last, after all analysis steps are done.
-                    ShellLauncher.Mainf.dUPDpBWgFx.euuaIXAhLP(1, true);
+                    ShellLauncher.Mainf.instance.RunStep(1, true);
 
                     Application.DoEvents();
 
@@ -733,7 +733,7 @@ namespace StatisticsViewer
 
         private void panel6_Click(object sender, EventArgs e)
         {
-            ShellLauncher.Mainf.dUPDpBWgFx.YelaQgsoTA();
+            ShellLauncher.Mainf.instance.YelaQgsoTA();
         }
 
         internal void RefreshSessionList()
@@ -853,7 +853,7 @@ namespace StatisticsViewer
 
         private void btnLeak2_OnChartSelection(object sender, EventArgs e)
         {
-            ShellLauncher.Mainf.dUPDpBWgFx.YelaQgsoTA();
+            ShellLauncher.Mainf.instance.YelaQgsoTA();
         }
 
         private void numMinHands_ValueChanged(object sender, EventArgs e)
@@ -877,7 +877,7 @@ namespace StatisticsViewer
             // action beyond the step reset.
             int themeBtn = (int)pc_WhatWeDo.Tag;
 
-            ShellLauncher.Mainf.dUPDpBWgFx.euuaIXAhLP(themeBtn, false);
+            ShellLauncher.Mainf.instance.RunStep(themeBtn, false);
 
             if (themeBtn == 2 || themeBtn == 3)
             {
@@ -929,7 +929,7 @@ namespace StatisticsViewer
 
         private void resizeLayout(object sender, EventArgs e)
         {
-            ShellLauncher.Mainf.dUPDpBWgFx.UejaYNqn8F();
+            ShellLauncher.Mainf.instance.UejaYNqn8F();
         }
 
         private void enableControls(bool yes)
@@ -1060,7 +1060,7 @@ namespace StatisticsViewer
                 if (!previousLanguage.Equals(settingsDialog.rIf4lhO2JV))
                 {
                     Localizer.ibBwEbHZCS(settingsDialog.rIf4lhO2JV);
-                    ShellLauncher.Mainf.dUPDpBWgFx.yFvajFsoul();
+                    ShellLauncher.Mainf.instance.yFvajFsoul();
                 }
                 selectedSession = settingsDialog.D0y4mgFfo9;
                 // Changing the session shows the game type selector only for the all-sessions

@@ -309,7 +309,7 @@ namespace App.Forms
 			double rangeBottom = (primary ? query.JmteXyNGO : query.snlAwP1g2);
 			string text = ((primary ? query.HT7NNaLgk : query.edYXZu3Zv)).ToString();
 			text = text + StringTable.StringTable.G5uvKZJvJ(138870) + (primary ? query.uWMVPMCiE : query.FWvh5Tk1L);
-			int flop = Mainf.eb((float)query.Yqgvjj4kBZ, (float)lowerBound, (float)upperBound, text);
+			int flop = Mainf.GetMultiplierIndex((float)query.Yqgvjj4kBZ, (float)lowerBound, (float)upperBound, text);
 			query.TCMvgJ8j3r = flop;
 			float weight = ComputeWeight(query);
 			query.NQDv6kllnY = weight;

@@ -26,16 +26,12 @@ namespace CalleDor._
 	{
 		private IContainer components;
 		internal static Mainf instance, MainWindow;
-		internal static Mainf dUPDpBWgFx => instance;
-		internal static Mainf teAWpwyuRh => instance;
-		internal static Mainf LAUdWN7A8g => instance;
 		internal static int currentVersion;
 		internal static DateTime currentVersionReleaseDate;
 		internal static string currentVersionStr, DefaultText, LHfile, FilterReadError, LastDebugFunction;
 		public static string HEMConfigPathForTester;
 		internal static string[] stepNames;
 		internal static string[] Step7Filters => stepNames;
-		internal static string[] EaYWc3DLOZ => stepNames;
 		internal static PeriodSelection.Forms.PeriodSelectionForm Session;
 		internal static ExportOptions.ExportOptionsDialog Tracking;
 		internal static BrowserHost.BrowserForm textViewer;
@@ -71,30 +67,12 @@ namespace CalleDor._
 		private Control tbChanceToCloseActionMarker => getVoteBackButton;
 		private Control datPathLabel => notesTextLabel;
 		private Label lblInitiatingPlayerName => genMessageLabel;
-		private Label Lekv7JwaBs => genMessageLabel;
 		private DataGridView dgV_2_HUDs => resultsGrid;
-		private Control cv => statPreviewPanel;
-		private Control vAIbXTcMsT => previewListControl;
 		private UCStep1New gLpJbvERUF => step1Control;
-		private StakeHistoryPanel mOPbLmhTi3 => stakeHistoryPanel;
-		private GridPanel aytbuMyctp => gridPanel;
-		private Control eVcbs8VpI9 => statsPanel;
 		private Control dl => step8Control;
-		private HandHistoryPanel gnVv0aXLuU => handHistoryPanel;
-		private Control WAWbRYhjQ7 => step4Panel;
-		private Control Kq4vBJSJbb => handsGrid;
-		private Control ebBvWiCyxx => advicePanel;
-		private Control TAQbE1xnbH => step1Button;
-		private Control Dembb2m9Pp => step3Button;
 		private Control db => step5Button;
-		private Control DHKvCYb7VT => step9LockedPicture;
-		private Control DXGvQuXwYq => step7LockedPicture;
 		private Control cy => step5LockedPicture;
-		private Control WWtvlP55aY => step4LockedPicture;
-		private Control LJdvXyKhtC => step3UnlockedPicture;
-		private Control pbYvL5NZNn => infoPicture;
 		private Control dc => closePicture;
-		private Control YLkbSywwLu => lockMenuButton;
 		private List<string> m_HandRangeHands = new List<string>(), m_BorderlineRangeHands = new List<string>(), m_ReasonableRangeHands = new List<string>();
 		private List<string> m_CALCULATE_Hand_RangeHands, m_CALCULATE_Borderline_RangeHands, m_CALCULATE_Reasonable_RangeHands;
 
@@ -102,14 +80,10 @@ namespace CalleDor._
 		private static extern IntPtr GetForegroundWindow();
 
 		internal static int GetScore(float stat, float avg, float lowerBound, string instruction) => GetMultiplierIndex(stat, avg, lowerBound, instruction);
-		internal static int eb(float stat, float avg, float lowerBound, string instruction) => GetMultiplierIndex(stat, avg, lowerBound, instruction);
-		internal static int sqRgUPlJiD(float stat, float avg, float lowerBound, string instruction) => GetMultiplierIndex(stat, avg, lowerBound, instruction);
 		internal static int RateValue(float stat, float avg, float lowerBound, string instruction) => GetMultiplierIndex(stat, avg, lowerBound, instruction);
 		internal static void OpenBrowser(string url) => OpenItem(url);
-		internal static void yl9gGgrETH(string url) => OpenItem(url);
 		private void OpenLink(string url) => System.Diagnostics.Process.Start(url);
 		internal string[] GetFiltersTitles() => stepNames;
-		internal string[] Gci12HGAy() => GetFiltersTitles();
 		internal string[] GetLeakNames() => GetFiltersTitles();
 		private UCStep1New VersionTracker => step1Control;
 		// The readable step screens that UCStep1's complete analysis and DefaultFilter drive through their instances; the designer
@@ -133,7 +107,6 @@ namespace CalleDor._
 		internal _5Limit.UCStep4 UCStep4 => _5Limit.UCStep4.instance;
 		internal UCStep5 UCStep5 => _5.UCStep5.instance;
 		private void NuHGJ03nD() => FreeDBAccessBlock();
-		private bool TBMLF2Dp4(string htmlDesc, string handHistory, int style, int statIndex) => SaveLog(htmlDesc, handHistory, style, statIndex);
 
 		private void OnStep1Load(object sender, EventArgs e)
 		{
@@ -150,7 +123,6 @@ namespace CalleDor._
 			ShowView(step, silent, silent);
 		}
 		internal void ShowStep(int step, bool silent) => RunStep(step, silent);
-		internal void euuaIXAhLP(int step, bool silent) => RunStep(step, silent);
 		internal void ShowOptions() => CheckForUpdatesManually();
 		internal void ShowAdvanced() => OpenMembersArea();
 		internal void ApplyLanguage() => RefreshAll();

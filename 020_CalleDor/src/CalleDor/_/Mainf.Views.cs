@@ -85,20 +85,20 @@ namespace CalleDor._
             }
             else
             {
-                ((Control)Kq4vBJSJbb).Refresh();
+                ((Control)handsGrid).Refresh();
                 ZqvJt4qSxs = modeComboBox.SelectedIndex;
                 if (modeComboBox.SelectedIndex != 0)
                 {
                     handsGrid.Show();
                     RefreshStepView();
                     var stepName = FormatStepName(modeComboBox.SelectedIndex);
-                    TBMLF2Dp4(null, stepName, 7, modeComboBox.SelectedIndex);
+                    SaveLog(null, stepName, 7, modeComboBox.SelectedIndex);
                 }
                 else
                 {
                     // Index 0 uses entry 6 of OFrJqeCljl, which is the same entry ShowView uses
                     // for view 7 (view - 1).
-                    TBMLF2Dp4(null, OFrJqeCljl[6], 7, modeComboBox.SelectedIndex);
+                    SaveLog(null, OFrJqeCljl[6], 7, modeComboBox.SelectedIndex);
                     handsGrid.Hide();
                     ((Control)detailGrid).Hide();
                 }
@@ -202,11 +202,11 @@ namespace CalleDor._
                 {
                     if (view == 5)
                     {
-                        aytbuMyctp.RefreshHands();
+                        gridPanel.RefreshHands();
                     }
                     else if (view == 9)
                     {
-                        gnVv0aXLuU.ShowFilterDialog();
+                        handHistoryPanel.ShowFilterDialog();
                     }
                 }
                 else
@@ -215,18 +215,18 @@ namespace CalleDor._
                     // Layout is suspended while panels are toggled and resumed once all visibility
                     // is set.
                     SuspendLayout();
-                    cv.SuspendLayout();
+                    statPreviewPanel.SuspendLayout();
                     SetPanelsVisible(false);
-                    cv.Hide();
-                    vAIbXTcMsT.Hide();
+                    statPreviewPanel.Hide();
+                    previewListControl.Hide();
                     gLpJbvERUF.Hide();
-                    aytbuMyctp.Hide();
-                    gnVv0aXLuU.Hide();
-                    eVcbs8VpI9.Hide();
+                    gridPanel.Hide();
+                    handHistoryPanel.Hide();
+                    statsPanel.Hide();
                     dl.Hide();
-                    mOPbLmhTi3.Hide();
+                    stakeHistoryPanel.Hide();
                     sessionController.Hide();
-                    ((Control)ebBvWiCyxx).Visible = !(view == 1 || view == 2 || view == 3 || view == 4 || view == 5 || view == 6 || view == 8 || view == 9);
+                    ((Control)advicePanel).Visible = !(view == 1 || view == 2 || view == 3 || view == 4 || view == 5 || view == 6 || view == 8 || view == 9);
                     stakeLabel.Visible = view != 7;
                     dataLabel.Visible = view != 7;
                     statusLabel.Visible = view != 7;
@@ -247,57 +247,57 @@ namespace CalleDor._
                     SetPanelsVisible(false);
                     if (view == 3)
                     {
-                        cv.BringToFront();
-                        cv.Show();
+                        statPreviewPanel.BringToFront();
+                        statPreviewPanel.Show();
                     }
                     else
                     {
-                        cv.Hide();
+                        statPreviewPanel.Hide();
                     }
                     if (view == 2)
                     {
-                        vAIbXTcMsT.BringToFront();
-                        vAIbXTcMsT.Show();
+                        previewListControl.BringToFront();
+                        previewListControl.Show();
                     }
                     else
                     {
-                        vAIbXTcMsT.Hide();
+                        previewListControl.Hide();
                     }
                     if (view == 9)
                     {
-                        gnVv0aXLuU.BringToFront();
-                        gnVv0aXLuU.Show();
+                        handHistoryPanel.BringToFront();
+                        handHistoryPanel.Show();
                     }
                     else
                     {
-                        gnVv0aXLuU.Hide();
+                        handHistoryPanel.Hide();
                     }
 
                     if (view == 5)
                     {
-                        aytbuMyctp.BringToFront();
-                        aytbuMyctp.Show();
+                        gridPanel.BringToFront();
+                        gridPanel.Show();
                         // The view-5 load is skipped when vreJIimWts or afterChange is set.
                         if (!(vreJIimWts || afterChange))
                         {
                             // Pending messages are pumped so the shown panel paints before the
                             // load runs.
                             Application.DoEvents();
-                            aytbuMyctp.RefreshHands();
+                            gridPanel.RefreshHands();
                         }
                     }
                     else
                     {
-                        aytbuMyctp.Hide();
+                        gridPanel.Hide();
                     }
                     if (view == 6)
                     {
-                        eVcbs8VpI9.BringToFront();
-                        eVcbs8VpI9.Show();
+                        statsPanel.BringToFront();
+                        statsPanel.Show();
                     }
                     else
                     {
-                        eVcbs8VpI9.Hide();
+                        statsPanel.Hide();
                     }
 
                     if (view == 8)
@@ -312,44 +312,44 @@ namespace CalleDor._
 
                     if (view == 4)
                     {
-                        mOPbLmhTi3.BringToFront();
-                        mOPbLmhTi3.Show();
+                        stakeHistoryPanel.BringToFront();
+                        stakeHistoryPanel.Show();
                         Application.DoEvents();
                         if (!(nQtJxwVnDn || afterChange))
                         {
-                            mOPbLmhTi3.RefreshAnalysis();
+                            stakeHistoryPanel.RefreshAnalysis();
                         }
                     }
                     else
                     {
-                        mOPbLmhTi3.Hide();
+                        stakeHistoryPanel.Hide();
                     }
                     sessionLabel.Visible = view == 10;
                     playerLabel.Visible = Options.AppEnvironment.F9XwIJnus() && view == 10;
                     handLabel.Visible = view == 1 && Options.AppEnvironment.F9XwIJnus();
                     modeComboBox.Visible = view == 7;
-                    ((Control)WAWbRYhjQ7).Hide();
+                    ((Control)step4Panel).Hide();
                     ((Control)detailGrid).Hide();
                     if (view == 7)
                     {
                         modeComboBox.SelectedIndex = 0;
-                        ((Control)WAWbRYhjQ7).BringToFront();
-                        ((Control)WAWbRYhjQ7).Show();
+                        ((Control)step4Panel).BringToFront();
+                        ((Control)step4Panel).Show();
                         // With arguRefresh set, a programmatic call does not run the step handler
-                        // and does not call TBMLF2Dp4 below.
+                        // and does not call SaveLog below.
                         if (!arguRefresh)
                         {
                             OnStepSelectionChanged(modeComboBox, null);
                         }
                     }
                     ResumeLayout(true);
-                    cv.ResumeLayout(true);
+                    statPreviewPanel.ResumeLayout(true);
                     if (view == 7)
                     {
                         if (!arguRefresh)
                         {
                             // OFrJqeCljl is indexed by view - 1, so view must be at least 1.
-                            TBMLF2Dp4(null, OFrJqeCljl[view - 1], 7, modeComboBox.SelectedIndex);
+                            SaveLog(null, OFrJqeCljl[view - 1], 7, modeComboBox.SelectedIndex);
                         }
                     }
                     else
@@ -358,17 +358,17 @@ namespace CalleDor._
                         {
                             // Views from 8 upward are shifted down by one for the third argument,
                             // so view 10 passes 9. Only views outside 1 to 9 reach this call.
-                            TBMLF2Dp4(null, OFrJqeCljl[view - 1], view >= 8 ? view - 1 : view, -1);
+                            SaveLog(null, OFrJqeCljl[view - 1], view >= 8 ? view - 1 : view, -1);
                         }
                     }
                     UpdateTitle(view);
                     if (view == 9)
                     {
 						Application.DoEvents();
-                        mamJjlED3I = gnVv0aXLuU.ShowFilterDialog();
+                        mamJjlED3I = handHistoryPanel.ShowFilterDialog();
                     }
-                    TAQbE1xnbH.Visible = view == 1;
-                    Dembb2m9Pp.Visible = view == 1;
+                    step1Button.Visible = view == 1;
+                    step3Button.Visible = view == 1;
                     db.Visible = view == 1;
                     Application.DoEvents();
                     // The current view is recorded only after the layout finishes. The same-view
@@ -383,7 +383,7 @@ namespace CalleDor._
         private void UpdateTitle(int view)
         {
             // BuildInfoLines is indexed by view - 1, so view must be at least 1.
-            this.Lekv7JwaBs.Text = BuildInfoLines()[view - 1];
+            this.genMessageLabel.Text = BuildInfoLines()[view - 1];
         }
 
         private void OnOpenWebsiteClick(object sender, EventArgs e)
@@ -419,20 +419,20 @@ namespace CalleDor._
             browserForm.TopMost = true;
             browserForm.Show();
             browserForm.ShowResults(vc0JAYrwMs, rxBJiTGXKM, false);
-            TBMLF2Dp4(rxBJiTGXKM, vc0JAYrwMs, 0, 0);
+            SaveLog(rxBJiTGXKM, vc0JAYrwMs, 0, 0);
             browserForm.TopMost = false;
         }
 
         private void SetPanelsVisible(bool visible)
         {
-            DHKvCYb7VT.Visible = visible;
-            ((Control)DXGvQuXwYq).Visible = visible;
+            step9LockedPicture.Visible = visible;
+            ((Control)step7LockedPicture).Visible = visible;
             cy.Visible = visible;
-            WWtvlP55aY.Visible = visible;
-            ((Control)LJdvXyKhtC).Visible = visible;
-            pbYvL5NZNn.Visible = visible;
+            step4LockedPicture.Visible = visible;
+            ((Control)step3UnlockedPicture).Visible = visible;
+            infoPicture.Visible = visible;
             dc.Visible = visible;
-            YLkbSywwLu.Visible = visible;
+            lockMenuButton.Visible = visible;
         }
 
         private void OnNoOpClick(object sender, EventArgs e)
