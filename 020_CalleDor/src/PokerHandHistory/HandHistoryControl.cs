@@ -165,7 +165,7 @@ namespace PokerHandHistory
                 // Centres the popup over the summary grid. For example, with a control width of
                 // 930 and a popup width of 200, x = gridX + 465 − 100 = gridX + 365.
                 popup.Location = new Point(gridLocation.X + (this.Width / 2) - (popup.Width / 2), gridLocation.Y + (summaryGrid.Height / 2) - (popup.Height / 2));
-                popup.FqW9DQImpu(true);
+                popup.SetIsSteak(true);
                 popup.Show();
                 popup.Location = new Point(gridLocation.X + (this.Width / 2) - (popup.Width / 2), gridLocation.Y + (summaryGrid.Height / 2) - (popup.Height / 2));
                 // Keeps re-centring and pumping messages until the load clears isLoading, then
