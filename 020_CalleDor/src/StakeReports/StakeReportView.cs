@@ -1048,7 +1048,7 @@ namespace StakeReports
             {
                 FrmDefaultSettings dlg = new FrmDefaultSettings();
                 dlg.ShowDialog();
-                sett = dlg.ao9hgDdpm;
+                sett = dlg.CurrentSettings;
             }
             StakeReportView.resultViewEnabled = sett.ResultViewBB100;
             ExternalWindowHost.EmbeddedWindowHost.isRestricted = sett.SubtitlesOn;

@@ -394,7 +394,7 @@ namespace StatisticsViewer
             {
                 FrmDefaultSettings defaultSettingsForm = new FrmDefaultSettings();
                 defaultSettingsForm.ShowDialog();
-                settings = defaultSettingsForm.EyWKmu6On7;
+                settings = defaultSettingsForm.CurrentSettings;
             }
 
             ResultViewEnabled = settings.ResultViewBB100;

@@ -61,7 +61,5 @@ namespace CalleDor._5
 
         internal LBSettings CurrentSettings => new LBSettings { GameType6Max = rb6Max.Checked, ResultViewBB100 = cbBB100.Checked, Language = ConfigReader.CurrentLanguage };
         internal LBSettings Settings => CurrentSettings;
-        internal LBSettings EyWKmu6On7 => CurrentSettings;
-        internal LBSettings ao9hgDdpm => CurrentSettings;
     }
 }
