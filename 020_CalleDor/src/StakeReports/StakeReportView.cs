@@ -848,8 +848,8 @@ namespace StakeReports
         }
         internal void SaveAndRefreshSettings()
         {
-            // The other panels are rebuilt only when acd returns true.
-            if (LBSettings.acd())
+            // The other panels are rebuilt only when ShouldShowAnalysisOnStartup returns true.
+            if (LBSettings.ShouldShowAnalysisOnStartup())
             {
                 App.Forms.StatsPanel.Instance.BuildStatistics();
                 Dashboard.Views.StatisticsPanel.Instance.RefreshStatistics();
@@ -872,11 +872,11 @@ namespace StakeReports
                 sixMaxMode = sixMaxSwitch.GetIsOn();
                 LoadGameTypes(false, 1, UCStep1New.Instance.Is6Max, UCStep1New.Instance.tq);
                 LBSettings sett = null;
-                sett = LBSettings.acf();
+                sett = LBSettings.LoadAppSettings();
                 if (sett != null)
                 {
                     sett.GameType6Max = sixMaxMode;
-                    sett.h3bJ9lE9d();
+                    sett.SaveAppSettings();
                 }
             }
             else
@@ -1041,7 +1041,7 @@ namespace StakeReports
             if (Options.AppEnvironment.F9XwIJnus())
                 changeStakeButton.Show();
             CalleDor._.Logger.Log("Y3777gjCp");
-            LBSettings sett = LBSettings.acf();
+            LBSettings sett = LBSettings.LoadAppSettings();
             // When no settings are stored, the default-settings dialog supplies them, and the rest
             // of the method uses its result.
             if (sett == null)

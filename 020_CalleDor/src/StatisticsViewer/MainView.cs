@@ -202,7 +202,7 @@ namespace StatisticsViewer
 
         internal void RefreshCachedData()
         {
-            if (LBSettings.hOH0ikL1vV())
+            if (LBSettings.ShouldShowAnalysisOnStartup())
             {
                 ReportHub.BhZJLkfhrb.QubRWQj1Rg();
                 ServiceLocator.ImportService.UkLgQkJKVW();
@@ -386,7 +386,7 @@ namespace StatisticsViewer
             ShellLauncher.Logger.aaD6UGI7mp(StringResources.Rq5rrkZBEpY(269244));
 
             // Load the saved settings, asking for defaults when none exist.
-            LBSettings settings = LBSettings.cq6MrWE4tZ();
+            LBSettings settings = LBSettings.LoadAppSettings();
 
             // With no saved settings, the user picks defaults in a modal dialog, and those values
             // are used from here on.

@@ -47,10 +47,5 @@ namespace CalleDor._5
         internal static bool IsConfigured() => LoadAppSettings() != null;
         internal static bool ShouldShowAnalysisOnStartup() => LoadAppSettings()?.AnalysisOnStartup ?? false;
         internal static LBSettings Load() => LoadAppSettings();
-        internal static LBSettings acf() => LoadAppSettings();
-        internal static LBSettings cq6MrWE4tZ() => LoadAppSettings();
-        internal static bool acd() => ShouldShowAnalysisOnStartup();
-        internal static bool hOH0ikL1vV() => ShouldShowAnalysisOnStartup();
-        internal void h3bJ9lE9d() => SaveAppSettings();
     }
 }
