@@ -191,14 +191,14 @@ namespace PokerHandHistory
             {
                 string[] statNames = Localizer.shjwnY8NjQ(false, false);
                 Hashtable scores = Localizer.CbQwUBOEMJ();
-                List<HandSummary> summaries = HandSummary.R13OcjwqnE(id, useHmFilters, useDateRange, dateFrom, dateTo);
+                List<HandSummary> summaries = HandSummary.GetAllOpponents(id, useHmFilters, useDateRange, dateFrom, dateTo);
                 // Both grids are cleared, so no hand rows remain from a summary that is gone.
                 summaryGrid.Rows.Clear();
                 handsGrid.Rows.Clear();
                 foreach (HandSummary summary in summaries)
                 {
-                    DailyStat dailyStat = summary.xJeOEJA6Kb;
-                    int rowIndex = summaryGrid.Rows.Add(summary.rIqOf4hjUY, summary.zNsOUujlgp, summary.jcAOCpAKDc, summary.gw8OBN5DDj, summary.FMGOn4x9ni, dailyStat.f8kjiLfISe, dailyStat.gyvjzAIuRX, dailyStat.zFfGxoyNUF, dailyStat.RFQGrv9QNi, dailyStat.BJYGgPIkNR, dailyStat.DCaGNfaOSy, dailyStat.Q9IGWOvHv7, dailyStat.S8PGVQeHKP, dailyStat.TvRGumYtwL, dailyStat.mwVGyoF8TT, dailyStat.R9IGbcgC2m, dailyStat.LVoGOkUrDZ, dailyStat.y7PGwOcdvu, dailyStat.s8NGAYqbU1, dailyStat.hi5Gsvlcew, dailyStat.l1KG3eoQmR, dailyStat.mGiG4enrnO, dailyStat.SpsGXwqfGD, dailyStat.uZgGdyvx9M, dailyStat.d90GFtFRVb, dailyStat.mi8GIi7lhx, dailyStat.vTBGotPslb, dailyStat.OGZGPqMSkn, dailyStat.e8HG5W7omq, dailyStat.swcG6Hsp1B, dailyStat.svDGLJRYXv, dailyStat.unKGKt1bXb, dailyStat.XxRGRbi27w, dailyStat.q8yGJspTIt, dailyStat.ocKGaNNiAw, dailyStat.p3cGQQFMVg, dailyStat.QFUGDHSxsw);
+                    DailyStat dailyStat = summary.HemData;
+                    int rowIndex = summaryGrid.Rows.Add(summary.Name, summary.Wins, summary.Losses, summary.LargestLoss, summary.FMGOn4x9ni, dailyStat.f8kjiLfISe, dailyStat.gyvjzAIuRX, dailyStat.zFfGxoyNUF, dailyStat.RFQGrv9QNi, dailyStat.BJYGgPIkNR, dailyStat.DCaGNfaOSy, dailyStat.Q9IGWOvHv7, dailyStat.S8PGVQeHKP, dailyStat.TvRGumYtwL, dailyStat.mwVGyoF8TT, dailyStat.R9IGbcgC2m, dailyStat.LVoGOkUrDZ, dailyStat.y7PGwOcdvu, dailyStat.s8NGAYqbU1, dailyStat.hi5Gsvlcew, dailyStat.l1KG3eoQmR, dailyStat.mGiG4enrnO, dailyStat.SpsGXwqfGD, dailyStat.uZgGdyvx9M, dailyStat.d90GFtFRVb, dailyStat.mi8GIi7lhx, dailyStat.vTBGotPslb, dailyStat.OGZGPqMSkn, dailyStat.e8HG5W7omq, dailyStat.swcG6Hsp1B, dailyStat.svDGLJRYXv, dailyStat.unKGKt1bXb, dailyStat.XxRGRbi27w, dailyStat.q8yGJspTIt, dailyStat.ocKGaNNiAw, dailyStat.p3cGQQFMVg, dailyStat.QFUGDHSxsw);
                     for (int i = 0; i < statNames.Length; i++)
                     {
                         // Each stat name must have an entry in the hashtable. Otherwise score is
@@ -288,7 +288,7 @@ namespace PokerHandHistory
                 CultureProvider.P1XE8S6D5q();
 
 
-                foreach (IHM2PlayerHand hand in summary.ItZOe8dQlZ)
+                foreach (IHM2PlayerHand hand in summary.AllHands)
                 {
                     // Hole cards are always read as two entries. The winner's cards are drawn only
                     // when exactly two are present, and the flop only when exactly three;
