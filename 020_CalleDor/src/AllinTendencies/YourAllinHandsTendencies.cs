@@ -523,7 +523,7 @@ namespace AllinTendencies
 
             if (Limits.SelectedIndex == 2)
             {
-                var dialog = new DateRangeDialog(PlayerProfile.VdhBRF8a99(dateSelectionForm.ShowAll,
+                var dialog = new DateRangeDialog(PlayerProfile.GetAllStakes(dateSelectionForm.ShowAll,
                     dateSelectionForm.dtrFrom, dateSelectionForm.dtrTo, dateSelectionForm.GameType,
                     dateSelectionForm.LastHands, dateSelectionForm.Is5Max));
                 // On cancel, the previous index is restored with the handler detached. Without

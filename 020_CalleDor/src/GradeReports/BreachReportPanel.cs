@@ -236,7 +236,7 @@ namespace GradeReports
                 this.captionLabel.Visible = this.primaryPanel.Visible = this.resultsPanel.Visible = true;
 
                 this.isDemo = bHeroPositionOnline;
-                this.reportTitle = (bPlayerName && OldWayStats != null) ? OldWayStats.Mk8f9BwTfu : StringTable.o5Ga6BgERqv(7596);
+                this.reportTitle = (bPlayerName && OldWayStats != null) ? OldWayStats.NameAndCurrencyAndGameType : StringTable.o5Ga6BgERqv(7596);
 
                 this.promptLabel.Visible = this.countCaption.Visible = this.scoreCaption.Visible = true;
                 this.captionLabel.Show();
@@ -447,7 +447,7 @@ namespace GradeReports
                     // 6 trailing fields. Six results fill 2 + 12 + 6 = 20 slots and leave the rest
                     // null. More than 10 results would run past the end.
                     object[] row = new object[28];
-                    row[0] = (OldWayStats == null) ? StringTable.o5Ga6BgERqv(7828) : OldWayStats.Mk8f9BwTfu;
+                    row[0] = (OldWayStats == null) ? StringTable.o5Ga6BgERqv(7828) : OldWayStats.NameAndCurrencyAndGameType;
                     row[1] = onlineText;
 
                     int ln = 2;
