@@ -854,7 +854,7 @@ namespace StakeReports
                 App.Forms.StatsPanel.Instance.BuildStatistics();
                 Dashboard.Views.StatisticsPanel.Instance.RefreshStatistics();
                 PokerStats.Views.StatsPanel.instance.StartAnalysis();
-                CalleDor._5.UCStep8.bk.ImAZVZm06();
+                CalleDor._5.UCStep8.instance.LoadSavedData();
             }
         }
         private void SelectAllPlayers()
@@ -1203,7 +1203,7 @@ namespace StakeReports
                             CalleDor._.Mainf.instance.OnPageChanged(8, true);
                             UpdateProgress("FillDbWithKOs");
                             Application.DoEvents();
-                            CalleDor._5.UCStep8.bk.jbbqmVqWY(stake, siteName, usesPreset, is6Max, isCustom, from, to);
+                            CalleDor._5.UCStep8.instance.RunStep1CompleteAnalysis(stake, siteName, usesPreset, is6Max, isCustom, from, to);
                             Application.DoEvents();
                         }
                         // With no stake chosen, the key falls back to the first game type name,

@@ -207,7 +207,7 @@ namespace StatisticsViewer
                 ReportHub.BhZJLkfhrb.QubRWQj1Rg();
                 ServiceLocator.ImportService.UkLgQkJKVW();
                 ServiceHub.AnalysisService.VtCF6eTQDm();
-                UCStep8.xyfF47WnWg.CUgdbxULYu();
+                UCStep8.instance.CUgdbxULYu();
             }
         }
 
@@ -576,7 +576,7 @@ namespace StatisticsViewer
                         ShowProgressMessage(StringResources.Rq5rrkZBEpY(270276));
                         Application.DoEvents();
 
-                        UCStep8.xyfF47WnWg.iq7dOLeW08(session, gameName, allGames, sixMax, rebuild, fromDate, toDate);
+                        UCStep8.instance.iq7dOLeW08(session, gameName, allGames, sixMax, rebuild, fromDate, toDate);
 
                         Application.DoEvents();
                     }

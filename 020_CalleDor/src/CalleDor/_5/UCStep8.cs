@@ -14,8 +14,6 @@ namespace CalleDor._5
     {
         internal static UCStep8 instance;
         internal static UCStep8 Instance => instance;
-        internal static UCStep8 bk => instance;
-        internal static UCStep8 xyfF47WnWg => instance;
         private static readonly string[] Streets = { "Preflop", "Flop", "Turn", "River" };
         private readonly DataGridView dgResults = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, ReadOnly = true, RowHeadersVisible = false };
         private readonly Button btQuery = new Button { Dock = DockStyle.Top, Height = 28 };
@@ -71,7 +69,6 @@ namespace CalleDor._5
         }
 
         internal void ShowResults(Stake stake, string gameType, bool showAll, bool is6Max, bool is5Max, DateTime from, DateTime to) => RunStep1CompleteAnalysis(stake, gameType, showAll, is6Max, is5Max, from, to);
-        internal void jbbqmVqWY(Stake stake, string gameType, bool showAll, bool is6Max, bool is5Max, DateTime from, DateTime to) => RunStep1CompleteAnalysis(stake, gameType, showAll, is6Max, is5Max, from, to);
         internal void iq7dOLeW08(Stake stake, string gameType, bool showAll, bool is6Max, bool is5Max, DateTime from, DateTime to) => RunStep1CompleteAnalysis(stake, gameType, showAll, is6Max, is5Max, from, to);
 
         internal void Start()
@@ -86,7 +83,6 @@ namespace CalleDor._5
             List<List<Step8FiltersData>> all = Step8Infos.GetStep8Infos(UCStep1New.Instance?.Is6Max ?? true, null, true);
             if (all != null) Fill(all);
         }
-        internal void ImAZVZm06() => LoadSavedData();
         internal void CUgdbxULYu() => LoadSavedData();
 
         private void Fill(List<List<Step8FiltersData>> all)
