@@ -1563,7 +1563,7 @@ namespace StakeReports
             stakeInfoPanel.ApplyLabels();
             resultsPanel.ftXbx8U6j();
             quotePanel.RefreshHeaderText();
-            statsTablePanel.Pf1vLxbfD();
+            statsTablePanel.RefreshLanguage();
             oddsPanel.UpdateCaptions();
             pagedResultsView.UpdateTexts();
             upgradeButton.Text = Localizer.Y5FtZgDXn("Upgrade To Premium");
