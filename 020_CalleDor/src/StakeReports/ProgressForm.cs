@@ -4,6 +4,5 @@ namespace StakeReports
     internal class ProgressForm : CalleDor._5.Step_1.Step1CompleteAnalysisProgress
     {
         internal ProgressForm(bool completeAnalysis) : base(completeAnalysis) { }
-        internal void Xr1Ubsvv0(string text) => ReportProgress(text);
     }
 }

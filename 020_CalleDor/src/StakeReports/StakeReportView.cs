@@ -1489,7 +1489,7 @@ namespace StakeReports
             {
                 Application.DoEvents();
             }
-            progressForm.Xr1Ubsvv0(text);
+            progressForm.ReportProgress(text);
         }
         private void OnProgressWorkerProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
         {
@@ -1497,7 +1497,7 @@ namespace StakeReports
             {
                 Application.DoEvents();
             }
-            progressForm.Xr1Ubsvv0(e.UserState.ToString());
+            progressForm.ReportProgress(e.UserState.ToString());
         }
 
         private void OnChangeStakeClick(object sender, EventArgs e)
