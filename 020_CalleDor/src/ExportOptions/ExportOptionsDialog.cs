@@ -4,7 +4,6 @@ namespace ExportOptions
     internal class ExportOptionsDialog : CalleDor._.DataType
     {
         public ExportOptionsDialog(bool fromStep) : base(fromStep) { }
-        internal bool c1dQvSfgu { get { return Is6Max; } set { Is6Max = value; } }
         internal bool playSound => Is6Max;
         internal bool IncludeChart => Is6Max;
     }

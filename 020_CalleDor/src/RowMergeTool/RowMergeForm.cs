@@ -212,10 +212,10 @@ namespace RowMergeTool
                         // The dialog flag is inverted here. When the flag is false, WIN rows are
                         // collected; when it is true, CALL rows are collected and "118" is passed
                         // on.
-                        List<string[]> rows = CollectMatchingRows(!lm.c1dQvSfgu);
+                        List<string[]> rows = CollectMatchingRows(!lm.Is6Max);
                         if (rows.Count > 0)
                         {
-                            aMshd = new ShowDistributionForm(rows, true, (lm.c1dQvSfgu) ? @"118" : @"");
+                            aMshd = new ShowDistributionForm(rows, true, (lm.Is6Max) ? @"118" : @"");
                             aMshd.Show();
                             Close();
                         }

@@ -1128,7 +1128,7 @@ namespace StakeReports
                             ExportOptions.ExportOptionsDialog exportDialog = new ExportOptions.ExportOptionsDialog(false);
                             if (exportDialog.ShowDialog() == DialogResult.OK)
                             {
-                                is6Max = exportDialog.c1dQvSfgu;
+                                is6Max = exportDialog.Is6Max;
                             }
                             else
                             {
