@@ -26,7 +26,7 @@ namespace GradeReports
 		internal static List<CourseResult> ReadSortedRecords(string screen_name, bool hero)
 		{
 			var records = new List<CourseResult>();
-			foreach (DataGridViewRow dataGridViewRow in Instance.History.DtxA6gAIeL.Rows)
+			foreach (DataGridViewRow dataGridViewRow in Instance.History.dgLeakHistory.Rows)
 			{
 				var record = new CourseResult();
 				// These two cells are parsed for every row before the name filter; an empty or
@@ -34,20 +34,20 @@ namespace GradeReports
 				// written with.
 				float parsedCell;
 				float.TryParse(Convert.ToString(dataGridViewRow.Cells[4].Value), out parsedCell);
-				record.kaOPeLpitg = parsedCell;
+				record.CL_bb100 = parsedCell;
 				string amountCell = Convert.ToString(dataGridViewRow.Cells[9].Value);
 				float.TryParse(amountCell.StartsWith(StringTable.o5Ga6BgERqv(7864)) ? amountCell.Substring(StringTable.o5Ga6BgERqv(7864).Length) : amountCell, out parsedCell);
-				record.a5sF9YJGYj = parsedCell;
+				record.Score = parsedCell;
 				if (dataGridViewRow.Cells[0].Value == null || dataGridViewRow.Cells[1].Value == null)
 				{
 				}
 				else if (dataGridViewRow.Cells[0].Value.ToString().ToLower().Trim().Equals(screen_name.ToLower()) && (dataGridViewRow.Cells[1].Value.ToString().ToLower().Equals(StringTable.o5Ga6BgERqv(7942)) && hero || dataGridViewRow.Cells[1].Value.ToString().ToLower().Equals(StringTable.o5Ga6BgERqv(7960)) && !hero))
 				{
-					record.m62FcMJToZ = DateTime.Parse((dataGridViewRow.Cells[5].Value).ToString());
+					record.ImportDate = DateTime.Parse((dataGridViewRow.Cells[5].Value).ToString());
 					int firstStatColumn = 11;
 					// Stat columns start at 11 and map in order to the 32 fields below; columns
 					// past that are read but not stored.
-					for (int column = firstStatColumn; column < Instance.History.DtxA6gAIeL.Columns.Count; ++column)
+					for (int column = firstStatColumn; column < Instance.History.dgLeakHistory.Columns.Count; ++column)
 					{
 						if (dataGridViewRow.Cells[column].Value == null)
 						{
@@ -61,131 +61,131 @@ namespace GradeReports
 							float.TryParse((dataGridViewRow.Cells[column].Value).ToString(), out value);
 							if (statIndex == 0)
 							{
-								record.XuBPD6KyJh = value;
+								record.CL_VPIP = value;
 							}
 							else if (statIndex == 1)
 							{
-								record.fXiPzBVlbd = value;
+								record.CL_PFR = value;
 							}
 							else if (statIndex == 2)
 							{
-								record.Vtlt64qXES = value;
+								record.CL_PFRatio = value;
 							}
 							else if (statIndex == 3)
 							{
-								record.FjrtaSSVSp = value;
+								record.CL_3Bet = value;
 							}
 							else if (statIndex == 4)
 							{
-								record.PgitmB0iJ3 = value;
+								record.CL_3BetCall = value;
 							}
 							else if (statIndex == 5)
 							{
-								record.KrctRXqcf0 = value;
+								record.CL_4BetRange = value;
 							}
 							else if (statIndex == 6)
 							{
-								record.DqctI7qyqW = value;
+								record.CL_Sqz = value;
 							}
 							else if (statIndex == 7)
 							{
-								record.zwntLDs4pt = value;
+								record.CL_WTSD = value;
 							}
 							else if (statIndex == 8)
 							{
-								record.U1NtfvZUGP = value;
+								record.CL_WSD = value;
 							}
 							else if (statIndex == 9)
 							{
-								record.zIUt7EeqvE = value;
+								record.CL_WWSF = value;
 							}
 							else if (statIndex == 10)
 							{
-								record.J4CtMrA72P = value;
+								record.CL_Agg = value;
 							}
 							else if (statIndex == 11)
 							{
-								record.rvRtYAXlNd = value;
+								record.CL_Agg2 = value;
 							}
 							else if (statIndex == 12)
 							{
-								record.y5stkeD53R = value;
+								record.CL_FlopAgg = value;
 							}
 							else if (statIndex == 13)
 							{
-								record.sOOt1OSKru = value;
+								record.CL_TurnAgg = value;
 							}
 							else if (statIndex == 14)
 							{
-								record.FqKtKEaa7o = value;
+								record.CL_RiverAgg = value;
 							}
 							else if (statIndex == 15)
 							{
-								record.Skbt8X0rlQ = value;
+								record.CL_FlopCbet = value;
 							}
 							else if (statIndex == 16)
 							{
-								record.V8etvlpeta = value;
+								record.CL_FlopCBetSuccess2 = value;
 							}
 							else if (statIndex == 17)
 							{
-								record.v5MtOJ5dUe = value;
+								record.CL_TurnCbet = value;
 							}
 							else if (statIndex == 18)
 							{
-								record.HcGthTnRWO = value;
+								record.CL_FlopFoldvsCbet = value;
 							}
 							else if (statIndex == 19)
 							{
-								record.x6ItXFXQS1 = value;
+								record.CL_FlopvsRaiseFold2 = value;
 							}
 							else if (statIndex == 20)
 							{
-								record.uCVtoUPKaP = value;
+								record.CL_StealPct = value;
 							}
 							else if (statIndex == 21)
 							{
-								record.DN3tbDV3sc = value;
+								record.CL_EarlyUOPFR = value;
 							}
 							else if (statIndex == 22)
 							{
-								record.FxCtnW2Kjp = value;
+								record.CL_MiddleUOPFR = value;
 							}
 							else if (statIndex == 23)
 							{
-								record.sU7txaYMhR = value;
+								record.CL_CutoffUOPFR = value;
 							}
 							else if (statIndex == 24)
 							{
-								record.Khgt2LBhGc = value;
+								record.CL_ButtonUOPFR = value;
 							}
 							else if (statIndex == 25)
 							{
-								record.TkFtZYysLr = value;
+								record.CL_SBUOPFR = value;
 							}
 							else if (statIndex == 26)
 							{
-								record.Frqt0yBlrl = value;
+								record.CL_PreflopPositionalAwareness = value;
 							}
 							else if (statIndex == 27)
 							{
-								record.ggAtiSKGxo = value;
+								record.CL_RiverCallEfficiency = value;
 							}
 							else if (statIndex == 28)
 							{
-								record.poFtg7YY0C = value;
+								record.CL_SBReraiseSteal = value;
 							}
 							else if (statIndex == 29)
 							{
-								record.z3vtrioRFG = value;
+								record.CL_BBReraiseSteal = value;
 							}
 							else if (statIndex == 30)
 							{
-								record.jMHtJnSQBM = value;
+								record.CL_SBfoldtosteal = value;
 							}
 							else if (statIndex == 31)
 							{
-								record.S5itWsq5PD = value;
+								record.CL_BBfoldtosteal = value;
 							}
 						}
 					}
@@ -198,13 +198,13 @@ namespace GradeReports
 			var duplicates = new List<CourseResult>();
 			foreach (CourseResult existing in records)
 			{
-				if (seenDates.Contains(existing.m62FcMJToZ))
+				if (seenDates.Contains(existing.ImportDate))
 				{
 					duplicates.Add(existing);
 				}
 				else
 				{
-					seenDates.Add(existing.m62FcMJToZ);
+					seenDates.Add(existing.ImportDate);
 				}
 			}
 			while (duplicates.Count > 0)
@@ -219,7 +219,7 @@ namespace GradeReports
 				int j = i;
 				for (int k = i + 1; k < records.Count; k++)
 				{
-					if (records[k].m62FcMJToZ < records[j].m62FcMJToZ)
+					if (records[k].ImportDate < records[j].ImportDate)
 					{
 						j = k;
 					}
@@ -242,21 +242,21 @@ namespace GradeReports
 			{
 				foreach (LeakRecord statsOutput in leakRecords)
 				{
-					EntryStatus status = statsOutput.OiaQ9X7w6h;
+					EntryStatus status = statsOutput.ConfigSection;
 					PreviewItem item = new PreviewItem();
-					item.CmB5S4QLwC = status.k09K1vdsfi;
-					item.Bbv5FnuewI = status.qIaKKmCwHH;
-					item.xxv53eexW1 = status.Di1Kk1dYdp;
-					item.LNb5r0Wi1W = status.wx5K7UR0sC;
-					item.gao5EeYQrM = status.Ej4KMOeTYO;
+					item.IsLeak = status.IsLeak;
+					item.IsPotentialLeak = status.IsPotentialLeak;
+					item.Score = status.LISScore;
+					item.Name = status.StatName;
+					item.Value = status.CurrentValue;
 					// The preview flag compares the value against the upper percent matching the
 					// mode stored on the status.
-					item.pNT5PSPDFm = (status.Cj0K8VjIMl 
-                              && (status.Ej4KMOeTYO > status.aGN1gfa2sI)) || 
-                        !status.Cj0K8VjIMl && status.Ej4KMOeTYO > status.acZ1JBaqn3;
-					item.aVG5JhVH2p = status.pVDKOki9jj;
-					item.S0X5t9TeZ5 = status.fFCKv3M6h2;
-					item.Yow5WwB9M1 = status.NiqKhLGqyy;
+					item.IsHigh = (status.Is6Max 
+                              && (status.CurrentValue > status.OptHigh1)) || 
+                        !status.Is6Max && status.CurrentValue > status.OptHigh2;
+					item.AdviceTitleNB = status.CurrentAdviceTitleNB;
+					item.AdviceNB = status.CurrentAdviceNB;
+					item.AdviceLink = status.CurrentAdviceLink;
 					items.Add(item);
 				}
 			}
@@ -266,54 +266,54 @@ namespace GradeReports
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UpdateAlertState(EntryStatus statsOutput, bool raise)
 		{
-			statsOutput.Cj0K8VjIMl = raise;
+			statsOutput.Is6Max = raise;
 			// Each limit pair is chosen by the raise flag, which is stored first so later readers
-			// of Cj0K8VjIMl see the same mode used here.
-			double firstLimit = raise ? statsOutput.lXh1tERl2I : statsOutput.ebf1dCbPA9;
-			double secondLimit = raise ? statsOutput.pP0136xGgu : statsOutput.Vei1H45p4E;
-			double upperPercent = raise ? statsOutput.aGN1gfa2sI : statsOutput.acZ1JBaqn3;
-			double lowerPercent = raise ? statsOutput.CH21rGgQld : statsOutput.Y1t1Wb4VFe;
-			string buildup_player = (raise ? statsOutput.h3S1E4NHxM : statsOutput.wuT1q2i3Qi).ToString();
+			// of Is6Max see the same mode used here.
+			double firstLimit = raise ? statsOutput.ScrHigh1 : statsOutput.ScrHigh2;
+			double secondLimit = raise ? statsOutput.ScrLow1 : statsOutput.ScrLow2;
+			double upperPercent = raise ? statsOutput.OptHigh1 : statsOutput.OptHigh2;
+			double lowerPercent = raise ? statsOutput.OptLow1 : statsOutput.OptLow2;
+			string buildup_player = (raise ? statsOutput.Multi1H : statsOutput.Multi2H).ToString();
 			buildup_player = buildup_player + StringTable.o5Ga6BgERqv(8034) + 
-                          (raise ? statsOutput.icl19aKXFW : statsOutput.jvW1QJbsKr);
+                          (raise ? statsOutput.Multi1L : statsOutput.Multi2L);
 			// The score must be stored before EstimateRiskScore runs, because that method averages
-			// its band result with S81KYI5dDK.
-			int score = AppRuntime.Mainf.GetMultiplierIndex((float)statsOutput.Ej4KMOeTYO, (float)firstLimit, (float)secondLimit, buildup_player);
-			statsOutput.S81KYI5dDK = score;
+			// its band result with Score.
+			int score = AppRuntime.Mainf.GetMultiplierIndex((float)statsOutput.CurrentValue, (float)firstLimit, (float)secondLimit, buildup_player);
+			statsOutput.Score = score;
 			float riskScore = EstimateRiskScore(statsOutput);
-			statsOutput.Di1Kk1dYdp = riskScore;
+			statsOutput.LISScore = riskScore;
 			// The threshold 25 / 3.125 is 8.0: a score below 8 accepts a risk under 8.5 for the
 			// first flag and under 7 for the second; a score of 8 or more tightens these to 7 and
 			// 5.
-			if (statsOutput.S81KYI5dDK < 25 / 3.125d && statsOutput.Di1Kk1dYdp < 8.5)
-				statsOutput.qIaKKmCwHH = true;
-			if (statsOutput.S81KYI5dDK < 25 / 3.125d && statsOutput.Di1Kk1dYdp < 7)
-				statsOutput.k09K1vdsfi = true;
-			if (statsOutput.S81KYI5dDK >= 25 / 3.125d && statsOutput.Di1Kk1dYdp < 7)
-				statsOutput.qIaKKmCwHH = true;
-			if (statsOutput.S81KYI5dDK >= 25 / 3.125d && statsOutput.Di1Kk1dYdp < 5)
-				statsOutput.k09K1vdsfi = true;
-			// When both flags end up set, only k09K1vdsfi is kept, so at most one of the two is
+			if (statsOutput.Score < 25 / 3.125d && statsOutput.LISScore < 8.5)
+				statsOutput.IsPotentialLeak = true;
+			if (statsOutput.Score < 25 / 3.125d && statsOutput.LISScore < 7)
+				statsOutput.IsLeak = true;
+			if (statsOutput.Score >= 25 / 3.125d && statsOutput.LISScore < 7)
+				statsOutput.IsPotentialLeak = true;
+			if (statsOutput.Score >= 25 / 3.125d && statsOutput.LISScore < 5)
+				statsOutput.IsLeak = true;
+			// When both flags end up set, only IsLeak is kept, so at most one of the two is
 			// ever true on exit.
-			if (statsOutput.qIaKKmCwHH && statsOutput.k09K1vdsfi)
-				statsOutput.qIaKKmCwHH = false;
-			if (statsOutput.k09K1vdsfi || statsOutput.qIaKKmCwHH)
+			if (statsOutput.IsPotentialLeak && statsOutput.IsLeak)
+				statsOutput.IsPotentialLeak = false;
+			if (statsOutput.IsLeak || statsOutput.IsPotentialLeak)
 			{
 				// Midpoint of the percent band, e.g. lower 20 and upper 40 give 30; a value
 				// exactly at the midpoint sets neither direction flag, so the fallback text and
 				// the two strings below become empty.
 				double midpoint = lowerPercent + (upperPercent - lowerPercent) / 2;
-				statsOutput.FcHKfkg17o = statsOutput.Ej4KMOeTYO > midpoint;
-				statsOutput.SloKLd2f4j = statsOutput.Ej4KMOeTYO < midpoint;
+				statsOutput.ShowingAdviceHigh = statsOutput.CurrentValue > midpoint;
+				statsOutput.ShowingAdviceLow = statsOutput.CurrentValue < midpoint;
 				// The in-band text is chosen only when the value lies inside the closed band;
 				// outside it, or when that text is empty, the fallback below applies.
-				if (statsOutput.Ej4KMOeTYO >= lowerPercent && statsOutput.Ej4KMOeTYO <= upperPercent)
-					statsOutput.fFCKv3M6h2 = statsOutput.FcHKfkg17o ? statsOutput.kd0122qWlH : statsOutput.RG01Zj43SW;
-				if (statsOutput.fFCKv3M6h2 == null || statsOutput.fFCKv3M6h2.Equals(""))
-					statsOutput.fFCKv3M6h2 = statsOutput.FcHKfkg17o ? statsOutput.SFD1Aw1k5A : statsOutput.SloKLd2f4j ? statsOutput.RAv1pOyWpB : "";
+				if (statsOutput.CurrentValue >= lowerPercent && statsOutput.CurrentValue <= upperPercent)
+					statsOutput.CurrentAdviceNB = statsOutput.ShowingAdviceHigh ? statsOutput.AdviceHighLeakInRangeNB : statsOutput.AdviceLowLeakInRangeNB;
+				if (statsOutput.CurrentAdviceNB == null || statsOutput.CurrentAdviceNB.Equals(""))
+					statsOutput.CurrentAdviceNB = statsOutput.ShowingAdviceHigh ? statsOutput.AdviceHighNB : statsOutput.ShowingAdviceLow ? statsOutput.AdviceLowNB : "";
 
-				statsOutput.pVDKOki9jj = statsOutput.FcHKfkg17o ? statsOutput.Ta11w4yYm5 : statsOutput.SloKLd2f4j ? statsOutput.ITA1TBJfG1 : "";
-				statsOutput.NiqKhLGqyy = statsOutput.FcHKfkg17o ? statsOutput.yTn1VHUPCF : statsOutput.SloKLd2f4j ? statsOutput.R561yiT284 : "";
+				statsOutput.CurrentAdviceTitleNB = statsOutput.ShowingAdviceHigh ? statsOutput.AdviceHighTitleNB : statsOutput.ShowingAdviceLow ? statsOutput.AdviceLowTitleNB : "";
+				statsOutput.CurrentAdviceLink = statsOutput.ShowingAdviceHigh ? statsOutput.AdviceHighLink : statsOutput.ShowingAdviceLow ? statsOutput.AdviceLowLink : "";
 			}
 		}
 
@@ -324,64 +324,64 @@ namespace GradeReports
 			{
 				// Any list shorter than its expected length (3 or 4) is replaced with zeroed pairs
 				// and a zeroed parallel list, so the fixed indices read below stay in range.
-				if (statsOutput.qSI1zdBr83.Count < 3)
+				if (statsOutput.IdealRanges1.Count < 3)
 				{
-					statsOutput.qSI1zdBr83 = new List<double[]>();
-					statsOutput.GKU1Gdc2VR = new List<double>();
+					statsOutput.IdealRanges1 = new List<double[]>();
+					statsOutput.IdealRangesValues1 = new List<double>();
 					for (int i = 0; i < 3; i++)
 					{
-						statsOutput.qSI1zdBr83.Add(new double[] { 0, 0 });
-						statsOutput.GKU1Gdc2VR.Add(0);
+						statsOutput.IdealRanges1.Add(new double[] { 0, 0 });
+						statsOutput.IdealRangesValues1.Add(0);
 					}
 				}
-				if (statsOutput.GsqK6l94p9.Count < 3)
+				if (statsOutput.IdealRanges2.Count < 3)
 				{
-					statsOutput.GsqK6l94p9 = new List<double[]>();
-					statsOutput.DMC1uiVNL8 = new List<double>();
+					statsOutput.IdealRanges2 = new List<double[]>();
+					statsOutput.IdealRangesValues2 = new List<double>();
 					for (int i = 0; i < 3; i++)
 					{
-						statsOutput.GsqK6l94p9.Add(new double[] { 0, 0 });
-						statsOutput.DMC1uiVNL8.Add(0);
+						statsOutput.IdealRanges2.Add(new double[] { 0, 0 });
+						statsOutput.IdealRangesValues2.Add(0);
 					}
 				}
-				if (statsOutput.N7RKat2Aul.Count < 4)
+				if (statsOutput.Ranges1H.Count < 4)
 				{
-					statsOutput.N7RKat2Aul = new List<double[]>();
-					statsOutput.RAy1jWiis6 = new List<double>();
+					statsOutput.Ranges1H = new List<double[]>();
+					statsOutput.Ranges1HValues = new List<double>();
 					for (int i = 0; i < 4; i++)
 					{
-						statsOutput.N7RKat2Aul.Add(new double[] { 0, 0 });
-						statsOutput.RAy1jWiis6.Add(0);
+						statsOutput.Ranges1H.Add(new double[] { 0, 0 });
+						statsOutput.Ranges1HValues.Add(0);
 					}
 				}
-				if (statsOutput.pjsKR9iFUT.Count < 4)
+				if (statsOutput.Ranges2H.Count < 4)
 				{
-					statsOutput.pjsKR9iFUT = new List<double[]>();
-					statsOutput.qwl1eqWXfi = new List<double>();
+					statsOutput.Ranges2H = new List<double[]>();
+					statsOutput.Ranges2HValues = new List<double>();
 					for (int i = 0; i < 4; i++)
 					{
-						statsOutput.pjsKR9iFUT.Add(new double[] { 0, 0 });
-						statsOutput.qwl1eqWXfi.Add(0);
+						statsOutput.Ranges2H.Add(new double[] { 0, 0 });
+						statsOutput.Ranges2HValues.Add(0);
 					}
 				}
-				if (statsOutput.h4jKmgLWVO.Count < 4)
+				if (statsOutput.Ranges1L.Count < 4)
 				{
-					statsOutput.h4jKmgLWVO = new List<double[]>();
-					statsOutput.axu142Tikp = new List<double>();
+					statsOutput.Ranges1L = new List<double[]>();
+					statsOutput.Ranges1LValues = new List<double>();
 					for (int i = 0; i < 4; i++)
 					{
-						statsOutput.h4jKmgLWVO.Add(new double[] { 0, 0 });
-						statsOutput.axu142Tikp.Add(0);
+						statsOutput.Ranges1L.Add(new double[] { 0, 0 });
+						statsOutput.Ranges1LValues.Add(0);
 					}
 				}
-				if (statsOutput.mLSKIwnbNU.Count < 4)
+				if (statsOutput.Ranges2L.Count < 4)
 				{
-					statsOutput.mLSKIwnbNU = new List<double[]>();
-					statsOutput.UjT1DDnOAd = new List<double>();
+					statsOutput.Ranges2L = new List<double[]>();
+					statsOutput.Ranges2LValues = new List<double>();
 					for (int i = 0; i < 4; i++)
 					{
-						statsOutput.mLSKIwnbNU.Add(new double[] { 0, 0 });
-						statsOutput.UjT1DDnOAd.Add(0);
+						statsOutput.Ranges2L.Add(new double[] { 0, 0 });
+						statsOutput.Ranges2LValues.Add(0);
 					}
 				}
 				// Both means use only the first three entries of each list.
@@ -420,7 +420,7 @@ namespace GradeReports
 				double matchedValue = Double.NaN;
 				for (int i = 0; i < ranges.Count; ++i)
 				{
-					if (statsOutput.Ej4KMOeTYO >= ranges[i][0] && statsOutput.Ej4KMOeTYO <= ranges[i][1])
+					if (statsOutput.CurrentValue >= ranges[i][0] && statsOutput.CurrentValue <= ranges[i][1])
 					{
 						matchedValue = rangeValues[i];
 						break;
@@ -447,7 +447,7 @@ namespace GradeReports
 					result = 1;
 				// The final score is the mean of the band result and the stored score, never below
 				// 1; e.g. band 6 and score 9 give 7.5.
-				result = (result + (float)statsOutput.S81KYI5dDK) / 2;
+				result = (result + (float)statsOutput.Score) / 2;
 				if (result < 1)
 					result = 1;
 				return result;
@@ -467,13 +467,13 @@ namespace GradeReports
 			itemList.Items.Clear();
 			// Indices are shifted by one when looking up names; deactivated entries already listed
 			// as activated are skipped to avoid duplicates.
-			foreach (int activated_t in station.AO91NIvpoA)
+			foreach (int activated_t in station.FiltersHigh)
 			{
 				itemList.Items.Add(AppRuntime.Mainf.stepNames[activated_t + 1]);
 			}
-			foreach (int deactivated_t in station.jAb1UVXQ6n)
+			foreach (int deactivated_t in station.FiltersLow)
 			{
-				if (station.AO91NIvpoA.Contains(deactivated_t))
+				if (station.FiltersHigh.Contains(deactivated_t))
 				{
 				}
 				else
@@ -492,17 +492,17 @@ namespace GradeReports
 			primaryPanel.Height = h1;
 			if (!expandedMode)
 			{
-				if (station.FcHKfkg17o)
+				if (station.ShowingAdviceHigh)
 				{
 					primaryPanel.Visible = !station.U4qk48ue78().Equals("");
 					FitPanelText(primaryPanel, station.U4qk48ue78());
-					primaryPanel.Tag = station.yTn1VHUPCF;
+					primaryPanel.Tag = station.AdviceHighLink;
 				}
-				else if (station.SloKLd2f4j)
+				else if (station.ShowingAdviceLow)
 				{
 					primaryPanel.Visible = !station.hgI160LH2X().Equals("");
 					FitPanelText(primaryPanel, station.hgI160LH2X());
-					primaryPanel.Tag = station.R561yiT284;
+					primaryPanel.Tag = station.AdviceLowLink;
 				}
 			}
 			else
@@ -513,29 +513,29 @@ namespace GradeReports
 					{
 						// Both panels are shown only when the two targets differ; equal targets
 						// would give two panels opening the same thing.
-						if (!station.yTn1VHUPCF.Equals(station.R561yiT284))
+						if (!station.AdviceHighLink.Equals(station.AdviceLowLink))
 						{
 							primaryPanel.Show();
 							secondaryPanel.Show();
 							primaryPanel.Location = topPoint2;
 							primaryPanel.Height = h2;
 							FitPanelText(primaryPanel, station.U4qk48ue78());
-							primaryPanel.Tag = station.yTn1VHUPCF;
+							primaryPanel.Tag = station.AdviceHighLink;
 							FitPanelText(secondaryPanel, station.hgI160LH2X());
-							secondaryPanel.Tag = station.R561yiT284;
+							secondaryPanel.Tag = station.AdviceLowLink;
 						}
 						else
 						{
 							primaryPanel.Show();
 							FitPanelText(primaryPanel, station.U4qk48ue78());
-							primaryPanel.Tag = station.yTn1VHUPCF;
+							primaryPanel.Tag = station.AdviceHighLink;
 						}
 					}
 					else
 					{
 						primaryPanel.Show();
 						FitPanelText(primaryPanel, station.U4qk48ue78());
-						primaryPanel.Tag = station.yTn1VHUPCF;
+						primaryPanel.Tag = station.AdviceHighLink;
 					}
 				}
 				else
@@ -544,7 +544,7 @@ namespace GradeReports
 					{
 						primaryPanel.Show();
 						FitPanelText(primaryPanel, station.hgI160LH2X());
-						primaryPanel.Tag = station.R561yiT284;
+						primaryPanel.Tag = station.AdviceLowLink;
 					}
 				}
 			}
@@ -633,7 +633,7 @@ namespace GradeReports
 			int scroll = itemsPanel.VerticalScroll.Value;
 			SettingsDialog settingsDialog = new SettingsDialog(true, expandedMode, isDemo);
 			settingsDialog.ShowDialog();
-			expandedMode = settingsDialog.ru33gaxoPw;
+			expandedMode = settingsDialog.ShowBB100;
 			if (selectedStation != null)
 				ShowStation(selectedStation);
 			itemsPanel.Refresh();

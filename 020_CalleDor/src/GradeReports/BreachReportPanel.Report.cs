@@ -64,7 +64,7 @@ namespace GradeReports
 				{
 					// Scanning a group stops at the first record with both status flags false, so
 					// records after it are dropped even if they would qualify.
-					if (!record.OiaQ9X7w6h.k09K1vdsfi && !record.OiaQ9X7w6h.qIaKKmCwHH)
+					if (!record.ConfigSection.IsLeak && !record.ConfigSection.IsPotentialLeak)
 					{
 						break;
 					}
@@ -239,31 +239,31 @@ namespace GradeReports
 				y += 23;
 				foreach (LeakRecord record in group)
 				{
-					EntryStatus status = record.OiaQ9X7w6h;
+					EntryStatus status = record.ConfigSection;
 					x = tableX;
 					for (int j = 0; j < headers.Length; j++)
 					{
 						// The pair text comes from one of two field pairs, chosen by the status
 						// flag.
-						string pairText = status.Cj0K8VjIMl
-							? string.Concat(status.aGN1gfa2sI, StringTable.o5Ga6BgERqv(8754), status.CH21rGgQld)
-							: string.Concat(status.acZ1JBaqn3, StringTable.o5Ga6BgERqv(8744), status.Y1t1Wb4VFe);
+						string pairText = status.Is6Max
+							? string.Concat(status.OptHigh1, StringTable.o5Ga6BgERqv(8754), status.OptLow1)
+							: string.Concat(status.OptHigh2, StringTable.o5Ga6BgERqv(8744), status.OptLow2);
 						string cellText;
 						switch (j)
 						{
 						case 0:
 							// The name field must contain the separator, or Substring throws on
 							// the -1 index.
-							cellText = status.wx5K7UR0sC.Substring(0, status.wx5K7UR0sC.IndexOf(StringTable.o5Ga6BgERqv(8764)));
+							cellText = status.StatName.Substring(0, status.StatName.IndexOf(StringTable.o5Ga6BgERqv(8764)));
 							break;
 						case 1:
-							cellText = Math.Round(status.Ej4KMOeTYO, 2).ToString();
+							cellText = Math.Round(status.CurrentValue, 2).ToString();
 							break;
 						case 2:
 							cellText = pairText;
 							break;
 						case 4:
-							cellText = status.Di1Kk1dYdp.ToString();
+							cellText = status.LISScore.ToString();
 							break;
 						default:
 							cellText = "";
@@ -280,10 +280,10 @@ namespace GradeReports
 						}
 						else
 						{
-							Image dropImage = status.k09K1vdsfi ? Resources.drop : Resources.smallDrop;
+							Image dropImage = status.IsLeak ? Resources.drop : Resources.smallDrop;
 							int dropWidth = 13;
 							int dropHeight = 13;
-							if (status.k09K1vdsfi)
+							if (status.IsLeak)
 							{
 								dropWidth = 16;
 								dropHeight = 15;
@@ -306,34 +306,34 @@ namespace GradeReports
 		public void ConfigureResultsColumns()
 		{
 			History = new HistoryStore();
-			History.neeVpRDF52();
-			History.lJnVB7kNRh(false, PrimaryRules.SfEgZ25wP4.NQ6gF2dQnf.DtxA6gAIeL);
-			History.DtxA6gAIeL.Columns.Clear();
-			History.DtxA6gAIeL.Columns.Add(StringTable.o5Ga6BgERqv(8798), StringTable.o5Ga6BgERqv(8806));
-			History.DtxA6gAIeL.Columns.Add(StringTable.o5Ga6BgERqv(8852), StringTable.o5Ga6BgERqv(8860));
-			History.DtxA6gAIeL.Columns.Add(StringTable.o5Ga6BgERqv(8882), StringTable.o5Ga6BgERqv(8890));
-			History.DtxA6gAIeL.Columns.Add(StringTable.o5Ga6BgERqv(8912), StringTable.o5Ga6BgERqv(8920));
-			History.DtxA6gAIeL.Columns.Add(StringTable.o5Ga6BgERqv(8942), StringTable.o5Ga6BgERqv(8950));
-			History.DtxA6gAIeL.Columns.Add(StringTable.o5Ga6BgERqv(8972), StringTable.o5Ga6BgERqv(8980));
-			History.DtxA6gAIeL.Columns.Add(StringTable.o5Ga6BgERqv(9002), StringTable.o5Ga6BgERqv(9010));
-			History.DtxA6gAIeL.Columns.Add(StringTable.o5Ga6BgERqv(9032), StringTable.o5Ga6BgERqv(9040));
-			History.DtxA6gAIeL.Columns.Add(StringTable.o5Ga6BgERqv(9062), StringTable.o5Ga6BgERqv(9070));
-			History.DtxA6gAIeL.Columns.Add(StringTable.o5Ga6BgERqv(9084), StringTable.o5Ga6BgERqv(9094));
-			History.DtxA6gAIeL.Columns.Add(StringTable.o5Ga6BgERqv(9108), StringTable.o5Ga6BgERqv(9118));
-			History.DtxA6gAIeL.Columns.Add(StringTable.o5Ga6BgERqv(9132), StringTable.o5Ga6BgERqv(9142));
-			History.DtxA6gAIeL.Columns.Add(StringTable.o5Ga6BgERqv(9156), StringTable.o5Ga6BgERqv(9166));
-			History.DtxA6gAIeL.Columns.Add(StringTable.o5Ga6BgERqv(9180), StringTable.o5Ga6BgERqv(9190));
-			History.DtxA6gAIeL.Columns.Add(StringTable.o5Ga6BgERqv(9204), StringTable.o5Ga6BgERqv(9218));
+			History.HideShowGraphButton();
+			History.Init(false, PrimaryRules.SfEgZ25wP4.NQ6gF2dQnf.dgLeakHistory);
+			History.dgLeakHistory.Columns.Clear();
+			History.dgLeakHistory.Columns.Add(StringTable.o5Ga6BgERqv(8798), StringTable.o5Ga6BgERqv(8806));
+			History.dgLeakHistory.Columns.Add(StringTable.o5Ga6BgERqv(8852), StringTable.o5Ga6BgERqv(8860));
+			History.dgLeakHistory.Columns.Add(StringTable.o5Ga6BgERqv(8882), StringTable.o5Ga6BgERqv(8890));
+			History.dgLeakHistory.Columns.Add(StringTable.o5Ga6BgERqv(8912), StringTable.o5Ga6BgERqv(8920));
+			History.dgLeakHistory.Columns.Add(StringTable.o5Ga6BgERqv(8942), StringTable.o5Ga6BgERqv(8950));
+			History.dgLeakHistory.Columns.Add(StringTable.o5Ga6BgERqv(8972), StringTable.o5Ga6BgERqv(8980));
+			History.dgLeakHistory.Columns.Add(StringTable.o5Ga6BgERqv(9002), StringTable.o5Ga6BgERqv(9010));
+			History.dgLeakHistory.Columns.Add(StringTable.o5Ga6BgERqv(9032), StringTable.o5Ga6BgERqv(9040));
+			History.dgLeakHistory.Columns.Add(StringTable.o5Ga6BgERqv(9062), StringTable.o5Ga6BgERqv(9070));
+			History.dgLeakHistory.Columns.Add(StringTable.o5Ga6BgERqv(9084), StringTable.o5Ga6BgERqv(9094));
+			History.dgLeakHistory.Columns.Add(StringTable.o5Ga6BgERqv(9108), StringTable.o5Ga6BgERqv(9118));
+			History.dgLeakHistory.Columns.Add(StringTable.o5Ga6BgERqv(9132), StringTable.o5Ga6BgERqv(9142));
+			History.dgLeakHistory.Columns.Add(StringTable.o5Ga6BgERqv(9156), StringTable.o5Ga6BgERqv(9166));
+			History.dgLeakHistory.Columns.Add(StringTable.o5Ga6BgERqv(9180), StringTable.o5Ga6BgERqv(9190));
+			History.dgLeakHistory.Columns.Add(StringTable.o5Ga6BgERqv(9204), StringTable.o5Ga6BgERqv(9218));
 			// The format lookup uses a column name, which must match one of the names added above,
 			// or the indexer returns null.
-			History.DtxA6gAIeL.Columns[StringTable.o5Ga6BgERqv(9230)].DefaultCellStyle.Format = StringTable.o5Ga6BgERqv(9244);
-			History.DtxA6gAIeL.Columns.Add(StringTable.o5Ga6BgERqv(9250), StringTable.o5Ga6BgERqv(9264));
-			History.DtxA6gAIeL.Columns[StringTable.o5Ga6BgERqv(9276)].DefaultCellStyle.Format = StringTable.o5Ga6BgERqv(9290);
-			History.DtxA6gAIeL.Columns.Add(StringTable.o5Ga6BgERqv(9296), StringTable.o5Ga6BgERqv(9306));
-			History.DtxA6gAIeL.Columns.Add(StringTable.o5Ga6BgERqv(9320), StringTable.o5Ga6BgERqv(9330));
-			History.DtxA6gAIeL.Columns.Add(StringTable.o5Ga6BgERqv(9364), StringTable.o5Ga6BgERqv(9374));
-			History.DtxA6gAIeL.Columns.Add(StringTable.o5Ga6BgERqv(9388), StringTable.o5Ga6BgERqv(9398));
-			History.DtxA6gAIeL.AutoResizeColumns();
+			History.dgLeakHistory.Columns[StringTable.o5Ga6BgERqv(9230)].DefaultCellStyle.Format = StringTable.o5Ga6BgERqv(9244);
+			History.dgLeakHistory.Columns.Add(StringTable.o5Ga6BgERqv(9250), StringTable.o5Ga6BgERqv(9264));
+			History.dgLeakHistory.Columns[StringTable.o5Ga6BgERqv(9276)].DefaultCellStyle.Format = StringTable.o5Ga6BgERqv(9290);
+			History.dgLeakHistory.Columns.Add(StringTable.o5Ga6BgERqv(9296), StringTable.o5Ga6BgERqv(9306));
+			History.dgLeakHistory.Columns.Add(StringTable.o5Ga6BgERqv(9320), StringTable.o5Ga6BgERqv(9330));
+			History.dgLeakHistory.Columns.Add(StringTable.o5Ga6BgERqv(9364), StringTable.o5Ga6BgERqv(9374));
+			History.dgLeakHistory.Columns.Add(StringTable.o5Ga6BgERqv(9388), StringTable.o5Ga6BgERqv(9398));
+			History.dgLeakHistory.AutoResizeColumns();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -351,7 +351,7 @@ namespace GradeReports
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void NavigateBack()
 		{
-			qnTR6UEeri.PbKbeiYa31();
+			qnTR6UEeri.FillFilterFromDefault();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

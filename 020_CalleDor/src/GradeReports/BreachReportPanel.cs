@@ -29,29 +29,29 @@ namespace GradeReports
             // DisplayResults replaces them with the values the dialog returned on OK.
             bool usePlayerName;
             bool resetAutoSelected = true;
-            DateTime from = qnTR6UEeri.pIOnmFVrVB;
-            DateTime until = qnTR6UEeri.nQ5nRel3Ni;
+            DateTime from = qnTR6UEeri.dtFrom;
+            DateTime until = qnTR6UEeri.dtTo;
             string userName;
             int userPosition = -1;
             if (qnTR6UEeri.ShowDialog() == DialogResult.OK)
             {
-                usePlayerName = qnTR6UEeri.rkJnaqexbl;
-                from = qnTR6UEeri.pIOnmFVrVB;
-                until = qnTR6UEeri.nQ5nRel3Ni;
-                resetAutoSelected = qnTR6UEeri.GnunL9at7X;
-                userName = qnTR6UEeri.l1An7ORXhR;
-                userPosition = qnTR6UEeri.QACnMZRo8B;
+                usePlayerName = qnTR6UEeri.IsSteakLevel;
+                from = qnTR6UEeri.dtFrom;
+                until = qnTR6UEeri.dtTo;
+                resetAutoSelected = qnTR6UEeri.ShowAll;
+                userName = qnTR6UEeri.GameType;
+                userPosition = qnTR6UEeri.LastHands;
             }
             else
                 return;
 
-            bool fullStats = qnTR6UEeri.A76nIj0yjC;
+            bool fullStats = qnTR6UEeri.Is5Max;
             bool heroPositionOnline = true;
             ProfileKey selectedKey = null;
             if (usePlayerName == false)
             {
                 if (ClassOptionsDialog.ShowDialog() == DialogResult.OK)
-                    heroPositionOnline = ClassOptionsDialog.htTkabEPC6;
+                    heroPositionOnline = ClassOptionsDialog.Is6Max;
                 else
                     return;
             }
@@ -60,13 +60,13 @@ namespace GradeReports
                 Cursor = Cursors.WaitCursor;
                 // The selection form does its work while it is being built, so the wait cursor
                 // covers only the constructor.
-                ReportSelectionForm selectionForm = new ReportSelectionForm(ProfileKey.c4dfFPOoe2(resetAutoSelected, from, until, userName, userPosition, fullStats));
+                ReportSelectionForm selectionForm = new ReportSelectionForm(ProfileKey.GetAllStakes(resetAutoSelected, from, until, userName, userPosition, fullStats));
                 Cursor = Cursors.Default;
                 // The form can already be disposed when its constructor returns, so IsDisposed is
                 // checked before ShowDialog is called.
                 if (selectionForm.IsDisposed || selectionForm.ShowDialog() != DialogResult.OK) return;
-                heroPositionOnline = selectionForm.BG9a1FEnNn.XePfqVXsjV;
-                selectedKey = selectionForm.BG9a1FEnNn;
+                heroPositionOnline = selectionForm.SelectedStake.Is6Max;
+                selectedKey = selectionForm.SelectedStake;
             }
 
             // Lets the closed dialogs repaint before the long computation blocks the UI thread.
@@ -97,7 +97,7 @@ namespace GradeReports
             // Centers the form on this panel. For example, a 600-wide panel at screen X 100 and a
             // 200-wide form give X = 100 + 300 - 100 = 300.
             waitForm.Location = new Point(loc.X + this.Width / 2 - waitForm.Width / 2, loc.Y + this.Height / 2 - waitForm.Height / 2);
-            waitForm.H1yTJ1RPpx(bool.Parse(e.Argument.ToString()));
+            waitForm.SetTitle(bool.Parse(e.Argument.ToString()));
             waitForm.Show();
             // The position is set again after Show, so the form stays centered even if showing it
             // moved it.
@@ -150,9 +150,9 @@ namespace GradeReports
                         // Only the first matching stat is taken for each player and number; later
                         // duplicates are ignored.
                         foreach (PreviewItem scv in xml.Stats)
-                            if (scv.LNb5r0Wi1W.Equals(player + StringTable.o5Ga6BgERqv(7400) + Numbers[i]))
+                            if (scv.Name.Equals(player + StringTable.o5Ga6BgERqv(7400) + Numbers[i]))
                             {
-                                savedStatsArray[i].Add(new object[] { player, (float)scv.gao5EeYQrM });
+                                savedStatsArray[i].Add(new object[] { player, (float)scv.Value });
                                 break;
                             }
                     }
@@ -197,7 +197,7 @@ namespace GradeReports
                     {
                         // The result holds at most one entry per seat; the loop below reads at
                         // most six of them.
-                        mostRecentFifty = CourseResult.CEWlt2Xork(bHeroPositionOnline, bFullStats, resetAutoSelectedHeroStats, From, Until, sRinitUserName, iRinitUserPosition, OldWayStats);
+                        mostRecentFifty = CourseResult.GetDataByPosition(bHeroPositionOnline, bFullStats, resetAutoSelectedHeroStats, From, Until, sRinitUserName, iRinitUserPosition, OldWayStats);
                     }
                     catch (Exception ex)
                     {
@@ -277,23 +277,23 @@ namespace GradeReports
 
                     CourseResult result = (fromXML) ? null : mostRecentFifty[i];
 
-                    int HandsPlayed = (fromXML) ? xml.Tier : result.Bf4FqByxqD;
-                    List<object[]> stats = (fromXML) ? savedStatsArray[i] : result.UoylqWekNe(true);
+                    int HandsPlayed = (fromXML) ? xml.Tier : result.totalhands;
+                    List<object[]> stats = (fromXML) ? savedStatsArray[i] : result.ConvertStatsToArray(true);
 
                     for (int j = 0; j < stats.Count; j++)
                     {
                         string playerexactname = stats[j][0].ToString();
 
                         EntryStatus ps = tSeatConnector[playerexactname + StringTable.o5Ga6BgERqv(7742) + seats[i]] as EntryStatus;
-                        ps.Ej4KMOeTYO = (float)stats[j][1];
+                        ps.CurrentValue = (float)stats[j][1];
                         UpdateAlertState(ps, bHeroPositionOnline);
                         // With no hands played, both flags and the points are cleared, so the
                         // entry adds nothing to the totals or counts.
                         if (HandsPlayed == 0)
                         {
-                            ps.k09K1vdsfi = false;
-                            ps.qIaKKmCwHH = false;
-                            ps.Di1Kk1dYdp = 0;
+                            ps.IsLeak = false;
+                            ps.IsPotentialLeak = false;
+                            ps.LISScore = 0;
                         }
 
                         LeakRecord qel = new LeakRecord(ps);
@@ -303,14 +303,14 @@ namespace GradeReports
                         qel.Tv5Qq1ct1d = !LicenseState.Registered && (i > 1 || !TrustedDomains.Contains(playerexactname));
 
                         recordsBySeat[i].Add(qel);
-                        if (ps.Di1Kk1dYdp != 0)
+                        if (ps.LISScore != 0)
                         {
-                            totalPoints += ps.Di1Kk1dYdp;
+                            totalPoints += ps.LISScore;
                             gradedCount++;
                         }
-                        if (ps.k09K1vdsfi)
+                        if (ps.IsLeak)
                             correctCount++;
-                        else if (ps.qIaKKmCwHH)
+                        else if (ps.IsPotentialLeak)
                             incorrectCount++;
                     }
 
@@ -324,9 +324,9 @@ namespace GradeReports
                     {
                         if (q.Tv5Qq1ct1d)
                             regr.Add(q);
-                        else if (q.OiaQ9X7w6h.k09K1vdsfi)
+                        else if (q.ConfigSection.IsLeak)
                             stfn.Add(q); // Stealer
-                        else if (q.OiaQ9X7w6h.qIaKKmCwHH)
+                        else if (q.ConfigSection.IsPotentialLeak)
                             fish.Add(q); // Fish
                         else
                             nitty.Add(q); // Nitty or Regular
@@ -335,14 +335,14 @@ namespace GradeReports
                     List<LeakRecord>[] groups = new List<LeakRecord>[] { stfn, fish, nitty };
                     foreach (List<LeakRecord> group in groups)
                     {
-                        // Selection sort by Di1Kk1dYdp in ascending order. It is not stable, so
+                        // Selection sort by LISScore in ascending order. It is not stable, so
                         // the order of tied entries is not kept.
                         for (int a = 0; a < group.Count - 1; a++)
                         {
                             int low = a;
                             for (int b = a + 1; b < group.Count; b++)
                             {
-                                if (group[b].OiaQ9X7w6h.Di1Kk1dYdp < group[low].OiaQ9X7w6h.Di1Kk1dYdp)
+                                if (group[b].ConfigSection.LISScore < group[low].ConfigSection.LISScore)
                                     low = b;
                             }
                             if (a != low)
@@ -359,7 +359,7 @@ namespace GradeReports
                             int low = a;
                             for (int b = a + 1; b < group.Count; b++)
                             {
-                                if (group[b].OiaQ9X7w6h.Di1Kk1dYdp == group[low].OiaQ9X7w6h.Di1Kk1dYdp && group[b].OiaQ9X7w6h.S81KYI5dDK > group[low].OiaQ9X7w6h.S81KYI5dDK)
+                                if (group[b].ConfigSection.LISScore == group[low].ConfigSection.LISScore && group[b].ConfigSection.Score > group[low].ConfigSection.Score)
                                 {
                                     low = b;
                                 }
@@ -386,9 +386,9 @@ namespace GradeReports
                     // Total rake and fish mode result
                     if (!fromXML)
                     {
-                        totalRake += result.dPvFQbfsB4;
-                        totalHands += result.Bf4FqByxqD;
-                        totalFishModeResult += result.lnWFAiaSJh;
+                        totalRake += result.netamountwon;
+                        totalHands += result.totalhands;
+                        totalFishModeResult += result.totalbbs;
                     }
                 }
 
@@ -452,9 +452,9 @@ namespace GradeReports
 
                     int ln = 2;
                     foreach (CourseResult s in mostRecentFifty)
-                        row[ln++] = s.Bf4FqByxqD.ToString();
+                        row[ln++] = s.totalhands.ToString();
                     foreach (CourseResult s in mostRecentFifty)
-                        row[ln++] = StringTable.o5Ga6BgERqv(7864) + s.dPvFQbfsB4.ToString();
+                        row[ln++] = StringTable.o5Ga6BgERqv(7864) + s.netamountwon.ToString();
 
                     row[ln++] = DateTime.Today;
                     row[ln++] = DateTime.Now;
@@ -464,8 +464,8 @@ namespace GradeReports
                     row[ln++] = sGrade;
 
                     // The new row is inserted at index 0, so the newest run is listed first.
-                    History.DtxA6gAIeL.Rows.Insert(0, row);
-                    History.ocBVTw8FKr();
+                    History.dgLeakHistory.Rows.Insert(0, row);
+                    History.SaveHistory();
 
                     ProfileSnapshot saveXml = new ProfileSnapshot();
                     saveXml.Weight = Math.Round(totalPoints, 2);
