@@ -146,11 +146,11 @@ namespace PokerHandHistory
                 // the load, and also in the load's catch.
                 isLoading = true;
                 this.Cursor = Cursors.WaitCursor;
-                useHmFilters = dt.jhq7Qld4F4;
-                useDateRange = dt.tsf7Dk1eyA;
-                dateFrom = dt.IiU7qb8sLR;
-                dateTo = dt.jSw7vcXfAs;
-                xcaXrsh8LW(dt.KAr7aDMq6U);
+                useHmFilters = dt.Is6Max;
+                useDateRange = dt.Is5Max;
+                dateFrom = dt.dtFrom1;
+                dateTo = dt.dtTo1;
+                xcaXrsh8LW(dt.NBOpponents);
                 this.Cursor = Cursors.Default;
                 isLoading = false;
                 return true;
@@ -386,7 +386,7 @@ namespace PokerHandHistory
         }
         internal void GEEXukQK5G()
         {
-            FilterDialog.KTD7ciGN2q.ac63ORxQ5d();
+            FilterDialog.Instance.Reload();
         }
 
         protected override void Dispose(bool disposing)
