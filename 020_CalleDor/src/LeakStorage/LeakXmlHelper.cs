@@ -377,7 +377,7 @@ namespace LeakStorage
                 System.IO.Directory.CreateDirectory(StringTable.StringTable.G5uvKZJvJ(59214));
             }
             // The whole document is written at once. There is no per-section write.
-            Localization.Localizer.nhjBI0Ohb(StringTable.StringTable.G5uvKZJvJ(59230) + ReportFileName, nlhm2FileContents);
+            Localization.Localizer.EncryptToFile(StringTable.StringTable.G5uvKZJvJ(59230) + ReportFileName, nlhm2FileContents);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -438,7 +438,7 @@ namespace LeakStorage
             {
                 CreateDefaultDocument();
             }
-            string nlhm2FileContents = Localization.Localizer.dKMShhdZd(StringTable.StringTable.G5uvKZJvJ(60172) + ReportFileName, Localization.Localizer.ds5jxv7sp);
+            string nlhm2FileContents = Localization.Localizer.DecryptFile(StringTable.StringTable.G5uvKZJvJ(60172) + ReportFileName, Localization.Localizer.ds5jxv7sp);
 
             // Without the version tag in the file text, the file is rebuilt from the default
             // layout and read again. Everything stored before is overwritten, so data written
@@ -448,7 +448,7 @@ namespace LeakStorage
             {
 
                 CreateDefaultDocument();
-                nlhm2FileContents = Localization.Localizer.dKMShhdZd(StringTable.StringTable.G5uvKZJvJ(60218) + ReportFileName, Localization.Localizer.ds5jxv7sp);
+                nlhm2FileContents = Localization.Localizer.DecryptFile(StringTable.StringTable.G5uvKZJvJ(60218) + ReportFileName, Localization.Localizer.ds5jxv7sp);
 
             }
             XmlDocument mainDocument = new System.Xml.XmlDocument();

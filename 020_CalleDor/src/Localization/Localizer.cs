@@ -9,16 +9,10 @@ namespace Localization
         internal static string ds5jxv7sp => CryptoKey;
         internal static string Language => CurrentLanguage;
         internal static string Y5FtZgDXn(string key) => Translate(key);
-        internal static string SaLwjRGi6Y(string key) => Translate(key);
         internal static string tr(string key) => Translate(key);
         internal static string ReadText(string path, string key) => DecryptFile(path, key);
-        internal static string dKMShhdZd(string path, string key) => DecryptFile(path, key);
-        internal static void nhjBI0Ohb(string path, string text) => EncryptToFile(path, text);
         internal static string DecodeText(string text) => System.Net.WebUtility.HtmlDecode(text);
-        internal static Translations.Languages gAjo3uibW() => GetCurrentLanguage();
-        internal static Translations.Languages Nnlw7YFXwj() => GetCurrentLanguage();
         internal static void yRVYdOQIV(Translations.Languages language) => SetCurrentLanguage(language);
-        internal static void ibBwEbHZCS(Translations.Languages language) => SetCurrentLanguage(language);
         // The stat and session field lists are ConfigReader's (Config.HEM, POSConfig.HEM); LoadRecordFields reads files whose names are hidden.
         internal static string[] GetStatNames(bool secondary, bool includeAll) => CalleDor._5.ConfigReader.GetConfigFields(secondary, includeAll);
         internal static string[] cqk4DZTfw(bool secondary, bool includeAll) => CalleDor._5.ConfigReader.GetConfigFields(secondary, includeAll);

@@ -94,12 +94,12 @@ namespace PokerHandHistory
 
         internal void zBG48HmZka()
         {
-            infoLabel.Text = Localizer.SaLwjRGi6Y("Touse Leakbuster 2, backup your database.");
-            dateColumn.HeaderText = Localizer.SaLwjRGi6Y("Date");
-            opponentColumn.HeaderText = Localizer.SaLwjRGi6Y("Opponent");
-            balanceColumn.HeaderText = Localizer.SaLwjRGi6Y("Balance");
-            bustoutColumn.HeaderText = Localizer.SaLwjRGi6Y("Bustout");
-            bustoutPercentColumn.HeaderText = Localizer.SaLwjRGi6Y("Bustout") + " %";
+            infoLabel.Text = Localizer.Translate("Touse Leakbuster 2, backup your database.");
+            dateColumn.HeaderText = Localizer.Translate("Date");
+            opponentColumn.HeaderText = Localizer.Translate("Opponent");
+            balanceColumn.HeaderText = Localizer.Translate("Balance");
+            bustoutColumn.HeaderText = Localizer.Translate("Bustout");
+            bustoutPercentColumn.HeaderText = Localizer.Translate("Bustout") + " %";
         }
 
         /// <summary>

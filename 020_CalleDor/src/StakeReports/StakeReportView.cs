@@ -1553,12 +1553,12 @@ namespace StakeReports
         {
             ReloadCurrentStake();
             UpdateTooltips();
-            limpPictureBox.Image = (Localizer.gAjo3uibW() == Languages.French ? CalleDor._5.Properties.Resources.BitmapResource112() :
-                                     Localizer.gAjo3uibW() == Languages.Italian ? CalleDor._5.Properties.Resources.BitmapResource114() :
-                                     Localizer.gAjo3uibW() == Languages.Russian ? CalleDor._5.Properties.Resources.BitmapResource115() :
-                                     Localizer.gAjo3uibW() == Languages.Spanish ? CalleDor._5.Properties.Resources.BitmapResource116() :
-                                     Localizer.gAjo3uibW() == Languages.German ? CalleDor._5.Properties.Resources.BitmapResource113() :
-                                     Localizer.gAjo3uibW() == Languages.Dutch ? CalleDor._5.Properties.Resources.BitmapResource111() : CalleDor._5.Properties.Resources.BitmapResource110());
+            limpPictureBox.Image = (Localizer.GetCurrentLanguage() == Languages.French ? CalleDor._5.Properties.Resources.BitmapResource112() :
+                                     Localizer.GetCurrentLanguage() == Languages.Italian ? CalleDor._5.Properties.Resources.BitmapResource114() :
+                                     Localizer.GetCurrentLanguage() == Languages.Russian ? CalleDor._5.Properties.Resources.BitmapResource115() :
+                                     Localizer.GetCurrentLanguage() == Languages.Spanish ? CalleDor._5.Properties.Resources.BitmapResource116() :
+                                     Localizer.GetCurrentLanguage() == Languages.German ? CalleDor._5.Properties.Resources.BitmapResource113() :
+                                     Localizer.GetCurrentLanguage() == Languages.Dutch ? CalleDor._5.Properties.Resources.BitmapResource111() : CalleDor._5.Properties.Resources.BitmapResource110());
             tickerPanel.RefreshLocalizedText();
             stakeInfoPanel.ApplyLabels();
             resultsPanel.ftXbx8U6j();
@@ -1611,7 +1611,7 @@ namespace StakeReports
             bool previousResultView = StakeReportView.resultViewEnabled;
 
             SettingsDialogs.SettingsDialog dlg = new SettingsDialogs.SettingsDialog(StakeReportView.tooltipsEnabled, StakeReportView.resultViewEnabled, selectedStakeKey, gameTypeNames);
-            Languages previousLanguage = Localizer.gAjo3uibW();
+            Languages previousLanguage = Localizer.GetCurrentLanguage();
             string previousStakeKey = selectedStakeKey;
             if (dlg.ShowDialog() == DialogResult.OK)
             {

@@ -334,7 +334,7 @@ namespace StatisticsViewer
             if (sender != lbl_Summary && sender != null)
             {
                 pc_WhatWeDo.Show();
-                pc_WhatWeDo.Text = Localizer.SaLwjRGi6Y(StringResources.Rq5rrkZBEpY(269184)) + StringResources.Rq5rrkZBEpY(269196) + (sender as StepButton).BtJ9wx9peX().ToString();
+                pc_WhatWeDo.Text = Localizer.Translate(StringResources.Rq5rrkZBEpY(269184)) + StringResources.Rq5rrkZBEpY(269196) + (sender as StepButton).BtJ9wx9peX().ToString();
                 pc_WhatWeDo.Tag = (sender as StepButton).BtJ9wx9peX();
             }
             else if (sender == null)
@@ -399,7 +399,7 @@ namespace StatisticsViewer
 
             ResultViewEnabled = settings.ResultViewBB100;
             SubtitleSettings.nYIs0ZRoHe = settings.SubtitlesOn;
-            Localizer.ibBwEbHZCS(settings.Language);
+            Localizer.SetCurrentLanguage(settings.Language);
             gameTypeSelector.zjaeQDsWET(settings.GameType6Max);
             IsSixMaxGame = settings.GameType6Max;
             TooltipsEnabled = settings.ShowTooltips;
@@ -957,14 +957,14 @@ namespace StatisticsViewer
 
         private void updateTooltips()
         {
-            toolTip1.SetToolTip(lbl_Summary, Localizer.SaLwjRGi6Y(StringResources.Rq5rrkZBEpY(270970)));
+            toolTip1.SetToolTip(lbl_Summary, Localizer.Translate(StringResources.Rq5rrkZBEpY(270970)));
 
             // Returns 0 when no step button 2..7 is selected. btnStep8 is not part of this check.
             int selectedStep = btnLeak1.gVr931h47L() ? 2 : btnLeak2.gVr931h47L() ? 3 : btnBarOver.gVr931h47L() ? 4 : btnBarSteal.gVr931h47L() ? 5 : btnBarTilt.gVr931h47L() ? 6 : btnBarLose.gVr931h47L() ? 7 : 0;
 
-            toolTip1.SetToolTip(pc_WhatWeDo, TextFormatter.spcKRhxJAp(string.Format(Localizer.SaLwjRGi6Y(StringResources.Rq5rrkZBEpY(270982)), selectedStep.ToString())));
-            toolTip1.SetToolTip(pnlRegisterTrial, Localizer.SaLwjRGi6Y(StringResources.Rq5rrkZBEpY(270994)));
-            toolTip1.SetToolTip(picSummaryTitle, TextFormatter.spcKRhxJAp(Localizer.SaLwjRGi6Y(StringResources.Rq5rrkZBEpY(271006))));
+            toolTip1.SetToolTip(pc_WhatWeDo, TextFormatter.spcKRhxJAp(string.Format(Localizer.Translate(StringResources.Rq5rrkZBEpY(270982)), selectedStep.ToString())));
+            toolTip1.SetToolTip(pnlRegisterTrial, Localizer.Translate(StringResources.Rq5rrkZBEpY(270994)));
+            toolTip1.SetToolTip(picSummaryTitle, TextFormatter.spcKRhxJAp(Localizer.Translate(StringResources.Rq5rrkZBEpY(271006))));
 
             btnLeak1.pNI9V9cyTb();
             btnLeak2.pNI9V9cyTb();
@@ -982,7 +982,7 @@ namespace StatisticsViewer
             RefreshAllSteps();
             updateTooltips();
 
-            Languages language = Localizer.Nnlw7YFXwj();
+            Languages language = Localizer.GetCurrentLanguage();
 
             picSummaryTitle.Image = language == Languages.French ? CalleDor._5.Properties.Resources.overCompTitleFRA
                 : language == Languages.Italian ? CalleDor._5.Properties.Resources.overCompTitleITA
@@ -1000,22 +1000,22 @@ namespace StatisticsViewer
             stepSevenView.x2vSHLqsEb();
             stepEightView.rnnLh1Tt39();
 
-            pnlNewSession.Text = Localizer.SaLwjRGi6Y(StringResources.Rq5rrkZBEpY(271018));
-            rbSettings.Text = Localizer.SaLwjRGi6Y(StringResources.Rq5rrkZBEpY(271030));
-            pnlReports.Text = Localizer.SaLwjRGi6Y(StringResources.Rq5rrkZBEpY(271042));
-            pnlMoreInfo.Text = Localizer.SaLwjRGi6Y(StringResources.Rq5rrkZBEpY(271054));
-            pnlRegisterTrial.Text = Localizer.SaLwjRGi6Y(StringResources.Rq5rrkZBEpY(271066));
-            lbl_daysAnalyzed.Text = Environment.NewLine + Localizer.SaLwjRGi6Y(StringResources.Rq5rrkZBEpY(271078));
-            lblMinHands.Text = Localizer.SaLwjRGi6Y(StringResources.Rq5rrkZBEpY(271090));
-            lblHands.Text = Localizer.SaLwjRGi6Y(StringResources.Rq5rrkZBEpY(271102));
-            lbl_Summary.Text = Localizer.SaLwjRGi6Y(StringResources.Rq5rrkZBEpY(271114));
-            GraphS1_G4.GraphPane.CurveList[1].Label.Text = Localizer.SaLwjRGi6Y(StringResources.Rq5rrkZBEpY(271126));
-            pnlToggleOverview.Text = tablesHidden ? Localizer.SaLwjRGi6Y(StringResources.Rq5rrkZBEpY(271150)) : Localizer.SaLwjRGi6Y(StringResources.Rq5rrkZBEpY(271138));
+            pnlNewSession.Text = Localizer.Translate(StringResources.Rq5rrkZBEpY(271018));
+            rbSettings.Text = Localizer.Translate(StringResources.Rq5rrkZBEpY(271030));
+            pnlReports.Text = Localizer.Translate(StringResources.Rq5rrkZBEpY(271042));
+            pnlMoreInfo.Text = Localizer.Translate(StringResources.Rq5rrkZBEpY(271054));
+            pnlRegisterTrial.Text = Localizer.Translate(StringResources.Rq5rrkZBEpY(271066));
+            lbl_daysAnalyzed.Text = Environment.NewLine + Localizer.Translate(StringResources.Rq5rrkZBEpY(271078));
+            lblMinHands.Text = Localizer.Translate(StringResources.Rq5rrkZBEpY(271090));
+            lblHands.Text = Localizer.Translate(StringResources.Rq5rrkZBEpY(271102));
+            lbl_Summary.Text = Localizer.Translate(StringResources.Rq5rrkZBEpY(271114));
+            GraphS1_G4.GraphPane.CurveList[1].Label.Text = Localizer.Translate(StringResources.Rq5rrkZBEpY(271126));
+            pnlToggleOverview.Text = tablesHidden ? Localizer.Translate(StringResources.Rq5rrkZBEpY(271150)) : Localizer.Translate(StringResources.Rq5rrkZBEpY(271138));
 
             // Rebuilds the abort text only after a step has been selected. A null Tag means
             // nothing has been selected yet.
             if (pc_WhatWeDo.Tag != null)
-                pc_WhatWeDo.Text = Localizer.SaLwjRGi6Y(StringResources.Rq5rrkZBEpY(271162)) + StringResources.Rq5rrkZBEpY(271174) + pc_WhatWeDo.Tag.ToString();
+                pc_WhatWeDo.Text = Localizer.Translate(StringResources.Rq5rrkZBEpY(271162)) + StringResources.Rq5rrkZBEpY(271174) + pc_WhatWeDo.Tag.ToString();
         }
 
         private void refreshLBSettings()
@@ -1044,7 +1044,7 @@ namespace StatisticsViewer
             bool previousResultView = ResultViewEnabled;
             SettingsDialog settingsDialog = new SettingsDialog(TooltipsEnabled, ResultViewEnabled, selectedSession, sessionNames);
 
-            Languages previousLanguage = Localizer.Nnlw7YFXwj();
+            Languages previousLanguage = Localizer.GetCurrentLanguage();
 
             string previousSession = selectedSession;
 
@@ -1059,7 +1059,7 @@ namespace StatisticsViewer
 
                 if (!previousLanguage.Equals(settingsDialog.rIf4lhO2JV))
                 {
-                    Localizer.ibBwEbHZCS(settingsDialog.rIf4lhO2JV);
+                    Localizer.SetCurrentLanguage(settingsDialog.rIf4lhO2JV);
                     ShellLauncher.Mainf.instance.yFvajFsoul();
                 }
                 selectedSession = settingsDialog.D0y4mgFfo9;
@@ -1109,7 +1109,7 @@ namespace StatisticsViewer
 
             tablesHidden = !tablesHidden;
 
-            pnlToggleOverview.Text = tablesHidden ? Localizer.SaLwjRGi6Y(StringResources.Rq5rrkZBEpY(271344)) : Localizer.SaLwjRGi6Y(StringResources.Rq5rrkZBEpY(271332));
+            pnlToggleOverview.Text = tablesHidden ? Localizer.Translate(StringResources.Rq5rrkZBEpY(271344)) : Localizer.Translate(StringResources.Rq5rrkZBEpY(271332));
 
             // Buttons are shown only while the overview is open.
             setButtonsVisible(!tablesHidden);
