@@ -152,16 +152,16 @@ namespace Gauges
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void RefreshDisplay()
 		{
-			if (Reading.rTvvT7fyqk.Contains(StringTable.StringTable.G5uvKZJvJ(143574)))
+			if (Reading.Key.Contains(StringTable.StringTable.G5uvKZJvJ(143574)))
 			{
-				nameLabel.Text = Reading.rTvvT7fyqk.Substring(0, Reading.rTvvT7fyqk.IndexOf(StringTable.StringTable.G5uvKZJvJ(143584)));
+				nameLabel.Text = Reading.Key.Substring(0, Reading.Key.IndexOf(StringTable.StringTable.G5uvKZJvJ(143584)));
 			}
 			else
-				nameLabel.Text = Reading.rTvvT7fyqk;
+				nameLabel.Text = Reading.Key;
 			
 			// Offline or flagged readings show only a centred message over an empty bar and hide
 			// the scale, zoom, count and level parts.
-			if (IsOffline || Reading.X2CvJmQMEq)
+			if (IsOffline || Reading.IsLocked)
 			{
 				progressBar.Value = 0;
 				overlayLabel.AutoSize = false;
@@ -189,13 +189,13 @@ namespace Gauges
 				ChangeRange(false, true);
 				ChangeRange(true, true);
 
-				if (Reading.vLuvUBZu8b)
+				if (Reading.IsLeak)
 				{
 					activeIcon.Show();
 				}
 				else
 				{
-					if (Reading.adq)
+					if (Reading.IsWarning)
 					{
 						flagIcon.Show();
 					}
@@ -206,9 +206,9 @@ namespace Gauges
 				}
 
 				// -1 marks a missing count and shows a red text instead of a number.
-				if (Reading.NQDv6kllnY != -1)
+				if (Reading.Score != -1)
 				{
-					timesValueLabel.Text = Reading.NQDv6kllnY.ToString();
+					timesValueLabel.Text = Reading.Score.ToString();
 				}
 				else
 				{
@@ -217,7 +217,7 @@ namespace Gauges
 				}
 
 				// user skill icon
-				var v = GetStatusImage(Reading.TCMvgJ8j3r);
+				var v = GetStatusImage(Reading.Rating);
 				levelPicture.Image = v;
 			}
 		}
@@ -288,22 +288,22 @@ namespace Gauges
 		{
 			// tEEv9jx0Kr picks which of the two value sets drives the whole display. The range
 			// panel uses the same flag, so both stay in step.
-			double value = Reading.tEEv9jx0Kr ? Reading.JmteXyNGO : Reading.snlAwP1g2;
-			double average = Reading.tEEv9jx0Kr ? Reading.hjY8VhAwQ : Reading.d59QcWDau;
+			double value = Reading.tEEv9jx0Kr ? Reading.OptimalLow : Reading.AltOptimalLow;
+			double average = Reading.tEEv9jx0Kr ? Reading.OptimalHigh : Reading.AltOptimalHigh;
 
 			if (autoScale)
 			{
 				// Picks a scale of 10, 20 or 100 from the position, value and average. When
 				// YRtGnduLH() falls in the top part of the smaller scale, one step larger is used
 				// instead, for example 8 on a scale of 10 becomes 20.
-				if (Reading.Yqgvjj4kBZ <= 10 && value <= 10 && average <= 10)
+				if (Reading.Value <= 10 && value <= 10 && average <= 10)
 				{
 					rangePanel.Width = 445;
 					maxRange = (Reading.YRtGnduLH() >= 7 && Reading.YRtGnduLH() <= 10) ? 20 : 10;
 					shrinkButton.Show();
 					expandButton.Show();
 				}
-				else if (Reading.Yqgvjj4kBZ <= 20 && value <= 20 && average <= 20)
+				else if (Reading.Value <= 20 && value <= 20 && average <= 20)
 				{
 					rangePanel.Width = 445;
 					maxRange = (Reading.YRtGnduLH() >= 17 && Reading.YRtGnduLH() <= 20) ? 30 : 20;
@@ -328,7 +328,7 @@ namespace Gauges
 			// The bar shows the position value as a percent of the scale: position 15 with
 			// maxRange 20 gives (15*100)/20 = 75. The cast applies after scaling, so 7.9 on a scale
 			// of 10 gives 79.
-			progressBar.Value = (int)((Reading.Yqgvjj4kBZ * 100) / maxRange);
+			progressBar.Value = (int)((Reading.Value * 100) / maxRange);
 
 			// Maps a value to an X pixel with a 15 pixel left inset: on a 430 wide bar with
 			// maxRange 20, value 5 lands at 15 + 5*21.5 = 122.5.
@@ -347,14 +347,14 @@ namespace Gauges
 			averageLabel.Location = new Point((int)number2_hold, averageLabel.Location.Y);
 			averageMarkLabel.Location = new Point((int)num2, averageMarkLabel.Location.Y);
 
-			if (Reading.vLuvUBZu8b)
+			if (Reading.IsLeak)
 			{
 				// Marker X is relative to the progress bar, which holds positionMarker as a child.
 				// outerMarker sits on mainPanel and so adds the bar's own X.
-				positionMarker.Location = new Point((int)(Reading.Yqgvjj4kBZ * (progressBar.Width / (double)maxRange) - positionMarker.Width / 2), positionMarker.Location.Y);
-				positionLabel.Text = Math.Round(Reading.Yqgvjj4kBZ, 2).ToString();
+				positionMarker.Location = new Point((int)(Reading.Value * (progressBar.Width / (double)maxRange) - positionMarker.Width / 2), positionMarker.Location.Y);
+				positionLabel.Text = Math.Round(Reading.Value, 2).ToString();
 				positionToolTip.SetToolTip(positionLabel, positionLabel.Text);
-				positionToolTip.ToolTipTitle = Reading.rTvvT7fyqk + StringTable.StringTable.G5uvKZJvJ(143666);
+				positionToolTip.ToolTipTitle = Reading.Key + StringTable.StringTable.G5uvKZJvJ(143666);
 				positionToolTip.ToolTipIcon = ToolTipIcon.Warning;
 
 				outerMarker.Location = new Point(progressBar.Location.X + positionMarker.Left, outerMarker.Location.Y);
@@ -373,8 +373,8 @@ namespace Gauges
 			}
 			else
 			{
-				overlayLabel.Text = Math.Round(Reading.Yqgvjj4kBZ, 2).ToString();
-				overlayLabel.Location = new Point((int)(Reading.Yqgvjj4kBZ * (progressBar.Width / (double)maxRange)) - (overlayLabel.Width / 2), overlayLabel.Location.Y);
+				overlayLabel.Text = Math.Round(Reading.Value, 2).ToString();
+				overlayLabel.Location = new Point((int)(Reading.Value * (progressBar.Width / (double)maxRange)) - (overlayLabel.Width / 2), overlayLabel.Location.Y);
 				overlayLabel.Show();
 			}
 
@@ -470,8 +470,8 @@ namespace Gauges
 			{
 				Graphics g = eventArgs.Graphics;
 
-				var firstRanges = Reading.tEEv9jx0Kr ? Reading.HTxvxmNwVh : Reading.QSWvFoP3og;
-				var firstPercents = Reading.tEEv9jx0Kr ? Reading.dEhvWmX2MJ : Reading.MrpvREBqnC;
+				var firstRanges = Reading.tEEv9jx0Kr ? Reading.LowBands : Reading.AltLowBands;
+				var firstPercents = Reading.tEEv9jx0Kr ? Reading.LowBandScores : Reading.AltLowBandScores;
 				// Each band is drawn only when its ranges and percents have the expected count (3,
 				// 4, 4). Any other count skips that band silently.
 				if (firstRanges.Count == 3 && firstPercents.Count == 3)
@@ -480,16 +480,16 @@ namespace Gauges
 						DrawRange(firstRanges[i][0], firstRanges[i][1], firstPercents[i], g, 15, Color.Green);
 				}
 
-				var secondRanges = Reading.tEEv9jx0Kr ? Reading.GoTvk1NAcH : Reading.dIjv0VPuJG;
-				var secondPercents = Reading.tEEv9jx0Kr ? Reading.TvBvrQDw6f : Reading.YZivB6bse7;
+				var secondRanges = Reading.tEEv9jx0Kr ? Reading.MidBands : Reading.AltMidBands;
+				var secondPercents = Reading.tEEv9jx0Kr ? Reading.MidBandScores : Reading.AltMidBandScores;
 				if (secondRanges.Count == 4 && secondPercents.Count == 4)
 				{
 					for (int j = 0; j < 4; j++)
 						DrawRange(secondRanges[j][0], secondRanges[j][1], secondPercents[j], g, 20, Color.Blue);
 				}
 
-				var thirdRanges = Reading.tEEv9jx0Kr ? Reading.qiivi6RUge : Reading.adp;
-				var thirdPercents = Reading.tEEv9jx0Kr ? Reading.Gl4vtRpPjJ : Reading.gXJvSdtR2I;
+				var thirdRanges = Reading.tEEv9jx0Kr ? Reading.HighBands : Reading.AltHighBands;
+				var thirdPercents = Reading.tEEv9jx0Kr ? Reading.HighBandScores : Reading.AltHighBandScores;
 				if (thirdRanges.Count == 4 && thirdPercents.Count == 4)
 				{
 					for (int k = 0; k < 4; k++)

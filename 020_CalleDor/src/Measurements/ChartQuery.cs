@@ -29,34 +29,8 @@ namespace Measurements
             AltLowBandScores = new List<double>(), AltMidBandScores = new List<double>(), AltHighBandScores = new List<double>();
 
         // The obfuscated views' names for the same fields.
-        public string rTvvT7fyqk { get { return Key; } set { Key = value; } }
-        public string XjvvGSLAfl { get { return Link; } set { Link = value; } }
-        public string adr { get { return Title; } set { Title = value; } }
-        public string GPgv1ncPeb { get { return Key; } set { Key = value; } }
-        public string k59l1sGRi { get { return HighKey; } set { HighKey = value; } }
         public string k3eO8HVSi { get { return LowKey; } set { LowKey = value; } }
-        public string HJ9caw20B => HighLink; public string ado => LowLink; public string JODPgFyY0 => HighRangeLink;
-        public string adm => LowRangeLink; public string FpEK0YFv2 => HighTitle; public string R49LF8qaT => LowTitle;
-        public double NQDv6kllnY { get { return Score; } set { Score = value; } }
-        public int TCMvgJ8j3r { get { return Rating; } set { Rating = value; } }
-        public double Yqgvjj4kBZ { get { return Value; } set { Value = value; } }
         public bool tEEv9jx0Kr { get { return !IsAlternate; } set { IsAlternate = !value; } }
-        public bool eSHvYFhB7S { get { return IsTooHigh; } set { IsTooHigh = value; } }
-        public bool PGuvoiGUYF { get { return IsTooLow; } set { IsTooLow = value; } }
-        public bool vLuvUBZu8b { get { return IsLeak; } set { IsLeak = value; } }
-        public bool adq { get { return IsWarning; } set { IsWarning = value; } }
-        public bool X2CvJmQMEq => IsLocked;
-        public double JmteXyNGO => OptimalLow; public double snlAwP1g2 => AltOptimalLow; public double hjY8VhAwQ => OptimalHigh;
-        public double d59QcWDau => AltOptimalHigh;
-        public double m1OfShLli => RangeLow; public double dRcn4xdPo => AltRangeLow; public double adn => RangeHigh;
-        public double Rgrpt2UGL => AltRangeHigh;
-        public double HT7NNaLgk => Numerator; public double edYXZu3Zv => AltNumerator; public double uWMVPMCiE => Denominator;
-        public double FWvh5Tk1L => AltDenominator;
-        public List<double[]> HTxvxmNwVh => LowBands; public List<double[]> QSWvFoP3og => AltLowBands; public List<double[]> GoTvk1NAcH => MidBands;
-        public List<double[]> dIjv0VPuJG => AltMidBands; public List<double[]> qiivi6RUge => HighBands; public List<double[]> adp => AltHighBands;
-        public List<double> dEhvWmX2MJ => LowBandScores; public List<double> MrpvREBqnC => AltLowBandScores; public List<double> TvBvrQDw6f => MidBandScores;
-        public List<double> YZivB6bse7 => AltMidBandScores; public List<double> Gl4vtRpPjJ => HighBandScores; public List<double> gXJvSdtR2I => AltHighBandScores;
-        public List<int> TVwvv7RuCV => PrimarySteps; public List<int> XPLvbSlsst => SecondarySteps;
 
         // ScoreBar.GradeBarControl's and PokerHandHistory.HandHistoryControl's names (their ScoreData): the records file's
         // first and second sets of optimal and warning bounds (as ConfigSection's Opt/Wrn 1 and 2), bands and state.
@@ -80,17 +54,12 @@ namespace Measurements
         public List<double> GetMidScores() => IsAlternate ? AltMidBandScores : MidBandScores;
         public List<double> GetHighScores() => IsAlternate ? AltHighBandScores : HighBandScores;
         public List<double[]> yRVYdOQIV() => GetLowBands();
-        public List<double[]> Rwb0tHGFN() => GetMidBands();
-        public List<double[]> v76ka0fMJ() => GetHighBands();
-        public List<double> ads() => GetLowScores();
-        public List<double> nIH63Qv4d() => GetMidScores();
         public List<double> ds5jxv7sp() => GetHighScores();
         public string GetHighText() => HighTitle;
         public string GetLowText() => LowTitle;
         public string dger20OFq() => HighTitle;
         public string oapFFobeM() => LowTitle;
         public string GetCaption() => IsTooHigh ? HighTitle : IsTooLow ? LowTitle : Title;
-        public string nQA7Tm4x9() => GetCaption();
         public string GetTableDescription() => TableKey;
         public string GetViewDescription() => ViewKey;
         public double VRr1p0imJ() => OptimalLow;

@@ -280,17 +280,17 @@ namespace App.Forms
 			{
 				query = gauge.Reading;
 				row = new ReportItems.ReportItem();
-				row.IsHidden = query.vLuvUBZu8b;
-				row.IsPinned = query.adq;
-				row.Score = query.NQDv6kllnY;
-				row.Code = query.rTvvT7fyqk;
-				row.Weight = query.Yqgvjj4kBZ;
+				row.IsHidden = query.IsLeak;
+				row.IsPinned = query.IsWarning;
+				row.Score = query.Score;
+				row.Code = query.Key;
+				row.Weight = query.Value;
 				// A row is enabled when the reading is above the range top of the bound set chosen
-				// in UpdatePreviewState: hjY8VhAwQ for the primary set, d59QcWDau for the other.
-				row.IsEnabled = (((query.tEEv9jx0Kr && query.Yqgvjj4kBZ > query.hjY8VhAwQ) || (!query.tEEv9jx0Kr && query.Yqgvjj4kBZ > query.d59QcWDau)) ? true : false);
-				row.TitleValue = query.adr;
-				row.LinkValue = query.XjvvGSLAfl;
-				row.Key = query.GPgv1ncPeb;
+				// in UpdatePreviewState: OptimalHigh for the primary set, AltOptimalHigh for the other.
+				row.IsEnabled = (((query.tEEv9jx0Kr && query.Value > query.OptimalHigh) || (!query.tEEv9jx0Kr && query.Value > query.AltOptimalHigh)) ? true : false);
+				row.TitleValue = query.Title;
+				row.LinkValue = query.Link;
+				row.Key = query.Key;
 				rows.Add(row);
 			}
 			result = rows;
@@ -303,62 +303,62 @@ namespace App.Forms
 			// The choice of primary is stored on the query, so ToStatRows later compares against
 			// the same set of bounds.
 			query.tEEv9jx0Kr = primary;
-			double lowerBound = (primary ? query.m1OfShLli : query.dRcn4xdPo);
-			double upperBound = (primary ? query.adn : query.Rgrpt2UGL);
-			double rangeTop = (primary ? query.hjY8VhAwQ : query.d59QcWDau);
-			double rangeBottom = (primary ? query.JmteXyNGO : query.snlAwP1g2);
-			string text = ((primary ? query.HT7NNaLgk : query.edYXZu3Zv)).ToString();
-			text = text + StringTable.StringTable.G5uvKZJvJ(138870) + (primary ? query.uWMVPMCiE : query.FWvh5Tk1L);
-			int flop = Mainf.GetMultiplierIndex((float)query.Yqgvjj4kBZ, (float)lowerBound, (float)upperBound, text);
-			query.TCMvgJ8j3r = flop;
+			double lowerBound = (primary ? query.RangeLow : query.AltRangeLow);
+			double upperBound = (primary ? query.RangeHigh : query.AltRangeHigh);
+			double rangeTop = (primary ? query.OptimalHigh : query.AltOptimalHigh);
+			double rangeBottom = (primary ? query.OptimalLow : query.AltOptimalLow);
+			string text = ((primary ? query.Numerator : query.AltNumerator)).ToString();
+			text = text + StringTable.StringTable.G5uvKZJvJ(138870) + (primary ? query.Denominator : query.AltDenominator);
+			int flop = Mainf.GetMultiplierIndex((float)query.Value, (float)lowerBound, (float)upperBound, text);
+			query.Rating = flop;
 			float weight = ComputeWeight(query);
-			query.NQDv6kllnY = weight;
-			// Flags come from the score in TCMvgJ8j3r and the weight. With a score under 8, a
-			// weight under 8.5 sets adq and under 7 sets vLuvUBZu8b. With a score of 8 or more,
-			// the limits drop to 7 and 5. For example, score 9 with weight 6 sets adq only, while
+			query.Score = weight;
+			// Flags come from the score in Rating and the weight. With a score under 8, a
+			// weight under 8.5 sets IsWarning and under 7 sets IsLeak. With a score of 8 or more,
+			// the limits drop to 7 and 5. For example, score 9 with weight 6 sets IsWarning only, while
 			// weight 4 sets both.
-			if (query.TCMvgJ8j3r < 8.0 && query.NQDv6kllnY < 8.5)
+			if (query.Rating < 8.0 && query.Score < 8.5)
 			{
-				query.adq = true;
+				query.IsWarning = true;
 			}
-			if (query.TCMvgJ8j3r < 8.0 && query.NQDv6kllnY < 7.0)
+			if (query.Rating < 8.0 && query.Score < 7.0)
 			{
-				query.vLuvUBZu8b = true;
+				query.IsLeak = true;
 			}
-			if (query.TCMvgJ8j3r >= 8.0 && query.NQDv6kllnY < 7.0)
+			if (query.Rating >= 8.0 && query.Score < 7.0)
 			{
-				query.adq = true;
+				query.IsWarning = true;
 			}
-			if (query.TCMvgJ8j3r >= 8.0 && query.NQDv6kllnY < 5.0)
+			if (query.Rating >= 8.0 && query.Score < 5.0)
 			{
-				query.vLuvUBZu8b = true;
+				query.IsLeak = true;
 			}
-			// The two flags never stay set together; vLuvUBZu8b wins.
-			if (query.adq && query.vLuvUBZu8b)
+			// The two flags never stay set together; IsLeak wins.
+			if (query.IsWarning && query.IsLeak)
 			{
-				query.adq = false;
+				query.IsWarning = false;
 			}
 			// Advice is picked only when neither flag is set. The side of the range midpoint
 			// decides which text is used. For example, bottom 10 and top 30 give midpoint 20, so a
-			// reading of 25 takes the eSHvYFhB7S texts. A reading of exactly 20 sets neither side
+			// reading of 25 takes the IsTooHigh texts. A reading of exactly 20 sets neither side
 			// and gets empty strings.
-			if (!query.vLuvUBZu8b && !query.adq)
+			if (!query.IsLeak && !query.IsWarning)
 			{
 				double midpoint = rangeBottom + (rangeTop - rangeBottom) / 2.0;
-				query.eSHvYFhB7S = query.Yqgvjj4kBZ > midpoint;
-				query.PGuvoiGUYF = query.Yqgvjj4kBZ < midpoint;
-				if (query.Yqgvjj4kBZ >= rangeBottom && query.Yqgvjj4kBZ <= rangeTop)
+				query.IsTooHigh = query.Value > midpoint;
+				query.IsTooLow = query.Value < midpoint;
+				if (query.Value >= rangeBottom && query.Value <= rangeTop)
 				{
 					// In-range text is used first. The out-of-range text is the fallback when none
 					// was set or it is empty.
-					query.XjvvGSLAfl = ((query.eSHvYFhB7S ? query.JODPgFyY0 : (query.PGuvoiGUYF ? query.adm : "")));
+					query.Link = ((query.IsTooHigh ? query.HighRangeLink : (query.IsTooLow ? query.LowRangeLink : "")));
 				}
-				if (query.XjvvGSLAfl == null || query.XjvvGSLAfl.Equals(""))
+				if (query.Link == null || query.Link.Equals(""))
 				{
-					query.XjvvGSLAfl = ((query.eSHvYFhB7S ? query.HJ9caw20B : (query.PGuvoiGUYF ? query.ado : "")));
+					query.Link = ((query.IsTooHigh ? query.HighLink : (query.IsTooLow ? query.LowLink : "")));
 				}
-				query.adr = ((query.eSHvYFhB7S ? query.FpEK0YFv2 : (query.PGuvoiGUYF ? query.R49LF8qaT : "")));
-				query.GPgv1ncPeb = ((query.eSHvYFhB7S ? query.k59l1sGRi : (query.PGuvoiGUYF ? query.k3eO8HVSi : "")));
+				query.Title = ((query.IsTooHigh ? query.HighTitle : (query.IsTooLow ? query.LowTitle : "")));
+				query.Key = ((query.IsTooHigh ? query.HighKey : (query.IsTooLow ? query.k3eO8HVSi : "")));
 			}
 		}
 
@@ -367,13 +367,13 @@ namespace App.Forms
 		{
 			// For this code, a reading inside the query's own limits is scored directly. It gets 8
 			// up to the first threshold, 9 up to the second, and 10 above that.
-			if (query.rTvvT7fyqk.Equals(StringTable.StringTable.G5uvKZJvJ(138876)) && query.Yqgvjj4kBZ >= query.VRr1p0imJ() && query.Yqgvjj4kBZ <= query.YRtGnduLH())
+			if (query.Key.Equals(StringTable.StringTable.G5uvKZJvJ(138876)) && query.Value >= query.VRr1p0imJ() && query.Value <= query.YRtGnduLH())
 			{
-				if (query.Yqgvjj4kBZ <= query.v76ka0fMJ()[0][1])
+				if (query.Value <= query.GetHighBands()[0][1])
 				{
 					return 8f;
 				}
-				if (query.Yqgvjj4kBZ <= query.v76ka0fMJ()[1][1])
+				if (query.Value <= query.GetHighBands()[1][1])
 				{
 					return 9f;
 				}
@@ -383,19 +383,19 @@ namespace App.Forms
 			// 9 to 1. For example, firstAverage 20 gives a step of 6. Then secondAverage 50 gives
 			// [44,50]=9, [38,44]=8, and so on.
 			double firstAverage = (query.ds5jxv7sp()[0] + query.ds5jxv7sp()[1] + query.ds5jxv7sp()[2]) / 3.0;
-			double secondAverage = (query.nIH63Qv4d()[0] + query.nIH63Qv4d()[1] + query.nIH63Qv4d()[2]) / 3.0;
+			double secondAverage = (query.GetMidScores()[0] + query.GetMidScores()[1] + query.GetMidScores()[2]) / 3.0;
 			List<double[]> ranges = new List<double[]>();
 			ranges.AddRange(query.yRVYdOQIV());
 			// ranges and values are built in the same order, with the same reversal on the first
 			// group, so ranges[i] pairs with values[i].
 			ranges.Reverse();
-			ranges.AddRange(query.v76ka0fMJ());
-			ranges.AddRange(query.Rwb0tHGFN());
+			ranges.AddRange(query.GetHighBands());
+			ranges.AddRange(query.GetMidBands());
 			List<double> values = new List<double>();
-			values.AddRange(query.ads());
+			values.AddRange(query.GetLowScores());
 			values.Reverse();
 			values.AddRange(query.ds5jxv7sp());
-			values.AddRange(query.nIH63Qv4d());
+			values.AddRange(query.GetMidScores());
 			List<double[]> bands = new List<double[]>();
 			double reference = firstAverage;
 			double step = reference * 0.3;
@@ -420,7 +420,7 @@ namespace App.Forms
 			double matchedValue = double.NaN;
 			for (int i = 0; i < ranges.Count; i++)
 			{
-				if (query.Yqgvjj4kBZ >= ranges[i][0] && query.Yqgvjj4kBZ <= ranges[i][1])
+				if (query.Value >= ranges[i][0] && query.Value <= ranges[i][1])
 				{
 					matchedValue = values[i];
 					break;
@@ -448,7 +448,7 @@ namespace App.Forms
 				weight = 1f;
 			}
 			// The band weight is averaged with the score. For example, band 7 and score 9 give 8.
-			weight = (weight + (float)query.TCMvgJ8j3r) / 2f;
+			weight = (weight + (float)query.Rating) / 2f;
 			if (weight < 1f)
 			{
 				weight = 1f;
@@ -462,15 +462,15 @@ namespace App.Forms
 			ActiveSelection = query;
 			RenderChart(query);
 			FilterList.Items.Clear();
-			// Drills from TVwvv7RuCV are listed first, then those from XPLvbSlsst not already
+			// Drills from PrimarySteps are listed first, then those from SecondarySteps not already
 			// present. stepNames is indexed one past each id.
-			foreach (int current in query.TVwvv7RuCV)
+			foreach (int current in query.PrimarySteps)
 			{
 				FilterList.Items.Add(Mainf.stepNames[current + 1]);
 			}
-			foreach (int current2 in query.XPLvbSlsst)
+			foreach (int current2 in query.SecondarySteps)
 			{
-				if (!query.TVwvv7RuCV.Contains(current2))
+				if (!query.PrimarySteps.Contains(current2))
 				{
 					FilterList.Items.Add(Mainf.stepNames[current2 + 1]);
 				}
@@ -479,7 +479,7 @@ namespace App.Forms
 			Point position2 = new Point(220, 88);
 			int height = RightArrow.Height;
 			int height2 = SecondaryLabel.Height;
-			labelStatus.Text = query.nQA7Tm4x9();
+			labelStatus.Text = query.GetCaption();
 			SecondaryLabel.Hide();
 			PrimaryLabel.Hide();
 			PrimaryLabel.Location = position;
@@ -488,14 +488,14 @@ namespace App.Forms
 			// Otherwise one label shows whichever text exists.
 			if (IsDetailVisible)
 			{
-				if (!query.dger20OFq().Equals("") && !query.oapFFobeM().Equals("") && !query.k59l1sGRi.Equals(query.k3eO8HVSi))
+				if (!query.dger20OFq().Equals("") && !query.oapFFobeM().Equals("") && !query.HighKey.Equals(query.k3eO8HVSi))
 				{
 					PrimaryLabel.Show();
 					SecondaryLabel.Show();
 					PrimaryLabel.Location = position2;
 					PrimaryLabel.Height = height2;
 					FitLabelText(PrimaryLabel, query.dger20OFq(), 8, 238, 260);
-					PrimaryLabel.Tag = query.k59l1sGRi;
+					PrimaryLabel.Tag = query.HighKey;
 					FitLabelText(SecondaryLabel, query.oapFFobeM(), 8, 238, 260);
 					SecondaryLabel.Tag = query.k3eO8HVSi;
 				}
@@ -503,7 +503,7 @@ namespace App.Forms
 				{
 					PrimaryLabel.Show();
 					FitLabelText(PrimaryLabel, query.dger20OFq(), 8, 238, 260);
-					PrimaryLabel.Tag = query.k59l1sGRi;
+					PrimaryLabel.Tag = query.HighKey;
 				}
 				else if (!query.oapFFobeM().Equals(""))
 				{
@@ -515,13 +515,13 @@ namespace App.Forms
 			else
 			{
 				// Outside detail mode, only the label for the side of the midpoint is shown.
-				if (query.eSHvYFhB7S)
+				if (query.IsTooHigh)
 				{
 					PrimaryLabel.Visible = !query.dger20OFq().Equals("");
 					FitLabelText(PrimaryLabel, query.dger20OFq(), 8, 238, 260);
-					PrimaryLabel.Tag = query.k59l1sGRi;
+					PrimaryLabel.Tag = query.HighKey;
 				}
-				else if (query.PGuvoiGUYF)
+				else if (query.IsTooLow)
 				{
 					PrimaryLabel.Visible = !query.oapFFobeM().Equals("");
 					FitLabelText(PrimaryLabel, query.oapFFobeM(), 8, 238, 260);

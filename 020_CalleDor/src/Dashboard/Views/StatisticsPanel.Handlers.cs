@@ -167,7 +167,7 @@ namespace Dashboard.Views
                     // Rows are taken only while either flag is set on the reading. The first row
                     // with neither flag ends that group, so later rows in it are dropped even if
                     // they would qualify.
-                    if (!(r9r.Reading.vLuvUBZu8b || r9r.Reading.adq)) break;
+                    if (!(r9r.Reading.IsLeak || r9r.Reading.IsWarning)) break;
                     tz9[tz9.Count - 1].Add(r9r);
                 }
             }
@@ -329,23 +329,23 @@ namespace Dashboard.Views
                     x = mya;
                     for (int kq23 = 0; kq23 < bwv.Length; kq23++)
                     {
-                        var sStr = x9.tEEv9jx0Kr ? string.Concat(x9.hjY8VhAwQ, StringTable.StringTable.G5uvKZJvJ(103730), x9.JmteXyNGO) : string.Concat(x9.d59QcWDau, StringTable.StringTable.G5uvKZJvJ(103720), x9.snlAwP1g2);
+                        var sStr = x9.tEEv9jx0Kr ? string.Concat(x9.OptimalHigh, StringTable.StringTable.G5uvKZJvJ(103730), x9.OptimalLow) : string.Concat(x9.AltOptimalHigh, StringTable.StringTable.G5uvKZJvJ(103720), x9.AltOptimalLow);
                         string sStrTE;
                         switch (kq23)
                         {
                             case 0:
                                 // The first column keeps the text before the separator, so the
                                 // value must contain it or Substring throws.
-                                sStrTE = x9.rTvvT7fyqk.Substring(0, x9.rTvvT7fyqk.IndexOf(StringTable.StringTable.G5uvKZJvJ(103740)));
+                                sStrTE = x9.Key.Substring(0, x9.Key.IndexOf(StringTable.StringTable.G5uvKZJvJ(103740)));
                                 break;
                             case 1:
-                                sStrTE = Math.Round(x9.Yqgvjj4kBZ, 2).ToString();
+                                sStrTE = Math.Round(x9.Value, 2).ToString();
                                 break;
                             case 2:
                                 sStrTE = sStr;
                                 break;
                             case 4:
-                                sStrTE = x9.NQDv6kllnY.ToString();
+                                sStrTE = x9.Score.ToString();
                                 break;
                             default:
                                 sStrTE = "";
@@ -361,9 +361,9 @@ namespace Dashboard.Views
                             gr.DrawString(sStrTE, ddigin7xD, Brushes.Black, new PointF(x + (rp9n[kq23] / 2 - fg.Width / 2), dksl));
                         else
                         {
-                            var fc = x9.vLuvUBZu8b ? CalleDor._5.Properties.Resources.BitmapResource054() : CalleDor._5.Properties.Resources.BitmapResource128();
+                            var fc = x9.IsLeak ? CalleDor._5.Properties.Resources.BitmapResource054() : CalleDor._5.Properties.Resources.BitmapResource128();
                             var iw = 13; var ih = 13;
-                            if (x9.vLuvUBZu8b) { iw = 16; ih = 15; }
+                            if (x9.IsLeak) { iw = 16; ih = 15; }
                             gr.DrawImage(fc, x + (rp9n[kq23] / 2 - iw / 2), dksl - 5 + 11 - ih / 2, iw, ih);
                         }
                         x += rp9n[kq23] + 10;

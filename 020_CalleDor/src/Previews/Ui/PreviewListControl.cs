@@ -576,9 +576,9 @@ namespace Previews.Ui
                 // whether the name is excluded or the environment check passes.
                 int index = gridPreviews.Rows.Add(new object[1]
         {
-          statsProxy.rTvvT7fyqk
+          statsProxy.Key
         });
-                if (StatsPanel.ExcludedNames.Contains(statsProxy.rTvvT7fyqk) || AppEnvironment.F9XwIJnus())
+                if (StatsPanel.ExcludedNames.Contains(statsProxy.Key) || AppEnvironment.F9XwIJnus())
                 {
                     gridPreviews.Rows[index].Cells[2].Value = statsProxy.VRr1p0imJ() + " - " + statsProxy.YRtGnduLH();
                     gridPreviews.Rows[index].Cells[3].Value = gridPreviews.Rows[index].Cells[5].Value = new Bitmap(1, 1);
@@ -606,7 +606,7 @@ namespace Previews.Ui
                 string str2 = str1;
                 foreach (LevelGauge statsPreview in allStatsPreviews)
                 {
-                    if (statsPreview.Reading.rTvvT7fyqk.Equals(str2))
+                    if (statsPreview.Reading.Key.Equals(str2))
                     {
                         statsPreviewList.Add(statsPreview);
                         break;
@@ -620,26 +620,26 @@ namespace Previews.Ui
             foreach (LevelGauge statsPreview1 in statsPreviewList)
             {
                 ChartQuery statsProxy = statsPreview1.Reading;
-                Image image = LevelGauge.GetStatusImage(statsProxy.TCMvgJ8j3r);
+                Image image = LevelGauge.GetStatusImage(statsProxy.Rating);
                 Image original = ResizeImage(image, 30);
                 int index = 0;
-                // Offline rows and rows flagged X2CvJmQMEq get only a name, or a name and a fixed
+                // Offline rows and rows flagged IsLocked get only a name, or a name and a fixed
                 // label. Their image cells (3 and 5) get a 1x1 bitmap, because an image cell would
                 // otherwise show its default null image.
-                if (statsPreview1.IsOffline || statsPreview1.Reading.X2CvJmQMEq)
+                if (statsPreview1.IsOffline || statsPreview1.Reading.IsLocked)
                 {
                     if (statsPreview1.IsOffline)
                     {
                         index = gridPreviews.Rows.Add(new object[1]
             {
-              statsProxy.rTvvT7fyqk
+              statsProxy.Key
             });
                     }
                     else
                     {
                         index = gridPreviews.Rows.Add(new object[2]
             {
-              statsProxy.rTvvT7fyqk,
+              statsProxy.Key,
               "Your Poker Stats "
             });
                     }
@@ -653,12 +653,12 @@ namespace Previews.Ui
                     // mark cell falls back to a 1x1 bitmap when neither flag is set.
                     index = gridPreviews.Rows.Add(new object[6]
           {
-            statsProxy.rTvvT7fyqk,
-            Math.Round(statsProxy.Yqgvjj4kBZ, 2),
+            statsProxy.Key,
+            Math.Round(statsProxy.Value, 2),
             statsProxy.VRr1p0imJ() + Strings.G5uvKZJvJ(37914) + statsProxy.YRtGnduLH(),
             original,
-            statsProxy.NQDv6kllnY,
-            statsProxy.vLuvUBZu8b ? CalleDor._5.Properties.Resources.BitmapResource054() : (statsProxy.adq ? CalleDor._5.Properties.Resources.BitmapResource128() : new Bitmap(1, 1))
+            statsProxy.Score,
+            statsProxy.IsLeak ? CalleDor._5.Properties.Resources.BitmapResource054() : (statsProxy.IsWarning ? CalleDor._5.Properties.Resources.BitmapResource128() : new Bitmap(1, 1))
           });
                     gridPreviews.Rows[index].Frozen = false;
                 }
@@ -702,10 +702,10 @@ namespace Previews.Ui
 
         private void ShowPreview(LevelGauge preview) {
             currentPreview = preview;
-            // Offline gauges and readings flagged X2CvJmQMEq show no details, the same as having
+            // Offline gauges and readings flagged IsLocked show no details, the same as having
             // no selection. ClearDetails also resets currentPreview, so a later ApplyLocalizedText
             // does not redraw them.
-            if (preview == null || preview.IsOffline || preview.Reading.X2CvJmQMEq)
+            if (preview == null || preview.IsOffline || preview.Reading.IsLocked)
             {
                 ClearDetails(preview != null);
             }
@@ -715,18 +715,18 @@ namespace Previews.Ui
                 listFilters.Items.Clear();
                 // Filter names are looked up at primaryId + 1, so step names are offset by one
                 // from the ids. Ids in both lists are listed once.
-                foreach (int primaryId in query.TVwvv7RuCV)
+                foreach (int primaryId in query.PrimarySteps)
                     listFilters.Items.Add(Mainf.stepNames[primaryId + 1]);
-                foreach (int primaryId in query.XPLvbSlsst)
+                foreach (int primaryId in query.SecondarySteps)
                 {
-                    if (!query.TVwvv7RuCV.Contains(primaryId))
+                    if (!query.PrimarySteps.Contains(primaryId))
                         listFilters.Items.Add(Mainf.stepNames[primaryId + 1]);
                 }
                 Point point = new Point(36, 181);
                 Point location = new Point(36, 169);
                 int height = buttonValidate.Height;
                 int height2 = panelSecondStat.Height;
-                labelDescription.Text = query.nQA7Tm4x9();
+                labelDescription.Text = query.GetCaption();
                 panelSecondStat.Hide();
                 panelFirstStat.Hide();
                 panelFirstStat.Location = point;
@@ -737,27 +737,27 @@ namespace Previews.Ui
                 // is non-empty.
                 if (!statsPanel.IsDetailVisible)
                 {
-                    if (query.eSHvYFhB7S)
+                    if (query.IsTooHigh)
                     {
                         panelFirstStat.Visible = !query.dger20OFq().Equals("");
                         StatsPanel.FitLabelText(panelFirstStat, query.dger20OFq(), 8, 238, 304);
-                        panelFirstStat.Tag = query.k59l1sGRi;
+                        panelFirstStat.Tag = query.HighKey;
                     }
-                    else if (query.PGuvoiGUYF)
+                    else if (query.IsTooLow)
                     {
                         panelFirstStat.Visible = !query.oapFFobeM().Equals("");
                         StatsPanel.FitLabelText(panelFirstStat, query.oapFFobeM(), 8, 238, 304);
                         panelFirstStat.Tag = query.k3eO8HVSi;
                     }
                 }
-                else if (!query.dger20OFq().Equals("") && !query.oapFFobeM().Equals("") && !query.k59l1sGRi.Equals(query.k3eO8HVSi))
+                else if (!query.dger20OFq().Equals("") && !query.oapFFobeM().Equals("") && !query.HighKey.Equals(query.k3eO8HVSi))
                 {
                     panelFirstStat.Show();
                     panelSecondStat.Show();
                     panelFirstStat.Location = location;
                     panelFirstStat.Height = height2;
                     StatsPanel.FitLabelText(panelFirstStat, query.dger20OFq(), 8, 238, 304);
-                    panelFirstStat.Tag = query.k59l1sGRi;
+                    panelFirstStat.Tag = query.HighKey;
                     StatsPanel.FitLabelText(panelSecondStat, query.oapFFobeM(), 8, 238, 304);
                     panelSecondStat.Tag = query.k3eO8HVSi;
                 }
@@ -767,7 +767,7 @@ namespace Previews.Ui
                     {
                         panelFirstStat.Show();
                         StatsPanel.FitLabelText(panelFirstStat, query.dger20OFq(), 8, 238, 304);
-                        panelFirstStat.Tag = query.k59l1sGRi;
+                        panelFirstStat.Tag = query.HighKey;
                     }
                     else if (!query.oapFFobeM().Equals(""))
                     {
@@ -866,9 +866,9 @@ namespace Previews.Ui
                     e.SortResult = gridPreviews.Columns[e.Column.Index].HeaderCell.SortGlyphDirection == SortOrder.Ascending ? -1 : 1;
                 else if (statPreview2.IsOffline && !statPreview1.IsOffline)
                     e.SortResult = gridPreviews.Columns[e.Column.Index].HeaderCell.SortGlyphDirection == SortOrder.Ascending ? 1 : -1;
-                else if (statPreview1.Reading.TCMvgJ8j3r > statPreview2.Reading.TCMvgJ8j3r)
+                else if (statPreview1.Reading.Rating > statPreview2.Reading.Rating)
                     e.SortResult = 1;
-                else if (statPreview1.Reading.TCMvgJ8j3r == statPreview2.Reading.TCMvgJ8j3r)
+                else if (statPreview1.Reading.Rating == statPreview2.Reading.Rating)
                     e.SortResult = 0;
                 else
                     e.SortResult = -1;
@@ -883,9 +883,9 @@ namespace Previews.Ui
                     e.SortResult = gridPreviews.Columns[e.Column.Index].HeaderCell.SortGlyphDirection == SortOrder.Ascending ? -1 : 1;
                 else if (statPreview2.IsOffline && !statPreview1.IsOffline)
                     e.SortResult = gridPreviews.Columns[e.Column.Index].HeaderCell.SortGlyphDirection == SortOrder.Ascending ? 1 : -1;
-                else if (statPreview1.Reading.NQDv6kllnY > statPreview2.Reading.NQDv6kllnY)
+                else if (statPreview1.Reading.Score > statPreview2.Reading.Score)
                     e.SortResult = 1;
-                else if (statPreview1.Reading.NQDv6kllnY == statPreview2.Reading.NQDv6kllnY)
+                else if (statPreview1.Reading.Score == statPreview2.Reading.Score)
                     e.SortResult = 0;
                 else
                     e.SortResult = -1;
