@@ -11,22 +11,7 @@ namespace OddsPanels
     internal partial class StakeOddsPanel
     {
         private PanelEx scrollBackPanel;
-        private IContainer CfKGApLpg { get => components; set => components = value; }
-        private List<PanelEx[]> jw { get => rowControls; set => rowControls = value; }
-        private bool gwSbG4wTr7 { get => scrollBackwards; set => scrollBackwards = value; }
-        private List<string> PQ5bo3jf5Z { get => pageTexts; set => pageTexts = value; }
-        private int vbibwuYAVJ { get => pageIndex; set => pageIndex = value; }
-        private Label vTGbnA5AuJ => titleLabel;
-        private Label UxKbLZTrNN => subtitleLabel;
-        private PanelEx CqJAPuVxI => headerPanel;
-        private Panel QPyRdUw5R => stripPanel;
         private Panel jg => viewportPanel;
-        private PictureBox dkh265hTS => scrollBackPicture;
-        private Timer LoCvKNqEWZ => scrollTimer;
-        private PictureBox jJOvYOyKpg => nextPagePicture;
-        private PictureBox SbmvMxGgDn => previousPagePicture;
-        private Label IN0bhfJe1K => messageLabel;
-        private Panel vMEby2xjKn => messagePanel;
         private void OnScrollTick(object sender, EventArgs e) => ScrollTimer_Tick(sender, e);
         private void OnArrowMouseDown(object sender, MouseEventArgs e) => ScrollButton_MouseDown(sender, e);
         private void OnArrowMouseUp(object sender, MouseEventArgs e) => ScrollButton_MouseUp(sender, e);

@@ -15,11 +15,11 @@ namespace OddsPanels
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public StakeOddsPanel()
 		{
-			this.CfKGApLpg = null;
-			this.jw = new List<PanelEx[]>();
-			this.gwSbG4wTr7 = false;
-			this.PQ5bo3jf5Z = new List<string>();
-			this.vbibwuYAVJ = 0;
+			this.components = null;
+			this.rowControls = new List<PanelEx[]>();
+			this.scrollBackwards = false;
+			this.pageTexts = new List<string>();
+			this.pageIndex = 0;
 			this.InitializeComponent();
 			base.DoubleBuffered = true;
 		}
@@ -27,9 +27,9 @@ namespace OddsPanels
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void UpdateCaptions()
 		{
-			this.vTGbnA5AuJ.Text = Localizer.Translate(StringTable.StringTable.GetString(81702)) + StringTable.StringTable.GetString(81714);
-			this.UxKbLZTrNN.Text = Localizer.Translate(StringTable.StringTable.GetString(81722));
-			this.CqJAPuVxI.Text = Localizer.Translate(StringTable.StringTable.GetString(81734));
+			this.titleLabel.Text = Localizer.Translate(StringTable.StringTable.GetString(81702)) + StringTable.StringTable.GetString(81714);
+			this.subtitleLabel.Text = Localizer.Translate(StringTable.StringTable.GetString(81722));
+			this.headerPanel.Text = Localizer.Translate(StringTable.StringTable.GetString(81734));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -37,7 +37,7 @@ namespace OddsPanels
 		{
 			// Rows are looked up only once. Later calls reuse the cached pairs, so the
 			// VisibleChanged handler is attached a single time.
-			bool flag = this.jw.Count == 0;
+			bool flag = this.rowControls.Count == 0;
 			if (flag)
 			{
 				this.CreateRows();
@@ -90,8 +90,8 @@ namespace OddsPanels
 			int row = 1;
 			while (row <= 52)
 			{
-				PanelEx namePanel = this.jw[row - 1][0];
-				PanelEx valuePanel = this.jw[row - 1][1];
+				PanelEx namePanel = this.rowControls[row - 1][0];
+				PanelEx valuePanel = this.rowControls[row - 1][1];
 				namePanel.Text = names[row - 1];
 				// A null hand leaves the value cell empty. In the weight view the number is
 				// rounded to 1 place plus a suffix, e.g. 12.345 becomes "12.3". Otherwise the
@@ -109,22 +109,22 @@ namespace OddsPanels
 				valuePanel.Width = namePanel.Width;
 				row++;
 			}
-			this.PQ5bo3jf5Z = new List<string>();
+			this.pageTexts = new List<string>();
 			foreach (object[] array in HandInfo.LoadSortedCombinations(filtered, stake))
 			{
-				this.PQ5bo3jf5Z.Add(array[2].ToString() + StringTable.StringTable.GetString(81778) + Localizer.Translate(array[1].ToString()));
+				this.pageTexts.Add(array[2].ToString() + StringTable.StringTable.GetString(81778) + Localizer.Translate(array[1].ToString()));
 			}
 			// A refresh always restarts paging at the first note.
-			this.vbibwuYAVJ = 0;
+			this.pageIndex = 0;
 			this.ShowCurrentNote();
 			// This runs after the widths are set. Each column is placed at the right edge of the
 			// previous name panel, so the columns pack left to right with no gaps.
 			int index = 1;
-			while (index < this.jw.Count)
+			while (index < this.rowControls.Count)
 			{
-				PanelEx previousPanel = this.jw[index - 1][0];
-				PanelEx currentNamePanel = this.jw[index][0];
-				PanelEx currentValuePanel = this.jw[index][1];
+				PanelEx previousPanel = this.rowControls[index - 1][0];
+				PanelEx currentNamePanel = this.rowControls[index][0];
+				PanelEx currentValuePanel = this.rowControls[index][1];
 				currentNamePanel.Location = new Point(previousPanel.Right, currentNamePanel.Location.Y);
 				currentValuePanel.Location = new Point(previousPanel.Right, currentValuePanel.Location.Y);
 				index++;
@@ -148,7 +148,7 @@ namespace OddsPanels
 		{
 			// Returns the first PanelEx with that name, or null. CreateRows does not check for
 			// null, so a missing panel throws there.
-			foreach (object obj in this.QPyRdUw5R.Controls)
+			foreach (object obj in this.stripPanel.Controls)
 			{
 				Control control = (Control)obj;
 				bool flag = control is PanelEx && control.Name.Equals(name);
@@ -170,7 +170,7 @@ namespace OddsPanels
 				PanelEx namePanel = this.FindPanel(StringTable.StringTable.GetString(81786) + row.ToString());
 				PanelEx valuePanel = this.FindPanel(StringTable.StringTable.GetString(81808) + row.ToString());
 				valuePanel.VisibleChanged += this.ValuePanel_VisibleChanged;
-				this.jw.Add(new PanelEx[]
+				this.rowControls.Add(new PanelEx[]
 				{
 					namePanel,
 					valuePanel
@@ -213,13 +213,13 @@ namespace OddsPanels
 			// Moves 80 px per tick. Scrolling forward stops once the strip's right edge fits
 			// inside the viewport. Scrolling back stops once X is no longer negative, though one
 			// step can overshoot past 0.
-			bool flag = scrollBack || this.QPyRdUw5R.Right > this.jg.Width;
+			bool flag = scrollBack || this.stripPanel.Right > this.jg.Width;
 			if (flag)
 			{
-				flag = (!scrollBack || this.QPyRdUw5R.Location.X < 0);
+				flag = (!scrollBack || this.stripPanel.Location.X < 0);
 				if (flag)
 				{
-					this.QPyRdUw5R.Location = new Point(this.QPyRdUw5R.Location.X + (scrollBack ? 80 : -80), 0);
+					this.stripPanel.Location = new Point(this.stripPanel.Location.X + (scrollBack ? 80 : -80), 0);
 				}
 			}
 		}
@@ -229,20 +229,20 @@ namespace OddsPanels
 		{
 			// The direction is remembered so the timer keeps scrolling that way while the button
 			// is held.
-			this.gwSbG4wTr7 = (sender == this.dkh265hTS);
-			this.LoCvKNqEWZ.Start();
+			this.scrollBackwards = (sender == this.scrollBackPicture);
+			this.scrollTimer.Start();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ScrollButton_MouseUp(object sender, MouseEventArgs e)
 		{
-			this.LoCvKNqEWZ.Stop();
+			this.scrollTimer.Stop();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ScrollTimer_Tick(object sender, EventArgs e)
 		{
-			this.ScrollRows(this.gwSbG4wTr7);
+			this.ScrollRows(this.scrollBackwards);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -262,47 +262,47 @@ namespace OddsPanels
 		{
 			// With no notes, both arrows and the note area are hidden and the text is cleared.
 			// Otherwise the current index must lie within 0..Count-1.
-			bool flag = this.PQ5bo3jf5Z.Count == 0;
+			bool flag = this.pageTexts.Count == 0;
 			if (flag)
 			{
-				this.jJOvYOyKpg.Visible = false;
-				this.SbmvMxGgDn.Visible = false;
-				this.IN0bhfJe1K.Text = "";
-				this.vMEby2xjKn.Refresh();
-				this.vMEby2xjKn.Hide();
+				this.nextPagePicture.Visible = false;
+				this.previousPagePicture.Visible = false;
+				this.messageLabel.Text = "";
+				this.messagePanel.Refresh();
+				this.messagePanel.Hide();
 			}
 			else
 			{
-				this.vMEby2xjKn.Show();
-				this.ShowNote(this.PQ5bo3jf5Z[this.vbibwuYAVJ]);
+				this.messagePanel.Show();
+				this.ShowNote(this.pageTexts[this.pageIndex]);
 				// The back arrow appears only after the first note, and the next arrow only while
 				// more notes remain. This keeps the index from leaving the list.
-				this.SbmvMxGgDn.Visible = (this.vbibwuYAVJ > 0);
-				this.jJOvYOyKpg.Visible = (this.PQ5bo3jf5Z.Count > this.vbibwuYAVJ + 1);
+				this.previousPagePicture.Visible = (this.pageIndex > 0);
+				this.nextPagePicture.Visible = (this.pageTexts.Count > this.pageIndex + 1);
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ShowNote(string text)
 		{
-			this.IN0bhfJe1K.Text = text;
+			this.messageLabel.Text = text;
 			// Each new note starts scrolled to the top.
-			this.vMEby2xjKn.VerticalScroll.Value = 0;
-			this.vMEby2xjKn.Refresh();
+			this.messagePanel.VerticalScroll.Value = 0;
+			this.messagePanel.Refresh();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void NoteButton_MouseClick(object sender, MouseEventArgs e)
 		{
 			// Any sender other than the next arrow counts as a step back.
-			bool flag = sender == this.jJOvYOyKpg;
+			bool flag = sender == this.nextPagePicture;
 			if (flag)
 			{
-				this.vbibwuYAVJ++;
+				this.pageIndex++;
 			}
 			else
 			{
-				this.vbibwuYAVJ--;
+				this.pageIndex--;
 			}
 			this.ShowCurrentNote();
 		}
