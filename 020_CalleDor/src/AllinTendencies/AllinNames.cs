@@ -11,7 +11,6 @@ namespace AllinTendencies
     internal class RangeItem : Step1SimpleViewLeak
     {
         internal RangeItem(string name, string adviceNB, double bb100, int sampleSize) : base(name, adviceNB, bb100, sampleSize, true) { }
-        internal List<string> sSBPdNpwLq => AdviceNBs;
     }
 
     internal class StatSnapshot : Step4Infos

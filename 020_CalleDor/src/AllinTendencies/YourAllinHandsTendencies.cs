@@ -326,7 +326,7 @@ namespace AllinTendencies
                                     AppLogger.SPPWIxUdRR
                                         ? myAllinHands[i].GetAverageLeadingPercent()
                                         : myAllinHands[i].GetLeadingLossAmount(),
-                                    fil.sSBPdNpwLq.Count > 0 ? fil.sSBPdNpwLq[0] : string.Empty
+                                    fil.AdviceNBs.Count > 0 ? fil.AdviceNBs[0] : string.Empty
                                 });
                         }
 
@@ -870,8 +870,8 @@ namespace AllinTendencies
                 {
                     // Only the first text of each item is shown, and items are separated by a
                     // blank line.
-                    if (r.sSBPdNpwLq.Count > 0)
-                        justShow = justShow + TextResolver.lpxHZPRV7k(r.sSBPdNpwLq[0]) + Environment.NewLine + Environment.NewLine;
+                    if (r.AdviceNBs.Count > 0)
+                        justShow = justShow + TextResolver.lpxHZPRV7k(r.AdviceNBs[0]) + Environment.NewLine + Environment.NewLine;
                 }
 
             // Only the -1 call updates the panel. Per-category calls from ShowRow just compute the
