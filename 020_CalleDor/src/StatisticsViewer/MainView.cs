@@ -188,13 +188,13 @@ namespace StatisticsViewer
             stepViewLocations.Add(stepEightView.Location);
 
             // Each step button stores its own starting location in this member.
-            btnLeak1.w2w9apaNQO = btnLeak1.Location;
-            btnLeak2.w2w9apaNQO = btnLeak2.Location;
-            btnBarOver.w2w9apaNQO = btnBarOver.Location;
-            btnBarSteal.w2w9apaNQO = btnBarSteal.Location;
-            btnBarTilt.w2w9apaNQO = btnBarTilt.Location;
-            btnBarLose.w2w9apaNQO = btnBarLose.Location;
-            btnStep8.w2w9apaNQO = btnStep8.Location;
+            btnLeak1.OriginalLocation = btnLeak1.Location;
+            btnLeak2.OriginalLocation = btnLeak2.Location;
+            btnBarOver.OriginalLocation = btnBarOver.Location;
+            btnBarSteal.OriginalLocation = btnBarSteal.Location;
+            btnBarTilt.OriginalLocation = btnBarTilt.Location;
+            btnBarLose.OriginalLocation = btnBarLose.Location;
+            btnStep8.OriginalLocation = btnStep8.Location;
 
             updateTooltips();
             hideTables();
@@ -204,9 +204,9 @@ namespace StatisticsViewer
         {
             if (LBSettings.ShouldShowAnalysisOnStartup())
             {
-                ReportHub.BhZJLkfhrb.QubRWQj1Rg();
-                ServiceLocator.ImportService.UkLgQkJKVW();
-                ServiceHub.AnalysisService.VtCF6eTQDm();
+                ReportHub.BhZJLkfhrb.LoadSavedData();
+                ServiceLocator.ImportService.LoadSavedData();
+                ServiceHub.AnalysisService.LoadSavedData();
                 UCStep8.instance.CUgdbxULYu();
             }
         }
@@ -404,7 +404,7 @@ namespace StatisticsViewer
             IsSixMaxGame = settings.GameType6Max;
             TooltipsEnabled = settings.ShowTooltips;
 
-            ShellLauncher.Mainf.instance.yFvajFsoul();
+            ShellLauncher.Mainf.instance.RefreshAllLanguages();
 
             ShellLauncher.Logger.aaD6UGI7mp(StringResources.Rq5rrkZBEpY(269306));
 
@@ -464,15 +464,15 @@ namespace StatisticsViewer
 
                 if (dateDialog.ShowDialog() == DialogResult.OK)
                 {
-                    bool selectGame = dateDialog.YflPrVVEDU;
-                    DateTime fromDate = dateDialog.N4KPgJhcWa;
-                    DateTime toDate = dateDialog.BQvPN4muoF;
-                    bool allGames = dateDialog.lDNPVXtwgs;
-                    string gameName = dateDialog.syWPyfZ6JC;
-                    int gameType = dateDialog.B5MPbNLnX6;
+                    bool selectGame = dateDialog.IsSteakLevel;
+                    DateTime fromDate = dateDialog.dtFrom;
+                    DateTime toDate = dateDialog.dtTo;
+                    bool allGames = dateDialog.ShowAll;
+                    string gameName = dateDialog.GameType;
+                    int gameType = dateDialog.LastHands;
                     ElementSelector session = null;
                     bool sixMax = true;
-                    bool rebuild = dateDialog.Pv8PWDltbr;
+                    bool rebuild = dateDialog.Is5Max;
 
                     // Without game selection, only the simple filter decides six-max. Cancelling
                     // that filter aborts the whole run.
@@ -482,7 +482,7 @@ namespace StatisticsViewer
 
                         if (filterDialog.ShowDialog() == DialogResult.OK)
                         {
-                            sixMax = filterDialog.Oy5wrMaEJc;
+                            sixMax = filterDialog.Is6Max;
                         }
                         else
                             return;
@@ -502,8 +502,8 @@ namespace StatisticsViewer
                         if (gameDialog.IsDisposed || gameDialog.ShowDialog() != DialogResult.OK)
                             return;
 
-                        sixMax = gameDialog.elDrADuULy.PWduBOUXyg;
-                        session = gameDialog.elDrADuULy;
+                        sixMax = gameDialog.SelectedStake.PWduBOUXyg;
+                        session = gameDialog.SelectedStake;
                     }
 
                     // The progress dialog runs modally on its own thread, so its message loop
@@ -536,7 +536,7 @@ namespace StatisticsViewer
                     ShowProgressMessage(StringResources.Rq5rrkZBEpY(270060));
                     Application.DoEvents();
 
-                    SessionRunnerHub.SessionRunner.kjvCxQCtNb(session, gameName, allGames, sixMax, rebuild, fromDate, toDate);
+                    SessionRunnerHub.SessionRunner.RunStep1CompleteAnalysis(session, gameName, allGames, sixMax, rebuild, fromDate, toDate);
 
                     Application.DoEvents();
 
@@ -558,7 +558,7 @@ namespace StatisticsViewer
                         ShowProgressMessage(StringResources.Rq5rrkZBEpY(270168));
                         Application.DoEvents();
 
-                        ProcessingHub.ProcessingService.IKvhnUyHL8(session, sixMax, rebuild, gameName, fromDate, toDate);
+                        ProcessingHub.ProcessingService.RunStep1CompleteAnalysis(session, sixMax, rebuild, gameName, fromDate, toDate);
 
                         ProcessingHub.ProcessingService.pkY24dTCn5 = false;
 
@@ -639,7 +639,7 @@ namespace StatisticsViewer
 
             if (startupDialog.ShowDialog() == DialogResult.OK)
             {
-                if (startupDialog.kYZwF1GQUV)
+                if (startupDialog.RunCompleteAnalysis)
                 {
                     RunNewSession();
                 }
@@ -679,7 +679,7 @@ namespace StatisticsViewer
             // loop, or when it is step 2. This happens once per RefreshAllSteps.
             if ((fromBtnIncObsCallB && value == 2) || !fromBtnIncObsCallB)
             {
-                stepOneView.ypQUB51r1O(IsSixMaxGame, CurrentSession);
+                stepOneView.RefreshData(IsSixMaxGame, CurrentSession);
 
                 // The list is rebuilt with a fixed first entry followed by the known names. Index
                 // 0 is the fallback selection in RunNewSession.
@@ -691,33 +691,33 @@ namespace StatisticsViewer
             // ApplyLanguage depends on this path having built both graph curves.
             if (value == 2)
             {
-                stepTwoView.SpXbsEyfME(IsSixMaxGame, CurrentSession);
+                stepTwoView.RefreshStep2Infos(IsSixMaxGame, CurrentSession);
                 GraphSix(IsSixMaxGame, CurrentSession);
                 RefreshSessionList();
             }
             else if (value == 3)
             {
-                stepThreeView.jA9VsBVFaW(IsSixMaxGame, CurrentSession);
+                stepThreeView.RefreshStep3Infos(IsSixMaxGame, CurrentSession);
             }
             else if (value == 4)
             {
-                stepFourView.pETsFUC0i(IsSixMaxGame, CurrentSession);
+                stepFourView.RefreshStep4Infos(IsSixMaxGame, CurrentSession);
             }
             else if (value == 5)
             {
-                stepFiveView.WPJ5nPFRNL(IsSixMaxGame, CurrentSession);
+                stepFiveView.RefreshStep5Infos(IsSixMaxGame, CurrentSession);
             }
             else if (value == 6)
             {
-                stepSixView.nXD7ly1iam(IsSixMaxGame, CurrentSession);
+                stepSixView.RefreshStep6Infos(IsSixMaxGame, CurrentSession);
             }
             else if (value == 7)
             {
-                stepSevenView.vOlS1Yb1pw(IsSixMaxGame, CurrentSession);
+                stepSevenView.RefreshStep7Infos(IsSixMaxGame, CurrentSession);
             }
             else if (value == 8)
             {
-                stepEightView.V9MLC51AiR(IsSixMaxGame, CurrentSession);
+                stepEightView.RefreshStep8Infos(IsSixMaxGame, CurrentSession);
             }
         }
 
@@ -733,7 +733,7 @@ namespace StatisticsViewer
 
         private void panel6_Click(object sender, EventArgs e)
         {
-            ShellLauncher.Mainf.instance.YelaQgsoTA();
+            ShellLauncher.Mainf.instance.CheckForUpdatesManually();
         }
 
         internal void RefreshSessionList()
@@ -853,7 +853,7 @@ namespace StatisticsViewer
 
         private void btnLeak2_OnChartSelection(object sender, EventArgs e)
         {
-            ShellLauncher.Mainf.instance.YelaQgsoTA();
+            ShellLauncher.Mainf.instance.CheckForUpdatesManually();
         }
 
         private void numMinHands_ValueChanged(object sender, EventArgs e)
@@ -882,9 +882,9 @@ namespace StatisticsViewer
             if (themeBtn == 2 || themeBtn == 3)
             {
                 if (themeBtn == 2)
-                    ReportHub.BhZJLkfhrb.kToRgB5GSm();
+                    ReportHub.BhZJLkfhrb.Import();
                 else
-                    ServiceLocator.ImportService.jlfgJGMXwq();
+                    ServiceLocator.ImportService.Import();
             }
         }
 
@@ -915,7 +915,7 @@ namespace StatisticsViewer
             {
                 Application.DoEvents();
             }
-            progressForm.J7h5VyRhY3(text);
+            progressForm.ReportProgress(text);
         }
 
         private void bgw_Analysis_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -924,35 +924,35 @@ namespace StatisticsViewer
             {
                 Application.DoEvents();
             }
-            progressForm.J7h5VyRhY3(e.UserState.ToString());
+            progressForm.ReportProgress(e.UserState.ToString());
         }
 
         private void resizeLayout(object sender, EventArgs e)
         {
-            ShellLauncher.Mainf.instance.UejaYNqn8F();
+            ShellLauncher.Mainf.instance.OpenMembersArea();
         }
 
         private void enableControls(bool yes)
         {
             toolTip1.Active = yes;
 
-            btnLeak1.kFT9W2et5Y(yes);
-            btnLeak2.kFT9W2et5Y(yes);
-            btnBarOver.kFT9W2et5Y(yes);
-            btnBarSteal.kFT9W2et5Y(yes);
-            btnBarTilt.kFT9W2et5Y(yes);
-            btnBarLose.kFT9W2et5Y(yes);
+            btnLeak1.EnableTooltips(yes);
+            btnLeak2.EnableTooltips(yes);
+            btnBarOver.EnableTooltips(yes);
+            btnBarSteal.EnableTooltips(yes);
+            btnBarTilt.EnableTooltips(yes);
+            btnBarLose.EnableTooltips(yes);
 
-            gameTypeSelector.MNbePs49OK(yes);
+            gameTypeSelector.EnableTooltips(yes);
 
-            ToolbarHub.ToolbarService.IGRP4xPpOR(yes);
+            ToolbarHub.ToolbarService.EnableTooltips(yes);
 
-            ReportHub.BhZJLkfhrb.CQFY9BMOs1(yes);
-            ThemeHub.ThemeService.NNsBxa68Gp(yes);
-            ServiceLocator.ImportService.P8jgwqRstn(yes);
+            ReportHub.BhZJLkfhrb.EnableTooltips(yes);
+            ThemeHub.ThemeService.EnableTooltips(yes);
+            ServiceLocator.ImportService.EnableTooltips(yes);
 
-            stepTwoView.KL3b3B4GGM(yes);
-            stepThreeView.BnxVOooGRu(yes);
+            stepTwoView.EnableTooltips(yes);
+            stepThreeView.EnableTooltips(yes);
         }
 
         private void updateTooltips()
@@ -966,13 +966,13 @@ namespace StatisticsViewer
             toolTip1.SetToolTip(pnlRegisterTrial, Localizer.Translate(StringResources.Rq5rrkZBEpY(270994)));
             toolTip1.SetToolTip(picSummaryTitle, TextFormatter.spcKRhxJAp(Localizer.Translate(StringResources.Rq5rrkZBEpY(271006))));
 
-            btnLeak1.pNI9V9cyTb();
-            btnLeak2.pNI9V9cyTb();
-            btnBarOver.pNI9V9cyTb();
-            btnBarSteal.pNI9V9cyTb();
-            btnBarTilt.pNI9V9cyTb();
-            btnBarLose.pNI9V9cyTb();
-            btnStep8.pNI9V9cyTb();
+            btnLeak1.InitTooltips();
+            btnLeak2.InitTooltips();
+            btnBarOver.InitTooltips();
+            btnBarSteal.InitTooltips();
+            btnBarTilt.InitTooltips();
+            btnBarLose.InitTooltips();
+            btnStep8.InitTooltips();
         }
 
         internal void ApplyLanguage()
@@ -992,13 +992,13 @@ namespace StatisticsViewer
                 : language == Languages.Dutch ? CalleDor._5.Properties.Resources.overCompTitleDUTCH
                 : CalleDor._5.Properties.Resources.overCompTitle1;
 
-            stepTwoView.fkubXKhv5R();
-            stepThreeView.C2bV33LvH0();
-            stepFourView.R1OANI595();
-            stepFiveView.Mxs5BkLDS3();
-            stepSixView.HtP7SolIGy();
-            stepSevenView.x2vSHLqsEb();
-            stepEightView.rnnLh1Tt39();
+            stepTwoView.RefreshLanguage();
+            stepThreeView.RefreshLanguage();
+            stepFourView.RefreshLanguage();
+            stepFiveView.RefreshLanguage();
+            stepSixView.RefreshLanguage();
+            stepSevenView.RefreshLanguage();
+            stepEightView.RefreshLanguage();
 
             pnlNewSession.Text = Localizer.Translate(StringResources.Rq5rrkZBEpY(271018));
             rbSettings.Text = Localizer.Translate(StringResources.Rq5rrkZBEpY(271030));
@@ -1020,9 +1020,9 @@ namespace StatisticsViewer
 
         private void refreshLBSettings()
         {
-            SessionRunnerHub.SessionRunner.ahpCdbyURd();
-            ServiceHub.AnalysisService.TEfF5jqKnU();
-            ProcessingHub.ProcessingService.L0sh0XNrRU();
+            SessionRunnerHub.SessionRunner.SwitchBB100NetAmount();
+            ServiceHub.AnalysisService.SwitchBB100NetAmount();
+            ProcessingHub.ProcessingService.SwitchBB100NetAmount();
         }
 
         private void hideTables()
@@ -1050,19 +1050,19 @@ namespace StatisticsViewer
 
             if (settingsDialog.ShowDialog() == DialogResult.OK)
             {
-                ResultViewEnabled = settingsDialog.WeB4k3IwV0;
+                ResultViewEnabled = settingsDialog.ShowBB100;
                 refreshLBSettings();
-                TooltipsEnabled = settingsDialog.fhq4tk82yw;
+                TooltipsEnabled = settingsDialog.TooltipOn;
                 enableControls(TooltipsEnabled);
                 if (!(ResultViewEnabled == previousResultView))
                     RefreshAllSteps(); //Condition true only when user changes ResultViewBB100 settings.
 
-                if (!previousLanguage.Equals(settingsDialog.rIf4lhO2JV))
+                if (!previousLanguage.Equals(settingsDialog.SelectedLanguage))
                 {
-                    Localizer.SetCurrentLanguage(settingsDialog.rIf4lhO2JV);
-                    ShellLauncher.Mainf.instance.yFvajFsoul();
+                    Localizer.SetCurrentLanguage(settingsDialog.SelectedLanguage);
+                    ShellLauncher.Mainf.instance.RefreshAllLanguages();
                 }
-                selectedSession = settingsDialog.D0y4mgFfo9;
+                selectedSession = settingsDialog.SelectedStakeName;
                 // Changing the session shows the game type selector only for the all-sessions
                 // entry, and then reloads every step.
                 if (!previousSession.Equals(selectedSession))
