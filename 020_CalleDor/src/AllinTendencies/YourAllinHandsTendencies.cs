@@ -377,7 +377,7 @@ namespace AllinTendencies
                 }
                 catch (Exception exception)
                 {
-                    ErrorReporter.J2UDHZRhZ3(exception, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240350));
+                    ErrorReporter.Report(exception, AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240350));
                 }
 
                 // Runs after the catch, so the wait cursor is restored even when loading fails.

@@ -15,9 +15,5 @@ namespace ErrorReporting
             Report(ex, where);
             MessageBox.Show(where + Environment.NewLine + ex.Message);
         }
-        internal static void ma34kAlIfT(Exception ex, string where) => Report(ex, where);
-        internal static void cOjbC6fQW(Exception ex, string where) => Report(ex, where);
-        internal static void J2UDHZRhZ3(Exception ex, string where) => Report(ex, where);
-        internal static void kdt41PeN8t(Exception ex) => Report(ex);
     }
 }

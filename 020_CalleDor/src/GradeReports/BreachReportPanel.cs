@@ -162,7 +162,7 @@ namespace GradeReports
                 // Until go unused.
                 DisplayResults(false, false, UsePlayerNames, filterOnline, FullStats, DateTime.Now, DateTime.Now, rinitselected, -1, null, savedStatsArray, xml, true);
             }
-            catch (Exception ex) { ErrorReporter.kdt41PeN8t(ex); }
+            catch (Exception ex) { ErrorReporter.Report(ex); }
         }
 
         /// <summary>Gets the player stats and updates all the fields in the GUI (sadly each one needs to be set by hand)</summary>
@@ -493,7 +493,7 @@ namespace GradeReports
             {
                 // The error is reported and not rethrown, so execution still reaches the line that
                 // clears isBusy.
-                ErrorReporter.ma34kAlIfT(e, StringTable.o5Ga6BgERqv(7876));
+                ErrorReporter.Report(e, StringTable.o5Ga6BgERqv(7876));
             }
             AppRuntime.Logger.oHn2E9aLJh(StringTable.o5Ga6BgERqv(7914));
             isBusy = false;

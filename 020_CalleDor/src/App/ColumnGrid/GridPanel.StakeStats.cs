@@ -287,7 +287,7 @@ namespace App.ColumnGrid
                 // The cursor is reset here and again after the catch, so it is restored on both
                 // paths.
                 Cursor = Cursors.Default;
-                ErrorReporter.cOjbC6fQW(ex, "Could not find chosen data");
+                ErrorReporter.Report(ex, "Could not find chosen data");
             }
             Cursor = Cursors.Default;
             // Undoes the English culture set at the start, which keeps number formatting
