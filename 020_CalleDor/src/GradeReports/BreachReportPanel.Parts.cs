@@ -111,12 +111,6 @@ namespace CalleDor._5
         internal List<double[]> HEK1fwLYDL() => RangesL; internal List<double[]> lCr1miXJBm() => IdealRanges; internal List<double[]> yyP1IyefaR() => RangesH;
     }
 
-    partial class Stake
-    {
-    }
-
-    partial class LeakHistoryStakeLevels { }
-
     partial class LeakHistory
     {
         internal static CultureInfo keWVeShQhd() => HistoryOperationsCulture;
@@ -125,25 +119,8 @@ namespace CalleDor._5
     namespace Step_2 { partial class StatPreview { internal bool Tv5Qq1ct1d { get => NotRegistered; set => NotRegistered = value; } } }
 }
 
-namespace CalleDor._
-{
-    partial class HEMData
-    {
-    }
-
-    partial class DataType2
-    {
-    }
-
-    partial class DataType { }
-}
-
 namespace App.Snapshots
 {
-    partial class PreviewItem
-    {
-    }
-
     static partial class Cipher
     {
         internal static string[] ugmkQUgChT(bool byPosition, bool all) => ConfigReader.GetConfigFields(byPosition, all);
@@ -152,8 +129,6 @@ namespace App.Snapshots
 
     static partial class PrimaryRules { internal static class SfEgZ25wP4 { internal static LeakHistory NQ6gF2dQnf => UCStep2Advanced.instance.frmLeakHistory; } }
 }
-
-namespace Overlays { partial class WaitForm { } }
 
 namespace SettingsDialogs
 {
