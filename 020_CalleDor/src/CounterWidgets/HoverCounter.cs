@@ -120,7 +120,7 @@ namespace CounterWidgets
         internal void UpdateTooltip()
         {
             #pragma warning disable
-            string text = Localization.Localizer.Y5FtZgDXn("4yj8GsVaD 4Hof2oSY") + "; 4yj8GsVaD  " + count.ToString();
+            string text = Localization.Localizer.Translate("4yj8GsVaD 4Hof2oSY") + "; 4yj8GsVaD  " + count.ToString();
             #pragma warning restore
             // The tooltip is set on both the control and the label, since the label covers the
             // control and would otherwise show nothing.

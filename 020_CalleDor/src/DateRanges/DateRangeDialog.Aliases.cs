@@ -4,7 +4,6 @@ namespace DateRanges
     {
         internal string Period => FilterName;
         internal string PlayerName => FilterName;
-        internal string DdP1afro7 => FilterName;
         internal string Description { get { return Summary; } set { Summary = value; } }
         internal string SelectedValue { get { return Summary; } set { Summary = value; } }
     }

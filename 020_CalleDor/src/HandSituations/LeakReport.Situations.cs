@@ -167,7 +167,7 @@ namespace HandSituations
 			bool flag = leakReport.AverageEquity > 50.0;
 			if (flag)
 			{
-				leakReport.Description = leakReport.Description + Environment.NewLine + string.Format(Localizer.Y5FtZgDXn(StringTable.StringTable.G5uvKZJvJ(308174)), Math.Round(leakReport.AverageEquity));
+				leakReport.Description = leakReport.Description + Environment.NewLine + string.Format(Localizer.Translate(StringTable.StringTable.G5uvKZJvJ(308174)), Math.Round(leakReport.AverageEquity));
 			}
 			LeakReport leakReport2 = BuildSituation(IsFlopHandTwentyOutOfPosition, stake, option, firstGameFlag, secondGameFlag, filterName, ignoreDates, fromDate, toDate, extraFilter);
 			leakReport2.Description = text4;
@@ -176,7 +176,7 @@ namespace HandSituations
 			flag = leakReport2.AverageEquity > 50.0;
 			if (flag)
 			{
-				leakReport2.Description = leakReport2.Description + Environment.NewLine + string.Format(Localizer.Y5FtZgDXn(StringTable.StringTable.G5uvKZJvJ(308186)), Math.Round(leakReport2.AverageEquity));
+				leakReport2.Description = leakReport2.Description + Environment.NewLine + string.Format(Localizer.Translate(StringTable.StringTable.G5uvKZJvJ(308186)), Math.Round(leakReport2.AverageEquity));
 			}
 			flag = leakReport.Score < 0.0;
 			if (flag)

@@ -29,7 +29,6 @@ namespace Measurements
             AltLowBandScores = new List<double>(), AltMidBandScores = new List<double>(), AltHighBandScores = new List<double>();
 
         // The obfuscated views' names for the same fields.
-        public string k3eO8HVSi { get { return LowKey; } set { LowKey = value; } }
         public bool tEEv9jx0Kr { get { return !IsAlternate; } set { IsAlternate = !value; } }
 
         // ScoreBar.GradeBarControl's and PokerHandHistory.HandHistoryControl's names (their ScoreData): the records file's

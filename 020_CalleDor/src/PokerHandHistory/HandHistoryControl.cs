@@ -198,7 +198,7 @@ namespace PokerHandHistory
                 foreach (HandSummary summary in summaries)
                 {
                     DailyStat dailyStat = summary.HemData;
-                    int rowIndex = summaryGrid.Rows.Add(summary.Name, summary.Wins, summary.Losses, summary.LargestLoss, summary.FMGOn4x9ni, dailyStat.f8kjiLfISe, dailyStat.gyvjzAIuRX, dailyStat.zFfGxoyNUF, dailyStat.RFQGrv9QNi, dailyStat.BJYGgPIkNR, dailyStat.DCaGNfaOSy, dailyStat.Q9IGWOvHv7, dailyStat.S8PGVQeHKP, dailyStat.TvRGumYtwL, dailyStat.mwVGyoF8TT, dailyStat.R9IGbcgC2m, dailyStat.LVoGOkUrDZ, dailyStat.y7PGwOcdvu, dailyStat.s8NGAYqbU1, dailyStat.hi5Gsvlcew, dailyStat.l1KG3eoQmR, dailyStat.mGiG4enrnO, dailyStat.SpsGXwqfGD, dailyStat.uZgGdyvx9M, dailyStat.d90GFtFRVb, dailyStat.mi8GIi7lhx, dailyStat.vTBGotPslb, dailyStat.OGZGPqMSkn, dailyStat.e8HG5W7omq, dailyStat.swcG6Hsp1B, dailyStat.svDGLJRYXv, dailyStat.unKGKt1bXb, dailyStat.XxRGRbi27w, dailyStat.q8yGJspTIt, dailyStat.ocKGaNNiAw, dailyStat.p3cGQQFMVg, dailyStat.QFUGDHSxsw);
+                    int rowIndex = summaryGrid.Rows.Add(summary.Name, summary.Wins, summary.Losses, summary.LargestLoss, summary.Amount, dailyStat.f8kjiLfISe, dailyStat.gyvjzAIuRX, dailyStat.zFfGxoyNUF, dailyStat.RFQGrv9QNi, dailyStat.BJYGgPIkNR, dailyStat.DCaGNfaOSy, dailyStat.Q9IGWOvHv7, dailyStat.S8PGVQeHKP, dailyStat.TvRGumYtwL, dailyStat.mwVGyoF8TT, dailyStat.R9IGbcgC2m, dailyStat.LVoGOkUrDZ, dailyStat.y7PGwOcdvu, dailyStat.s8NGAYqbU1, dailyStat.hi5Gsvlcew, dailyStat.l1KG3eoQmR, dailyStat.mGiG4enrnO, dailyStat.SpsGXwqfGD, dailyStat.uZgGdyvx9M, dailyStat.d90GFtFRVb, dailyStat.mi8GIi7lhx, dailyStat.vTBGotPslb, dailyStat.OGZGPqMSkn, dailyStat.e8HG5W7omq, dailyStat.swcG6Hsp1B, dailyStat.svDGLJRYXv, dailyStat.unKGKt1bXb, dailyStat.XxRGRbi27w, dailyStat.q8yGJspTIt, dailyStat.ocKGaNNiAw, dailyStat.p3cGQQFMVg, dailyStat.QFUGDHSxsw);
                     for (int i = 0; i < statNames.Length; i++)
                     {
                         // Each stat name must have an entry in the hashtable. Otherwise score is
@@ -246,7 +246,7 @@ namespace PokerHandHistory
                         }
                         // Bustout % text is dark red for a negative value and dark green
                         // otherwise, zero included.
-                        summaryGrid.Rows[rowIndex].Cells["bustoutPercentColumn"].Style.ForeColor = summary.FMGOn4x9ni < 0d ? Color.DarkRed : Color.DarkGreen;
+                        summaryGrid.Rows[rowIndex].Cells["bustoutPercentColumn"].Style.ForeColor = summary.Amount < 0d ? Color.DarkRed : Color.DarkGreen;
                         // The row keeps its HandSummary, and the selection handler reads it back
                         // to list the hands.
                         summaryGrid.Rows[rowIndex].Tag = summary;

@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 namespace ReportItems {
     /// <summary>
     /// Plain data holder for one report line; Title and Link pass the stored keys through
-    /// Y5FtZgDXn.
+    /// Translate.
     /// </summary>
     class ReportItem {
         internal string Code, TitleValue, Key;
@@ -16,12 +16,12 @@ namespace ReportItems {
         internal bool IsSelected;
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal string Title() {
-            string text = Localization.Localizer.Y5FtZgDXn(TitleValue);
+            string text = Localization.Localizer.Translate(TitleValue);
             return text;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal string Link() {
-            string text = Localization.Localizer.Y5FtZgDXn(LinkValue);
+            string text = Localization.Localizer.Translate(LinkValue);
             return text;
         }
         public ReportItem() {

@@ -996,7 +996,7 @@ namespace StakeReports
                 // The counter number is written both into the caption and into Tag.
                 // OnUpgradeTabButtonClick reads Tag back as a page number, and ApplyLanguage
                 // rebuilds the caption from it, so Tag must stay an int.
-                upgradeTabButton.Text = Localizer.Y5FtZgDXn("Upgrade") + " " + (sender as CounterWidgets.HoverCounter).GetCount().ToString();
+                upgradeTabButton.Text = Localizer.Translate("Upgrade") + " " + (sender as CounterWidgets.HoverCounter).GetCount().ToString();
                 upgradeTabButton.Tag = (sender as CounterWidgets.HoverCounter).GetCount();
             }
             else if (sender == null)
@@ -1526,7 +1526,7 @@ namespace StakeReports
         }
         private void UpdateTooltips()
         {
-            toolTip.SetToolTip(allPlayersLabel, Localizer.Y5FtZgDXn("Click to select all users."));
+            toolTip.SetToolTip(allPlayersLabel, Localizer.Translate("Click to select all users."));
             // The counters map to numbers 2 to 7 in this order, matching their SetCount values.
             // The result is 0 when none of them is highlighted.
             int j = tickerCounter.GetHighlighted() ? 2 :
@@ -1536,10 +1536,10 @@ namespace StakeReports
                     statsTableCounter.GetHighlighted() ? 6 :
                     oddsCounter.GetHighlighted() ? 7 : 0;
 
-            toolTip.SetToolTip(upgradeTabButton, Helpers.FormHelpers.WrapText(string.Format(Localizer.Y5FtZgDXn("Click to upgrade to Premium for $4.99/month to reveal this statistics of {0} and for all players."), j.ToString())));
+            toolTip.SetToolTip(upgradeTabButton, Helpers.FormHelpers.WrapText(string.Format(Localizer.Translate("Click to upgrade to Premium for $4.99/month to reveal this statistics of {0} and for all players."), j.ToString())));
 
-            toolTip.SetToolTip(changeStakeButton, Localizer.Y5FtZgDXn("This button enables to change the stake limits that will be central for the supercalculations."));
-            toolTip.SetToolTip(limpPictureBox, Helpers.FormHelpers.WrapText(Localizer.Y5FtZgDXn("If a player LIMPS, the non linear regression models will start prediciting a greater aggression for him (UB peaks" + Environment.NewLine + "around 25k) whereas when he is about to fold, the predictions for his future calculated equity will" + Environment.NewLine + "be PESSIMISTIC!" + Environment.NewLine + "This statistics takes this facts into account and calculates the overall situation. If you see red numbers, LIMPERS are" + Environment.NewLine + "weaker than we think. If you see green numbers that means that players are stronger than the formulas imply if we" + Environment.NewLine + "use all the players in the scale.")));
+            toolTip.SetToolTip(changeStakeButton, Localizer.Translate("This button enables to change the stake limits that will be central for the supercalculations."));
+            toolTip.SetToolTip(limpPictureBox, Helpers.FormHelpers.WrapText(Localizer.Translate("If a player LIMPS, the non linear regression models will start prediciting a greater aggression for him (UB peaks" + Environment.NewLine + "around 25k) whereas when he is about to fold, the predictions for his future calculated equity will" + Environment.NewLine + "be PESSIMISTIC!" + Environment.NewLine + "This statistics takes this facts into account and calculates the overall situation. If you see red numbers, LIMPERS are" + Environment.NewLine + "weaker than we think. If you see green numbers that means that players are stronger than the formulas imply if we" + Environment.NewLine + "use all the players in the scale.")));
 
             tickerCounter.UpdateTooltip();
             stakeInfoCounter.UpdateTooltip();
@@ -1566,24 +1566,24 @@ namespace StakeReports
             statsTablePanel.RefreshLanguage();
             oddsPanel.UpdateCaptions();
             pagedResultsView.UpdateTexts();
-            upgradeButton.Text = Localizer.Y5FtZgDXn("Upgrade To Premium");
-            settingsButton.Text = Localizer.Y5FtZgDXn("Settings");
-            versionCheckButton.Text = Localizer.Y5FtZgDXn("--");
-            advancedSettingsButton.Text = Localizer.Y5FtZgDXn("Advanced_Settings");
-            changeStakeButton.Text = Localizer.Y5FtZgDXn("Change stake");
-            limpStatsLabel.Text = Environment.NewLine + Localizer.Y5FtZgDXn("Limp stats");
-            stakesLabel.Text = Localizer.Y5FtZgDXn("Stakes_Bets");
-            stakeValueLabel.Text = Localizer.Y5FtZgDXn("0,02/0,05");
-            allPlayersLabel.Text = Localizer.Y5FtZgDXn("ALL PLAYERS");
+            upgradeButton.Text = Localizer.Translate("Upgrade To Premium");
+            settingsButton.Text = Localizer.Translate("Settings");
+            versionCheckButton.Text = Localizer.Translate("--");
+            advancedSettingsButton.Text = Localizer.Translate("Advanced_Settings");
+            changeStakeButton.Text = Localizer.Translate("Change stake");
+            limpStatsLabel.Text = Environment.NewLine + Localizer.Translate("Limp stats");
+            stakesLabel.Text = Localizer.Translate("Stakes_Bets");
+            stakeValueLabel.Text = Localizer.Translate("0,02/0,05");
+            allPlayersLabel.Text = Localizer.Translate("ALL PLAYERS");
 
             // This relabels the second curve added in ShowBalanceGraph.
             if (balanceGraph.GraphPane.CurveList.Count > 1)
             {
-                balanceGraph.GraphPane.CurveList[1].Label.Text = Localizer.Y5FtZgDXn(" Balance (in $ : 'aggregated') ");
+                balanceGraph.GraphPane.CurveList[1].Label.Text = Localizer.Translate(" Balance (in $ : 'aggregated') ");
             }
             if (upgradeTabButton.Tag != null)
             {
-                upgradeTabButton.Text = Localizer.Y5FtZgDXn("Upgrade") + " " + upgradeTabButton.Tag.ToString();
+                upgradeTabButton.Text = Localizer.Translate("Upgrade") + " " + upgradeTabButton.Tag.ToString();
             }
 
         }

@@ -92,7 +92,7 @@ namespace App.ColumnGrid
 
         private void ReloadHands()
         {
-            LoadHandStats(false, currentStake, DateRangeCombo.Text.Equals("所有赛事"), filterOptions.IncludeTime, filterOptions.DdP1afro7, filterOptions.RangeStart, filterOptions.RangeEnd);
+            LoadHandStats(false, currentStake, DateRangeCombo.Text.Equals("所有赛事"), filterOptions.IncludeTime, filterOptions.FilterName, filterOptions.RangeStart, filterOptions.RangeEnd);
             isActive = false;
         }
 
@@ -330,7 +330,7 @@ namespace App.ColumnGrid
             if (DateRangeCombo.SelectedIndex == 2)
             {
                 var f = new StakeListDialog(Stake.GetAllStakes(filterOptions.UseFixedLabel, filterOptions.RangeStart, filterOptions.RangeEnd,
-                    filterOptions.DdP1afro7, filterOptions.CustomAmount, filterOptions.IncludeTime));
+                    filterOptions.FilterName, filterOptions.CustomAmount, filterOptions.IncludeTime));
                 if (f.IsDisposed || f.ShowDialog() != DialogResult.OK)
                 {
                     DateRangeCombo.SelectedIndexChanged -= OnPeriodChanged;

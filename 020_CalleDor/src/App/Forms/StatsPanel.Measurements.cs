@@ -358,7 +358,7 @@ namespace App.Forms
 					query.Link = ((query.IsTooHigh ? query.HighLink : (query.IsTooLow ? query.LowLink : "")));
 				}
 				query.Title = ((query.IsTooHigh ? query.HighTitle : (query.IsTooLow ? query.LowTitle : "")));
-				query.Key = ((query.IsTooHigh ? query.HighKey : (query.IsTooLow ? query.k3eO8HVSi : "")));
+				query.Key = ((query.IsTooHigh ? query.HighKey : (query.IsTooLow ? query.LowKey : "")));
 			}
 		}
 
@@ -488,7 +488,7 @@ namespace App.Forms
 			// Otherwise one label shows whichever text exists.
 			if (IsDetailVisible)
 			{
-				if (!query.dger20OFq().Equals("") && !query.oapFFobeM().Equals("") && !query.HighKey.Equals(query.k3eO8HVSi))
+				if (!query.dger20OFq().Equals("") && !query.oapFFobeM().Equals("") && !query.HighKey.Equals(query.LowKey))
 				{
 					PrimaryLabel.Show();
 					SecondaryLabel.Show();
@@ -497,7 +497,7 @@ namespace App.Forms
 					FitLabelText(PrimaryLabel, query.dger20OFq(), 8, 238, 260);
 					PrimaryLabel.Tag = query.HighKey;
 					FitLabelText(SecondaryLabel, query.oapFFobeM(), 8, 238, 260);
-					SecondaryLabel.Tag = query.k3eO8HVSi;
+					SecondaryLabel.Tag = query.LowKey;
 				}
 				else if (!query.dger20OFq().Equals(""))
 				{
@@ -509,7 +509,7 @@ namespace App.Forms
 				{
 					PrimaryLabel.Show();
 					FitLabelText(PrimaryLabel, query.oapFFobeM(), 8, 238, 260);
-					PrimaryLabel.Tag = query.k3eO8HVSi;
+					PrimaryLabel.Tag = query.LowKey;
 				}
 			}
 			else
@@ -525,7 +525,7 @@ namespace App.Forms
 				{
 					PrimaryLabel.Visible = !query.oapFFobeM().Equals("");
 					FitLabelText(PrimaryLabel, query.oapFFobeM(), 8, 238, 260);
-					PrimaryLabel.Tag = query.k3eO8HVSi;
+					PrimaryLabel.Tag = query.LowKey;
 				}
 			}
 			// The primary label is always shown, even when blank. Its Tag is cleared so it carries

@@ -7,6 +7,5 @@ namespace CalleDor._5
     // PokerHandHistory.HandHistoryControl (the renamed copy of UCStep9) reads opponents under these names.
     partial class Opponent
     {
-        internal double FMGOn4x9ni => Amount;
     }
 }

@@ -536,30 +536,30 @@ namespace Previews.Ui
                 ShowPreview(currentPreview);
             setupTooltips();
 
-            columnStats.HeaderText = Localizer.Y5FtZgDXn("Stats ");
-            columnPostFlop.HeaderText = Localizer.Y5FtZgDXn("PostFl ");
-            columnRating.HeaderText = Localizer.Y5FtZgDXn("Favorite ");
-            columnHands.HeaderText = Localizer.Y5FtZgDXn("Hands ");
-            columnMark.HeaderText = Localizer.Y5FtZgDXn("%M ");
-            linkThanks.Text = Localizer.Y5FtZgDXn("Thank you ");
-            groupPanel2.Text = Localizer.Y5FtZgDXn("Stats ");
-            panelFilters.TitleText = Localizer.Y5FtZgDXn("Possible HUDs ");
-            panelCopy.Text = Localizer.Y5FtZgDXn("Copy ");
-            panelAddReplace.Text = Localizer.Y5FtZgDXn("Add/Replace ");
+            columnStats.HeaderText = Localizer.Translate("Stats ");
+            columnPostFlop.HeaderText = Localizer.Translate("PostFl ");
+            columnRating.HeaderText = Localizer.Translate("Favorite ");
+            columnHands.HeaderText = Localizer.Translate("Hands ");
+            columnMark.HeaderText = Localizer.Translate("%M ");
+            linkThanks.Text = Localizer.Translate("Thank you ");
+            groupPanel2.Text = Localizer.Translate("Stats ");
+            panelFilters.TitleText = Localizer.Translate("Possible HUDs ");
+            panelCopy.Text = Localizer.Translate("Copy ");
+            panelAddReplace.Text = Localizer.Translate("Add/Replace ");
         }
 
         private void setupTooltips()
         {
-            toolTip.SetToolTip(linkThanks, Localizer.Y5FtZgDXn("Thank you "));
-            toolTip.SetToolTip(panelCopy, Localizer.Y5FtZgDXn("Copy "));
+            toolTip.SetToolTip(linkThanks, Localizer.Translate("Thank you "));
+            toolTip.SetToolTip(panelCopy, Localizer.Translate("Copy "));
             // These tooltips are set only for a visible panel that has text, and they are cleared
             // otherwise. They must be refreshed after every change to the panels, which is why
             // ShowPreview and ClearDetails call this method.
-            toolTip.SetToolTip(panelFirstStat, panelFirstStat.Visible && !panelFirstStat.Text.Equals("") ? Localizer.Y5FtZgDXn("Stat xxx ") : null);
-            toolTip.SetToolTip(panelSecondStat, panelSecondStat.Visible && !panelSecondStat.Text.Equals("") ? Localizer.Y5FtZgDXn("Stat xxx ") : null);
-            toolTip.SetToolTip(panelAddReplace, Localizer.Y5FtZgDXn("Add/Replace "));
-            buttonSettings.SetTooltipText(FormHelpers.WrapText(Localizer.Y5FtZgDXn("Add ")));
-            buttonValidate.SetTooltipText(FormHelpers.WrapText(Localizer.Y5FtZgDXn("Replace ")));
+            toolTip.SetToolTip(panelFirstStat, panelFirstStat.Visible && !panelFirstStat.Text.Equals("") ? Localizer.Translate("Stat xxx ") : null);
+            toolTip.SetToolTip(panelSecondStat, panelSecondStat.Visible && !panelSecondStat.Text.Equals("") ? Localizer.Translate("Stat xxx ") : null);
+            toolTip.SetToolTip(panelAddReplace, Localizer.Translate("Add/Replace "));
+            buttonSettings.SetTooltipText(FormHelpers.WrapText(Localizer.Translate("Add ")));
+            buttonValidate.SetTooltipText(FormHelpers.WrapText(Localizer.Translate("Replace ")));
         }
 
         internal void LoadPreviews() {
@@ -747,10 +747,10 @@ namespace Previews.Ui
                     {
                         panelFirstStat.Visible = !query.oapFFobeM().Equals("");
                         StatsPanel.FitLabelText(panelFirstStat, query.oapFFobeM(), 8, 238, 304);
-                        panelFirstStat.Tag = query.k3eO8HVSi;
+                        panelFirstStat.Tag = query.LowKey;
                     }
                 }
-                else if (!query.dger20OFq().Equals("") && !query.oapFFobeM().Equals("") && !query.HighKey.Equals(query.k3eO8HVSi))
+                else if (!query.dger20OFq().Equals("") && !query.oapFFobeM().Equals("") && !query.HighKey.Equals(query.LowKey))
                 {
                     panelFirstStat.Show();
                     panelSecondStat.Show();
@@ -759,7 +759,7 @@ namespace Previews.Ui
                     StatsPanel.FitLabelText(panelFirstStat, query.dger20OFq(), 8, 238, 304);
                     panelFirstStat.Tag = query.HighKey;
                     StatsPanel.FitLabelText(panelSecondStat, query.oapFFobeM(), 8, 238, 304);
-                    panelSecondStat.Tag = query.k3eO8HVSi;
+                    panelSecondStat.Tag = query.LowKey;
                 }
                 else
                 {
@@ -773,7 +773,7 @@ namespace Previews.Ui
                     {
                         panelFirstStat.Show();
                         StatsPanel.FitLabelText(panelFirstStat, query.oapFFobeM(), 8, 238, 304);
-                        panelFirstStat.Tag = query.k3eO8HVSi;
+                        panelFirstStat.Tag = query.LowKey;
                     }
                 }
                 panelFilters.Visible = listFilters.Items.Count > 0;
