@@ -11,8 +11,6 @@ namespace App.ColumnGrid
 	internal partial class GridPanel
 	{
 		private Label captionLabel;
-		private bool oZTvz9jhAq { set { IsReady = value; } }
-		private Label qf => summaryLabel;
 		private double GetRowNetAmount(string key) => GetWeight(key);
 		private int GetRowHandCount(string key) => GetRank(key);
 

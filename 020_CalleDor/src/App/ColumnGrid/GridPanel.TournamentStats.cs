@@ -290,7 +290,7 @@ namespace App.ColumnGrid
         button.ShowBorder = false;
         button.Refresh();
       }
-      this.qf.Text = "";
+      this.summaryLabel.Text = "";
       this.detailLabel.Text = "";
     }
 
@@ -300,7 +300,7 @@ namespace App.ColumnGrid
       this.LoadTournamentStats(false, this.currentStake, this.DateRangeCombo.Text.Equals(StringTable.StringTable.Get(133652)), this.filterOptions.IncludeTime, this.filterOptions.Period, this.filterOptions.RangeStart, this.filterOptions.RangeEnd);
       // LoadTournamentStats handles its own exceptions, so this flag is always set once the reload
       // returns.
-      this.oZTvz9jhAq = true;
+      this.IsReady = true;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
