@@ -236,7 +236,7 @@ namespace RowMergeTool
                         if (dPSm.ShowDialog() == DialogResult.OK)
                         {
                             // The chosen key filters rows case-insensitively in GetRowsForKey.
-                            aMshd = new ShowDistributionForm(GetRowsForKey(dPSm.g1P6pYjJU), false, dPSm.g1P6pYjJU);
+                            aMshd = new ShowDistributionForm(GetRowsForKey(dPSm.SelectedText), false, dPSm.SelectedText);
                             aMshd.Show();
                             Close();
                         }

@@ -1146,8 +1146,8 @@ namespace StakeReports
                             {
                                 return;
                             }
-                            is6Max = stakeDialog.mLJFilWGL.Is6Max;
-                            stake = stakeDialog.mLJFilWGL;
+                            is6Max = stakeDialog.SelectedStake.Is6Max;
+                            stake = stakeDialog.SelectedStake;
                         }
 
                         importRunning = true;

@@ -338,7 +338,7 @@ namespace App.ColumnGrid
                     DateRangeCombo.SelectedIndexChanged += OnPeriodChanged;
                     return;
                 }
-                currentStake = f.mLJFilWGL;
+                currentStake = f.SelectedStake;
             }
             else
             {
