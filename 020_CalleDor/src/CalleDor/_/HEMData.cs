@@ -22,15 +22,6 @@ namespace CalleDor._
             "Steal Pct", "Early UO PFR", "Middle UO PFR", "Cutoff UO PFR", "Button UO PFR", "SB UO PFR", "Preflop Positional Awareness", "River Call Efficiency",
             "SB Reraise Steal", "BB Reraise Steal", "SB Fold to Steal", "BB Fold to Steal" };
 
-        // PokerHandHistory.HandHistoryControl's names for the stats, in StatNames order.
-        internal float f8kjiLfISe => Values[0]; internal float gyvjzAIuRX => Values[1]; internal float zFfGxoyNUF => Values[2]; internal float RFQGrv9QNi => Values[3];
-        internal float BJYGgPIkNR => Values[4]; internal float DCaGNfaOSy => Values[5]; internal float Q9IGWOvHv7 => Values[6]; internal float S8PGVQeHKP => Values[7];
-        internal float TvRGumYtwL => Values[8]; internal float mwVGyoF8TT => Values[9]; internal float R9IGbcgC2m => Values[10]; internal float LVoGOkUrDZ => Values[11];
-        internal float y7PGwOcdvu => Values[12]; internal float s8NGAYqbU1 => Values[13]; internal float hi5Gsvlcew => Values[14]; internal float l1KG3eoQmR => Values[15];
-        internal float mGiG4enrnO => Values[16]; internal float SpsGXwqfGD => Values[17]; internal float uZgGdyvx9M => Values[18]; internal float d90GFtFRVb => Values[19];
-        internal float mi8GIi7lhx => Values[20]; internal float vTBGotPslb => Values[21]; internal float OGZGPqMSkn => Values[22]; internal float e8HG5W7omq => Values[23];
-        internal float swcG6Hsp1B => Values[24]; internal float svDGLJRYXv => Values[25]; internal float unKGKt1bXb => Values[26]; internal float XxRGRbi27w => Values[27];
-        internal float q8yGJspTIt => Values[28]; internal float ocKGaNNiAw => Values[29]; internal float p3cGQQFMVg => Values[30]; internal float QFUGDHSxsw => Values[31];
         private float[] Values => new[] { CL_VPIP, CL_PFR, CL_PFRatio, CL_3Bet, CL_3BetCall, CL_4BetRange, CL_Sqz, CL_WTSD, CL_WSD, CL_WWSF, CL_Agg, CL_Agg2,
             CL_FlopAgg, CL_TurnAgg, CL_RiverAgg, CL_FlopCbet, CL_FlopCBetSuccess2, CL_TurnCbet, CL_FlopFoldvsCbet, CL_FlopvsRaiseFold2, CL_StealPct,
             CL_EarlyUOPFR, CL_MiddleUOPFR, CL_CutoffUOPFR, CL_ButtonUOPFR, CL_SBUOPFR, CL_PreflopPositionalAwareness, CL_RiverCallEfficiency,
