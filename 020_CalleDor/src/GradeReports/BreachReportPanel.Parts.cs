@@ -104,18 +104,6 @@ namespace GradeReports
 
 namespace CalleDor._5
 {
-    partial class ConfigSection
-    {
-        internal string PI01ovv133() => CurrentAdviceTitle; internal string U4qk48ue78() => AdviceHighTitle; internal string hgI160LH2X() => AdviceLowTitle;
-        internal List<double> aLw1MvGY54() => IdealRangesValues; internal List<double> nQI1kGD7qP() => RangesHValues; internal List<double> KRV1KHpWwI() => RangesLValues;
-        internal List<double[]> HEK1fwLYDL() => RangesL; internal List<double[]> lCr1miXJBm() => IdealRanges; internal List<double[]> yyP1IyefaR() => RangesH;
-    }
-
-    partial class LeakHistory
-    {
-        internal static CultureInfo keWVeShQhd() => HistoryOperationsCulture;
-    }
-
     namespace Step_2 { partial class StatPreview { internal bool Tv5Qq1ct1d { get => NotRegistered; set => NotRegistered = value; } } }
 }
 

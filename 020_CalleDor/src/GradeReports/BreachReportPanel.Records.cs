@@ -385,21 +385,21 @@ namespace GradeReports
 					}
 				}
 				// Both means use only the first three entries of each list.
-				var meanFirst = (statsOutput.aLw1MvGY54()[0] + statsOutput.aLw1MvGY54()[1] + statsOutput.aLw1MvGY54()[2]) / 3d;
-				var meanSecond = (statsOutput.nQI1kGD7qP()[0] + statsOutput.nQI1kGD7qP()[1] + statsOutput.nQI1kGD7qP()[2]) / 3d;
+				var meanFirst = (statsOutput.IdealRangesValues[0] + statsOutput.IdealRangesValues[1] + statsOutput.IdealRangesValues[2]) / 3d;
+				var meanSecond = (statsOutput.RangesHValues[0] + statsOutput.RangesHValues[1] + statsOutput.RangesHValues[2]) / 3d;
 				List<double[]> ranges = new List<double[]>();
-				ranges.AddRange(statsOutput.HEK1fwLYDL());
+				ranges.AddRange(statsOutput.RangesL);
 				// The reversed first block followed by the other two keeps ranges and rangeValues
 				// index-aligned; both must be built in the same order or a range would map to the
 				// wrong value.
 				ranges.Reverse();
-				ranges.AddRange(statsOutput.lCr1miXJBm());
-				ranges.AddRange(statsOutput.yyP1IyefaR());
+				ranges.AddRange(statsOutput.IdealRanges);
+				ranges.AddRange(statsOutput.RangesH);
 				List<double> rangeValues = new List<double>();
-				rangeValues.AddRange(statsOutput.KRV1KHpWwI());
+				rangeValues.AddRange(statsOutput.RangesLValues);
 				rangeValues.Reverse();
-				rangeValues.AddRange(statsOutput.aLw1MvGY54());
-				rangeValues.AddRange(statsOutput.nQI1kGD7qP());
+				rangeValues.AddRange(statsOutput.IdealRangesValues);
+				rangeValues.AddRange(statsOutput.RangesHValues);
 				List<double[]> bands = new List<double[]>();
 				double baseMean = meanFirst;
 				// The band width is 30% of the first mean, taken as a positive size; e.g. a mean
@@ -485,7 +485,7 @@ namespace GradeReports
 			var topPoint2 = new Point(326, 88);
 			var h1 = resultsPanel.Height;
 			var h2 = secondaryPanel.Height;
-			headerLabel.Text = station.PI01ovv133();
+			headerLabel.Text = station.CurrentAdviceTitle;
 			secondaryPanel.Hide();
 			primaryPanel.Hide();
 			primaryPanel.Location = topPoint;
@@ -494,22 +494,22 @@ namespace GradeReports
 			{
 				if (station.ShowingAdviceHigh)
 				{
-					primaryPanel.Visible = !station.U4qk48ue78().Equals("");
-					FitPanelText(primaryPanel, station.U4qk48ue78());
+					primaryPanel.Visible = !station.AdviceHighTitle.Equals("");
+					FitPanelText(primaryPanel, station.AdviceHighTitle);
 					primaryPanel.Tag = station.AdviceHighLink;
 				}
 				else if (station.ShowingAdviceLow)
 				{
-					primaryPanel.Visible = !station.hgI160LH2X().Equals("");
-					FitPanelText(primaryPanel, station.hgI160LH2X());
+					primaryPanel.Visible = !station.AdviceLowTitle.Equals("");
+					FitPanelText(primaryPanel, station.AdviceLowTitle);
 					primaryPanel.Tag = station.AdviceLowLink;
 				}
 			}
 			else
 			{
-				if (!station.U4qk48ue78().Equals(""))
+				if (!station.AdviceHighTitle.Equals(""))
 				{
-					if (!station.hgI160LH2X().Equals(""))
+					if (!station.AdviceLowTitle.Equals(""))
 					{
 						// Both panels are shown only when the two targets differ; equal targets
 						// would give two panels opening the same thing.
@@ -519,31 +519,31 @@ namespace GradeReports
 							secondaryPanel.Show();
 							primaryPanel.Location = topPoint2;
 							primaryPanel.Height = h2;
-							FitPanelText(primaryPanel, station.U4qk48ue78());
+							FitPanelText(primaryPanel, station.AdviceHighTitle);
 							primaryPanel.Tag = station.AdviceHighLink;
-							FitPanelText(secondaryPanel, station.hgI160LH2X());
+							FitPanelText(secondaryPanel, station.AdviceLowTitle);
 							secondaryPanel.Tag = station.AdviceLowLink;
 						}
 						else
 						{
 							primaryPanel.Show();
-							FitPanelText(primaryPanel, station.U4qk48ue78());
+							FitPanelText(primaryPanel, station.AdviceHighTitle);
 							primaryPanel.Tag = station.AdviceHighLink;
 						}
 					}
 					else
 					{
 						primaryPanel.Show();
-						FitPanelText(primaryPanel, station.U4qk48ue78());
+						FitPanelText(primaryPanel, station.AdviceHighTitle);
 						primaryPanel.Tag = station.AdviceHighLink;
 					}
 				}
 				else
 				{
-					if (!station.hgI160LH2X().Equals(""))
+					if (!station.AdviceLowTitle.Equals(""))
 					{
 						primaryPanel.Show();
-						FitPanelText(primaryPanel, station.hgI160LH2X());
+						FitPanelText(primaryPanel, station.AdviceLowTitle);
 						primaryPanel.Tag = station.AdviceLowLink;
 					}
 				}

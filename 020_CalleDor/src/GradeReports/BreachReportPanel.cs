@@ -440,7 +440,7 @@ namespace GradeReports
                     CultureInfo oldCulture = Thread.CurrentThread.CurrentCulture;
                     // History and snapshot values are formatted in the history store's culture;
                     // the earlier culture is put back afterwards.
-                    Thread.CurrentThread.CurrentCulture = HistoryStore.keWVeShQhd();
+                    Thread.CurrentThread.CurrentCulture = HistoryStore.HistoryOperationsCulture;
                     string onlineText = (bHeroPositionOnline) ? StringTable.o5Ga6BgERqv(7774) : StringTable.o5Ga6BgERqv(7752);
 
                     // The row has room for 28 slots: 2 leading fields, two fields per result, and

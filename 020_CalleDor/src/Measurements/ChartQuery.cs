@@ -61,7 +61,6 @@ namespace Measurements
         public string GetCaption() => IsTooHigh ? HighTitle : IsTooLow ? LowTitle : Title;
         public string GetTableDescription() => TableKey;
         public string GetViewDescription() => ViewKey;
-        public double VRr1p0imJ() => OptimalLow;
         public double YRtGnduLH() => OptimalHigh;
     }
 }

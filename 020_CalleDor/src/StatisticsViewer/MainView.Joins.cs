@@ -14,7 +14,6 @@ namespace StatisticsViewer
     {
         internal event EventHandler f039o4Pdwm { add => DropClick += value; remove => DropClick -= value; }
         internal void VDY94bQ3cc(bool on) => Selected = on;
-        internal bool gVr931h47L() => Selected;
         internal int BtJ9wx9peX() => StepNumber;
         internal void PyC9A9Pcqk(int step) => StepNumber = step;
     }

@@ -222,7 +222,7 @@ namespace StatisticsViewer
         {
             // Clicking the step button that is already selected does nothing, which avoids
             // relaying out the same view.
-            if (sender is StepButton && (sender as StepButton).gVr931h47L())
+            if (sender is StepButton && (sender as StepButton).Selected)
                 return;
 
             // Clicking the summary label again while summary is already showing does nothing.
@@ -960,7 +960,7 @@ namespace StatisticsViewer
             toolTip1.SetToolTip(lbl_Summary, Localizer.Translate(StringResources.Rq5rrkZBEpY(270970)));
 
             // Returns 0 when no step button 2..7 is selected. btnStep8 is not part of this check.
-            int selectedStep = btnLeak1.gVr931h47L() ? 2 : btnLeak2.gVr931h47L() ? 3 : btnBarOver.gVr931h47L() ? 4 : btnBarSteal.gVr931h47L() ? 5 : btnBarTilt.gVr931h47L() ? 6 : btnBarLose.gVr931h47L() ? 7 : 0;
+            int selectedStep = btnLeak1.Selected ? 2 : btnLeak2.Selected ? 3 : btnBarOver.Selected ? 4 : btnBarSteal.Selected ? 5 : btnBarTilt.Selected ? 6 : btnBarLose.Selected ? 7 : 0;
 
             toolTip1.SetToolTip(pc_WhatWeDo, TextFormatter.spcKRhxJAp(string.Format(Localizer.Translate(StringResources.Rq5rrkZBEpY(270982)), selectedStep.ToString())));
             toolTip1.SetToolTip(pnlRegisterTrial, Localizer.Translate(StringResources.Rq5rrkZBEpY(270994)));

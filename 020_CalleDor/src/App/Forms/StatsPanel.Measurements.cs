@@ -367,7 +367,7 @@ namespace App.Forms
 		{
 			// For this code, a reading inside the query's own limits is scored directly. It gets 8
 			// up to the first threshold, 9 up to the second, and 10 above that.
-			if (query.Key.Equals(StringTable.StringTable.G5uvKZJvJ(138876)) && query.Value >= query.VRr1p0imJ() && query.Value <= query.YRtGnduLH())
+			if (query.Key.Equals(StringTable.StringTable.G5uvKZJvJ(138876)) && query.Value >= query.OptimalLow && query.Value <= query.YRtGnduLH())
 			{
 				if (query.Value <= query.GetHighBands()[0][1])
 				{

@@ -580,7 +580,7 @@ namespace Previews.Ui
         });
                 if (StatsPanel.ExcludedNames.Contains(statsProxy.Key) || AppEnvironment.F9XwIJnus())
                 {
-                    gridPreviews.Rows[index].Cells[2].Value = statsProxy.VRr1p0imJ() + " - " + statsProxy.YRtGnduLH();
+                    gridPreviews.Rows[index].Cells[2].Value = statsProxy.OptimalLow + " - " + statsProxy.YRtGnduLH();
                     gridPreviews.Rows[index].Cells[3].Value = gridPreviews.Rows[index].Cells[5].Value = new Bitmap(1, 1);
                 }
                 else
@@ -655,7 +655,7 @@ namespace Previews.Ui
           {
             statsProxy.Key,
             Math.Round(statsProxy.Value, 2),
-            statsProxy.VRr1p0imJ() + Strings.G5uvKZJvJ(37914) + statsProxy.YRtGnduLH(),
+            statsProxy.OptimalLow + Strings.G5uvKZJvJ(37914) + statsProxy.YRtGnduLH(),
             original,
             statsProxy.Score,
             statsProxy.IsLeak ? CalleDor._5.Properties.Resources.BitmapResource054() : (statsProxy.IsWarning ? CalleDor._5.Properties.Resources.BitmapResource128() : new Bitmap(1, 1))
