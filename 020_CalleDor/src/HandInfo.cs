@@ -114,7 +114,7 @@ class HandInfo
                 int id = int.Parse(node.Attributes[StringTable.StringTable.G5uvKZJvJ(68474)].Value);
                 LeakRecord leak = new LeakRecord(AppEnvironment.F9XwIJnus());
                 // The id is 1-based, so id 1 maps to index 0 of this list.
-                leak.OgRREjvqv(Mainf.instance.GetFiltersTitles()[id - 1]);
+                leak.SetName(Mainf.instance.GetFiltersTitles()[id - 1]);
                 leak.count = int.Parse(node.Attributes[StringTable.StringTable.G5uvKZJvJ(68482)].Value);
                 foreach (object[] handSet in handSets)
                 {

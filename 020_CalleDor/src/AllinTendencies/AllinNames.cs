@@ -15,8 +15,6 @@ namespace AllinTendencies
 
     internal class StatSnapshot : Step4Infos
     {
-        internal string B8c1cTqIe1 { set { Position = value; } }
-        internal string BoB1m5B4mp { set { Scenario = value; } }
         internal List<ThermalResultsChart.ResultBarItem> Rk21dRkeoi { set { Cards = value.Cast<Card>().ToList(); } }
         internal List<RangeItem> MpS10jsePJ { set { SimpleLeaks = value.Cast<Step1SimpleViewLeak>().ToList(); } }
         internal static void T6K1pTmKC7(List<StatSnapshot> infos, List<object[]> advice, bool is6Max, Stake stake) => SaveStep4Infos(infos.Cast<Step4Infos>().ToList(), advice, is6Max, stake);

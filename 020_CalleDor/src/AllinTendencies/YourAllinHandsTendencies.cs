@@ -236,7 +236,7 @@ namespace AllinTendencies
             // every chart is left empty after its snapshot is stored.
             for (var i = TimeFilter.Items.Count - 1; i >= 0 ; i--)
             {
-                AppLogger.qWtWYiPxGD.ewlEX5fEk7(TextResolver.lpxHZPRV7k(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240318)) + AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240330) + GetLocalizedOption(i) + AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240344));
+                AppLogger.qWtWYiPxGD.ReportCompleteAnalysisProgress(TextResolver.lpxHZPRV7k(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240318)) + AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240330) + GetLocalizedOption(i) + AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240344));
 
                 ShowRow(true, profile, aggr, eliminateShortTags, overwriteCache, containsMain, startDate, endDate, positionNames[i]);
             }
@@ -307,8 +307,8 @@ namespace AllinTendencies
 
                         var r = new StatSnapshot();
 
-                        r.B8c1cTqIe1 = position;
-                        r.BoB1m5B4mp = categoryNames[i];
+                        r.Position = position;
+                        r.Scenario = categoryNames[i];
                         r.Rk21dRkeoi = myAllinHands[i].GetTopHands(5);
                         r.MpS10jsePJ = filteredallhands;
 
@@ -373,7 +373,7 @@ namespace AllinTendencies
                     // Receives every snapshot gathered in the loop. If an exception is thrown
                     // earlier, neither this nor the logger call runs.
                     StatSnapshot.T6K1pTmKC7(registerList, cacheResults, overwriteCache, profile);
-                    AppLogger.qWtWYiPxGD.qsBEm9jNuP(false, 4);
+                    AppLogger.qWtWYiPxGD.RefreshStepGrid(false, 4);
                 }
                 catch (Exception exception)
                 {
@@ -537,7 +537,7 @@ namespace AllinTendencies
                 }
                 // The custom stake view comes only from a confirmed dialog; any other index clears
                 // it.
-                filterProfile = dialog.NjdoO1U0PW;
+                filterProfile = dialog.SelectedStake;
             }
             else
             {
@@ -996,7 +996,7 @@ namespace AllinTendencies
             // A double click on the header row has index -1 and is ignored.
             if (e.RowIndex == -1) return;
             var tag = dataGridView5.Rows[e.RowIndex].Tag as HandRecord;
-            CalleDor._5.LeakBusterControl.TKCzzVVEM9.ReplayHand2(tag.HM2Hand.GameNumber);
+            CalleDor._5.LeakBusterControl.Instance.ReplayHand2(tag.HM2Hand.GameNumber);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -294,19 +294,19 @@ namespace Gauges
 			if (autoScale)
 			{
 				// Picks a scale of 10, 20 or 100 from the position, value and average. When
-				// YRtGnduLH() falls in the top part of the smaller scale, one step larger is used
+				// OptimalHigh falls in the top part of the smaller scale, one step larger is used
 				// instead, for example 8 on a scale of 10 becomes 20.
 				if (Reading.Value <= 10 && value <= 10 && average <= 10)
 				{
 					rangePanel.Width = 445;
-					maxRange = (Reading.YRtGnduLH() >= 7 && Reading.YRtGnduLH() <= 10) ? 20 : 10;
+					maxRange = (Reading.OptimalHigh >= 7 && Reading.OptimalHigh <= 10) ? 20 : 10;
 					shrinkButton.Show();
 					expandButton.Show();
 				}
 				else if (Reading.Value <= 20 && value <= 20 && average <= 20)
 				{
 					rangePanel.Width = 445;
-					maxRange = (Reading.YRtGnduLH() >= 17 && Reading.YRtGnduLH() <= 20) ? 30 : 20;
+					maxRange = (Reading.OptimalHigh >= 17 && Reading.OptimalHigh <= 20) ? 30 : 20;
 					shrinkButton.Show();
 					expandButton.Show();
 				}

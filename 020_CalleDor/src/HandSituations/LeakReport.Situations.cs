@@ -492,7 +492,7 @@ namespace HandSituations
 			PostgresDatabase postgresDatabase = new PostgresDatabase();
 			// extraFilter of -1 means no extra condition. Any other value, including other
 			// negatives, is appended as a number.
-			string text4 = StringTable.StringTable.G5uvKZJvJ(310144) + text2 + StringTable.StringTable.G5uvKZJvJ(310392) + text + StringTable.StringTable.G5uvKZJvJ(310406) + AppEnvironment.aca() + StringTable.StringTable.G5uvKZJvJ(310448) + text3 + StringTable.StringTable.G5uvKZJvJ(310462) + ((extraFilter == -1) ? "" : (StringTable.StringTable.G5uvKZJvJ(310530) + extraFilter.ToString())) + StringTable.StringTable.G5uvKZJvJ(310546);
+			string text4 = StringTable.StringTable.G5uvKZJvJ(310144) + text2 + StringTable.StringTable.G5uvKZJvJ(310392) + text + StringTable.StringTable.G5uvKZJvJ(310406) + AppEnvironment.DatabaseName + StringTable.StringTable.G5uvKZJvJ(310448) + text3 + StringTable.StringTable.G5uvKZJvJ(310462) + ((extraFilter == -1) ? "" : (StringTable.StringTable.G5uvKZJvJ(310530) + extraFilter.ToString())) + StringTable.StringTable.G5uvKZJvJ(310546);
 			flag = AppEnvironment.MfKsAYpkO();
 			if (!flag)
 			{
@@ -533,7 +533,7 @@ namespace HandSituations
 				Logger.Log(StringTable.StringTable.G5uvKZJvJ(310696));
 				// The third flag is the negation of firstGameFlag, so firstGameFlag and that
 				// argument are never both true.
-				BlockingCollection<IHM2PlayerHand> blockingCollection = HandFilter.FilterHands(firstGameFlag, secondGameFlag, !firstGameFlag, ignoreDates, fromDate, toDate, filterName, stake, extraFilter, LeakBusterModule.qCMR2LAFo.SelectedPlayerHands.ToList<IHM2PlayerHand>());
+				BlockingCollection<IHM2PlayerHand> blockingCollection = HandFilter.FilterHands(firstGameFlag, secondGameFlag, !firstGameFlag, ignoreDates, fromDate, toDate, filterName, stake, extraFilter, LeakBusterModule.pokerManager.SelectedPlayerHands.ToList<IHM2PlayerHand>());
 				using (IEnumerator<IHM2PlayerHand> enumerator = ((IEnumerable<IHM2PlayerHand>)blockingCollection).GetEnumerator())
 				{
 					while (enumerator.MoveNext())

@@ -109,7 +109,7 @@ namespace LeakReports2 {
                     foreach (LeakReport report in group) {
                         if (report.BigBlindsPer100 < 0) {
                             LeakRecord leak = new LeakRecord(AppEnvironment.F9XwIJnus());
-                            leak.OgRREjvqv(report.Title);
+                            leak.SetName(report.Title);
                             leak.adviceNotes.Add(report.Description);
                             // An empty category is stored as null rather than an empty string.
                             leak.code = report.Category.Equals("") ? null : report.Category;

@@ -353,7 +353,7 @@ namespace LeakStorage
                         // that sums or compares scores must allow for NaN.
                         leakXML.score = Double.NaN;
                     }
-                    leakXML.OgRREjvqv(leakNode.Attributes[StringTable.StringTable.G5uvKZJvJ(59162)].Value);
+                    leakXML.SetName(leakNode.Attributes[StringTable.StringTable.G5uvKZJvJ(59162)].Value);
                     // The count must be an integer. A value such as "3.0" throws.
                     leakXML.count = int.Parse(leakNode.Attributes[StringTable.StringTable.G5uvKZJvJ(59174)].Value);
                     // Every leak read back from the file is given category 4, whatever it had when

@@ -4,6 +4,5 @@ namespace Leaks
     {
         internal void SetLabel(string value) => label = value;
         internal void SetCode(string value) => code = value;
-        internal void OgRREjvqv(string value) => SetName(value);
     }
 }

@@ -56,12 +56,10 @@ namespace Measurements
         public List<double> ds5jxv7sp() => GetHighScores();
         public string GetHighText() => HighTitle;
         public string GetLowText() => LowTitle;
-        public string dger20OFq() => HighTitle;
         public string oapFFobeM() => LowTitle;
         public string GetCaption() => IsTooHigh ? HighTitle : IsTooLow ? LowTitle : Title;
         public string GetTableDescription() => TableKey;
         public string GetViewDescription() => ViewKey;
-        public double YRtGnduLH() => OptimalHigh;
     }
 }
 

@@ -57,7 +57,6 @@ namespace Options
         internal static string GetAliasAsQuery() => PlayerFilter;
         internal static string PlayerIdList() => GlobalClass.CurrentPlayerID;
         internal static string GetDatabaseName() => DatabaseName;
-        internal static string aca() => DatabaseName;
         internal static string GetSchemaName() => SchemaName;
         internal static string acc() => LeakBusterModule.PokerManager.CurrentPlayer.PlayerName;
         internal static string GetEnvironmentText() => DatabaseName;

@@ -86,7 +86,7 @@ namespace PokerHandHistory
             useHmFilters = true;
             useDateRange = true;
 
-            summaryGrid.MLkuZauOro = true;
+            summaryGrid.AlignCenter = true;
             // The static reference is assigned last, so it only ever points at a fully built
             // control.
             fywXbJYkBA = this;
@@ -382,7 +382,7 @@ namespace PokerHandHistory
             if (e.RowIndex == -1) return;
             IHM2PlayerHand hand = handsGrid.Rows[e.RowIndex].Tag as IHM2PlayerHand;
             // Replay uses only the game number, and relies on the row tag being an IHM2PlayerHand.
-            CalleDor._5.LeakBusterControl.zKSrrxtP86V.ReplayHand2(hand.GameNumber);
+            CalleDor._5.LeakBusterControl.Instance.ReplayHand2(hand.GameNumber);
         }
         internal void GEEXukQK5G()
         {

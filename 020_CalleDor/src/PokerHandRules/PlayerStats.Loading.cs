@@ -89,7 +89,7 @@ namespace PokerHandRules {
             }
             // The query is built in its extended form whenever extended is set or compact is not
             // set.
-            String query = BuildQuery(Options.AppEnvironment.aca(), playerId, (extended || !compact), like, alternate, license);
+            String query = BuildQuery(Options.AppEnvironment.DatabaseName, playerId, (extended || !compact), like, alternate, license);
             if (toDate != System.DateTime.MinValue) {
                 // When a date range is given, a placeholder is swapped for a clause with fromDate
                 // and toDate formatted into it. The placeholder text must still be present in the

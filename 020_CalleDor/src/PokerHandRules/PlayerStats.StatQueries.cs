@@ -229,7 +229,7 @@ namespace PokerHandRules {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static List<IStat> GenerateStats(BlockingCollection<IHM2PlayerHand> playerHands) {
             var reportId = StringTable.StringTable.G5uvKZJvJ(190212);
-            var report = LeakBusterModule.dpyv4jn2i(reportId);
+            var report = LeakBusterModule.CreateReport(reportId);
             // The hands must be processed before Results or ReportRows are read, since those are
             // taken from the report afterwards.
             report.ProcessPlayerHands(playerHands);

@@ -870,7 +870,7 @@ namespace StakeReports
                 // switch.
                 UCStep1New.Instance.Is6Max = sixMaxSwitch.GetIsOn();
                 sixMaxMode = sixMaxSwitch.GetIsOn();
-                LoadGameTypes(false, 1, UCStep1New.Instance.Is6Max, UCStep1New.Instance.tq);
+                LoadGameTypes(false, 1, UCStep1New.Instance.Is6Max, UCStep1New.Instance.Stake);
                 LBSettings sett = null;
                 sett = LBSettings.LoadAppSettings();
                 if (sett != null)
@@ -1287,7 +1287,7 @@ namespace StakeReports
             DevComponents.DotNetBar.PanelEx ghun = (DevComponents.DotNetBar.PanelEx)simpleView.Controls["UCSnl7LpyxusL7OZt+Woa3bNatxhlrds8Aq/mmU="];
             ghun.HorizontalScroll.Visible = false;
             ghun.HorizontalScroll.Enabled = false;
-            simpleView.n4RRvmIak(is6Max, stake);
+            simpleView.RefreshData(is6Max, stake);
             // The list is rebuilt with "Non linked Player" always at index 0. RunStakeImport
             // relies on that index.
             gameTypeNames = new List<string>();
@@ -1401,7 +1401,7 @@ namespace StakeReports
             for (int j = 0; j < matches.Count; j++)
             {
                 PokerHandRules.PlayerStats match = matches[j];
-                string label = match.Fasbea8RfF.Month.ToString() + "3lquFoaCapcQzlQ6d9vcbA==" + match.Fasbea8RfF.Day.ToString();
+                string label = match.Date.Month.ToString() + "3lquFoaCapcQzlQ6d9vcbA==" + match.Date.Day.ToString();
                 labels.Add(label);
                 raiseValues.Add(match.RaisePercent);
                 activeValues.Add(match.ActivePercent);
@@ -1561,7 +1561,7 @@ namespace StakeReports
                                      Localizer.GetCurrentLanguage() == Languages.Dutch ? CalleDor._5.Properties.Resources.BitmapResource111() : CalleDor._5.Properties.Resources.BitmapResource110());
             tickerPanel.RefreshLocalizedText();
             stakeInfoPanel.ApplyLabels();
-            resultsPanel.ftXbx8U6j();
+            resultsPanel.RefreshLanguage();
             quotePanel.RefreshHeaderText();
             statsTablePanel.RefreshLanguage();
             oddsPanel.UpdateCaptions();
@@ -1663,7 +1663,7 @@ namespace StakeReports
             this.SendToBack();
             this.Hide();
             Application.DoEvents();
-            UCStep1New.Instance.lLWa27kXt();
+            UCStep1New.Instance.RunCompleteAnalysis();
         }
         #region Tick
         private void OnToggleTimerTick(object sender, EventArgs e)

@@ -14,13 +14,11 @@ namespace StatisticsViewer
     {
         internal event EventHandler f039o4Pdwm { add => DropClick += value; remove => DropClick -= value; }
         internal void VDY94bQ3cc(bool on) => Selected = on;
-        internal int BtJ9wx9peX() => StepNumber;
         internal void PyC9A9Pcqk(int step) => StepNumber = step;
     }
     class GameTypeSelector : FR6MaxSwitch
     {
         internal event EventHandler k3Iej2lxMu { add => SwitchChanged += value; remove => SwitchChanged -= value; }
-        internal bool YYmeabJbJ0() => Is6Max;
         internal void zjaeQDsWET(bool on) => Is6Max = on;
     }
     class RadioOption : LBButton { }

@@ -213,7 +213,7 @@ namespace StatisticsViewer
 
         private void OnChangeTable(object sender, EventArgs e)
         {
-            IsSixMaxGame = gameTypeSelector.YYmeabJbJ0();
+            IsSixMaxGame = gameTypeSelector.Is6Max;
 
             RefreshAllSteps();
         }
@@ -334,8 +334,8 @@ namespace StatisticsViewer
             if (sender != lbl_Summary && sender != null)
             {
                 pc_WhatWeDo.Show();
-                pc_WhatWeDo.Text = Localizer.Translate(StringResources.Rq5rrkZBEpY(269184)) + StringResources.Rq5rrkZBEpY(269196) + (sender as StepButton).BtJ9wx9peX().ToString();
-                pc_WhatWeDo.Tag = (sender as StepButton).BtJ9wx9peX();
+                pc_WhatWeDo.Text = Localizer.Translate(StringResources.Rq5rrkZBEpY(269184)) + StringResources.Rq5rrkZBEpY(269196) + (sender as StepButton).StepNumber.ToString();
+                pc_WhatWeDo.Tag = (sender as StepButton).StepNumber;
             }
             else if (sender == null)
             {

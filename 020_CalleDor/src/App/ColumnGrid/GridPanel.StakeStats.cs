@@ -79,7 +79,7 @@ namespace App.ColumnGrid
                     label.Text = lookup.Source;
                     // The percentage here has no zero-count guard, unlike the one in
                     // LoadHandStats, so a cell with Rank 0 would divide by zero.
-                    label.Text = label.Text + Environment.NewLine + (UCStep1New.RJnvTe5WxJ
+                    label.Text = label.Text + Environment.NewLine + (UCStep1New.ShowBB100
                         ? Math.Round(100d * lookup.dOKrICisa / lookup.Rank, 1) + ""
                         : Math.Round(lookup.Weight, 2).ToString("#,#0.00"));
                 }
@@ -190,7 +190,7 @@ namespace App.ColumnGrid
                         // In the per-hundred mode the cell shows big blinds per 100 hands, e.g.
                         // 12.5 bb over 50 hands gives 25; otherwise it shows money with two
                         // decimals.
-                        label.Text = label.Text + Environment.NewLine + (UCStep1New.RJnvTe5WxJ
+                        label.Text = label.Text + Environment.NewLine + (UCStep1New.ShowBB100
                                ? (countInt == 0 ? 0 : Math.Round(100 * totalWinLossDouble / countInt, 1)) + ""
                                : Math.Round(scoreDouble, 2).ToString("#,#0.00"));
 
@@ -279,7 +279,7 @@ namespace App.ColumnGrid
                     AdviceStorage.mnsieco3V2WZnlFAqs excelExport = new mnsieco3V2WZnlFAqs(worksheet, totalScore, averageWinLoss);
                     excelExport.Priority = totalHand;
                     mnsieco3V2WZnlFAqs.SaveRecord(excelExport, array2, showAllMts, s);
-                    UCStep1New.Instance.tz(false, 6);
+                    UCStep1New.Instance.RefreshStepGrid(false, 6);
                 }
             }
             catch (Exception ex)

@@ -59,7 +59,7 @@ namespace App.Forms
 				// second type string when it is false.
 				if ((row.Cells[0].Value.ToString().ToLower().Trim().Equals(playerName.ToLower()) && ((row.Cells[1].Value.ToString().ToLower().Equals(StringTable.StringTable.G5uvKZJvJ(138830)) && matchFirstType) || (row.Cells[1].Value.ToString().ToLower().Equals(StringTable.StringTable.G5uvKZJvJ(138848)) && !matchFirstType))))
 				{
-					stats.Fasbea8RfF = DateTime.Parse(row.Cells[5].Value.ToString());
+					stats.Date = DateTime.Parse(row.Cells[5].Value.ToString());
 					// Stat columns start at column 11. Each column's offset from there (0 to 31)
 					// picks the PlayerStats field it fills. A column with offset above 31 ends the
 					// loop.
@@ -222,13 +222,13 @@ namespace App.Forms
 			duplicates = new List<PokerHandRules.PlayerStats>();
 			foreach (PokerHandRules.PlayerStats item in matches)
 			{
-				if (seenDates.Contains(item.Fasbea8RfF))
+				if (seenDates.Contains(item.Date))
 				{
 					duplicates.Add(item);
 				}
 				else
 				{
-					seenDates.Add(item.Fasbea8RfF);
+					seenDates.Add(item.Date);
 				}
 			}
 			while (duplicates.Count > 0)
@@ -243,7 +243,7 @@ namespace App.Forms
 				minIndex = i;
 				for (j = i + 1; j < matches.Count; j++)
 				{
-					if (matches[j].Fasbea8RfF < matches[minIndex].Fasbea8RfF)
+					if (matches[j].Date < matches[minIndex].Date)
 					{
 						minIndex = j;
 					}
@@ -367,7 +367,7 @@ namespace App.Forms
 		{
 			// For this code, a reading inside the query's own limits is scored directly. It gets 8
 			// up to the first threshold, 9 up to the second, and 10 above that.
-			if (query.Key.Equals(StringTable.StringTable.G5uvKZJvJ(138876)) && query.Value >= query.OptimalLow && query.Value <= query.YRtGnduLH())
+			if (query.Key.Equals(StringTable.StringTable.G5uvKZJvJ(138876)) && query.Value >= query.OptimalLow && query.Value <= query.OptimalHigh)
 			{
 				if (query.Value <= query.GetHighBands()[0][1])
 				{
@@ -488,21 +488,21 @@ namespace App.Forms
 			// Otherwise one label shows whichever text exists.
 			if (IsDetailVisible)
 			{
-				if (!query.dger20OFq().Equals("") && !query.oapFFobeM().Equals("") && !query.HighKey.Equals(query.LowKey))
+				if (!query.HighTitle.Equals("") && !query.oapFFobeM().Equals("") && !query.HighKey.Equals(query.LowKey))
 				{
 					PrimaryLabel.Show();
 					SecondaryLabel.Show();
 					PrimaryLabel.Location = position2;
 					PrimaryLabel.Height = height2;
-					FitLabelText(PrimaryLabel, query.dger20OFq(), 8, 238, 260);
+					FitLabelText(PrimaryLabel, query.HighTitle, 8, 238, 260);
 					PrimaryLabel.Tag = query.HighKey;
 					FitLabelText(SecondaryLabel, query.oapFFobeM(), 8, 238, 260);
 					SecondaryLabel.Tag = query.LowKey;
 				}
-				else if (!query.dger20OFq().Equals(""))
+				else if (!query.HighTitle.Equals(""))
 				{
 					PrimaryLabel.Show();
-					FitLabelText(PrimaryLabel, query.dger20OFq(), 8, 238, 260);
+					FitLabelText(PrimaryLabel, query.HighTitle, 8, 238, 260);
 					PrimaryLabel.Tag = query.HighKey;
 				}
 				else if (!query.oapFFobeM().Equals(""))
@@ -517,8 +517,8 @@ namespace App.Forms
 				// Outside detail mode, only the label for the side of the midpoint is shown.
 				if (query.IsTooHigh)
 				{
-					PrimaryLabel.Visible = !query.dger20OFq().Equals("");
-					FitLabelText(PrimaryLabel, query.dger20OFq(), 8, 238, 260);
+					PrimaryLabel.Visible = !query.HighTitle.Equals("");
+					FitLabelText(PrimaryLabel, query.HighTitle, 8, 238, 260);
 					PrimaryLabel.Tag = query.HighKey;
 				}
 				else if (query.IsTooLow)

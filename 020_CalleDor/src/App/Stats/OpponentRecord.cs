@@ -36,7 +36,7 @@ namespace App.Stats
        [MethodImpl(MethodImplOptions.NoInlining)] public static List<OpponentRecord> GetTopOpponents(int count, bool firstOption, bool secondOption, DateTime from, DateTime to)
         {
             List<OpponentRecord> records = new List<OpponentRecord>();
-            BlockingCollection<IHM2PlayerHand> selectedHands = LeakBusterModule.qCMR2LAFo.SelectedPlayerHands;
+            BlockingCollection<IHM2PlayerHand> selectedHands = LeakBusterModule.pokerManager.SelectedPlayerHands;
 
             IHM2PlayerHand[] hands = HandFilter.FilterHands(firstOption, secondOption, !firstOption, false, from, to, StringTable.StringTable.G5uvKZJvJ(262992), null, -1, selectedHands.ToList()).ToArray();
             // Keyed by Player_ID so that repeated results against the same opponent build up in
@@ -56,7 +56,7 @@ namespace App.Stats
                         // A record is created only when the player or this opponent won the hand.
                         // Hands won by a third party are skipped until a record exists, and after
                         // that they are counted as losses.
-                        if (hand.WinningPlayerName.Equals(LeakBusterModule.qCMR2LAFo.CurrentPlayer.PlayerName) ||
+                        if (hand.WinningPlayerName.Equals(LeakBusterModule.pokerManager.CurrentPlayer.PlayerName) ||
                             hand.WinningPlayerName.Equals(result.Opponent.PlayerName))
                         {
                             record = new OpponentRecord();
@@ -119,7 +119,7 @@ namespace App.Stats
             string innerPart = StringTable.StringTable.G5uvKZJvJ(263376);
 
             string query = StringTable.StringTable.G5uvKZJvJ(266856) +
-                           Options.AppEnvironment.aca().ToLower().Replace(StringTable.StringTable.G5uvKZJvJ(269852), StringTable.StringTable.G5uvKZJvJ(269862)) +
+                           Options.AppEnvironment.DatabaseName.ToLower().Replace(StringTable.StringTable.G5uvKZJvJ(269852), StringTable.StringTable.G5uvKZJvJ(269862)) +
                            StringTable.StringTable.G5uvKZJvJ(269874) +
                            innerPart +
                            StringTable.StringTable.G5uvKZJvJ(269888) +
@@ -214,7 +214,7 @@ namespace App.Stats
         [MethodImpl(MethodImplOptions.NoInlining)] private static void LoadReportStats(OpponentRecord record, bool firstOption, bool secondOption, DateTime from, DateTime to)
         {
             BlockingCollection<IHM2PlayerHand> hands = new BlockingCollection<IHM2PlayerHand>();
-            LeakBusterModule.qCMR2LAFo.DatabaseContext.GetPlayerHands(record.Opponent, new StringBuilder(), hands);
+            LeakBusterModule.pokerManager.DatabaseContext.GetPlayerHands(record.Opponent, new StringBuilder(), hands);
 
             IReport report = PlayerStats.CreateSecondaryReport();
 

@@ -49,7 +49,6 @@ namespace CalleDor._
 		private object mamJjlED3I;
 		private Stake currentStake;
 		private string[] buttonTargets = new string[3];
-		private string[] OFrJqeCljl => BuildInfoLines();
 		private BackgroundWorker splashWorker = new BackgroundWorker();
 		private BackgroundWorker startupWorker => mainWorker;
 		private BackgroundWorker worker => mainWorker;

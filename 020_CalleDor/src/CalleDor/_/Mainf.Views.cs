@@ -32,7 +32,7 @@ namespace CalleDor._
 	            // The suffix cycles through three strings by loopCount % 3: counts 1, 2, 3 give
 	            // 25768, 25760, 25750, and 4 starts again at 25768. The empty-string branch is
 	            // never reached, because loopCount starts at 1 and only grows.
-	            _5.UCStep1New.Instance.LjmgNus2J(Strings.Get(25682) + (loopCount % 3 == 1 ? Strings.Get(25768) : (loopCount % 3 == 2 ? Strings.Get(25760) : (loopCount % 3 == 0 ? Strings.Get(25750) : ""))));
+	            _5.UCStep1New.Instance.ShowStatus(Strings.Get(25682) + (loopCount % 3 == 1 ? Strings.Get(25768) : (loopCount % 3 == 2 ? Strings.Get(25760) : (loopCount % 3 == 0 ? Strings.Get(25750) : ""))));
 		        // Empty buckets skip the statistics and the save. The label reset and loopCount++
 		        // below still run, so later buckets keep their step numbers.
 		        if (bucket.Count > 0)
@@ -54,7 +54,7 @@ namespace CalleDor._
 		            genInfo.Priority = (int)handCount;
 		            HandInfo.SaveHand(genInfo, isAllDates, st);
 
-		            _5.UCStep1New.Instance.tz(false, 7);
+		            _5.UCStep1New.Instance.RefreshStepGrid(false, 7);
 		        }
 
 		        foreach (var handType in lst)
@@ -96,9 +96,9 @@ namespace CalleDor._
                 }
                 else
                 {
-                    // Index 0 uses entry 6 of OFrJqeCljl, which is the same entry ShowView uses
+                    // Index 0 uses entry 6 of BuildInfoLines(), which is the same entry ShowView uses
                     // for view 7 (view - 1).
-                    SaveLog(null, OFrJqeCljl[6], 7, modeComboBox.SelectedIndex);
+                    SaveLog(null, BuildInfoLines()[6], 7, modeComboBox.SelectedIndex);
                     handsGrid.Hide();
                     ((Control)detailGrid).Hide();
                 }
@@ -348,8 +348,8 @@ namespace CalleDor._
                     {
                         if (!arguRefresh)
                         {
-                            // OFrJqeCljl is indexed by view - 1, so view must be at least 1.
-                            SaveLog(null, OFrJqeCljl[view - 1], 7, modeComboBox.SelectedIndex);
+                            // BuildInfoLines() is indexed by view - 1, so view must be at least 1.
+                            SaveLog(null, BuildInfoLines()[view - 1], 7, modeComboBox.SelectedIndex);
                         }
                     }
                     else
@@ -358,7 +358,7 @@ namespace CalleDor._
                         {
                             // Views from 8 upward are shifted down by one for the third argument,
                             // so view 10 passes 9. Only views outside 1 to 9 reach this call.
-                            SaveLog(null, OFrJqeCljl[view - 1], view >= 8 ? view - 1 : view, -1);
+                            SaveLog(null, BuildInfoLines()[view - 1], view >= 8 ? view - 1 : view, -1);
                         }
                     }
                     UpdateTitle(view);

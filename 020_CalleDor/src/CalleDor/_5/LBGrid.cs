@@ -8,7 +8,6 @@ namespace CalleDor._5
         public bool AlignCenter { get; set; }
         public bool FirstColHeader { get; set; }
         public bool HighlightSelectedColumnHeaders { get; set; }
-        internal bool MLkuZauOro { get => AlignCenter; set => AlignCenter = value; }
 
         public LBGrid()
         {

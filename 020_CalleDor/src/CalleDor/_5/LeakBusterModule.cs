@@ -46,7 +46,6 @@ namespace CalleDor._5
         internal static IPokerManager HandsViewModel => pokerManager;
         internal static IPokerManager HandProvider => pokerManager;
         internal static IPokerManager PokerService => pokerManager;
-        internal static IPokerManager qCMR2LAFo => pokerManager;
         internal static IPokerManager ModuleHost => pokerManager;
 
         internal static IReport CreateReport(string reportText)
@@ -56,7 +55,6 @@ namespace CalleDor._5
             return report;
         }
 
-        internal static IReport dpyv4jn2i(string reportText) => CreateReport(reportText);
     }
 
     // The control the host shows: it holds the main panel and hands replay requests to the host's replayer.
@@ -66,8 +64,6 @@ namespace CalleDor._5
         internal static LeakBusterControl Instance => instance ?? new LeakBusterControl(false);
         internal static LeakBusterControl CallbackInterface => Instance;
         internal static LeakBusterControl PokerReplayerControl => Instance;
-        internal static LeakBusterControl zKSrrxtP86V => Instance;
-        internal static LeakBusterControl TKCzzVVEM9 => Instance;
         internal static LeakBusterControl NvhvvVtpi => Instance;
         public static System.Action<long> Replayer;
 

@@ -18,7 +18,6 @@ namespace CalleDor._5
         internal static bool isBB => ShowBB100;
         internal static bool ShowPercent => ShowBB100;
         internal static bool UsePercentMode => ShowBB100;
-        internal static bool RJnvTe5WxJ => ShowBB100;
         internal static bool ShowInBigBlinds => ShowBB100;
         internal static bool TooltipsEnabled => ShowTooltips;
 
@@ -27,23 +26,17 @@ namespace CalleDor._5
             Instance = this;
         }
 
-        internal Stake tq => Stake;
         internal void RefreshStepGrid(bool refreshingAll, int step) => RefreshStepGrid(refreshingAll, step, Is6Max, Stake);
-        internal void qsBEm9jNuP(bool refreshingAll, int step) => RefreshStepGrid(refreshingAll, step);
-        internal void ewlEX5fEk7(string text) => ReportCompleteAnalysisProgress(text);
         internal void RefreshTab(bool refreshingAll, int step) => RefreshStepGrid(refreshingAll, step);
         internal void SelectStep(bool refreshingAll, int step) => RefreshStepGrid(refreshingAll, step);
         internal void SetStepState(bool refreshingAll, int step) => RefreshStepGrid(refreshingAll, step);
-        internal void tz(bool refreshingAll, int step) => RefreshStepGrid(refreshingAll, step);
         internal void UpdateState(bool refreshingAll, int step) => RefreshStepGrid(refreshingAll, step);
         internal void UpdateStep(bool refreshingAll, int step) => RefreshStepGrid(refreshingAll, step);
         internal void UpdateStepState(bool refreshingAll, int step) => RefreshStepGrid(refreshingAll, step);
         internal void SetStatus(string msg) => ShowStatus(msg);
         internal void SetStatusText(string msg) => ShowStatus(msg);
         internal void SetLeakNameToCacheStats(string msg) => ShowStatus(msg);
-        internal void LjmgNus2J(string msg) => ShowStatus(msg);
         internal void ApplyLocalizedText() => RefreshLanguage();
         internal void UpdateRegButton() => RefreshRegistrationState();
-        internal void lLWa27kXt() => RunCompleteAnalysis();
     }
 }

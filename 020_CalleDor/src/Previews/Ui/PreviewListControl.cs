@@ -580,7 +580,7 @@ namespace Previews.Ui
         });
                 if (StatsPanel.ExcludedNames.Contains(statsProxy.Key) || AppEnvironment.F9XwIJnus())
                 {
-                    gridPreviews.Rows[index].Cells[2].Value = statsProxy.OptimalLow + " - " + statsProxy.YRtGnduLH();
+                    gridPreviews.Rows[index].Cells[2].Value = statsProxy.OptimalLow + " - " + statsProxy.OptimalHigh;
                     gridPreviews.Rows[index].Cells[3].Value = gridPreviews.Rows[index].Cells[5].Value = new Bitmap(1, 1);
                 }
                 else
@@ -655,7 +655,7 @@ namespace Previews.Ui
           {
             statsProxy.Key,
             Math.Round(statsProxy.Value, 2),
-            statsProxy.OptimalLow + Strings.G5uvKZJvJ(37914) + statsProxy.YRtGnduLH(),
+            statsProxy.OptimalLow + Strings.G5uvKZJvJ(37914) + statsProxy.OptimalHigh,
             original,
             statsProxy.Score,
             statsProxy.IsLeak ? CalleDor._5.Properties.Resources.BitmapResource054() : (statsProxy.IsWarning ? CalleDor._5.Properties.Resources.BitmapResource128() : new Bitmap(1, 1))
@@ -739,8 +739,8 @@ namespace Previews.Ui
                 {
                     if (query.IsTooHigh)
                     {
-                        panelFirstStat.Visible = !query.dger20OFq().Equals("");
-                        StatsPanel.FitLabelText(panelFirstStat, query.dger20OFq(), 8, 238, 304);
+                        panelFirstStat.Visible = !query.HighTitle.Equals("");
+                        StatsPanel.FitLabelText(panelFirstStat, query.HighTitle, 8, 238, 304);
                         panelFirstStat.Tag = query.HighKey;
                     }
                     else if (query.IsTooLow)
@@ -750,23 +750,23 @@ namespace Previews.Ui
                         panelFirstStat.Tag = query.LowKey;
                     }
                 }
-                else if (!query.dger20OFq().Equals("") && !query.oapFFobeM().Equals("") && !query.HighKey.Equals(query.LowKey))
+                else if (!query.HighTitle.Equals("") && !query.oapFFobeM().Equals("") && !query.HighKey.Equals(query.LowKey))
                 {
                     panelFirstStat.Show();
                     panelSecondStat.Show();
                     panelFirstStat.Location = location;
                     panelFirstStat.Height = height2;
-                    StatsPanel.FitLabelText(panelFirstStat, query.dger20OFq(), 8, 238, 304);
+                    StatsPanel.FitLabelText(panelFirstStat, query.HighTitle, 8, 238, 304);
                     panelFirstStat.Tag = query.HighKey;
                     StatsPanel.FitLabelText(panelSecondStat, query.oapFFobeM(), 8, 238, 304);
                     panelSecondStat.Tag = query.LowKey;
                 }
                 else
                 {
-                    if (!query.dger20OFq().Equals(""))
+                    if (!query.HighTitle.Equals(""))
                     {
                         panelFirstStat.Show();
-                        StatsPanel.FitLabelText(panelFirstStat, query.dger20OFq(), 8, 238, 304);
+                        StatsPanel.FitLabelText(panelFirstStat, query.HighTitle, 8, 238, 304);
                         panelFirstStat.Tag = query.HighKey;
                     }
                     else if (!query.oapFFobeM().Equals(""))

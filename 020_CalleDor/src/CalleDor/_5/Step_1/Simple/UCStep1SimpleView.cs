@@ -51,6 +51,5 @@ namespace CalleDor._5.Step_1.Simple
         }
 
         internal void LoadData(bool is6Max, Stake stake) => RefreshData(is6Max, stake);
-        internal void n4RRvmIak(bool is6Max, Stake stake) => RefreshData(is6Max, stake);
     }
 }
