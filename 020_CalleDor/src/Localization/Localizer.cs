@@ -8,7 +8,6 @@ namespace Localization
         internal static string Key => CryptoKey;
         internal static string ds5jxv7sp => CryptoKey;
         internal static string Language => CurrentLanguage;
-        internal static string tr(string key) => Translate(key);
         internal static string ReadText(string path, string key) => DecryptFile(path, key);
         internal static string DecodeText(string text) => System.Net.WebUtility.HtmlDecode(text);
         internal static void yRVYdOQIV(Translations.Languages language) => SetCurrentLanguage(language);

@@ -203,7 +203,7 @@ namespace RowMergeTool
             
             if (ms.ShowDialog() == DialogResult.OK)
             {
-                if (ms.ns)
+                if (ms.IsCulmin)
                 {
 
                     ExportOptionsDialog lm = new ExportOptionsDialog(false);

@@ -2,6 +2,5 @@ namespace CalleDor._5
 {
     internal partial class CulminStakeDialog
     {
-        internal bool ns => IsCulmin;
     }
 }

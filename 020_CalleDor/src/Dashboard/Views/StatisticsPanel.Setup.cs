@@ -60,18 +60,18 @@ namespace Dashboard.Views
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SetTooltipTexts()
 		{
-			this.ToolTips.SetToolTip(this.HelpLink, Localizer.tr(global::StringTable.StringTable.Get(101862)));
-			this.ToolTips.SetToolTip(this.ActionPanel, Localizer.tr(global::StringTable.StringTable.Get(101874)));
-			this.ToolTips.SetToolTip(this.RightPanel, Localizer.tr(global::StringTable.StringTable.Get(101886)));
-			this.ToolTips.SetToolTip(this.LeftPanel, Localizer.tr(global::StringTable.StringTable.Get(101898)));
-			this.ToolTips.SetToolTip(this.StatusPanel, Localizer.tr(global::StringTable.StringTable.Get(101910)));
-			this.HeaderSection.SetTooltipText(FormHelpers.WrapText(Localizer.tr(global::StringTable.StringTable.Get(101922))));
-			this.FooterSection.SetTooltipText(FormHelpers.WrapText(Localizer.tr(global::StringTable.StringTable.Get(101934))));
-			this.ToolTips.SetToolTip(this.GaugeImage, FormHelpers.WrapText(Localizer.tr(global::StringTable.StringTable.Get(101946))));
-			this.ToolTips.SetToolTip(this.HandsLabel, FormHelpers.WrapText(Localizer.tr(global::StringTable.StringTable.Get(101958))));
-			this.ToolTips.SetToolTip(this.ProfitLabel, FormHelpers.WrapText(Localizer.tr(global::StringTable.StringTable.Get(101970))));
-			this.ToolTips.SetToolTip(this.ScoreLabel, FormHelpers.WrapText(Localizer.tr(global::StringTable.StringTable.Get(101982))));
-			this.ToolTips.SetToolTip(this.ExpandToggle, FormHelpers.WrapText(Localizer.tr(global::StringTable.StringTable.Get(101994))));
+			this.ToolTips.SetToolTip(this.HelpLink, Localizer.Translate(global::StringTable.StringTable.Get(101862)));
+			this.ToolTips.SetToolTip(this.ActionPanel, Localizer.Translate(global::StringTable.StringTable.Get(101874)));
+			this.ToolTips.SetToolTip(this.RightPanel, Localizer.Translate(global::StringTable.StringTable.Get(101886)));
+			this.ToolTips.SetToolTip(this.LeftPanel, Localizer.Translate(global::StringTable.StringTable.Get(101898)));
+			this.ToolTips.SetToolTip(this.StatusPanel, Localizer.Translate(global::StringTable.StringTable.Get(101910)));
+			this.HeaderSection.SetTooltipText(FormHelpers.WrapText(Localizer.Translate(global::StringTable.StringTable.Get(101922))));
+			this.FooterSection.SetTooltipText(FormHelpers.WrapText(Localizer.Translate(global::StringTable.StringTable.Get(101934))));
+			this.ToolTips.SetToolTip(this.GaugeImage, FormHelpers.WrapText(Localizer.Translate(global::StringTable.StringTable.Get(101946))));
+			this.ToolTips.SetToolTip(this.HandsLabel, FormHelpers.WrapText(Localizer.Translate(global::StringTable.StringTable.Get(101958))));
+			this.ToolTips.SetToolTip(this.ProfitLabel, FormHelpers.WrapText(Localizer.Translate(global::StringTable.StringTable.Get(101970))));
+			this.ToolTips.SetToolTip(this.ScoreLabel, FormHelpers.WrapText(Localizer.Translate(global::StringTable.StringTable.Get(101982))));
+			this.ToolTips.SetToolTip(this.ExpandToggle, FormHelpers.WrapText(Localizer.Translate(global::StringTable.StringTable.Get(101994))));
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void UpdateGauge(int count)
@@ -198,19 +198,19 @@ namespace Dashboard.Views
 				this.SelectPreview(this.selectedPreview, null);
 			}
 			this.SetTooltipTexts();
-			this.TitleLabel.Text = Localizer.tr(global::StringTable.StringTable.Get(102092)).ToUpper();
-			this.FilterCaptionLabel.Text = Localizer.tr(global::StringTable.StringTable.Get(102104)).ToUpper();
-			this.SummaryCaptionLabel.Text = Localizer.tr(global::StringTable.StringTable.Get(102116)).ToUpper();
-			this.LeftCaptionLabel.Text = Localizer.tr(global::StringTable.StringTable.Get(102128)).ToUpper();
-			this.RightCaptionLabel.Text = Localizer.tr(global::StringTable.StringTable.Get(102140)).ToUpper();
-			this.HelpLink.Text = Localizer.tr(global::StringTable.StringTable.Get(102152));
-			this.FilterGroup.Text = Localizer.tr(global::StringTable.StringTable.Get(102164));
-			this.ActionPanel.Text = Localizer.tr(global::StringTable.StringTable.Get(102176));
-			this.detailsPanel.TitleText = Localizer.tr(global::StringTable.StringTable.Get(102188));
-			this.StatusPanel.Text = Localizer.tr(global::StringTable.StringTable.Get(102200));
-			this.HandsLabel.Text = Localizer.tr(global::StringTable.StringTable.Get(102212));
-			this.ProfitLabel.Text = Localizer.tr(global::StringTable.StringTable.Get(102224));
-			this.ScoreLabel.Text = Localizer.tr(global::StringTable.StringTable.Get(102236));
+			this.TitleLabel.Text = Localizer.Translate(global::StringTable.StringTable.Get(102092)).ToUpper();
+			this.FilterCaptionLabel.Text = Localizer.Translate(global::StringTable.StringTable.Get(102104)).ToUpper();
+			this.SummaryCaptionLabel.Text = Localizer.Translate(global::StringTable.StringTable.Get(102116)).ToUpper();
+			this.LeftCaptionLabel.Text = Localizer.Translate(global::StringTable.StringTable.Get(102128)).ToUpper();
+			this.RightCaptionLabel.Text = Localizer.Translate(global::StringTable.StringTable.Get(102140)).ToUpper();
+			this.HelpLink.Text = Localizer.Translate(global::StringTable.StringTable.Get(102152));
+			this.FilterGroup.Text = Localizer.Translate(global::StringTable.StringTable.Get(102164));
+			this.ActionPanel.Text = Localizer.Translate(global::StringTable.StringTable.Get(102176));
+			this.detailsPanel.TitleText = Localizer.Translate(global::StringTable.StringTable.Get(102188));
+			this.StatusPanel.Text = Localizer.Translate(global::StringTable.StringTable.Get(102200));
+			this.HandsLabel.Text = Localizer.Translate(global::StringTable.StringTable.Get(102212));
+			this.ProfitLabel.Text = Localizer.Translate(global::StringTable.StringTable.Get(102224));
+			this.ScoreLabel.Text = Localizer.Translate(global::StringTable.StringTable.Get(102236));
 			StatPreviewPanel.CurrentInstance.RefreshLabels();
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
