@@ -181,7 +181,7 @@ namespace GradeReports
             ProfileSnapshot xml,
             bool fromXML)
         {
-            AppRuntime.Logger.oHn2E9aLJh(StringTable.o5Ga6BgERqv(7410));
+            AppRuntime.Logger.Log(StringTable.o5Ga6BgERqv(7410));
 
             // The thread culture is fixed here, before any number is turned into label text.
             Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(StringTable.o5Ga6BgERqv(7438));
@@ -210,7 +210,7 @@ namespace GradeReports
                     if (mostRecentFifty.Count == 0) // If we found no items (i.e. for example no registered player or hero) it means we didn't get any stats so just abort here because otherwise we'll generate errors
                     {
                         isBusy = false;
-                        AppRuntime.Logger.oHn2E9aLJh(StringTable.o5Ga6BgERqv(7452));
+                        AppRuntime.Logger.Log(StringTable.o5Ga6BgERqv(7452));
                         Focus();
                         if (!oldWay)
                             StatusNotifier.RbE86UcasN();
@@ -495,7 +495,7 @@ namespace GradeReports
                 // clears isBusy.
                 ErrorReporter.Report(e, StringTable.o5Ga6BgERqv(7876));
             }
-            AppRuntime.Logger.oHn2E9aLJh(StringTable.o5Ga6BgERqv(7914));
+            AppRuntime.Logger.Log(StringTable.o5Ga6BgERqv(7914));
             isBusy = false;
         }
 

@@ -184,7 +184,7 @@ namespace PokerHandHistory
         /// </summary>
         public void xcaXrsh8LW(int id)
         {
-            ShellLauncher.Logger.aaD6UGI7mp("Starting _xLoadBustoutStats with id: " + id.ToString() + " and use hm3 filters: " + useHmFilters.ToString());
+            ShellLauncher.Logger.Log("Starting _xLoadBustoutStats with id: " + id.ToString() + " and use hm3 filters: " + useHmFilters.ToString());
 
             CultureProvider.P1XE8S6D5q();
             try
@@ -262,7 +262,7 @@ namespace PokerHandHistory
             // This runs after the try/catch, so it pairs with the culture call above even when
             // loading fails.
             CultureProvider.on9EiQ6hyT();
-            ShellLauncher.Logger.aaD6UGI7mp("Done with _xLoadBustoutStats");
+            ShellLauncher.Logger.Log("Done with _xLoadBustoutStats");
         }
 
         private void OnSummaryCellMouseEnter(object sender, DataGridViewCellEventArgs e)

@@ -13,13 +13,10 @@ namespace StatisticsViewer
     class StepButton : WaterDrop
     {
         internal event EventHandler f039o4Pdwm { add => DropClick += value; remove => DropClick -= value; }
-        internal void VDY94bQ3cc(bool on) => Selected = on;
-        internal void PyC9A9Pcqk(int step) => StepNumber = step;
     }
     class GameTypeSelector : FR6MaxSwitch
     {
         internal event EventHandler k3Iej2lxMu { add => SwitchChanged += value; remove => SwitchChanged -= value; }
-        internal void zjaeQDsWET(bool on) => Is6Max = on;
     }
     class RadioOption : LBButton { }
     class Y4piBBCUN9EGMvRIJOB : Step1CompleteAnalysisProgress

@@ -315,12 +315,12 @@ namespace StatisticsViewer
 
         private void BtnBartclSelected(object sender)
         {
-            btnLeak1.VDY94bQ3cc(sender != null && sender.Equals(btnLeak1));
-            btnLeak2.VDY94bQ3cc(sender != null && sender.Equals(btnLeak2));
-            btnBarOver.VDY94bQ3cc(sender != null && sender.Equals(btnBarOver));
-            btnBarSteal.VDY94bQ3cc(sender != null && sender.Equals(btnBarSteal));
-            btnBarTilt.VDY94bQ3cc(sender != null && sender.Equals(btnBarTilt));
-            btnBarLose.VDY94bQ3cc(sender != null && sender.Equals(btnBarLose));
+            btnLeak1.Selected = sender != null && sender.Equals(btnLeak1);
+            btnLeak2.Selected = sender != null && sender.Equals(btnLeak2);
+            btnBarOver.Selected = sender != null && sender.Equals(btnBarOver);
+            btnBarSteal.Selected = sender != null && sender.Equals(btnBarSteal);
+            btnBarTilt.Selected = sender != null && sender.Equals(btnBarTilt);
+            btnBarLose.Selected = sender != null && sender.Equals(btnBarLose);
 
             // A null sender clears every selection, and the summary label goes back to white.
             lbl_Summary.ForeColor = sender != null && sender.Equals(lbl_Summary) ? Color.Yellow : Color.White;
@@ -375,7 +375,7 @@ namespace StatisticsViewer
 
         internal void LoadUserSettings()
         {
-            ShellLauncher.Logger.aaD6UGI7mp(StringResources.Rq5rrkZBEpY(269202));
+            ShellLauncher.Logger.Log(StringResources.Rq5rrkZBEpY(269202));
 
             // The register panel's visibility follows the registration state.
             pnlRegisterTrial.Visible = KwYgdMoCfrRCJVLQ21K.Registered;
@@ -383,7 +383,7 @@ namespace StatisticsViewer
             if (KwYgdMoCfrRCJVLQ21K.Registered)
                 pnlRegisterTrial.Show();
 
-            ShellLauncher.Logger.aaD6UGI7mp(StringResources.Rq5rrkZBEpY(269244));
+            ShellLauncher.Logger.Log(StringResources.Rq5rrkZBEpY(269244));
 
             // Load the saved settings, asking for defaults when none exist.
             LBSettings settings = LBSettings.LoadAppSettings();
@@ -400,26 +400,26 @@ namespace StatisticsViewer
             ResultViewEnabled = settings.ResultViewBB100;
             SubtitleSettings.nYIs0ZRoHe = settings.SubtitlesOn;
             Localizer.SetCurrentLanguage(settings.Language);
-            gameTypeSelector.zjaeQDsWET(settings.GameType6Max);
+            gameTypeSelector.Is6Max = settings.GameType6Max;
             IsSixMaxGame = settings.GameType6Max;
             TooltipsEnabled = settings.ShowTooltips;
 
             ShellLauncher.Mainf.instance.RefreshAllLanguages();
 
-            ShellLauncher.Logger.aaD6UGI7mp(StringResources.Rq5rrkZBEpY(269306));
+            ShellLauncher.Logger.Log(StringResources.Rq5rrkZBEpY(269306));
 
             RefreshCachedData();
 
-            ShellLauncher.Logger.aaD6UGI7mp(StringResources.Rq5rrkZBEpY(269354));
+            ShellLauncher.Logger.Log(StringResources.Rq5rrkZBEpY(269354));
 
             // Always returns to the collapsed overview before the startup dialog appears.
             hideTables();
 
-            ShellLauncher.Logger.aaD6UGI7mp(StringResources.Rq5rrkZBEpY(269404));
+            ShellLauncher.Logger.Log(StringResources.Rq5rrkZBEpY(269404));
 
             ShowStartupDialog(false);
 
-            ShellLauncher.Logger.aaD6UGI7mp(StringResources.Rq5rrkZBEpY(269452));
+            ShellLauncher.Logger.Log(StringResources.Rq5rrkZBEpY(269452));
         }
 
         private bool checkLBRegKey()
@@ -587,12 +587,12 @@ namespace StatisticsViewer
                     if (session != null)
                     {
                         selectedSession = session.NameAndCurrencyAndGameType;
-                        gameTypeSelector.zjaeQDsWET(sixMax);
+                        gameTypeSelector.Is6Max = sixMax;
                     }
                     else
                     {
                         selectedSession = sessionNames[0];
-                        gameTypeSelector.zjaeQDsWET(sixMax);
+                        gameTypeSelector.Is6Max = sixMax;
                     }
 
                     hideTables();
@@ -618,7 +618,7 @@ namespace StatisticsViewer
             {
                 // Any exception in the run is only logged. The progress form is closed on that
                 // path when it was shown.
-                ShellLauncher.Logger.aaD6UGI7mp(ex.ToString());
+                ShellLauncher.Logger.Log(ex.ToString());
                 if (progressForm != null && progressForm.IsHandleCreated)
                     progressForm.Invoke(new MethodInvoker(progressForm.Close));
             }
@@ -1283,9 +1283,9 @@ namespace StatisticsViewer
             this.btnStep8.ForeColor = Color.Black;
             this.btnStep8.Location = new Point(565, 53);
             this.btnStep8.Name = StringResources.Rq5rrkZBEpY(271474);
-            this.btnStep8.VDY94bQ3cc(false);
+            this.btnStep8.Selected = false;
             this.btnStep8.Size = new Size(26, 38);
-            this.btnStep8.PyC9A9Pcqk(8);
+            this.btnStep8.StepNumber = 8;
             this.btnStep8.TabIndex = 25;
             //
             // pnlReports
@@ -1443,9 +1443,9 @@ namespace StatisticsViewer
             this.btnLeak1.ForeColor = Color.Black;
             this.btnLeak1.Location = new Point(325, 53);
             this.btnLeak1.Name = StringResources.Rq5rrkZBEpY(272452);
-            this.btnLeak1.VDY94bQ3cc(false);
+            this.btnLeak1.Selected = false;
             this.btnLeak1.Size = new Size(26, 38);
-            this.btnLeak1.PyC9A9Pcqk(2);
+            this.btnLeak1.StepNumber = 2;
             this.btnLeak1.TabIndex = 0;
             //
             // btnLeak2
@@ -1456,9 +1456,9 @@ namespace StatisticsViewer
             this.btnLeak2.ForeColor = Color.Black;
             this.btnLeak2.Location = new Point(365, 53);
             this.btnLeak2.Name = StringResources.Rq5rrkZBEpY(272520);
-            this.btnLeak2.VDY94bQ3cc(false);
+            this.btnLeak2.Selected = false;
             this.btnLeak2.Size = new Size(26, 38);
-            this.btnLeak2.PyC9A9Pcqk(3);
+            this.btnLeak2.StepNumber = 3;
             this.btnLeak2.TabIndex = 2;
             //
             // btnBarOver
@@ -1469,9 +1469,9 @@ namespace StatisticsViewer
             this.btnBarOver.ForeColor = Color.Black;
             this.btnBarOver.Location = new Point(405, 53);
             this.btnBarOver.Name = StringResources.Rq5rrkZBEpY(272588);
-            this.btnBarOver.VDY94bQ3cc(false);
+            this.btnBarOver.Selected = false;
             this.btnBarOver.Size = new Size(26, 38);
-            this.btnBarOver.PyC9A9Pcqk(4);
+            this.btnBarOver.StepNumber = 4;
             this.btnBarOver.TabIndex = 3;
             //
             // btnBarSteal
@@ -1482,9 +1482,9 @@ namespace StatisticsViewer
             this.btnBarSteal.ForeColor = Color.Black;
             this.btnBarSteal.Location = new Point(445, 53);
             this.btnBarSteal.Name = StringResources.Rq5rrkZBEpY(272656);
-            this.btnBarSteal.VDY94bQ3cc(false);
+            this.btnBarSteal.Selected = false;
             this.btnBarSteal.Size = new Size(26, 38);
-            this.btnBarSteal.PyC9A9Pcqk(5);
+            this.btnBarSteal.StepNumber = 5;
             this.btnBarSteal.TabIndex = 4;
             //
             // btnBarTilt
@@ -1495,9 +1495,9 @@ namespace StatisticsViewer
             this.btnBarTilt.ForeColor = Color.Black;
             this.btnBarTilt.Location = new Point(485, 53);
             this.btnBarTilt.Name = StringResources.Rq5rrkZBEpY(272724);
-            this.btnBarTilt.VDY94bQ3cc(false);
+            this.btnBarTilt.Selected = false;
             this.btnBarTilt.Size = new Size(26, 38);
-            this.btnBarTilt.PyC9A9Pcqk(6);
+            this.btnBarTilt.StepNumber = 6;
             this.btnBarTilt.TabIndex = 5;
             //
             // btnBarLose
@@ -1508,9 +1508,9 @@ namespace StatisticsViewer
             this.btnBarLose.ForeColor = Color.Black;
             this.btnBarLose.Location = new Point(525, 53);
             this.btnBarLose.Name = StringResources.Rq5rrkZBEpY(272792);
-            this.btnBarLose.VDY94bQ3cc(false);
+            this.btnBarLose.Selected = false;
             this.btnBarLose.Size = new Size(26, 38);
-            this.btnBarLose.PyC9A9Pcqk(7);
+            this.btnBarLose.StepNumber = 7;
             this.btnBarLose.TabIndex = 6;
             //
             // picHeader
