@@ -20,13 +20,9 @@ namespace AllinTendencies
         internal static void T6K1pTmKC7(List<StatSnapshot> infos, List<object[]> advice, bool is6Max, Stake stake) => SaveStep4Infos(infos.Cast<Step4Infos>().ToList(), advice, is6Max, stake);
     }
 
-    internal static class TextResolver { internal static string lpxHZPRV7k(string nb) => ConfigReader.GetLabelByNb(nb); }
-    internal static class ControlCheck { internal static bool OCiaJ0j7cm(IComponent c) => UCIDE.IsInRuntimeMode(c); internal static bool CanPaint(IComponent c) => UCIDE.IsInRuntimeMode(c); }
-    internal static class RefreshCoordinator { internal static void I6arDUhN1T() => GlobalizationHelper.Switch(); internal static void EfPr4KjOwB() => GlobalizationHelper.Reset(); }
-    internal static class NavigationService { internal static void CdjjfjK1QI(int step) => LBExporter.ExportLBData(step); }
+    internal static class ControlCheck { internal static bool CanPaint(IComponent c) => UCIDE.IsInRuntimeMode(c); }
     internal static class AppLogger
     {
-        internal static bool SPPWIxUdRR => UCStep1New.ShowBB100;
         internal static bool ShowBigBlinds => UCStep1New.ShowBB100;
         internal static UCStep1New qWtWYiPxGD => UCStep1New.Instance;
     }

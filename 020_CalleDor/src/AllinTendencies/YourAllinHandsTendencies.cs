@@ -72,17 +72,17 @@ namespace AllinTendencies
         {
             if (AcCAjrQJndeBKN4sOom.YxPonVDsW69(1220))
             {
-                groupPanel1.Text = TextResolver.lpxHZPRV7k(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240060)).ToUpper();
-                toolTip1.SetToolTip(pictureBox5, TextResolver.lpxHZPRV7k(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240072)));
-                label3.Text = TextResolver.lpxHZPRV7k(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240084));
-                DateColumn.HeaderText = TextResolver.lpxHZPRV7k(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240096));
+                groupPanel1.Text = CalleDor._5.ConfigReader.GetLabelByNb(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240060)).ToUpper();
+                toolTip1.SetToolTip(pictureBox5, CalleDor._5.ConfigReader.GetLabelByNb(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240072)));
+                label3.Text = CalleDor._5.ConfigReader.GetLabelByNb(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240084));
+                DateColumn.HeaderText = CalleDor._5.ConfigReader.GetLabelByNb(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240096));
                 // The handler is detached while item texts are replaced, because replacing the
                 // selected item can raise SelectedIndexChanged and start a full reload.
                 TimeFilter.SelectedIndexChanged -= OnTimeFilterChange;
-                TimeFilter.Items[0] = TextResolver.lpxHZPRV7k(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240108));
-                TimeFilter.Items[1] = TextResolver.lpxHZPRV7k(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240120));
-                TimeFilter.Items[2] = TextResolver.lpxHZPRV7k(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240132));
-                TimeFilter.Items[3] = TextResolver.lpxHZPRV7k(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240144));
+                TimeFilter.Items[0] = CalleDor._5.ConfigReader.GetLabelByNb(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240108));
+                TimeFilter.Items[1] = CalleDor._5.ConfigReader.GetLabelByNb(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240120));
+                TimeFilter.Items[2] = CalleDor._5.ConfigReader.GetLabelByNb(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240132));
+                TimeFilter.Items[3] = CalleDor._5.ConfigReader.GetLabelByNb(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240144));
                 TimeFilter.SelectedIndexChanged += OnTimeFilterChange;
 
                 // Rebuilds the advice text so it appears in the newly chosen language.
@@ -93,8 +93,8 @@ namespace AllinTendencies
                 // it to 1. Until then the button shows a default label rather than the dialog's
                 // own text.
                 if (DateLimitControl.Tag == null)
-                    DateLimitControl.Text = TextResolver.lpxHZPRV7k(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240156)) +
-                                            AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240168) + TextResolver.lpxHZPRV7k(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240176)) + AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240188);
+                    DateLimitControl.Text = CalleDor._5.ConfigReader.GetLabelByNb(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240156)) +
+                                            AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240168) + CalleDor._5.ConfigReader.GetLabelByNb(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240176)) + AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240188);
                 else
                 {
                     // The dialog's text is refreshed first so the label it exposes matches the new
@@ -125,7 +125,7 @@ namespace AllinTendencies
                     break;
             }
 
-            return TextResolver.lpxHZPRV7k(r);
+            return CalleDor._5.ConfigReader.GetLabelByNb(r);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -155,9 +155,9 @@ namespace AllinTendencies
             // bitmap edge is clipped.
             i.FillRectangle(Brushes.Black, 0, t.Height - 5, t.Width, t.Height - 5);
 
-            var text =  TextResolver.lpxHZPRV7k(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240242))
+            var text =  CalleDor._5.ConfigReader.GetLabelByNb(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240242))
                         + AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240254)
-                        + TextResolver.lpxHZPRV7k(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240266))
+                        + CalleDor._5.ConfigReader.GetLabelByNb(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240266))
                         + AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240278)
                         + GetLocalizedOption(TimeFilter.SelectedIndex);
 
@@ -236,7 +236,7 @@ namespace AllinTendencies
             // every chart is left empty after its snapshot is stored.
             for (var i = TimeFilter.Items.Count - 1; i >= 0 ; i--)
             {
-                AppLogger.qWtWYiPxGD.ReportCompleteAnalysisProgress(TextResolver.lpxHZPRV7k(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240318)) + AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240330) + GetLocalizedOption(i) + AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240344));
+                AppLogger.qWtWYiPxGD.ReportCompleteAnalysisProgress(CalleDor._5.ConfigReader.GetLabelByNb(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240318)) + AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240330) + GetLocalizedOption(i) + AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240344));
 
                 ShowRow(true, profile, aggr, eliminateShortTags, overwriteCache, containsMain, startDate, endDate, positionNames[i]);
             }
@@ -259,7 +259,7 @@ namespace AllinTendencies
                 try
                 {
                     // Leaves before any chart or cursor is touched when the check fails.
-                    if (!ControlCheck.OCiaJ0j7cm(this))
+                    if (!CalleDor._5.UCIDE.IsInRuntimeMode(this))
                         return;
 
                     Cursor = Cursors.WaitCursor;
@@ -317,13 +317,13 @@ namespace AllinTendencies
                         if (filteredallhands.Count > 0)
                         {
                             // Adds one cache row per listed item. Its first value comes from the
-                            // chart: average leading percent when SPPWIxUdRR is set, otherwise
+                            // chart: average leading percent when ShowBB100 is set, otherwise
                             // leading loss amount. Its second value is the item's first text, or
                             // an empty string when it has none.
                             foreach (var fil in filteredallhands)
                                 cacheResults.Add(new object[]
                                 {
-                                    AppLogger.SPPWIxUdRR
+                                    CalleDor._5.UCStep1New.ShowBB100
                                         ? myAllinHands[i].GetAverageLeadingPercent()
                                         : myAllinHands[i].GetLeadingLossAmount(),
                                     fil.AdviceNBs.Count > 0 ? fil.AdviceNBs[0] : string.Empty
@@ -863,7 +863,7 @@ namespace AllinTendencies
             // the pattern texts.
             if (!auL0yfkn8gU3eFM0Zjd.PTn1WfkaAsbO794Cvab.Registered && !player.Equals(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254622)) && !player.Equals(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254630)))
             {
-                justShow = TextResolver.lpxHZPRV7k(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254638));
+                justShow = CalleDor._5.ConfigReader.GetLabelByNb(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(254638));
             }
             else
                 foreach (var r in list)
@@ -871,7 +871,7 @@ namespace AllinTendencies
                     // Only the first text of each item is shown, and items are separated by a
                     // blank line.
                     if (r.AdviceNBs.Count > 0)
-                        justShow = justShow + TextResolver.lpxHZPRV7k(r.AdviceNBs[0]) + Environment.NewLine + Environment.NewLine;
+                        justShow = justShow + CalleDor._5.ConfigReader.GetLabelByNb(r.AdviceNBs[0]) + Environment.NewLine + Environment.NewLine;
                 }
 
             // Only the -1 call updates the panel. Per-category calls from ShowRow just compute the
@@ -910,9 +910,9 @@ namespace AllinTendencies
 
                 // The text rebuild is bracketed by these two coordinator calls, which must stay
                 // paired.
-                RefreshCoordinator.I6arDUhN1T();
+                CalleDor._5.GlobalizationHelper.Switch();
                 SetupPositions(-1, positionNames[TimeFilter.SelectedIndex]);
-                RefreshCoordinator.EfPr4KjOwB();
+                CalleDor._5.GlobalizationHelper.Reset();
             }
         }
 
@@ -1014,7 +1014,7 @@ namespace AllinTendencies
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void pictureBox5_Click(object sender, EventArgs e)
         {
-            NavigationService.CdjjfjK1QI(4);
+            CalleDor._5.LBExporter.ExportLBData(4);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

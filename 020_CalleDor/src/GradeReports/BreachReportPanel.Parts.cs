@@ -95,9 +95,6 @@ namespace GradeReports
     }
 
     static class ChartUpdater { internal static void I26qRYMR0l(List<List<StatPreview>> l) => UCStep3.instance?.FillSimpleData(l); }
-    static class LabelFormatter { internal static void oq600loWuv(string text, float size, Label label) => GeneralFuncs.FitTextOnLabel(text, size, label); }
-    static class StatusNotifier { internal static void RbE86UcasN() => frmNoDataToShow.ShowNoData(); }
-    static class BusyIndicator { internal static void yisw416F5x() => GlobalizationHelper.Switch(); internal static void OroweqNB3J() => GlobalizationHelper.Reset(); }
     static class UsageTracker { internal static void nwjyl0wops(bool all, int step) => UCStep1New.Instance?.RefreshStepGrid(all, step); }
     static class NavigationHelper { internal static void yJoEbMxE0E(int step) => Mainf.instance.RunStep(step, false); }
 }
@@ -109,11 +106,6 @@ namespace CalleDor._5
 
 namespace App.Snapshots
 {
-    static partial class Cipher
-    {
-        internal static string[] ugmkQUgChT(bool byPosition, bool all) => ConfigReader.GetConfigFields(byPosition, all);
-        internal static System.Collections.Hashtable BEHk9WXO33() => ConfigReader.Step3ConfigSections();
-    }
 
     static partial class PrimaryRules { internal static class SfEgZ25wP4 { internal static LeakHistory NQ6gF2dQnf => UCStep2Advanced.instance.frmLeakHistory; } }
 }

@@ -79,11 +79,11 @@ namespace GradeReports
             // "False".
             worker.RunWorkerAsync(false);
 
-            BusyIndicator.yisw416F5x();
+            CalleDor._5.GlobalizationHelper.Switch();
             // DisplayResults sets isBusy to true at its start and back to false on every exit; the
             // wait form loops until then.
             DisplayResults(false, resetAutoSelected, usePlayerName, heroPositionOnline, fullStats, from, until, userName, userPosition, selectedKey, null, null, false);
-            BusyIndicator.OroweqNB3J();
+            CalleDor._5.GlobalizationHelper.Reset();
         }
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace GradeReports
                 string rinitselected = PlayerName == null ? null : PlayerName.Contains(StringTable.o5Ga6BgERqv(7278)) ? PlayerName.Substring(0, PlayerName.IndexOf(StringTable.o5Ga6BgERqv(7284))).Trim() : PlayerName;
 
                 string[] Numbers = new string[] { StringTable.o5Ga6BgERqv(7290), StringTable.o5Ga6BgERqv(7316), StringTable.o5Ga6BgERqv(7338), StringTable.o5Ga6BgERqv(7352), StringTable.o5Ga6BgERqv(7368), StringTable.o5Ga6BgERqv(7384) };
-                string[] seats = Cipher.ugmkQUgChT(true, false);
+                string[] seats = CalleDor._5.ConfigReader.GetConfigFields(true, false);
                 List<List<object[]>> savedStatsArray = new List<List<object[]>>();
 
                 // There is one list per entry of Numbers (six). DisplayResults reads list i
@@ -213,7 +213,7 @@ namespace GradeReports
                         AppRuntime.Logger.Log(StringTable.o5Ga6BgERqv(7452));
                         Focus();
                         if (!oldWay)
-                            StatusNotifier.RbE86UcasN();
+                            CalleDor._5.frmNoDataToShow.ShowNoData();
                         return;
                     }
                 }
@@ -247,7 +247,7 @@ namespace GradeReports
 
                 // Keys are the player name, a separator and the seat name. A key missing from the
                 // table leaves ps null, and the next line then throws into the outer catch.
-                Hashtable tSeatConnector = Cipher.BEHk9WXO33();
+                Hashtable tSeatConnector = CalleDor._5.ConfigReader.Step3ConfigSections();
 
                 int correctCount = 0;
                 int incorrectCount = 0;
@@ -428,9 +428,9 @@ namespace GradeReports
                 // The grade image uses the summed points, not the average shown above it.
                 gradeImage.Image = GetGradeImage(totalPoints, bFullStats);
 
-                LabelFormatter.oq600loWuv(Math.Round((double)percentBreakEven, 2).ToString(), 27f, percentLabel);
-                LabelFormatter.oq600loWuv(totalRake.ToString(), 21f, scoreLabel);
-                LabelFormatter.oq600loWuv(totalHands.ToString(), 21f, totalPointsLabel);
+                CalleDor._5.GeneralFuncs.FitTextOnLabel(Math.Round((double)percentBreakEven, 2).ToString(), 27f, percentLabel);
+                CalleDor._5.GeneralFuncs.FitTextOnLabel(totalRake.ToString(), 21f, scoreLabel);
+                CalleDor._5.GeneralFuncs.FitTextOnLabel(totalHands.ToString(), 21f, totalPointsLabel);
 
                 // Finally add the player stats to the database. I have it do this here to ensure that the user gets no error messages and it only records PlayerStats successfully that are actually retrieved
 

@@ -13,14 +13,11 @@ namespace Localization
         internal static void yRVYdOQIV(Translations.Languages language) => SetCurrentLanguage(language);
         // The stat and session field lists are ConfigReader's (Config.HEM, POSConfig.HEM); LoadRecordFields reads files whose names are hidden.
         internal static string[] GetStatNames(bool secondary, bool includeAll) => CalleDor._5.ConfigReader.GetConfigFields(secondary, includeAll);
-        internal static string[] cqk4DZTfw(bool secondary, bool includeAll) => CalleDor._5.ConfigReader.GetConfigFields(secondary, includeAll);
-        internal static string[] shjwnY8NjQ(bool secondary, bool includeAll) => CalleDor._5.ConfigReader.GetConfigFields(secondary, includeAll);
         internal static string[] GetSessionTypes(bool secondary, bool includeAll) => CalleDor._5.ConfigReader.GetConfigFields(secondary, includeAll);
         internal static Hashtable GetStatRanges() => GetPrimaryRecords();
         internal static Hashtable GetQueries() => GetPrimaryRecords();
         internal static Hashtable GetQueryTable() => GetPrimaryRecords();
         internal static Hashtable GetStatTable() => GetPrimaryRecords();
-        internal static Hashtable CbQwUBOEMJ() => CalleDor._5.ConfigReader.Step2ConfigSections();
         internal static Hashtable oapFFobeM() => GetPrimaryRecords();
         internal static Hashtable GetExtendedQueries() => GetSecondaryRecords();
     }

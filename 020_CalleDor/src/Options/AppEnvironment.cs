@@ -16,7 +16,6 @@ namespace Options
         internal static string MembersArea = System.Configuration.ConfigurationManager.AppSettings["MembersArea"] ?? "http://members.example/MembersArea/";
         internal static string V2mZjM9ZV, jwDNW4FHr, abx, O4EXidya7, nvr2fR25r, FirstColumnName, SecondColumnName, ThirdColumnName, FourthColumnName, FifthColumnName;
 
-        internal static bool evQom4OrZ => GlobalClass.AdvancedLogging;
         internal static string DataFolder => InstallPath + Path.DirectorySeparatorChar;
         internal static string tgoD56ZE4 => DataFolder;
         internal static string DatabaseHost { get { return GlobalClass.HostName; } set { GlobalClass.HostName = value; } }

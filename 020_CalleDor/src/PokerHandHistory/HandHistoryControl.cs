@@ -77,8 +77,8 @@ namespace PokerHandHistory
         
         public HandHistoryControl()
         {
-            CultureProvider.X3MElriIOA();
-            CultureProvider.P1XE8S6D5q();
+            CalleDor._5.GlobalizationHelper.Init();
+            CalleDor._5.GlobalizationHelper.Switch();
 
             InitializeComponent();
 
@@ -186,11 +186,11 @@ namespace PokerHandHistory
         {
             ShellLauncher.Logger.Log("Starting _xLoadBustoutStats with id: " + id.ToString() + " and use hm3 filters: " + useHmFilters.ToString());
 
-            CultureProvider.P1XE8S6D5q();
+            CalleDor._5.GlobalizationHelper.Switch();
             try
             {
-                string[] statNames = Localizer.shjwnY8NjQ(false, false);
-                Hashtable scores = Localizer.CbQwUBOEMJ();
+                string[] statNames = Localizer.GetStatNames(false, false);
+                Hashtable scores = CalleDor._5.ConfigReader.Step2ConfigSections();
                 List<HandSummary> summaries = HandSummary.GetAllOpponents(id, useHmFilters, useDateRange, dateFrom, dateTo);
                 // Both grids are cleared, so no hand rows remain from a summary that is gone.
                 summaryGrid.Rows.Clear();
@@ -257,11 +257,11 @@ namespace PokerHandHistory
             catch (Exception ex)
             {
                 isLoading = false;
-                lef4VCowjcwTKYn8hLv.krE8Aq8xuD(ex, "Error in LeakBusterFunctions.LoadBustoutStats");
+                CalleDor._5.LBException.ShowException(ex, "Error in LeakBusterFunctions.LoadBustoutStats");
             }
             // This runs after the try/catch, so it pairs with the culture call above even when
             // loading fails.
-            CultureProvider.on9EiQ6hyT();
+            CalleDor._5.GlobalizationHelper.Reset();
             ShellLauncher.Logger.Log("Done with _xLoadBustoutStats");
         }
 
@@ -285,7 +285,7 @@ namespace PokerHandHistory
                 // cleared just before.
                 if (summary == null) return;
 
-                CultureProvider.P1XE8S6D5q();
+                CalleDor._5.GlobalizationHelper.Switch();
 
 
                 foreach (IHM2PlayerHand hand in summary.AllHands)
@@ -293,11 +293,11 @@ namespace PokerHandHistory
                     // Hole cards are always read as two entries. The winner's cards are drawn only
                     // when exactly two are present, and the flop only when exactly three;
                     // otherwise an empty card list is passed.
-                    Image holeCardsImage = CardImageProvider.QaP1UYFaXQ(new string[] { hand.HoleCardsAsIntArray[0].ToString(), hand.HoleCardsAsIntArray[1].ToString() });
-                    Image winningCardsImage = CardImageProvider.QaP1UYFaXQ(hand.WinningHoleCards == null || hand.WinningHoleCards.Length != 2 ? new string[] { } : new string[] { hand.WinningHoleCards[0].ToString(), hand.WinningHoleCards[1].ToString() });
-                    Image flopImage = CardImageProvider.QaP1UYFaXQ(hand.FlopCardsAsIntArray == null || hand.FlopCardsAsIntArray.Length != 3 ? new string[] { } : new string[] { hand.FlopCardsAsIntArray[0].ToString(), hand.FlopCardsAsIntArray[1].ToString(), hand.FlopCardsAsIntArray[2].ToString() });
-                    Image riverImage = CardImageProvider.QaP1UYFaXQ(new string[] { hand.RiverCard.ToString() });
-                    Image turnImage = CardImageProvider.QaP1UYFaXQ(new string[] { hand.TurnCard.ToString() });
+                    Image holeCardsImage = CalleDor._5.Hand.GetImageForCards(new string[] { hand.HoleCardsAsIntArray[0].ToString(), hand.HoleCardsAsIntArray[1].ToString() });
+                    Image winningCardsImage = CalleDor._5.Hand.GetImageForCards(hand.WinningHoleCards == null || hand.WinningHoleCards.Length != 2 ? new string[] { } : new string[] { hand.WinningHoleCards[0].ToString(), hand.WinningHoleCards[1].ToString() });
+                    Image flopImage = CalleDor._5.Hand.GetImageForCards(hand.FlopCardsAsIntArray == null || hand.FlopCardsAsIntArray.Length != 3 ? new string[] { } : new string[] { hand.FlopCardsAsIntArray[0].ToString(), hand.FlopCardsAsIntArray[1].ToString(), hand.FlopCardsAsIntArray[2].ToString() });
+                    Image riverImage = CalleDor._5.Hand.GetImageForCards(new string[] { hand.RiverCard.ToString() });
+                    Image turnImage = CalleDor._5.Hand.GetImageForCards(new string[] { hand.TurnCard.ToString() });
 
                     string facingAction = "";
                     // Facing actions not listed here, and positions not listed below, show as
@@ -371,9 +371,9 @@ namespace PokerHandHistory
             }
             catch (Exception ex)
             {
-                lef4VCowjcwTKYn8hLv.krE8Aq8xuD(ex, "Error in MainWindow.oneDataGridView_SelectionChanged");
+                CalleDor._5.LBException.ShowException(ex, "Error in MainWindow.oneDataGridView_SelectionChanged");
             }
-            CultureProvider.on9EiQ6hyT();
+            CalleDor._5.GlobalizationHelper.Reset();
         }
 
         private void OnHandDoubleClick(object sender, DataGridViewCellMouseEventArgs e)

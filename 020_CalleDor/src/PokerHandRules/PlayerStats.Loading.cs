@@ -47,7 +47,7 @@ namespace PokerHandRules {
         internal List<Object[]> BuildStatRows(bool shortList) {
             // The label array decides how many rows are built. It must have no more entries than
             // the matching values array or the indexing below throws IndexOutOfRangeException.
-            String[] labels = Localization.Localizer.cqk4DZTfw(shortList, false);
+            String[] labels = Localization.Localizer.GetStatNames(shortList, false);
             float[] values;
             if (!shortList) {
                 // The full list has 32 values. Their order must match the labels returned for
@@ -136,7 +136,7 @@ namespace PokerHandRules {
             }
             // With logging enabled, the final query text is written after all replacements, so it
             // shows exactly what is run.
-            if (Options.AppEnvironment.evQom4OrZ) {
+            if (CalleDor._.GlobalClass.AdvancedLogging) {
                 CalleDor.@_.Logger.Log(query);
             }
             List<PlayerStats> stats = LoadRows(query);

@@ -57,15 +57,10 @@ namespace StatisticsViewer
     static class ProcessingHub { internal static UCStep6 ProcessingService => UCStep6.instance; }
     static class ToolbarHub { internal static UCStep2 ToolbarService => UCStep2.instance; }
     static class ThemeHub { internal static UCStep3 ThemeService => UCStep3.instance; }
-    static class SubtitleSettings { internal static bool nYIs0ZRoHe { set => VideoControl.CaptionOn = value; } }
     static class CultureProvider { internal static System.Globalization.CultureInfo dQEEzB7Cym() => GlobalizationHelper.CultureProvider; }
-    static class DesignModeChecker { internal static bool hZ3sHGkMiW(System.ComponentModel.IComponent c) => UCIDE.IsInDesignMode(c); }
-    static class TextFormatter { internal static string spcKRhxJAp(string text) => GeneralFuncs.SplitForTooltip(text); }
     static class SampleRepository
     {
-        internal static void mZY9B1gYDO(ref int limit, ref string text, bool is6Max, Stake stake) => Step23Info.GetOverCompensationCheckInfo(ref limit, ref text, is6Max, stake);
         internal static List<Step1UserStatInfo> uy097pb5V2(bool is6Max, Stake stake) => Step23Info.GetOverCompensationCheckResults(is6Max, stake);
-        internal static void pjy9n1vJef(int limit) => Step23Info.SaveOverCompensationCheckInfo_Interval(limit);
     }
 
     static class MainViewJoins

@@ -151,7 +151,7 @@ namespace StatisticsViewer
 
             // In the designer, everything below is skipped: graph styling, event wiring, location
             // capture and Instance.
-            if (DesignModeChecker.hZ3sHGkMiW(this))
+            if (UCIDE.IsInDesignMode(this))
                 return;
 
             // The same leading newline is added in ApplyLanguage, so the text lines up the same
@@ -398,7 +398,7 @@ namespace StatisticsViewer
             }
 
             ResultViewEnabled = settings.ResultViewBB100;
-            SubtitleSettings.nYIs0ZRoHe = settings.SubtitlesOn;
+            VideoControl.CaptionOn = settings.SubtitlesOn;
             Localizer.SetCurrentLanguage(settings.Language);
             gameTypeSelector.Is6Max = settings.GameType6Max;
             IsSixMaxGame = settings.GameType6Max;
@@ -743,7 +743,7 @@ namespace StatisticsViewer
             int value = 10000;
             string text = "";
 
-            SampleRepository.mZY9B1gYDO(ref value, ref text, false, CurrentSession);
+            Step23Info.GetOverCompensationCheckInfo(ref value, ref text, false, CurrentSession);
             numMinHands.Value = value;
 
             List<ListItemData> items = SampleRepository.uy097pb5V2(IsSixMaxGame, CurrentSession);
@@ -858,7 +858,7 @@ namespace StatisticsViewer
 
         private void numMinHands_ValueChanged(object sender, EventArgs e)
         {
-            SampleRepository.pjy9n1vJef((int)numMinHands.Value);
+            Step23Info.SaveOverCompensationCheckInfo_Interval((int)numMinHands.Value);
         }
 
         private void label40_MouseEnter(object sender, EventArgs e)
@@ -962,9 +962,9 @@ namespace StatisticsViewer
             // Returns 0 when no step button 2..7 is selected. btnStep8 is not part of this check.
             int selectedStep = btnLeak1.Selected ? 2 : btnLeak2.Selected ? 3 : btnBarOver.Selected ? 4 : btnBarSteal.Selected ? 5 : btnBarTilt.Selected ? 6 : btnBarLose.Selected ? 7 : 0;
 
-            toolTip1.SetToolTip(pc_WhatWeDo, TextFormatter.spcKRhxJAp(string.Format(Localizer.Translate(StringResources.Rq5rrkZBEpY(270982)), selectedStep.ToString())));
+            toolTip1.SetToolTip(pc_WhatWeDo, GeneralFuncs.SplitForTooltip(string.Format(Localizer.Translate(StringResources.Rq5rrkZBEpY(270982)), selectedStep.ToString())));
             toolTip1.SetToolTip(pnlRegisterTrial, Localizer.Translate(StringResources.Rq5rrkZBEpY(270994)));
-            toolTip1.SetToolTip(picSummaryTitle, TextFormatter.spcKRhxJAp(Localizer.Translate(StringResources.Rq5rrkZBEpY(271006))));
+            toolTip1.SetToolTip(picSummaryTitle, GeneralFuncs.SplitForTooltip(Localizer.Translate(StringResources.Rq5rrkZBEpY(271006))));
 
             btnLeak1.InitTooltips();
             btnLeak2.InitTooltips();

@@ -108,7 +108,7 @@ namespace Thermometers
             colorBar1.BackColor = Color.FromKnownColor(KnownColor.ControlLight);
             colorBar1.BorderStyle = BorderStyle.None;
 
-            if (!cWH5gDbEoHmjp7hdIyP.JOj2ZQi011X(this))
+            if (!CalleDor._5.UCIDE.IsInRuntimeMode(this))
                 return;
 
             // The flag is copied and cleared before rebuilding, so repaints caused by adding
@@ -191,7 +191,7 @@ namespace Thermometers
                 double RealBB = handItem.BB100 == 0 ? 0 : Math.Round((double)handItem.BigBlindsWon * 100 / handItem.BB100, 2);
                 // The flag picks which value drives the colours: the bb/100 figure or the money
                 // amount.
-                double WinLoss = (IQtKKbG12vcDn1RRdFY.k775ZAeIWw) ? (RealBB) : Math.Round((double)(handItem.NetAmountWon / 100f), 2);
+                double WinLoss = (CalleDor._5.UCStep1New.ShowBB100) ? (RealBB) : Math.Round((double)(handItem.NetAmountWon / 100f), 2);
 
                 // Below zero is red, 0 to 0.5 inclusive is yellow, and anything above is green.
                 // The label colours use the same bands, with black in place of yellow.
@@ -239,13 +239,13 @@ namespace Thermometers
                         lbl2.Font = _displayFont;
                     }
                     lbl2.AutoSize = false;
-                    lbl2.Text = IQtKKbG12vcDn1RRdFY.k775ZAeIWw ? RealBB.ToString() : Math.Round((double)(handItem.NetAmountWon / 100f), 2).ToString();
+                    lbl2.Text = CalleDor._5.UCStep1New.ShowBB100 ? RealBB.ToString() : Math.Round((double)(handItem.NetAmountWon / 100f), 2).ToString();
 
                     // Both labels share the vertical offset of the left label, so they line up on
                     // the tick.
                     lbl2.Location = new Point((_rightStart), (_currentY - (lbl.Height / 2)));
 
-                    toolTip1.SetToolTip(lbl2, IQtKKbG12vcDn1RRdFY.k775ZAeIWw ? (Math.Round(RealBB, 1)).ToString() + " bb/100" : Math.Round((double)(handItem.NetAmountWon / 100f), 2).ToString("C"));
+                    toolTip1.SetToolTip(lbl2, CalleDor._5.UCStep1New.ShowBB100 ? (Math.Round(RealBB, 1)).ToString() + " bb/100" : Math.Round((double)(handItem.NetAmountWon / 100f), 2).ToString("C"));
 
                     if (WinLoss < 0)
                         lbl.ForeColor = lbl2.ForeColor = Color.Red;

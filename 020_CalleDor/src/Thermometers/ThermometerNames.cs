@@ -8,8 +8,6 @@ namespace Thermometers
         internal double RealBB { get => BB100; set => BB100 = value; }
         internal double BBperOneHundredHands { get => TotalBBs; set => TotalBBs = value; }
     }
-    internal static class cWH5gDbEoHmjp7hdIyP { internal static bool JOj2ZQi011X(System.ComponentModel.IComponent c) => CalleDor._5.UCIDE.IsInRuntimeMode(c); }
-    internal static class IQtKKbG12vcDn1RRdFY { internal static bool k775ZAeIWw => CalleDor._5.UCStep1New.ShowBB100; }
 }
 
 namespace l38WGnb4e0E2whoIBbG

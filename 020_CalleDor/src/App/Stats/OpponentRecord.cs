@@ -133,7 +133,7 @@ namespace App.Stats
             // and still produce runnable SQL.
             query = query.Replace(StringTable.StringTable.G5uvKZJvJ(270190), "");
 
-            if (Options.AppEnvironment.evQom4OrZ)
+            if (CalleDor._.GlobalClass.AdvancedLogging)
                 CalleDor._.Logger.Log(StringTable.StringTable.G5uvKZJvJ(270204) + count.ToString() + StringTable.StringTable.G5uvKZJvJ(270224));
 
             try
@@ -155,7 +155,7 @@ namespace App.Stats
                 reader.Close();
                 database.CloseConnection();
 
-                if (Options.AppEnvironment.evQom4OrZ)
+                if (CalleDor._.GlobalClass.AdvancedLogging)
                     CalleDor._.Logger.Log(StringTable.StringTable.G5uvKZJvJ(270338));
 
             }
@@ -174,7 +174,7 @@ namespace App.Stats
                     // message matches the one the catch below swallows, so records loaded so far
                     // are returned.
                     if (PostgresDatabase.IsReady) throw new Exception(StringTable.StringTable.G5uvKZJvJ(270394));
-                    if (Options.AppEnvironment.evQom4OrZ)
+                    if (CalleDor._.GlobalClass.AdvancedLogging)
                         CalleDor._.Logger.Log(StringTable.StringTable.G5uvKZJvJ(270410) + record.PlayerName);
 
                     CalleDor._.Logger.Log(StringTable.StringTable.G5uvKZJvJ(270466));
@@ -185,7 +185,7 @@ namespace App.Stats
                     // LoadReportStats receives a null opponent and a zero id.
                     LoadReportStats(record, firstOption, secondOption, from, to);
 
-                    if (Options.AppEnvironment.evQom4OrZ)
+                    if (CalleDor._.GlobalClass.AdvancedLogging)
                         CalleDor._.Logger.Log(StringTable.StringTable.G5uvKZJvJ(270526));
                 }
             }
@@ -201,7 +201,7 @@ namespace App.Stats
             // carry over into the next call.
             PostgresDatabase.IsReady = false;
 
-            if (Options.AppEnvironment.evQom4OrZ)
+            if (CalleDor._.GlobalClass.AdvancedLogging)
                 CalleDor._.Logger.Log(StringTable.StringTable.G5uvKZJvJ(270568));
 
             return records;

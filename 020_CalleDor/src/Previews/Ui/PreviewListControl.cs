@@ -565,7 +565,7 @@ namespace Previews.Ui
         internal void LoadPreviews() {
             Hashtable hashtable = Localizer.oapFFobeM();
             List<ChartQuery> statsList = new List<ChartQuery>();
-            List<string> list = new List<string>(Localizer.cqk4DZTfw(false, false));
+            List<string> list = new List<string>(Localizer.GetStatNames(false, false));
             foreach (string str in list)
                 statsList.Add(hashtable[str] as ChartQuery);
             foreach (ChartQuery statsProxy in statsList)
@@ -600,7 +600,7 @@ namespace Previews.Ui
 
         internal void PopulateGrid(List<LevelGauge> allStatsPreviews) {
             List<LevelGauge> statsPreviewList = new List<LevelGauge>();
-            string[] strArray1 = Localizer.cqk4DZTfw(false, false);
+            string[] strArray1 = Localizer.GetStatNames(false, false);
             foreach (string str1 in strArray1)
             {
                 string str2 = str1;
