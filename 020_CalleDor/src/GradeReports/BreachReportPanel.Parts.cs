@@ -93,21 +93,11 @@ namespace GradeReports
 
         void ResetGraphPane(ConfigSection station) { }
     }
-
-    static class ChartUpdater { internal static void I26qRYMR0l(List<List<StatPreview>> l) => UCStep3.instance?.FillSimpleData(l); }
-    static class UsageTracker { internal static void nwjyl0wops(bool all, int step) => UCStep1New.Instance?.RefreshStepGrid(all, step); }
-    static class NavigationHelper { internal static void yJoEbMxE0E(int step) => Mainf.instance.RunStep(step, false); }
 }
 
 namespace CalleDor._5
 {
     namespace Step_2 { partial class StatPreview { internal bool Tv5Qq1ct1d { get => NotRegistered; set => NotRegistered = value; } } }
-}
-
-namespace App.Snapshots
-{
-
-    static partial class PrimaryRules { internal static class SfEgZ25wP4 { internal static LeakHistory NQ6gF2dQnf => UCStep2Advanced.instance.frmLeakHistory; } }
 }
 
 namespace SettingsDialogs

@@ -693,7 +693,7 @@ namespace GradeReports
 					StringTable.o5Ga6BgERqv(8320), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 			else
-				NavigationHelper.yJoEbMxE0E(3);
+				CalleDor._.Mainf.instance.RunStep(3, false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

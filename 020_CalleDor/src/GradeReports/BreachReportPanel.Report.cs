@@ -307,7 +307,7 @@ namespace GradeReports
 		{
 			History = new HistoryStore();
 			History.HideShowGraphButton();
-			History.Init(false, PrimaryRules.SfEgZ25wP4.NQ6gF2dQnf.dgLeakHistory);
+			History.Init(false, CalleDor._5.UCStep2Advanced.instance.frmLeakHistory.dgLeakHistory);
 			History.dgLeakHistory.Columns.Clear();
 			History.dgLeakHistory.Columns.Add(StringTable.o5Ga6BgERqv(8798), StringTable.o5Ga6BgERqv(8806));
 			History.dgLeakHistory.Columns.Add(StringTable.o5Ga6BgERqv(8852), StringTable.o5Ga6BgERqv(8860));

@@ -406,7 +406,7 @@ namespace GradeReports
                 this.modeComboBox.Tag = listarray;
                 VTamvdRv9D(listarray[0]);
 
-                ChartUpdater.I26qRYMR0l(listarray);
+                CalleDor._.UCStep3.instance?.FillSimpleData(listarray);
 
                 isDemo = bHeroPositionOnline;
                 if (fromXML)
@@ -478,7 +478,7 @@ namespace GradeReports
                     saveXml.Scale = totalRake;
                     ProfileSnapshot.SaveEntry(saveXml, false, bHeroPositionOnline, bFullStats, OldWayStats);
 
-                    UsageTracker.nwjyl0wops(false, 3);
+                    CalleDor._5.UCStep1New.Instance?.RefreshStepGrid(false, 3);
                     Thread.CurrentThread.CurrentCulture = oldCulture;
                 }
 

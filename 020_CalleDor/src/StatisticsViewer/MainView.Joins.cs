@@ -57,7 +57,6 @@ namespace StatisticsViewer
     static class ProcessingHub { internal static UCStep6 ProcessingService => UCStep6.instance; }
     static class ToolbarHub { internal static UCStep2 ToolbarService => UCStep2.instance; }
     static class ThemeHub { internal static UCStep3 ThemeService => UCStep3.instance; }
-    static class CultureProvider { internal static System.Globalization.CultureInfo dQEEzB7Cym() => GlobalizationHelper.CultureProvider; }
     static class SampleRepository
     {
         internal static List<Step1UserStatInfo> uy097pb5V2(bool is6Max, Stake stake) => Step23Info.GetOverCompensationCheckResults(is6Max, stake);

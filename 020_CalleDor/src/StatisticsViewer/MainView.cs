@@ -455,7 +455,7 @@ namespace StatisticsViewer
             // The current culture is replaced for the whole run and restored in finally, so it is
             // restored on every return and exception path too.
             CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = CultureProvider.dQEEzB7Cym();
+            Thread.CurrentThread.CurrentCulture = GlobalizationHelper.CultureProvider;
 
             try
             {
