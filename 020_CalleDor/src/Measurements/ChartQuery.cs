@@ -43,8 +43,6 @@ namespace Measurements
         public List<double[]> AlternateSmallRanges => AltLowBands; public List<double[]> AlternateMediumRanges => AltMidBands; public List<double[]> AlternateLargeRanges => AltHighBands;
         public List<double> SmallValues => LowBandScores; public List<double> MediumValues => MidBandScores; public List<double> LargeValues => HighBandScores;
         public List<double> AlternateSmallValues => AltLowBandScores; public List<double> AlternateMediumValues => AltMidBandScores; public List<double> AlternateLargeValues => AltHighBandScores;
-        public double McPAqCE6Xn => Mp3; public double YUjAvP8y7x => Mp2; public double L3iAJbEvC7 => Utg2; public double ChpAa7R48w => Lojack;
-        public double tsrAcrirJT => Mp1; public double HjAAj1MYH5 => Cutoff7; public double Q4jAQDuo0v => Hijack; public double EDVADcGDIk => Cutoff;
 
         public List<double[]> GetLowBands() => IsAlternate ? AltLowBands : LowBands;
         public List<double[]> GetMidBands() => IsAlternate ? AltMidBands : MidBands;

@@ -213,17 +213,17 @@ namespace PokerHandHistory
                         // summary query, so both sides use one filter mode.
                         if (useHmFilters)
                         {
-                            warningUpper = score.McPAqCE6Xn;
-                            warningLower = score.YUjAvP8y7x;
-                            normalUpper = score.L3iAJbEvC7;
-                            normalLower = score.ChpAa7R48w;
+                            warningUpper = score.WrnHigh1;
+                            warningLower = score.WrnLow1;
+                            normalUpper = score.OptHigh1;
+                            normalLower = score.OptLow1;
                         }
                         else
                         {
-                            warningUpper = score.tsrAcrirJT;
-                            warningLower = score.HjAAj1MYH5;
-                            normalUpper = score.Q4jAQDuo0v;
-                            normalLower = score.EDVADcGDIk;
+                            warningUpper = score.WrnHigh2;
+                            warningLower = score.WrnLow2;
+                            normalUpper = score.OptHigh2;
+                            normalLower = score.OptLow2;
                         }
                         // Column i + 5 holds stat i: the first five summary columns are the
                         // designer's date, opponent, balance, bustout and bustout % columns, and
