@@ -150,7 +150,7 @@ class HandInfo
         try
         {
             List<object[]> result = new List<object[]>();
-            string xml = Localizer.DecryptFile(AppEnvironment.tgoD56ZE4 + StringTable.StringTable.G5uvKZJvJ(68506), Localizer.ds5jxv7sp);
+            string xml = Localizer.DecryptFile(AppEnvironment.tgoD56ZE4 + StringTable.StringTable.G5uvKZJvJ(68506), Localizer.CryptoKey);
             XmlDocument document = new XmlDocument();
             document.LoadXml(xml);
             XmlElement root = (XmlElement)document.GetElementsByTagName(StringTable.StringTable.G5uvKZJvJ(68532))[0];
@@ -192,7 +192,7 @@ class HandInfo
         try
         {
             List<object[]> result = new List<object[]>();
-            string xml = Localizer.DecryptFile(AppEnvironment.tgoD56ZE4 + StringTable.StringTable.G5uvKZJvJ(68620), Localizer.ds5jxv7sp);
+            string xml = Localizer.DecryptFile(AppEnvironment.tgoD56ZE4 + StringTable.StringTable.G5uvKZJvJ(68620), Localizer.CryptoKey);
             XmlDocument document = new XmlDocument();
             document.LoadXml(xml);
             XmlElement root = (XmlElement)document.GetElementsByTagName(StringTable.StringTable.G5uvKZJvJ(68646))[0];

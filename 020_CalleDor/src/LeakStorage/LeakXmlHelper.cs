@@ -438,7 +438,7 @@ namespace LeakStorage
             {
                 CreateDefaultDocument();
             }
-            string nlhm2FileContents = Localization.Localizer.DecryptFile(StringTable.StringTable.G5uvKZJvJ(60172) + ReportFileName, Localization.Localizer.ds5jxv7sp);
+            string nlhm2FileContents = Localization.Localizer.DecryptFile(StringTable.StringTable.G5uvKZJvJ(60172) + ReportFileName, Localization.Localizer.CryptoKey);
 
             // Without the version tag in the file text, the file is rebuilt from the default
             // layout and read again. Everything stored before is overwritten, so data written
@@ -448,7 +448,7 @@ namespace LeakStorage
             {
 
                 CreateDefaultDocument();
-                nlhm2FileContents = Localization.Localizer.DecryptFile(StringTable.StringTable.G5uvKZJvJ(60218) + ReportFileName, Localization.Localizer.ds5jxv7sp);
+                nlhm2FileContents = Localization.Localizer.DecryptFile(StringTable.StringTable.G5uvKZJvJ(60218) + ReportFileName, Localization.Localizer.CryptoKey);
 
             }
             XmlDocument mainDocument = new System.Xml.XmlDocument();

@@ -2,7 +2,6 @@ namespace Lookup
 {
 internal partial class RecordLookup
 {
-    public double dOKrICisa { get { return Score; } set { Score = value; } }
     public double TotalBigBlinds { get { return Score; } set { Score = value; } }
     public double Count => Score;
 }

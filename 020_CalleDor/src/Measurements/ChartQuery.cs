@@ -50,11 +50,8 @@ namespace Measurements
         public List<double> GetLowScores() => IsAlternate ? AltLowBandScores : LowBandScores;
         public List<double> GetMidScores() => IsAlternate ? AltMidBandScores : MidBandScores;
         public List<double> GetHighScores() => IsAlternate ? AltHighBandScores : HighBandScores;
-        public List<double[]> yRVYdOQIV() => GetLowBands();
-        public List<double> ds5jxv7sp() => GetHighScores();
         public string GetHighText() => HighTitle;
         public string GetLowText() => LowTitle;
-        public string oapFFobeM() => LowTitle;
         public string GetCaption() => IsTooHigh ? HighTitle : IsTooLow ? LowTitle : Title;
         public string GetTableDescription() => TableKey;
         public string GetViewDescription() => ViewKey;

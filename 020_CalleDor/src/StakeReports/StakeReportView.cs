@@ -1052,7 +1052,7 @@ namespace StakeReports
             }
             StakeReportView.resultViewEnabled = sett.ResultViewBB100;
             ExternalWindowHost.EmbeddedWindowHost.isRestricted = sett.SubtitlesOn;
-            Localizer.yRVYdOQIV(sett.Language);
+            Localizer.SetCurrentLanguage(sett.Language);
             sixMaxSwitch.SetIsOn(sett.GameType6Max);
             sixMaxMode = sett.GameType6Max;
             StakeReportView.tooltipsEnabled = sett.ShowTooltips;
@@ -1625,7 +1625,7 @@ namespace StakeReports
                 }
                 if (!previousLanguage.Equals(dlg.SelectedLanguage))
                 {
-                    Localizer.yRVYdOQIV(dlg.SelectedLanguage);
+                    Localizer.SetCurrentLanguage(dlg.SelectedLanguage);
                     CalleDor._.Mainf.instance.RefreshAll();
                 }
                 selectedStakeKey = dlg.SelectedStakeName;

@@ -74,7 +74,5 @@ namespace StatisticsViewer
             => v.ImportData(a, b, c, d, e, f, t, g, n, s, saved, i, o);
         internal static bool dTdFLuffAl(this UCStep5 v, bool a, bool b, Stake s, bool c, bool d, bool e, string g, bool h, DateTime f, DateTime t, bool o, List<Hand> l)
             => v.ImportData(a, b, s, c, d, e, g, h, f, t, o, l);
-        internal static void CUgdbxULYu(this UCStep8 s) => s.LoadSavedData();
-        internal static void iq7dOLeW08(this UCStep8 s, Stake stake, string gameType, bool showAll, bool is6Max, bool is5Max, DateTime from, DateTime to) => s.RunStep1CompleteAnalysis(stake, gameType, showAll, is6Max, is5Max, from, to);
     }
 }

@@ -207,7 +207,7 @@ namespace StatisticsViewer
                 ReportHub.BhZJLkfhrb.LoadSavedData();
                 ServiceLocator.ImportService.LoadSavedData();
                 ServiceHub.AnalysisService.LoadSavedData();
-                UCStep8.instance.CUgdbxULYu();
+                UCStep8.instance.LoadSavedData();
             }
         }
 
@@ -576,7 +576,7 @@ namespace StatisticsViewer
                         ShowProgressMessage(StringResources.Rq5rrkZBEpY(270276));
                         Application.DoEvents();
 
-                        UCStep8.instance.iq7dOLeW08(session, gameName, allGames, sixMax, rebuild, fromDate, toDate);
+                        UCStep8.instance.RunStep1CompleteAnalysis(session, gameName, allGames, sixMax, rebuild, fromDate, toDate);
 
                         Application.DoEvents();
                     }

@@ -80,7 +80,7 @@ namespace App.ColumnGrid
                     // The percentage here has no zero-count guard, unlike the one in
                     // LoadHandStats, so a cell with Rank 0 would divide by zero.
                     label.Text = label.Text + Environment.NewLine + (UCStep1New.ShowBB100
-                        ? Math.Round(100d * lookup.dOKrICisa / lookup.Rank, 1) + ""
+                        ? Math.Round(100d * lookup.Score / lookup.Rank, 1) + ""
                         : Math.Round(lookup.Weight, 2).ToString("#,#0.00"));
                 }
                 else
@@ -186,7 +186,7 @@ namespace App.ColumnGrid
 
                         (label.Tag as RecordLookup).Weight = scoreDouble;
                         (label.Tag as RecordLookup).Rank = countInt;
-                        (label.Tag as RecordLookup).dOKrICisa = totalWinLossDouble;
+                        (label.Tag as RecordLookup).Score = totalWinLossDouble;
                         // In the per-hundred mode the cell shows big blinds per 100 hands, e.g.
                         // 12.5 bb over 50 hands gives 25; otherwise it shows money with two
                         // decimals.
@@ -292,7 +292,7 @@ namespace App.ColumnGrid
             Cursor = Cursors.Default;
             // Undoes the English culture set at the start, which keeps number formatting
             // consistent while the figures are built.
-            LocaleSwitcher.dOKrICisa();
+            LocaleSwitcher.ApplyEnglishCulture();
         }
 
         private void OnFirstShow(object sender, EventArgs e)

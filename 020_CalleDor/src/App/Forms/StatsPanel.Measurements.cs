@@ -382,10 +382,10 @@ namespace App.Forms
 			// Nine bands of width 30% of |firstAverage| step down from secondAverage, with levels
 			// 9 to 1. For example, firstAverage 20 gives a step of 6. Then secondAverage 50 gives
 			// [44,50]=9, [38,44]=8, and so on.
-			double firstAverage = (query.ds5jxv7sp()[0] + query.ds5jxv7sp()[1] + query.ds5jxv7sp()[2]) / 3.0;
+			double firstAverage = (query.GetHighScores()[0] + query.GetHighScores()[1] + query.GetHighScores()[2]) / 3.0;
 			double secondAverage = (query.GetMidScores()[0] + query.GetMidScores()[1] + query.GetMidScores()[2]) / 3.0;
 			List<double[]> ranges = new List<double[]>();
-			ranges.AddRange(query.yRVYdOQIV());
+			ranges.AddRange(query.GetLowBands());
 			// ranges and values are built in the same order, with the same reversal on the first
 			// group, so ranges[i] pairs with values[i].
 			ranges.Reverse();
@@ -394,7 +394,7 @@ namespace App.Forms
 			List<double> values = new List<double>();
 			values.AddRange(query.GetLowScores());
 			values.Reverse();
-			values.AddRange(query.ds5jxv7sp());
+			values.AddRange(query.GetHighScores());
 			values.AddRange(query.GetMidScores());
 			List<double[]> bands = new List<double[]>();
 			double reference = firstAverage;
@@ -488,7 +488,7 @@ namespace App.Forms
 			// Otherwise one label shows whichever text exists.
 			if (IsDetailVisible)
 			{
-				if (!query.HighTitle.Equals("") && !query.oapFFobeM().Equals("") && !query.HighKey.Equals(query.LowKey))
+				if (!query.HighTitle.Equals("") && !query.LowTitle.Equals("") && !query.HighKey.Equals(query.LowKey))
 				{
 					PrimaryLabel.Show();
 					SecondaryLabel.Show();
@@ -496,7 +496,7 @@ namespace App.Forms
 					PrimaryLabel.Height = height2;
 					FitLabelText(PrimaryLabel, query.HighTitle, 8, 238, 260);
 					PrimaryLabel.Tag = query.HighKey;
-					FitLabelText(SecondaryLabel, query.oapFFobeM(), 8, 238, 260);
+					FitLabelText(SecondaryLabel, query.LowTitle, 8, 238, 260);
 					SecondaryLabel.Tag = query.LowKey;
 				}
 				else if (!query.HighTitle.Equals(""))
@@ -505,10 +505,10 @@ namespace App.Forms
 					FitLabelText(PrimaryLabel, query.HighTitle, 8, 238, 260);
 					PrimaryLabel.Tag = query.HighKey;
 				}
-				else if (!query.oapFFobeM().Equals(""))
+				else if (!query.LowTitle.Equals(""))
 				{
 					PrimaryLabel.Show();
-					FitLabelText(PrimaryLabel, query.oapFFobeM(), 8, 238, 260);
+					FitLabelText(PrimaryLabel, query.LowTitle, 8, 238, 260);
 					PrimaryLabel.Tag = query.LowKey;
 				}
 			}
@@ -523,8 +523,8 @@ namespace App.Forms
 				}
 				else if (query.IsTooLow)
 				{
-					PrimaryLabel.Visible = !query.oapFFobeM().Equals("");
-					FitLabelText(PrimaryLabel, query.oapFFobeM(), 8, 238, 260);
+					PrimaryLabel.Visible = !query.LowTitle.Equals("");
+					FitLabelText(PrimaryLabel, query.LowTitle, 8, 238, 260);
 					PrimaryLabel.Tag = query.LowKey;
 				}
 			}

@@ -42,8 +42,6 @@ namespace CalleDor._
 		private DeployLX.Licensing.v4.LicenseValidationRequestInfo validationInfo = new DeployLX.Licensing.v4.LicenseValidationRequestInfo();
 		private DeployLX.Licensing.v4.LicenseValidationRequestInfo lvi => validationInfo;
 		private string startupState, startupTag, selectedDataType = "None", ACTarea, Hrstarea;
-		private string vc0JAYrwMs => ACTarea;
-		private string rxBJiTGXKM => Hrstarea;
 		private bool showSplash, vreJIimWts, nQtJxwVnDn;
 		private int leftPanelHeight, titleIndex = 1, ZqvJt4qSxs, BvLJoomak8;
 		private object mamJjlED3I;

@@ -418,8 +418,8 @@ namespace CalleDor._
             // windows. It is cleared afterwards.
             browserForm.TopMost = true;
             browserForm.Show();
-            browserForm.ShowResults(vc0JAYrwMs, rxBJiTGXKM, false);
-            SaveLog(rxBJiTGXKM, vc0JAYrwMs, 0, 0);
+            browserForm.ShowResults(ACTarea, Hrstarea, false);
+            SaveLog(Hrstarea, ACTarea, 0, 0);
             browserForm.TopMost = false;
         }
 

@@ -69,7 +69,6 @@ namespace CalleDor._5
         }
 
         internal void ShowResults(Stake stake, string gameType, bool showAll, bool is6Max, bool is5Max, DateTime from, DateTime to) => RunStep1CompleteAnalysis(stake, gameType, showAll, is6Max, is5Max, from, to);
-        internal void iq7dOLeW08(Stake stake, string gameType, bool showAll, bool is6Max, bool is5Max, DateTime from, DateTime to) => RunStep1CompleteAnalysis(stake, gameType, showAll, is6Max, is5Max, from, to);
 
         internal void Start()
         {
@@ -83,7 +82,6 @@ namespace CalleDor._5
             List<List<Step8FiltersData>> all = Step8Infos.GetStep8Infos(UCStep1New.Instance?.Is6Max ?? true, null, true);
             if (all != null) Fill(all);
         }
-        internal void CUgdbxULYu() => LoadSavedData();
 
         private void Fill(List<List<Step8FiltersData>> all)
         {

@@ -563,7 +563,7 @@ namespace Previews.Ui
         }
 
         internal void LoadPreviews() {
-            Hashtable hashtable = Localizer.oapFFobeM();
+            Hashtable hashtable = Localizer.GetPrimaryRecords();
             List<ChartQuery> statsList = new List<ChartQuery>();
             List<string> list = new List<string>(Localizer.GetStatNames(false, false));
             foreach (string str in list)
@@ -745,12 +745,12 @@ namespace Previews.Ui
                     }
                     else if (query.IsTooLow)
                     {
-                        panelFirstStat.Visible = !query.oapFFobeM().Equals("");
-                        StatsPanel.FitLabelText(panelFirstStat, query.oapFFobeM(), 8, 238, 304);
+                        panelFirstStat.Visible = !query.LowTitle.Equals("");
+                        StatsPanel.FitLabelText(panelFirstStat, query.LowTitle, 8, 238, 304);
                         panelFirstStat.Tag = query.LowKey;
                     }
                 }
-                else if (!query.HighTitle.Equals("") && !query.oapFFobeM().Equals("") && !query.HighKey.Equals(query.LowKey))
+                else if (!query.HighTitle.Equals("") && !query.LowTitle.Equals("") && !query.HighKey.Equals(query.LowKey))
                 {
                     panelFirstStat.Show();
                     panelSecondStat.Show();
@@ -758,7 +758,7 @@ namespace Previews.Ui
                     panelFirstStat.Height = height2;
                     StatsPanel.FitLabelText(panelFirstStat, query.HighTitle, 8, 238, 304);
                     panelFirstStat.Tag = query.HighKey;
-                    StatsPanel.FitLabelText(panelSecondStat, query.oapFFobeM(), 8, 238, 304);
+                    StatsPanel.FitLabelText(panelSecondStat, query.LowTitle, 8, 238, 304);
                     panelSecondStat.Tag = query.LowKey;
                 }
                 else
@@ -769,10 +769,10 @@ namespace Previews.Ui
                         StatsPanel.FitLabelText(panelFirstStat, query.HighTitle, 8, 238, 304);
                         panelFirstStat.Tag = query.HighKey;
                     }
-                    else if (!query.oapFFobeM().Equals(""))
+                    else if (!query.LowTitle.Equals(""))
                     {
                         panelFirstStat.Show();
-                        StatsPanel.FitLabelText(panelFirstStat, query.oapFFobeM(), 8, 238, 304);
+                        StatsPanel.FitLabelText(panelFirstStat, query.LowTitle, 8, 238, 304);
                         panelFirstStat.Tag = query.LowKey;
                     }
                 }
