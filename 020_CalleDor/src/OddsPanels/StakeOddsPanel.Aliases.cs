@@ -11,7 +11,6 @@ namespace OddsPanels
     internal partial class StakeOddsPanel
     {
         private PanelEx scrollBackPanel;
-        private Panel jg => viewportPanel;
         private void OnScrollTick(object sender, EventArgs e) => ScrollTimer_Tick(sender, e);
         private void OnArrowMouseDown(object sender, MouseEventArgs e) => ScrollButton_MouseDown(sender, e);
         private void OnArrowMouseUp(object sender, MouseEventArgs e) => ScrollButton_MouseUp(sender, e);

@@ -213,7 +213,7 @@ namespace OddsPanels
 			// Moves 80 px per tick. Scrolling forward stops once the strip's right edge fits
 			// inside the viewport. Scrolling back stops once X is no longer negative, though one
 			// step can overshoot past 0.
-			bool flag = scrollBack || this.stripPanel.Right > this.jg.Width;
+			bool flag = scrollBack || this.stripPanel.Right > this.viewportPanel.Width;
 			if (flag)
 			{
 				flag = (!scrollBack || this.stripPanel.Location.X < 0);

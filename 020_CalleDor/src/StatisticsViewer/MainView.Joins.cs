@@ -43,13 +43,12 @@ namespace StatisticsViewer
         public SettingsDialog(bool tooltipOn, bool showBB100, string stake, List<string> stakes) : base(tooltipOn, showBB100, stake, stakes) { }
     }
     class ItemPanel : OverCompensationCheckResult { public ItemPanel(Step1UserStatInfo info) : base(info) { } }
-    class DailyStat { internal DateTime q7qctZhGUm; internal float xcBcCi6wt5, yOfj806FMC; }
+    class DailyStat { internal DateTime ImportDate; internal float Score, BB100; }
 
     static class ReportHub
     {
-        internal static UCStep2Advanced BhZJLkfhrb => UCStep2Advanced.instance;
-        internal static List<DailyStat> Ii5Rbv6pDR(string gameType, bool is6Max, Stake stake)
-            => UCStep2Advanced.GetAllHemDataFromLBHistoryByGameType(gameType, is6Max, stake).ConvertAll(h => new DailyStat { q7qctZhGUm = h.ImportDate, xcBcCi6wt5 = h.Score, yOfj806FMC = h.CL_bb100 });
+        internal static List<DailyStat> GetDailyStats(string gameType, bool is6Max, Stake stake)
+            => UCStep2Advanced.GetAllHemDataFromLBHistoryByGameType(gameType, is6Max, stake).ConvertAll(h => new DailyStat { ImportDate = h.ImportDate, Score = h.Score, BB100 = h.CL_bb100 });
     }
     static class ServiceLocator { internal static UCStep3Advanced ImportService => UCStep3Advanced.instance; }
     static class SessionRunnerHub { internal static UCStep4 SessionRunner => UCStep4.instance; }
@@ -57,22 +56,4 @@ namespace StatisticsViewer
     static class ProcessingHub { internal static UCStep6 ProcessingService => UCStep6.instance; }
     static class ToolbarHub { internal static UCStep2 ToolbarService => UCStep2.instance; }
     static class ThemeHub { internal static UCStep3 ThemeService => UCStep3.instance; }
-    static class SampleRepository
-    {
-        internal static List<Step1UserStatInfo> uy097pb5V2(bool is6Max, Stake stake) => Step23Info.GetOverCompensationCheckResults(is6Max, stake);
-    }
-
-    static class MainViewJoins
-    {
-        extension(Stake s) { internal bool PWduBOUXyg => s.Is6Max; }
-        extension(Stake) { internal static List<Stake> P3bucNxoLi(bool showAll, DateTime from, DateTime to, string gameType, int hands, bool is5Max) => Stake.GetAllStakes(showAll, from, to, gameType, hands, is5Max); }
-        extension(Storage.RankingHelper) { internal static List<string> stITIYwcnP() => StepInfo.GetAllStakeLevelsFromConfig(); }
-        extension(UCStep6 s) { internal bool pkY24dTCn5 { get => s.FromStep1; set => s.FromStep1 = value; } }
-        internal static void VDLRVtgVan(this UCStep2Advanced v, bool a, bool b, bool c, bool d, bool e, DateTime f, DateTime t, string g, int n, Stake s, List<object[]> saved, Step23Info i, bool o)
-            => v.ImportData(a, b, c, d, e, f, t, g, n, s, saved, i, o);
-        internal static void iZKgDZP3tF(this UCStep3Advanced v, bool a, bool b, bool c, bool d, bool e, DateTime f, DateTime t, string g, int n, Stake s, List<List<object[]>> saved, Step23Info i, bool o)
-            => v.ImportData(a, b, c, d, e, f, t, g, n, s, saved, i, o);
-        internal static bool dTdFLuffAl(this UCStep5 v, bool a, bool b, Stake s, bool c, bool d, bool e, string g, bool h, DateTime f, DateTime t, bool o, List<Hand> l)
-            => v.ImportData(a, b, s, c, d, e, g, h, f, t, o, l);
-    }
 }

@@ -204,7 +204,7 @@ namespace StatisticsViewer
         {
             if (LBSettings.ShouldShowAnalysisOnStartup())
             {
-                ReportHub.BhZJLkfhrb.LoadSavedData();
+                UCStep2Advanced.instance.LoadSavedData();
                 ServiceLocator.ImportService.LoadSavedData();
                 ServiceHub.AnalysisService.LoadSavedData();
                 UCStep8.instance.LoadSavedData();
@@ -493,7 +493,7 @@ namespace StatisticsViewer
                         // into the dialog constructor.
                         this.Cursor = Cursors.WaitCursor;
 
-                        GameSelectionDialog gameDialog = new GameSelectionDialog(ElementSelector.P3bucNxoLi(allGames, fromDate, toDate, gameName, gameType, rebuild));
+                        GameSelectionDialog gameDialog = new GameSelectionDialog(ElementSelector.GetAllStakes(allGames, fromDate, toDate, gameName, gameType, rebuild));
 
                         this.Cursor = Cursors.Default;
 
@@ -502,7 +502,7 @@ namespace StatisticsViewer
                         if (gameDialog.IsDisposed || gameDialog.ShowDialog() != DialogResult.OK)
                             return;
 
-                        sixMax = gameDialog.SelectedStake.PWduBOUXyg;
+                        sixMax = gameDialog.SelectedStake.Is6Max;
                         session = gameDialog.SelectedStake;
                     }
 
@@ -518,7 +518,7 @@ namespace StatisticsViewer
                     ShowProgressMessage(StringResources.Rq5rrkZBEpY(269952));
                     Application.DoEvents();
 
-                    ReportHub.BhZJLkfhrb.VDLRVtgVan(true, allGames, selectGame, sixMax, rebuild, fromDate, toDate, gameName, gameType, session, null, null, false);
+                    UCStep2Advanced.instance.ImportData(true, allGames, selectGame, sixMax, rebuild, fromDate, toDate, gameName, gameType, session, null, null, false);
 
                     Application.DoEvents();
 
@@ -528,7 +528,7 @@ namespace StatisticsViewer
                     ShowProgressMessage(StringResources.Rq5rrkZBEpY(270006));
                     Application.DoEvents();
 
-                    ServiceLocator.ImportService.iZKgDZP3tF(true, allGames, selectGame, sixMax, rebuild, fromDate, toDate, gameName, gameType, session, null, null, false);
+                    ServiceLocator.ImportService.ImportData(true, allGames, selectGame, sixMax, rebuild, fromDate, toDate, gameName, gameType, session, null, null, false);
 
                     Application.DoEvents();
 
@@ -544,7 +544,7 @@ namespace StatisticsViewer
                     ShowProgressMessage(StringResources.Rq5rrkZBEpY(270114));
                     Application.DoEvents();
 
-                    ServiceHub.AnalysisService.dTdFLuffAl(true, true, session, false, sixMax, rebuild, gameName, allGames, fromDate, toDate, false, null);
+                    ServiceHub.AnalysisService.ImportData(true, true, session, false, sixMax, rebuild, gameName, allGames, fromDate, toDate, false, null);
 
                     Application.DoEvents();
 
@@ -552,7 +552,7 @@ namespace StatisticsViewer
                     // the duration of step 6.
                     if (KwYgdMoCfrRCJVLQ21K.Registered)
                     {
-                        ProcessingHub.ProcessingService.pkY24dTCn5 = true;
+                        ProcessingHub.ProcessingService.FromStep1 = true;
 
                         ShellLauncher.Mainf.instance.RunStep(6, true);
                         ShowProgressMessage(StringResources.Rq5rrkZBEpY(270168));
@@ -560,7 +560,7 @@ namespace StatisticsViewer
 
                         ProcessingHub.ProcessingService.RunStep1CompleteAnalysis(session, sixMax, rebuild, gameName, fromDate, toDate);
 
-                        ProcessingHub.ProcessingService.pkY24dTCn5 = false;
+                        ProcessingHub.ProcessingService.FromStep1 = false;
 
                         Application.DoEvents();
 
@@ -685,7 +685,7 @@ namespace StatisticsViewer
                 // 0 is the fallback selection in RunNewSession.
                 sessionNames = new List<string>();
                 sessionNames.Add(StringResources.Rq5rrkZBEpY(270360));
-                sessionNames.AddRange(RankingHelper.stITIYwcnP());
+                sessionNames.AddRange(StepInfo.GetAllStakeLevelsFromConfig());
             }
 
             // ApplyLanguage depends on this path having built both graph curves.
@@ -746,7 +746,7 @@ namespace StatisticsViewer
             Step23Info.GetOverCompensationCheckInfo(ref value, ref text, false, CurrentSession);
             numMinHands.Value = value;
 
-            List<ListItemData> items = SampleRepository.uy097pb5V2(IsSixMaxGame, CurrentSession);
+            List<ListItemData> items = Step23Info.GetOverCompensationCheckResults(IsSixMaxGame, CurrentSession);
 
             // Removes controls until one is left. When the label sits at index 0, index 1 is
             // removed instead, so the label is always the survivor.
@@ -786,7 +786,7 @@ namespace StatisticsViewer
 
             pane.Title.Text = "";
 
-            List<DailyStat> dailyStats = ReportHub.Ii5Rbv6pDR(StringResources.Rq5rrkZBEpY(270898), isSixMax, session);
+            List<DailyStat> dailyStats = ReportHub.GetDailyStats(StringResources.Rq5rrkZBEpY(270898), isSixMax, session);
 
             pane.Title.FontSpec.Size = 20;
 
@@ -815,11 +815,11 @@ namespace StatisticsViewer
 
                 // The label holds month and day only. For example, 7 March gives "3", the
                 // separator, then "7". Days from different years share the same label.
-                string label = dailyStat.q7qctZhGUm.Month.ToString() + StringResources.Rq5rrkZBEpY(270934) + dailyStat.q7qctZhGUm.Day.ToString();
+                string label = dailyStat.ImportDate.Month.ToString() + StringResources.Rq5rrkZBEpY(270934) + dailyStat.ImportDate.Day.ToString();
 
                 xAxis.Add(label);
-                BBSelf_LD.Add((double)dailyStat.xcBcCi6wt5);
-                BB100_LW.Add((double)dailyStat.yOfj806FMC);
+                BBSelf_LD.Add((double)dailyStat.Score);
+                BB100_LW.Add((double)dailyStat.BB100);
             }
 
             // Set Axis
@@ -882,7 +882,7 @@ namespace StatisticsViewer
             if (themeBtn == 2 || themeBtn == 3)
             {
                 if (themeBtn == 2)
-                    ReportHub.BhZJLkfhrb.Import();
+                    UCStep2Advanced.instance.Import();
                 else
                     ServiceLocator.ImportService.Import();
             }
@@ -947,7 +947,7 @@ namespace StatisticsViewer
 
             ToolbarHub.ToolbarService.EnableTooltips(yes);
 
-            ReportHub.BhZJLkfhrb.EnableTooltips(yes);
+            UCStep2Advanced.instance.EnableTooltips(yes);
             ThemeHub.ThemeService.EnableTooltips(yes);
             ServiceLocator.ImportService.EnableTooltips(yes);
 

@@ -50,7 +50,6 @@ namespace CalleDor._
 		private BackgroundWorker splashWorker = new BackgroundWorker();
 		private BackgroundWorker startupWorker => mainWorker;
 		private BackgroundWorker worker => mainWorker;
-		private BackgroundWorker dr => mainWorker;
 		private SettingsForm settingsDialog;
 		private DateRangeDialog configDialog = new DateRangeDialog(true, false, false);
 		private SupportMailForm cRBJRIWS0l = new SupportMailForm();
@@ -66,10 +65,7 @@ namespace CalleDor._
 		private Label lblInitiatingPlayerName => genMessageLabel;
 		private DataGridView dgV_2_HUDs => resultsGrid;
 		private UCStep1New gLpJbvERUF => step1Control;
-		private Control dl => step8Control;
 		private Control db => step5Button;
-		private Control cy => step5LockedPicture;
-		private Control dc => closePicture;
 		private List<string> m_HandRangeHands = new List<string>(), m_BorderlineRangeHands = new List<string>(), m_ReasonableRangeHands = new List<string>();
 		private List<string> m_CALCULATE_Hand_RangeHands, m_CALCULATE_Borderline_RangeHands, m_CALCULATE_Reasonable_RangeHands;
 

@@ -185,8 +185,8 @@ namespace CalleDor._
         private void ShowView(int view, bool afterChange, bool arguRefresh)
 		{
 			// A running worker is cancelled before the view switch starts.
-			if (dr.IsBusy)
-				dr.CancelAsync();
+			if (mainWorker.IsBusy)
+				mainWorker.CancelAsync();
 
             // Views above 5 need F9XwIJnus to be true. Otherwise only a dialog is shown and the
             // current view and BvLJoomak8 stay unchanged.
@@ -223,7 +223,7 @@ namespace CalleDor._
                     gridPanel.Hide();
                     handHistoryPanel.Hide();
                     statsPanel.Hide();
-                    dl.Hide();
+                    step8Control.Hide();
                     stakeHistoryPanel.Hide();
                     sessionController.Hide();
                     ((Control)advicePanel).Visible = !(view == 1 || view == 2 || view == 3 || view == 4 || view == 5 || view == 6 || view == 8 || view == 9);
@@ -302,12 +302,12 @@ namespace CalleDor._
 
                     if (view == 8)
                     {
-                        dl.BringToFront();
-                        dl.Show();
+                        step8Control.BringToFront();
+                        step8Control.Show();
                     }
                     else
                     {
-                        dl.Hide();
+                        step8Control.Hide();
                     }
 
                     if (view == 4)
@@ -427,11 +427,11 @@ namespace CalleDor._
         {
             step9LockedPicture.Visible = visible;
             ((Control)step7LockedPicture).Visible = visible;
-            cy.Visible = visible;
+            step5LockedPicture.Visible = visible;
             step4LockedPicture.Visible = visible;
             ((Control)step3UnlockedPicture).Visible = visible;
             infoPicture.Visible = visible;
-            dc.Visible = visible;
+            closePicture.Visible = visible;
             lockMenuButton.Visible = visible;
         }
 
