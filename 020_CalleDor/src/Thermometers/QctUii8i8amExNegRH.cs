@@ -11,34 +11,34 @@ using RWvRYYSf3ddrU3tm0Ev;
 using ColorBar;
 namespace Thermometers
 {
-    using gpML5OSRk1vRUYPKr0g = CalleDor._5.Hand;
-    class QctUii8i8amExNegRH : UserControl
+    using HandRecord = CalleDor._5.Hand;
+    class GraphThermometer : UserControl
     {
-        public delegate void OZn9kIrRGrwW6R0Ear(object sender, EventArgs e);
-        public event QctUii8i8amExNegRH.OZn9kIrRGrwW6R0Ear KpeIV3FVyo;
-        List<gpML5OSRk1vRUYPKr0g> hands;
+        public delegate void HandClicked(object sender, EventArgs e);
+        public event GraphThermometer.HandClicked handClicked;
+        List<HandRecord> hands;
         bool needsRebuild;
-        internal ColorBar.ColorBar qGTIQyy2NI()
+        internal ColorBar.ColorBar GetColorBar()
         {
             return colorBar1;
         }
-        public QctUii8i8amExNegRH()
+        public GraphThermometer()
         {
             l38WGnb4e0E2whoIBbG.fK2AINborl8lRRHbYe2.RrkZeFfzUO1sD();
-            hands = new List<gpML5OSRk1vRUYPKr0g>();
+            hands = new List<HandRecord>();
             InitializeComponent();
-            hands = new List<gpML5OSRk1vRUYPKr0g>();
+            hands = new List<HandRecord>();
             colorBar1.BorderStyle = BorderStyle.None;
             colorBar1.Style = ColorBar.ColorBar.BarStyle.Normal;
             colorBar1.Visible = false;
         }
-        public void fxyIAYkI6o(string count)
+        public void SetPosition(string count)
         {
             lblCount.Text = count;
         }
-        internal List<Hu3at0Sx1v1munMhBI9> EADIElNGkw(int total)
+        internal List<CalleDor._5.Card> GetTopLoosingCards(int total)
         {
-            List<Hu3at0Sx1v1munMhBI9> handHits = new List<Hu3at0Sx1v1munMhBI9>();
+            List<CalleDor._5.Card> handHits = new List<CalleDor._5.Card>();
             for (int i = 0; i < hands.Count; i++)
             {
                 // The scan relies on losing categories coming first in the list. It stops at the
@@ -46,12 +46,12 @@ namespace Thermometers
                 // is never reported.
                 if (hands[i].BigBlindsWon >= 0)
                     break;
-                Hu3at0Sx1v1munMhBI9 qqe = new Hu3at0Sx1v1munMhBI9(hands[i].handTitle);
+                CalleDor._5.Card qqe = new CalleDor._5.Card(hands[i].handTitle);
                 // NetAmountWon is divided by 100 and rounded to two places, so -1234 becomes
                 // -12.34.
-                qqe.WinLoss = Math.Round((double)(hands[i].NetAmountWon / 100f), 2);
-                qqe.RealBB = hands[i].BB100;
-                qqe.BBperOneHundredHands = Math.Round(hands[i].BigBlindsWon, 1);
+                qqe.Amount = Math.Round((double)(hands[i].NetAmountWon / 100f), 2);
+                qqe.BB100 = hands[i].BB100;
+                qqe.TotalBBs = Math.Round(hands[i].BigBlindsWon, 1);
 
                 handHits.Add(qqe);
 
@@ -63,7 +63,7 @@ namespace Thermometers
             }
             return handHits;
         }
-        internal double PhJIyiBRiO()
+        internal double GetTotalLoosingAmount()
         {
             double dollarBuster = 0.0;
             for (int i = 0; i < hands.Count; i++)
@@ -76,7 +76,7 @@ namespace Thermometers
             }
             return dollarBuster;
         }
-        internal double mVEIKTi1Ru()
+        internal double GetTotalLoosingBB100()
         {
             double dollarBuster = 0.0;
             int count = 0;
@@ -92,7 +92,7 @@ namespace Thermometers
             return (double)dollarBuster * 100 / count;
         }
 
-        public void ASMI3oup8q(string count, List<gpML5OSRk1vRUYPKr0g> allHands)
+        public void Init(string count, List<HandRecord> allHands)
         {
             colorBar1.Value = 0;
             lblCount.Text = count;
@@ -183,8 +183,8 @@ namespace Thermometers
 
             // The list is replaced by the result of this call before drawing, and that result is
             // what later queries read.
-            hands = gpML5OSRk1vRUYPKr0g.SortHandsByBB100OrNetAmountWon(hands);
-            foreach (gpML5OSRk1vRUYPKr0g handItem in hands)
+            hands = HandRecord.SortHandsByBB100OrNetAmountWon(hands);
+            foreach (HandRecord handItem in hands)
             {
                 // The result is big blinds won per 100 units of BB100, for example 3 * 100 / 50 =
                 // 6. A zero BB100 yields 0 to avoid dividing by zero.
@@ -325,7 +325,7 @@ namespace Thermometers
         {
             base.OnClick(e);
             // The sender passed on is the clicked label, and its Tag holds the hand item.
-            KpeIV3FVyo(sender, e);
+            handClicked(sender, e);
         }
 
         private void pictureBox1_Click(object sender, EventArgs e)
@@ -348,7 +348,7 @@ namespace Thermometers
         /// <summary>
         /// This forces a full rebuild and repaint without changing the data.
         /// </summary>
-        internal void ODfIcfZ2te()
+        internal void SwitchBB100NetAmount()
         {
             needsRebuild = true;
             Refresh();
@@ -455,7 +455,7 @@ namespace Thermometers
             this.lblCount.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblCount.Click += new System.EventHandler(this.lblCount_Click);
             // 
-            // QctUii8i8amExNegRH
+            // GraphThermometer
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.panel1);
