@@ -15,7 +15,7 @@ namespace GradeReports
     internal partial class BreachReportPanel
     {
         internal static BreachReportPanel Instance;
-        internal static DataType2 qnTR6UEeri = new DataType2();
+        internal static DataType2 DateFilterDialog = new DataType2();
         internal static DataType ClassOptionsDialog = new DataType(true);
         internal static string[] Categories = UCStep3Advanced.positions;
         internal static List<string> TrustedDomains => UCStep3Advanced.StatsToShowOnTrial;

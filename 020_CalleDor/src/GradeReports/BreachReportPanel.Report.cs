@@ -351,7 +351,7 @@ namespace GradeReports
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void NavigateBack()
 		{
-			qnTR6UEeri.FillFilterFromDefault();
+			DateFilterDialog.FillFilterFromDefault();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -29,23 +29,23 @@ namespace GradeReports
             // DisplayResults replaces them with the values the dialog returned on OK.
             bool usePlayerName;
             bool resetAutoSelected = true;
-            DateTime from = qnTR6UEeri.dtFrom;
-            DateTime until = qnTR6UEeri.dtTo;
+            DateTime from = DateFilterDialog.dtFrom;
+            DateTime until = DateFilterDialog.dtTo;
             string userName;
             int userPosition = -1;
-            if (qnTR6UEeri.ShowDialog() == DialogResult.OK)
+            if (DateFilterDialog.ShowDialog() == DialogResult.OK)
             {
-                usePlayerName = qnTR6UEeri.IsSteakLevel;
-                from = qnTR6UEeri.dtFrom;
-                until = qnTR6UEeri.dtTo;
-                resetAutoSelected = qnTR6UEeri.ShowAll;
-                userName = qnTR6UEeri.GameType;
-                userPosition = qnTR6UEeri.LastHands;
+                usePlayerName = DateFilterDialog.IsSteakLevel;
+                from = DateFilterDialog.dtFrom;
+                until = DateFilterDialog.dtTo;
+                resetAutoSelected = DateFilterDialog.ShowAll;
+                userName = DateFilterDialog.GameType;
+                userPosition = DateFilterDialog.LastHands;
             }
             else
                 return;
 
-            bool fullStats = qnTR6UEeri.Is5Max;
+            bool fullStats = DateFilterDialog.Is5Max;
             bool heroPositionOnline = true;
             ProfileKey selectedKey = null;
             if (usePlayerName == false)
