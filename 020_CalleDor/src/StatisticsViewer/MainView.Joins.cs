@@ -19,9 +19,9 @@ namespace StatisticsViewer
         internal event EventHandler k3Iej2lxMu { add => SwitchChanged += value; remove => SwitchChanged -= value; }
     }
     class RadioOption : LBButton { }
-    class Y4piBBCUN9EGMvRIJOB : Step1CompleteAnalysisProgress
+    class AnalysisProgressForm : Step1CompleteAnalysisProgress
     {
-        public Y4piBBCUN9EGMvRIJOB(bool complete) : base(complete) { }
+        public AnalysisProgressForm(bool complete) : base(complete) { }
     }
     class StepTwoView : UCStep1_Step2 { }
     class StepThreeView : UCStep1_Step3 { }

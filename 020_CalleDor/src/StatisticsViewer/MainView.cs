@@ -76,7 +76,7 @@ namespace StatisticsViewer
         private bool summaryMode;
         private List<string> sessionNames;
         private string selectedSession;
-        private Y4piBBCUN9EGMvRIJOB progressForm;
+        private AnalysisProgressForm progressForm;
         /// <summary>
         /// These flags are static, so every instance shares them. They are loaded from settings in
         /// LoadUserSettings and changed by the settings dialog.
@@ -892,13 +892,13 @@ namespace StatisticsViewer
         {
             // Runs on the separate progress thread. progressForm is assigned there, and
             // ShowProgressMessage polls until it appears.
-            progressForm = new Y4piBBCUN9EGMvRIJOB((bool)obj);
+            progressForm = new AnalysisProgressForm((bool)obj);
             progressForm.ShowDialog();
         }
 
         private void bgw_Analysis_DoWork(object sender, DoWorkEventArgs e)
         {
-            progressForm = new Y4piBBCUN9EGMvRIJOB((bool)e.Argument);
+            progressForm = new AnalysisProgressForm((bool)e.Argument);
 
             progressForm.ShowDialog();
         }
