@@ -286,10 +286,10 @@ namespace Gauges
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UpdatePositions(bool autoScale)
 		{
-			// tEEv9jx0Kr picks which of the two value sets drives the whole display. The range
+			// IsPrimary picks which of the two value sets drives the whole display. The range
 			// panel uses the same flag, so both stay in step.
-			double value = Reading.tEEv9jx0Kr ? Reading.OptimalLow : Reading.AltOptimalLow;
-			double average = Reading.tEEv9jx0Kr ? Reading.OptimalHigh : Reading.AltOptimalHigh;
+			double value = Reading.IsPrimary ? Reading.OptimalLow : Reading.AltOptimalLow;
+			double average = Reading.IsPrimary ? Reading.OptimalHigh : Reading.AltOptimalHigh;
 
 			if (autoScale)
 			{
@@ -470,8 +470,8 @@ namespace Gauges
 			{
 				Graphics g = eventArgs.Graphics;
 
-				var firstRanges = Reading.tEEv9jx0Kr ? Reading.LowBands : Reading.AltLowBands;
-				var firstPercents = Reading.tEEv9jx0Kr ? Reading.LowBandScores : Reading.AltLowBandScores;
+				var firstRanges = Reading.IsPrimary ? Reading.LowBands : Reading.AltLowBands;
+				var firstPercents = Reading.IsPrimary ? Reading.LowBandScores : Reading.AltLowBandScores;
 				// Each band is drawn only when its ranges and percents have the expected count (3,
 				// 4, 4). Any other count skips that band silently.
 				if (firstRanges.Count == 3 && firstPercents.Count == 3)
@@ -480,16 +480,16 @@ namespace Gauges
 						DrawRange(firstRanges[i][0], firstRanges[i][1], firstPercents[i], g, 15, Color.Green);
 				}
 
-				var secondRanges = Reading.tEEv9jx0Kr ? Reading.MidBands : Reading.AltMidBands;
-				var secondPercents = Reading.tEEv9jx0Kr ? Reading.MidBandScores : Reading.AltMidBandScores;
+				var secondRanges = Reading.IsPrimary ? Reading.MidBands : Reading.AltMidBands;
+				var secondPercents = Reading.IsPrimary ? Reading.MidBandScores : Reading.AltMidBandScores;
 				if (secondRanges.Count == 4 && secondPercents.Count == 4)
 				{
 					for (int j = 0; j < 4; j++)
 						DrawRange(secondRanges[j][0], secondRanges[j][1], secondPercents[j], g, 20, Color.Blue);
 				}
 
-				var thirdRanges = Reading.tEEv9jx0Kr ? Reading.HighBands : Reading.AltHighBands;
-				var thirdPercents = Reading.tEEv9jx0Kr ? Reading.HighBandScores : Reading.AltHighBandScores;
+				var thirdRanges = Reading.IsPrimary ? Reading.HighBands : Reading.AltHighBands;
+				var thirdPercents = Reading.IsPrimary ? Reading.HighBandScores : Reading.AltHighBandScores;
 				if (thirdRanges.Count == 4 && thirdPercents.Count == 4)
 				{
 					for (int k = 0; k < 4; k++)

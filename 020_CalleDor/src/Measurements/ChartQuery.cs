@@ -29,7 +29,7 @@ namespace Measurements
             AltLowBandScores = new List<double>(), AltMidBandScores = new List<double>(), AltHighBandScores = new List<double>();
 
         // The obfuscated views' names for the same fields.
-        public bool tEEv9jx0Kr { get { return !IsAlternate; } set { IsAlternate = !value; } }
+        public bool IsPrimary { get { return !IsAlternate; } set { IsAlternate = !value; } }
 
         // ScoreBar.GradeBarControl's and PokerHandHistory.HandHistoryControl's names (their ScoreData): the records file's
         // first and second sets of optimal and warning bounds (as ConfigSection's Opt/Wrn 1 and 2), bands and state.

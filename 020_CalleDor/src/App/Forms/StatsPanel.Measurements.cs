@@ -287,7 +287,7 @@ namespace App.Forms
 				row.Weight = query.Value;
 				// A row is enabled when the reading is above the range top of the bound set chosen
 				// in UpdatePreviewState: OptimalHigh for the primary set, AltOptimalHigh for the other.
-				row.IsEnabled = (((query.tEEv9jx0Kr && query.Value > query.OptimalHigh) || (!query.tEEv9jx0Kr && query.Value > query.AltOptimalHigh)) ? true : false);
+				row.IsEnabled = (((query.IsPrimary && query.Value > query.OptimalHigh) || (!query.IsPrimary && query.Value > query.AltOptimalHigh)) ? true : false);
 				row.TitleValue = query.Title;
 				row.LinkValue = query.Link;
 				row.Key = query.Key;
@@ -302,7 +302,7 @@ namespace App.Forms
 		{
 			// The choice of primary is stored on the query, so ToStatRows later compares against
 			// the same set of bounds.
-			query.tEEv9jx0Kr = primary;
+			query.IsPrimary = primary;
 			double lowerBound = (primary ? query.RangeLow : query.AltRangeLow);
 			double upperBound = (primary ? query.RangeHigh : query.AltRangeHigh);
 			double rangeTop = (primary ? query.OptimalHigh : query.AltOptimalHigh);

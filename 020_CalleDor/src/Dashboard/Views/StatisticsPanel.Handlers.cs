@@ -329,7 +329,7 @@ namespace Dashboard.Views
                     x = mya;
                     for (int kq23 = 0; kq23 < bwv.Length; kq23++)
                     {
-                        var sStr = x9.tEEv9jx0Kr ? string.Concat(x9.OptimalHigh, StringTable.StringTable.G5uvKZJvJ(103730), x9.OptimalLow) : string.Concat(x9.AltOptimalHigh, StringTable.StringTable.G5uvKZJvJ(103720), x9.AltOptimalLow);
+                        var sStr = x9.IsPrimary ? string.Concat(x9.OptimalHigh, StringTable.StringTable.G5uvKZJvJ(103730), x9.OptimalLow) : string.Concat(x9.AltOptimalHigh, StringTable.StringTable.G5uvKZJvJ(103720), x9.AltOptimalLow);
                         string sStrTE;
                         switch (kq23)
                         {

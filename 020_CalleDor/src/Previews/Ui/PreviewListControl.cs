@@ -570,7 +570,7 @@ namespace Previews.Ui
                 statsList.Add(hashtable[str] as ChartQuery);
             foreach (ChartQuery statsProxy in statsList)
             {
-                statsProxy.tEEv9jx0Kr = true;
+                statsProxy.IsPrimary = true;
                 LevelGauge statsPreview = new LevelGauge(statsProxy);
                 // Only the name cell is filled at first. The columns filled afterwards depend on
                 // whether the name is excluded or the environment check passes.
