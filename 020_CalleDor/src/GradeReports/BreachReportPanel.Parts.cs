@@ -57,8 +57,8 @@ namespace GradeReports
             secondaryPanel.Click += OnPreviewPanelClicked;
         }
 
-        // Lists the previews of one seat top to bottom (UCStep3Advanced.AddAllStatPreviews).
-        void VTamvdRv9D(List<StatPreview> previews)
+        // Lists the previews of one seat top to bottom (as UCStep3Advanced.AddAllStatPreviews does).
+        void AddAllStatPreviews(List<StatPreview> previews)
         {
             itemsPanel.Controls.Clear();
             int y = 0;
@@ -67,14 +67,14 @@ namespace GradeReports
                 sp.RefreshLabels();
                 sp.Location = new Point(0, y);
                 sp.Width = itemsPanel.Width - 17;
-                sp.MouseClick += tPgmbmNnjV;
+                sp.MouseClick += OnPreviewMouseClick;
                 itemsPanel.Controls.Add(sp);
                 y += sp.Height - 1;
             }
         }
 
         // Selects a preview and shows its advice; unregistered previews cannot be selected.
-        void tPgmbmNnjV(object sender, MouseEventArgs e)
+        void OnPreviewMouseClick(object sender, MouseEventArgs e)
         {
             StatPreview sp = sender as StatPreview;
             if (sp.NotRegistered) return;
@@ -84,7 +84,7 @@ namespace GradeReports
         }
 
         // Sample-size accuracy, as UCStep3Advanced.CreateAccuracyChart reckons it.
-        void FommKydsNR(int h)
+        void ShowAccuracy(int h)
         {
             double a = h >= 300000 ? 100 : h >= 200000 ? 80 + 20 * (h - 100000) / 200000d : h >= 150000 ? 70 + 10 * (h - 50000) / 150000d
                 : h >= 100000 ? 60 + 10 * (h - 50000) / 100000d : h >= 50000 ? 50 + 10 * (h - 50000) / 50000d : 50 * h / 50000d;

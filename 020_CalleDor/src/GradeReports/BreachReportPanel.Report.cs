@@ -36,10 +36,10 @@ namespace GradeReports
 			if (groups.Count > index)
 			{
 				List<LeakRecord> group = groups[index];
-				VTamvdRv9D(group);
+				AddAllStatPreviews(group);
 				if (group.Count > 0)
 				{
-					tPgmbmNnjV(group[0], null);
+					OnPreviewMouseClick(group[0], null);
 				}
 				else
 				{

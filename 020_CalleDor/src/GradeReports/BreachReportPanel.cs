@@ -404,7 +404,7 @@ namespace GradeReports
                 // The mode combo box keeps the per-seat lists in its Tag so a later change of
                 // selection can show them.
                 this.modeComboBox.Tag = listarray;
-                VTamvdRv9D(listarray[0]);
+                AddAllStatPreviews(listarray[0]);
 
                 CalleDor._.UCStep3.instance?.FillSimpleData(listarray);
 
@@ -417,7 +417,7 @@ namespace GradeReports
                     incorrectCount = xml.Slot;
                     totalPoints = xml.Weight;
                 }
-                FommKydsNR(totalHands);
+                ShowAccuracy(totalHands);
                 correctCountLabel.Text = correctCount.ToString();
                 incorrectCountLabel.Text = incorrectCount.ToString();
                 thirdInfoLabel.Text = ((int)Math.Round(totalPoints)).ToString();
@@ -482,7 +482,7 @@ namespace GradeReports
                     Thread.CurrentThread.CurrentCulture = oldCulture;
                 }
 
-                if (listarray[0].Count > 0) tPgmbmNnjV(listarray[0][0], null); else ClearResults();
+                if (listarray[0].Count > 0) OnPreviewMouseClick(listarray[0][0], null); else ClearResults();
                 // The handler is detached while the selection is reset, so OnPeriodChanged does
                 // not run for this programmatic change.
                 modeComboBox.SelectedIndexChanged -= new EventHandler(OnPeriodChanged);
