@@ -24,7 +24,6 @@ namespace AllinTendencies
     internal static class AppLogger
     {
         internal static bool ShowBigBlinds => UCStep1New.ShowBB100;
-        internal static UCStep1New qWtWYiPxGD => UCStep1New.Instance;
     }
 }
 

@@ -236,7 +236,7 @@ namespace AllinTendencies
             // every chart is left empty after its snapshot is stored.
             for (var i = TimeFilter.Items.Count - 1; i >= 0 ; i--)
             {
-                AppLogger.qWtWYiPxGD.ReportCompleteAnalysisProgress(CalleDor._5.ConfigReader.GetLabelByNb(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240318)) + AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240330) + GetLocalizedOption(i) + AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240344));
+                CalleDor._5.UCStep1New.Instance.ReportCompleteAnalysisProgress(CalleDor._5.ConfigReader.GetLabelByNb(AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240318)) + AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240330) + GetLocalizedOption(i) + AcCAjrQJndeBKN4sOom.O5FonGHJrR1(240344));
 
                 ShowRow(true, profile, aggr, eliminateShortTags, overwriteCache, containsMain, startDate, endDate, positionNames[i]);
             }
@@ -373,7 +373,7 @@ namespace AllinTendencies
                     // Receives every snapshot gathered in the loop. If an exception is thrown
                     // earlier, neither this nor the logger call runs.
                     StatSnapshot.T6K1pTmKC7(registerList, cacheResults, overwriteCache, profile);
-                    AppLogger.qWtWYiPxGD.RefreshStepGrid(false, 4);
+                    CalleDor._5.UCStep1New.Instance.RefreshStepGrid(false, 4);
                 }
                 catch (Exception exception)
                 {

@@ -30,7 +30,7 @@ namespace PokerHandHistory
     /// </summary>
     internal class HandHistoryControl : UserControl
     {
-        internal static HandHistoryControl fywXbJYkBA;
+        internal static HandHistoryControl instance;
 
         private bool isLoading;
         private bool useHmFilters;
@@ -89,7 +89,7 @@ namespace PokerHandHistory
             summaryGrid.AlignCenter = true;
             // The static reference is assigned last, so it only ever points at a fully built
             // control.
-            fywXbJYkBA = this;
+            instance = this;
         }
 
         internal void zBG48HmZka()

@@ -568,7 +568,7 @@ namespace StatisticsViewer
                         ShowProgressMessage(StringResources.Rq5rrkZBEpY(270222));
                         Application.DoEvents();
 
-                        ShellLauncher.Mainf.instance.Ss6aWIoYZi(session, gameName, sixMax, rebuild, allGames, fromDate, toDate);
+                        ShellLauncher.Mainf.instance.RunAllSteps(session, gameName, sixMax, rebuild, allGames, fromDate, toDate);
 
                         Application.DoEvents();
 

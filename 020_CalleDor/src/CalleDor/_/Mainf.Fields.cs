@@ -129,9 +129,6 @@ namespace CalleDor._
 			=> RunAllSteps(st, gameType, is6Max, is5Max, showAll, from, to);
 		internal void ShowStep7Results(Stake st, string gameType, bool is6Max, bool is5Max, bool showAll, DateTime from, DateTime to)
 			=> RunAllSteps(st, gameType, is6Max, is5Max, showAll, from, to);
-		internal void Ss6aWIoYZi(Stake st, string gameType, bool is6Max, bool is5Max, bool showAll, DateTime from, DateTime to)
-			=> RunAllSteps(st, gameType, is6Max, is5Max, showAll, from, to);
-
 		private void RunStepsForCollection(bool isExCalled, Stake stake, ComboBox.ObjectCollection items, bool isLag, bool is6Max, bool applied,
 			string targetEqCount, bool applyPost, DateTime from, DateTime to)
 		{
