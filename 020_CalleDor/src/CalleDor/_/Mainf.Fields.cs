@@ -43,8 +43,8 @@ namespace CalleDor._
 		private DeployLX.Licensing.v4.LicenseValidationRequestInfo lvi => validationInfo;
 		private string startupState, startupTag, selectedDataType = "None", ACTarea, Hrstarea;
 		private bool showSplash, vreJIimWts, nQtJxwVnDn;
-		private int leftPanelHeight, titleIndex = 1, ZqvJt4qSxs, BvLJoomak8;
-		private object mamJjlED3I;
+		private int leftPanelHeight, titleIndex = 1, ZqvJt4qSxs, currentView;
+		private object filterDialogResult;
 		private Stake currentStake;
 		private string[] buttonTargets = new string[3];
 		private BackgroundWorker splashWorker = new BackgroundWorker();
@@ -52,7 +52,7 @@ namespace CalleDor._
 		private BackgroundWorker worker => mainWorker;
 		private SettingsForm settingsDialog;
 		private DateRangeDialog configDialog = new DateRangeDialog(true, false, false);
-		private SupportMailForm cRBJRIWS0l = new SupportMailForm();
+		private SupportMailForm supportMailForm = new SupportMailForm();
 		private Form nl3Jpgt2pN => new Ui.Dialogs.AboutDialog();
 		private ExportOptions.ExportOptionsDialog MainFormCmd => Tracking;
 		private Control Panel_Left_Buttons => contentPanel;

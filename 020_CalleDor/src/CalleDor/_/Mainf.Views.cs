@@ -114,13 +114,13 @@ namespace CalleDor._
 
         private void OnContactSupportClick(object sender, EventArgs e)
         {
-            if (cRBJRIWS0l.ShowDialog() == DialogResult.OK)
+            if (supportMailForm.ShowDialog() == DialogResult.OK)
             {
                 var p = new Process();
                 string mailFormat = Strings.Get(26088);
                 // These five values fill placeholders {0} to {4} of the format string. The last
                 // three append the text typed into the dialog.
-                object[] array = { Strings.Get(26190), Strings.Get(26244), Strings.Get(26316) + ((Control)cRBJRIWS0l.nz).Text, Strings.Get(26334) + ((Control)cRBJRIWS0l.FqAo2u7TM).Text, Strings.Get(26352) + ((Control)cRBJRIWS0l.KcBD2eVZn).Text };
+                object[] array = { Strings.Get(26190), Strings.Get(26244), Strings.Get(26316) + ((Control)supportMailForm.nameTextBox).Text, Strings.Get(26334) + ((Control)supportMailForm.mailTextBox).Text, Strings.Get(26352) + ((Control)supportMailForm.messageTextBox).Text };
                 string target = string.Format(mailFormat, array);
                 p.StartInfo.FileName = target;
 				// With shell execute, the formatted target is opened by whatever handler the shell
@@ -189,7 +189,7 @@ namespace CalleDor._
 				mainWorker.CancelAsync();
 
             // Views above 5 need F9XwIJnus to be true. Otherwise only a dialog is shown and the
-            // current view and BvLJoomak8 stay unchanged.
+            // shown panels and currentView stay unchanged.
             if (view > 5 && !Options.AppEnvironment.F9XwIJnus())
             {
                 nl3Jpgt2pN.ShowDialog();
@@ -198,7 +198,7 @@ namespace CalleDor._
             {
                 // Reselecting the current view does no relayout. Only views 5 and 9 reload their
                 // content.
-                if (view == BvLJoomak8)
+                if (view == currentView)
                 {
                     if (view == 5)
                     {
@@ -365,7 +365,7 @@ namespace CalleDor._
                     if (view == 9)
                     {
 						Application.DoEvents();
-                        mamJjlED3I = handHistoryPanel.ShowFilterDialog();
+                        filterDialogResult = handHistoryPanel.ShowFilterDialog();
                     }
                     step1Button.Visible = view == 1;
                     step3Button.Visible = view == 1;
@@ -373,7 +373,7 @@ namespace CalleDor._
                     Application.DoEvents();
                     // The current view is recorded only after the layout finishes. The same-view
                     // check at the top compares against it.
-                    BvLJoomak8 = view;
+                    currentView = view;
                     BringButtonsToFront();
                     AlignButtonsToBottom(view);
                 }

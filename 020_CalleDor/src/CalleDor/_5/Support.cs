@@ -90,14 +90,14 @@ namespace CalleDor._
     // Mail to support: the user's name, mail and message.
     internal class SupportMailForm : System.Windows.Forms.Form
     {
-        internal System.Windows.Forms.TextBox nz = new System.Windows.Forms.TextBox { Dock = System.Windows.Forms.DockStyle.Top };
-        internal System.Windows.Forms.TextBox FqAo2u7TM = new System.Windows.Forms.TextBox { Dock = System.Windows.Forms.DockStyle.Top };
-        internal System.Windows.Forms.TextBox KcBD2eVZn = new System.Windows.Forms.TextBox { Dock = System.Windows.Forms.DockStyle.Fill, Multiline = true };
+        internal System.Windows.Forms.TextBox nameTextBox = new System.Windows.Forms.TextBox { Dock = System.Windows.Forms.DockStyle.Top };
+        internal System.Windows.Forms.TextBox mailTextBox = new System.Windows.Forms.TextBox { Dock = System.Windows.Forms.DockStyle.Top };
+        internal System.Windows.Forms.TextBox messageTextBox = new System.Windows.Forms.TextBox { Dock = System.Windows.Forms.DockStyle.Fill, Multiline = true };
 
         public SupportMailForm()
         {
             System.Windows.Forms.Button ok = new System.Windows.Forms.Button { Text = "OK", DialogResult = System.Windows.Forms.DialogResult.OK, Dock = System.Windows.Forms.DockStyle.Bottom };
-            Controls.AddRange(new System.Windows.Forms.Control[] { KcBD2eVZn, FqAo2u7TM, nz, ok });
+            Controls.AddRange(new System.Windows.Forms.Control[] { messageTextBox, mailTextBox, nameTextBox, ok });
         }
     }
 }
