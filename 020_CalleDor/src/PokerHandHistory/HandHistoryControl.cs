@@ -107,7 +107,7 @@ namespace PokerHandHistory
         /// grids size to its content. Columns are created from the header text, so this should run
         /// once.
         /// </summary>
-        public void vBa4ibBbKr()
+        public void InitGrid()
         {
             string[] array1 = new string[] {"Bustout","Opponent","Balance","Total hands","Won $10+","Stack $10-19","Stack $20-49","Stack $50-99","Stack $100-199","Stack $200-499","Stack $500-1000","Stack $1000+","Won $1000+","Lost $10+","Stack $1000+","Stack $500-999","Stack $200-499","Stack $100-199","Stack $50-99","Stack $20-49","Stack $10-19","€100+","Game type","EV bb/100","Matchname","Calculated EV","Session id","Session code","First imported","Last imported","Date","Total hands" };
             foreach (string text in array1)
@@ -384,7 +384,7 @@ namespace PokerHandHistory
             // Replay uses only the game number, and relies on the row tag being an IHM2PlayerHand.
             CalleDor._5.LeakBusterControl.Instance.ReplayHand2(hand.GameNumber);
         }
-        internal void GEEXukQK5G()
+        internal void FillFilterFromDefault()
         {
             FilterDialog.Instance.Reload();
         }
