@@ -102,8 +102,7 @@ namespace CounterWidgets
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int GetCount()
         {
-            int value = count;
-            return value;
+            return count;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -133,8 +132,7 @@ namespace CounterWidgets
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool GetHighlighted()
         {
-            bool value = highlighted;
-            return value;
+            return highlighted;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

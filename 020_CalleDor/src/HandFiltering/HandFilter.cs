@@ -256,8 +256,7 @@ namespace HandFiltering
             public bool IsInRange(HoldemManager.Infrastructure.Interfaces.Services.Poker.IHM2PlayerHand hand)
             {
                 // Both ends are exclusive: a hand stamped exactly at Start or End is left out.
-                var flag = hand.HandTimestamp > Start && hand.HandTimestamp < End;
-                return flag;
+                return hand.HandTimestamp > Start && hand.HandTimestamp < End;
             }
         }
     }

@@ -101,13 +101,11 @@ namespace HandHistory {
 		}
 
 		private static bool IsLimpedPreflop(IHM2PlayerHand hand) {
-			var res = PlayerStats.PreflopFacingIndex(hand) == 0 && hand.PreflopActionsString.StartsWith(StringTable.StringTable.Get(385374));
-			return res;
+			return PlayerStats.PreflopFacingIndex(hand) == 0 && hand.PreflopActionsString.StartsWith(StringTable.StringTable.Get(385374));
 		}
 
 		private static bool IsPreflopFacingMatch(IHM2PlayerHand hand) {
-			var res = hand.PreflopActionFacingPlayer == PreflopActionFacingPlayerType.StackNotInHand && hand.PreflopActionsString.StartsWith(StringTable.StringTable.Get(385380));
-			return res;
+			return hand.PreflopActionFacingPlayer == PreflopActionFacingPlayerType.StackNotInHand && hand.PreflopActionsString.StartsWith(StringTable.StringTable.Get(385380));
 		}
 
 		private static bool IsFlatCallerPreflop(IHM2PlayerHand hand) {

@@ -182,8 +182,7 @@ namespace LeakReports2 {
             XmlAttribute valueAttribute = document.CreateAttribute(StringTable.StringTable.G5uvKZJvJ(71676));
             element.Attributes.Append(valueAttribute);
             valueAttribute.Value = value == null ? "" : value.ToString();
-            XmlElement result = element;
-            return result;
+            return element;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static XmlElement GetReportRoot(XmlDocument document, bool alternate, CalleDor._5.Stake stake, bool create) {
@@ -195,11 +194,9 @@ namespace LeakReports2 {
                     stakeElement = LeakXmlHelper.FindStakeElement(document, stake);
                 }
                 if (create) {
-                    XmlElement created = LeakXmlHelper.GetOrCreateChildElement(document, stakeElement, StringTable.StringTable.G5uvKZJvJ(71712), false);
-                    return created;
+                    return LeakXmlHelper.GetOrCreateChildElement(document, stakeElement, StringTable.StringTable.G5uvKZJvJ(71712), false);
                 } else {
-                    XmlElement existing = (XmlElement)stakeElement.GetElementsByTagName(StringTable.StringTable.G5uvKZJvJ(71726))[0];
-                    return existing;
+                    return (XmlElement)stakeElement.GetElementsByTagName(StringTable.StringTable.G5uvKZJvJ(71726))[0];
                 }
             } catch (Exception) {
                 return null;
@@ -223,8 +220,7 @@ namespace LeakReports2 {
                 } catch {
                 }
             }
-            XmlElement result = latest;
-            return result;
+            return latest;
         }
     }
 }

@@ -25,8 +25,7 @@ namespace Leaks
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal string Name()
 		{
-			string result = (this.name == null) ? null : this.name.Trim();
-			return result;
+			return (this.name == null) ? null : this.name.Trim();
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void SetName(string value)
@@ -36,8 +35,7 @@ namespace Leaks
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal double AdjustedAmount()
 		{
-			double result = this.ApplyMultiplier(this.baseAmount);
-			return result;
+			return this.ApplyMultiplier(this.baseAmount);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal double ApplyMultiplier(double amount)

@@ -139,8 +139,7 @@ namespace OddsPanels
 			SizeF sizeF = graphics.MeasureString(text, panel.Font);
 			// Widths never go below 200 px. Wider text is truncated to an int, e.g. 231.7 becomes
 			// 231.
-			int result = ((sizeF.Width < (float)minWidth) ? minWidth : ((int)sizeF.Width));
-			return result;
+			return ((sizeF.Width < (float)minWidth) ? minWidth : ((int)sizeF.Width));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -154,8 +153,7 @@ namespace OddsPanels
 				bool flag = control is PanelEx && control.Name.Equals(name);
 				if (flag)
 				{
-					PanelEx result = control as PanelEx;
-					return result;
+					return control as PanelEx;
 				}
 			}
 			return null;

@@ -16,195 +16,163 @@ namespace PokerHandRules
 		    {
 		   // The application value sits between two looked-up strings; the order of the three
 		   // parts sets the caption text.
-		   string caption = StringTable.StringTable.GetString(209416) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(209436);
-		   return caption;
+		   return StringTable.StringTable.GetString(209416) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(209436);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant02()
 		    {
-		   string caption = StringTable.StringTable.GetString(210124) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(210144);
-		   return caption;
+		   return StringTable.StringTable.GetString(210124) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(210144);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant03()
 		    {
-		   string caption = StringTable.StringTable.GetString(210838) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(210858);
-		   // Copying caption into result does not change the returned value, which is the same as
-		   // in the variants that return caption directly.
-		   string result = caption;
-		   return result;
+		   return StringTable.StringTable.GetString(210838) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(210858);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant04()
 		    {
-		   string caption = StringTable.StringTable.GetString(212838) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(212860);
-		   string result = caption;
-		   return result;
+		   return StringTable.StringTable.GetString(212838) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(212860);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant05()
 		    {
-		   string caption = StringTable.StringTable.GetString(215538) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(215560);
-		   string result = caption;
-		   return result;
+		   return StringTable.StringTable.GetString(215538) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(215560);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant06()
 		    {
-		   string caption = StringTable.StringTable.GetString(216480) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(216500);
-		   return caption;
+		   return StringTable.StringTable.GetString(216480) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(216500);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant07()
 		    {
-		   string caption = StringTable.StringTable.GetString(216988) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(217008);
-		   return caption;
+		   return StringTable.StringTable.GetString(216988) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(217008);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant08()
 		    {
-		   string caption = StringTable.StringTable.GetString(218892) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(218912);
-		   return caption;
+		   return StringTable.StringTable.GetString(218892) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(218912);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant09()
 		    {
-		   string caption = StringTable.StringTable.GetString(220796) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(220816);
-		   return caption;
+		   return StringTable.StringTable.GetString(220796) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(220816);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant10()
 		    {
-		   string caption = StringTable.StringTable.GetString(221166) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(221186);
-		   return caption;
+		   return StringTable.StringTable.GetString(221166) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(221186);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant11()
 		    {
-		   string caption = StringTable.StringTable.GetString(221370) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(221390);
-		   return caption;
+		   return StringTable.StringTable.GetString(221370) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(221390);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant12()
 		    {
-		   string caption = StringTable.StringTable.GetString(223378) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(223398);
-		   return caption;
+		   return StringTable.StringTable.GetString(223378) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(223398);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant13()
 		    {
-		   string caption = StringTable.StringTable.GetString(223920) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(223940);
-		   return caption;
+		   return StringTable.StringTable.GetString(223920) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(223940);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant14()
 		    {
-		   string caption = StringTable.StringTable.GetString(224492) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(224512);
-		   return caption;
+		   return StringTable.StringTable.GetString(224492) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(224512);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant15()
 		    {
-		   string caption = StringTable.StringTable.GetString(225020) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(225040);
-		   return caption;
+		   return StringTable.StringTable.GetString(225020) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(225040);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant16()
 		    {
-		   string caption = StringTable.StringTable.GetString(225436) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(225456);
-		   return caption;
+		   return StringTable.StringTable.GetString(225436) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(225456);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant17()
 		    {
-		   string caption = StringTable.StringTable.GetString(225664) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(225684);
-		   return caption;
+		   return StringTable.StringTable.GetString(225664) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(225684);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant18()
 		    {
-		   string caption = StringTable.StringTable.GetString(226524) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(226544);
-		   return caption;
+		   return StringTable.StringTable.GetString(226524) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(226544);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant19()
 		    {
-		   string caption = StringTable.StringTable.GetString(227008) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(227056);
-		   return caption;
+		   return StringTable.StringTable.GetString(227008) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(227056);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant20()
 		    {
-		   string caption = StringTable.StringTable.GetString(227778) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(227826);
-		   return caption;
+		   return StringTable.StringTable.GetString(227778) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(227826);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant21()
 		    {
-		   string caption = StringTable.StringTable.GetString(228516) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(228564);
-		   return caption;
+		   return StringTable.StringTable.GetString(228516) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(228564);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant22()
 		    {
-		   string caption = StringTable.StringTable.GetString(229206) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(229254);
-		   return caption;
+		   return StringTable.StringTable.GetString(229206) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(229254);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant23()
 		    {
-		   string caption = StringTable.StringTable.GetString(229654) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(229702);
-		   return caption;
+		   return StringTable.StringTable.GetString(229654) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(229702);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant24()
 		    {
-		   string caption = StringTable.StringTable.GetString(230204) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(230252);
-		   return caption;
+		   return StringTable.StringTable.GetString(230204) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(230252);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant25()
 		    {
-		   string caption = StringTable.StringTable.GetString(230718) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(230766);
-		   return caption;
+		   return StringTable.StringTable.GetString(230718) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(230766);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant26()
 		    {
-		   string caption = StringTable.StringTable.GetString(231166) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(231214);
-		   return caption;
+		   return StringTable.StringTable.GetString(231166) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(231214);
 		    }
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		    public static string BuildCaptionVariant27()
 		    {
-		   string caption = StringTable.StringTable.GetString(231614) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(231662);
-		   return caption;
+		   return StringTable.StringTable.GetString(231614) + Options.AppEnvironment.GetEnvironmentText() + StringTable.StringTable.GetString(231662);
 		    }
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int MaxFlopCardRank(IHM2PlayerHand hand)

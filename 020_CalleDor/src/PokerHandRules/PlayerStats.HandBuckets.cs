@@ -293,38 +293,32 @@ namespace PokerHandRules
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LookupText01()
         {
-            string text = StringTable.StringTable.GetString(190756);
-            return text;
+            return StringTable.StringTable.GetString(190756);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LookupText02()
         {
-            string text = StringTable.StringTable.GetString(191146);
-            return text;
+            return StringTable.StringTable.GetString(191146);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LookupText03()
         {
-            string text = StringTable.StringTable.GetString(191906);
-            return text;
+            return StringTable.StringTable.GetString(191906);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LookupText04()
         {
-            string text = StringTable.StringTable.GetString(192866);
-            return text;
+            return StringTable.StringTable.GetString(192866);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LookupText05()
         {
-            string text = StringTable.StringTable.GetString(193838);
-            return text;
+            return StringTable.StringTable.GetString(193838);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LookupText06()
         {
-            string text = StringTable.StringTable.GetString(194120);
-            return text;
+            return StringTable.StringTable.GetString(194120);
         }
         /// <summary>
         /// The text is a prefix entry, then the current environment value, then a suffix entry,
@@ -336,126 +330,106 @@ namespace PokerHandRules
         {
             // The prefix and suffix ids are read separately, so both entries must exist for the
             // composed text to be complete.
-            string text = StringTable.StringTable.GetString(194592) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(194612);
-            return text;
+            return StringTable.StringTable.GetString(194592) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(194612);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LookupText08()
         {
-            string text = StringTable.StringTable.GetString(195024);
-            return text;
+            return StringTable.StringTable.GetString(195024);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LookupComposedText09()
         {
-            string text = StringTable.StringTable.GetString(195484) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(195504);
-            return text;
+            return StringTable.StringTable.GetString(195484) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(195504);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LookupComposedText10()
         {
-            string text = StringTable.StringTable.GetString(195922) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(195942);
-            return text;
+            return StringTable.StringTable.GetString(195922) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(195942);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LookupComposedText11()
         {
-            string text = StringTable.StringTable.GetString(196364) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(196384);
-            return text;
+            return StringTable.StringTable.GetString(196364) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(196384);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LookupComposedText12()
         {
-            string text = StringTable.StringTable.GetString(196944) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(196964);
-            return text;
+            return StringTable.StringTable.GetString(196944) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(196964);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LookupComposedText13()
         {
-            string text = StringTable.StringTable.GetString(197524) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(197544);
-            return text;
+            return StringTable.StringTable.GetString(197524) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(197544);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LookupComposedText14()
         {
-            string text = StringTable.StringTable.GetString(198326) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(198346);
-            return text;
+            return StringTable.StringTable.GetString(198326) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(198346);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LookupComposedText15()
         {
-            string text = StringTable.StringTable.GetString(199098) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(199118);
-            return text;
+            return StringTable.StringTable.GetString(199098) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(199118);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LookupComposedText16()
         {
-            string text = StringTable.StringTable.GetString(199790) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(199810);
-            return text;
+            return StringTable.StringTable.GetString(199790) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(199810);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LookupComposedText17()
         {
             // This pair of ids is 18 apart, while the other composed pairs are 20 apart. Each id
             // stands on its own, so none is derived from another.
-            string text = StringTable.StringTable.GetString(200252) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(200270);
-            return text;
+            return StringTable.StringTable.GetString(200252) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(200270);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LookupComposedText18()
         {
-            string text = StringTable.StringTable.GetString(200758) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(200778);
-            return text;
+            return StringTable.StringTable.GetString(200758) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(200778);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LookupComposedText19()
         {
-            string text = StringTable.StringTable.GetString(201428) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(201448);
-            return text;
+            return StringTable.StringTable.GetString(201428) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(201448);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LookupComposedText20()
         {
-            string text = StringTable.StringTable.GetString(202508) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(202528);
-            return text;
+            return StringTable.StringTable.GetString(202508) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(202528);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LookupComposedText21()
         {
-            string text = StringTable.StringTable.GetString(202822) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(202842);
-            return text;
+            return StringTable.StringTable.GetString(202822) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(202842);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LookupText22()
         {
             // Unlike its neighbours, this one has no environment value and returns the stored
             // entry alone.
-            string text = StringTable.StringTable.GetString(203026);
-            return text;
+            return StringTable.StringTable.GetString(203026);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LookupComposedText23()
         {
-            string text = StringTable.StringTable.GetString(203956) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(203976);
-            return text;
+            return StringTable.StringTable.GetString(203956) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(203976);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LookupComposedText24()
         {
-            string text = StringTable.StringTable.GetString(205974) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(205994);
-            return text;
+            return StringTable.StringTable.GetString(205974) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(205994);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LookupComposedText25()
         {
-            string text = StringTable.StringTable.GetString(208064) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(208084);
-            return text;
+            return StringTable.StringTable.GetString(208064) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(208084);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LookupComposedText26()
         {
-            string text = StringTable.StringTable.GetString(208708) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(208728);
-            return text;
+            return StringTable.StringTable.GetString(208708) + Options.AppEnvironment.GetEnvironmentValue() + StringTable.StringTable.GetString(208728);
         }
     }
 }

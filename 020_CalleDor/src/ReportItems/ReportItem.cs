@@ -16,13 +16,11 @@ namespace ReportItems {
         internal bool IsSelected;
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal string Title() {
-            string text = Localization.Localizer.Translate(TitleValue);
-            return text;
+            return Localization.Localizer.Translate(TitleValue);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal string Link() {
-            string text = Localization.Localizer.Translate(LinkValue);
-            return text;
+            return Localization.Localizer.Translate(LinkValue);
         }
         public ReportItem() {
             // Ratio starts as NaN, so callers can tell an unset ratio from zero; test it with

@@ -328,66 +328,53 @@ namespace App.Forms
 			int num = OnlyShowLimit ? 152 : 160;
 			if (score <= (double)num)
 			{
-				Image image = Resources.BitmapResource082();
-				return image;
+				return Resources.BitmapResource082();
 			}
 			if (score < (double)(num + 10))
 			{
-				Image image = Resources.BitmapResource079();
-				return image;
+				return Resources.BitmapResource079();
 			}
 			if (score < (double)(num + 20))
 			{
-				Image image = Resources.BitmapResource081();
-				return image;
+				return Resources.BitmapResource081();
 			}
 			if (score < (double)(num + 30))
 			{
-				Image image = Resources.BitmapResource080();
-				return image;
+				return Resources.BitmapResource080();
 			}
 			if (score < (double)(num + 40))
 			{
-				Image image = Resources.BitmapResource076();
-				return image;
+				return Resources.BitmapResource076();
 			}
 			if (score < (double)(num + 50))
 			{
-				Image image = Resources.BitmapResource078();
-				return image;
+				return Resources.BitmapResource078();
 			}
 			if (score < (double)(num + 60))
 			{
-				Image image = Resources.BitmapResource077();
-				return image;
+				return Resources.BitmapResource077();
 			}
 			if (score < (double)(num + 70))
 			{
-				Image image = Resources.BitmapResource073();
-				return image;
+				return Resources.BitmapResource073();
 			}
 			if (score < (double)(num + 80))
 			{
-				Image image = Resources.BitmapResource075();
-				return image;
+				return Resources.BitmapResource075();
 			}
 			if (score < (double)(num + 90))
 			{
-				Image image = Resources.BitmapResource074();
-				return image;
+				return Resources.BitmapResource074();
 			}
 			if (score < (double)(num + 100))
 			{
-				Image image = Resources.BitmapResource070();
-				return image;
+				return Resources.BitmapResource070();
 			}
 			if (score < (double)(num + 110))
 			{
-				Image image = Resources.BitmapResource072();
-				return image;
+				return Resources.BitmapResource072();
 			}
-			Image image2 = Resources.BitmapResource071();
-			return image2;
+			return Resources.BitmapResource071();
 		}
 
 		/// <summary>

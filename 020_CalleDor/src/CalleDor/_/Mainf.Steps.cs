@@ -142,8 +142,7 @@ namespace CalleDor._
 
         internal string GetStepName(int n)
         {
-            string s = (this.modeComboBox.Items[n]).ToString();
-            return s;
+            return (this.modeComboBox.Items[n]).ToString();
         }
 
         private void OnStepButtonClick(Object sender, EventArgs e)

@@ -108,8 +108,7 @@ namespace CalleDor._
         internal static string FormatStepName(int stepIndex)
         {
             // Step index 3 gives prefix + "3" + suffix.
-            var name = Strings.Get(25908) + stepIndex + Strings.Get(25998);
-            return name;
+            return Strings.Get(25908) + stepIndex + Strings.Get(25998);
         }
 
         private void OnContactSupportClick(object sender, EventArgs e)

@@ -38,8 +38,7 @@ namespace CalleDor._5
             {
                 // Passing false ignores the user's regional overrides. A new instance is returned
                 // on every get, so callers can change it without affecting others.
-                var tmp = new CultureInfo("EN-us", false) { DateTimeFormat = new DateTimeFormatInfo() };
-                return tmp;
+                return new CultureInfo("EN-us", false) { DateTimeFormat = new DateTimeFormatInfo() };
             }
         }
 

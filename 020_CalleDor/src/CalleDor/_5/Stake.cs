@@ -117,8 +117,7 @@ namespace CalleDor._5
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                string str = this.name;
-                return str;
+                return this.name;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set

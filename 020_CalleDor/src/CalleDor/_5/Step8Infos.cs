@@ -235,8 +235,7 @@ namespace CalleDor._5
 					return StepInfo.CheckIfElementExistsOrCreate(xd, e, "Step8", false);
 				else
 				{
-					XmlElement element = (XmlElement)e.GetElementsByTagName("Step8")[0];
-					return element;
+					return (XmlElement)e.GetElementsByTagName("Step8")[0];
 				}
 			}
 			catch (Exception ex)

@@ -459,8 +459,7 @@ namespace Dashboard.Views
                 {
                     score = 1;
                 }
-                float result = score;
-                return result;
+                return score;
             }
             catch (Exception)
             {

@@ -267,8 +267,7 @@ namespace Dashboard.Views
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal ExportOptionsDialog GetOptions()
 		{
-			ExportOptionsDialog result = StatisticsPanel.Options;
-			return result;
+			return StatisticsPanel.Options;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ToggleExpanded(object sender, EventArgs e)

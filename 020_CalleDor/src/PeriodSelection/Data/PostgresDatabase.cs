@@ -63,8 +63,7 @@ namespace PeriodSelection.Data
 			catch (Exception)
 			{
 			}
-			DataSet result = dataSet;
-			return result;
+			return dataSet;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -131,9 +130,7 @@ namespace PeriodSelection.Data
 			PostgresDatabase.CurrentCommand.CommandTimeout = 0;
 			// Stored so that CancelAndReset can reach this running query from elsewhere.
 			PostgresDatabase.LastCommand = PostgresDatabase.CurrentCommand;
-			NpgsqlDataReader npgsqlDataReader = PostgresDatabase.CurrentCommand.ExecuteReader();
-			NpgsqlDataReader result = npgsqlDataReader;
-			return result;
+			return PostgresDatabase.CurrentCommand.ExecuteReader();
 		}
 	}
 }
