@@ -43,7 +43,7 @@ namespace CalleDor._
 		private DeployLX.Licensing.v4.LicenseValidationRequestInfo lvi => validationInfo;
 		private string startupState, startupTag, selectedDataType = "None", ACTarea, Hrstarea;
 		private bool showSplash, vreJIimWts, nQtJxwVnDn;
-		private int leftPanelHeight, titleIndex = 1, ZqvJt4qSxs, currentView;
+		private int leftPanelHeight, titleIndex = 1, lastModeIndex, currentView;
 		private object filterDialogResult;
 		private Stake currentStake;
 		private string[] buttonTargets = new string[3];

@@ -76,9 +76,9 @@ namespace CalleDor._
                 // The handler is detached while the selection is reverted. Otherwise setting
                 // SelectedIndex would re-enter this method and show the dialog again.
                 modeComboBox.SelectedIndexChanged -= OnStepSelectionChanged;
-                // ZqvJt4qSxs holds the last accepted index, which is restored here and updated in
+                // lastModeIndex holds the last accepted index, which is restored here and updated in
                 // the else branch.
-                modeComboBox.SelectedIndex = ZqvJt4qSxs;
+                modeComboBox.SelectedIndex = lastModeIndex;
                 modeComboBox.SelectedIndexChanged += OnStepSelectionChanged;
                 var dialog = new Ui.Dialogs.AboutDialog();
                 dialog.ShowDialog();
@@ -86,7 +86,7 @@ namespace CalleDor._
             else
             {
                 ((Control)handsGrid).Refresh();
-                ZqvJt4qSxs = modeComboBox.SelectedIndex;
+                lastModeIndex = modeComboBox.SelectedIndex;
                 if (modeComboBox.SelectedIndex != 0)
                 {
                     handsGrid.Show();
