@@ -92,7 +92,7 @@ namespace PokerHandHistory
             instance = this;
         }
 
-        internal void zBG48HmZka()
+        internal void RefreshLanguage()
         {
             infoLabel.Text = Localizer.Translate("Touse Leakbuster 2, backup your database.");
             dateColumn.HeaderText = Localizer.Translate("Date");
@@ -132,7 +132,7 @@ namespace PokerHandHistory
         /// the dialog's filter and date choices before loading, because the load reads them from
         /// fields.
         /// </summary>
-        public bool tGn4ziN2MJ()
+        public bool FillData()
         {
             FilterDialog dt = new FilterDialog();
             if (dt.ShowDialog() == DialogResult.OK)
@@ -150,7 +150,7 @@ namespace PokerHandHistory
                 useDateRange = dt.Is5Max;
                 dateFrom = dt.dtFrom1;
                 dateTo = dt.dtTo1;
-                xcaXrsh8LW(dt.NBOpponents);
+                FillOpponents(dt.NBOpponents);
                 this.Cursor = Cursors.Default;
                 isLoading = false;
                 return true;
@@ -182,7 +182,7 @@ namespace PokerHandHistory
         /// <summary>
         /// Rebuilds the summary grid for filter id, using the stored filter mode and date range.
         /// </summary>
-        public void xcaXrsh8LW(int id)
+        public void FillOpponents(int id)
         {
             ShellLauncher.Logger.Log("Starting _xLoadBustoutStats with id: " + id.ToString() + " and use hm3 filters: " + useHmFilters.ToString());
 
