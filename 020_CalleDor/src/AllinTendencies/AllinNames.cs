@@ -15,9 +15,9 @@ namespace AllinTendencies
 
     internal class StatSnapshot : Step4Infos
     {
-        internal List<ThermalResultsChart.ResultBarItem> Rk21dRkeoi { set { Cards = value.Cast<Card>().ToList(); } }
-        internal List<RangeItem> MpS10jsePJ { set { SimpleLeaks = value.Cast<Step1SimpleViewLeak>().ToList(); } }
-        internal static void T6K1pTmKC7(List<StatSnapshot> infos, List<object[]> advice, bool is6Max, Stake stake) => SaveStep4Infos(infos.Cast<Step4Infos>().ToList(), advice, is6Max, stake);
+        internal List<ThermalResultsChart.ResultBarItem> TopHands { set { Cards = value.Cast<Card>().ToList(); } }
+        internal List<RangeItem> RangeItems { set { SimpleLeaks = value.Cast<Step1SimpleViewLeak>().ToList(); } }
+        internal static void SaveSnapshots(List<StatSnapshot> infos, List<object[]> advice, bool is6Max, Stake stake) => SaveStep4Infos(infos.Cast<Step4Infos>().ToList(), advice, is6Max, stake);
     }
 
     internal static class ControlCheck { internal static bool CanPaint(IComponent c) => UCIDE.IsInRuntimeMode(c); }

@@ -309,8 +309,8 @@ namespace AllinTendencies
 
                         r.Position = position;
                         r.Scenario = categoryNames[i];
-                        r.Rk21dRkeoi = myAllinHands[i].GetTopHands(5);
-                        r.MpS10jsePJ = filteredallhands;
+                        r.TopHands = myAllinHands[i].GetTopHands(5);
+                        r.RangeItems = filteredallhands;
 
                         registerList.Add(r);
 
@@ -372,7 +372,7 @@ namespace AllinTendencies
 
                     // Receives every snapshot gathered in the loop. If an exception is thrown
                     // earlier, neither this nor the logger call runs.
-                    StatSnapshot.T6K1pTmKC7(registerList, cacheResults, overwriteCache, profile);
+                    StatSnapshot.SaveSnapshots(registerList, cacheResults, overwriteCache, profile);
                     CalleDor._5.UCStep1New.Instance.RefreshStepGrid(false, 4);
                 }
                 catch (Exception exception)
