@@ -57,7 +57,6 @@ namespace Options
         internal static string PlayerIdList() => GlobalClass.CurrentPlayerID;
         internal static string GetDatabaseName() => DatabaseName;
         internal static string GetSchemaName() => SchemaName;
-        internal static string acc() => LeakBusterModule.PokerManager.CurrentPlayer.PlayerName;
         internal static string GetEnvironmentText() => DatabaseName;
         internal static string GetEnvironmentValue() => DatabaseName;
         internal static string CurrentDateText() => DateTime.Now.ToShortDateString();

@@ -316,9 +316,9 @@ namespace RowMergeTool
                 while ((s = ts.ReadLine()) != null)
                 {
                     // Keep every line without "Name", and any line containing "Name" directly
-                    // followed by acc(). Other lines are dropped, and the current rows are written
+                    // followed by the current player name. Other lines are dropped, and the current rows are written
                     // in their place.
-                    if (!s.Contains(@"Name") || s.Contains(@"Name" + AppEnvironment.acc()))
+                    if (!s.Contains(@"Name") || s.Contains(@"Name" + CalleDor._5.LeakBusterModule.PokerManager.CurrentPlayer.PlayerName))
                         mgowe.Add(s);
                 }
                 ts.Close();
@@ -340,9 +340,9 @@ namespace RowMergeTool
             string stLine = "";
             for (int i = 0; i < selectGV.RowCount; i++)
             {
-                // Each row starts with "Name" plus acc() with colons removed. Its cells follow,
+                // Each row starts with "Name" plus the current player name with colons removed. Its cells follow,
                 // and a null cell becomes an empty field.
-                stLine = @"Name" + AppEnvironment.acc().Replace(@":", @"") + @",";
+                stLine = @"Name" + CalleDor._5.LeakBusterModule.PokerManager.CurrentPlayer.PlayerName.Replace(@":", @"") + @",";
                 for (int j = 0; j < selectGV.ColumnCount; j++)
                 {
                     if (selectGV.Rows[i].Cells[j].Value != null)
@@ -355,7 +355,7 @@ namespace RowMergeTool
 
             for (int i = 0; i < unSelectGV.RowCount; i++)
             {
-                stLine = @"Name" + AppEnvironment.acc().Replace(@":", @"") + @",";
+                stLine = @"Name" + CalleDor._5.LeakBusterModule.PokerManager.CurrentPlayer.PlayerName.Replace(@":", @"") + @",";
                 for (int j = 0; j < unSelectGV.ColumnCount; j++)
                 {
                     if (unSelectGV.Rows[i].Cells[j].Value != null)
