@@ -29,6 +29,7 @@ namespace Measurements
             AltLowBandScores = new List<double>(), AltMidBandScores = new List<double>(), AltHighBandScores = new List<double>();
 
         // The obfuscated views' names for the same fields.
+        public string rTvvT7fyqk { get { return Key; } set { Key = value; } }
         public bool IsPrimary { get { return !IsAlternate; } set { IsAlternate = !value; } }
 
         // ScoreBar.GradeBarControl's and PokerHandHistory.HandHistoryControl's names (their ScoreData): the records file's

@@ -578,7 +578,7 @@ namespace Previews.Ui
         {
           statsProxy.Key
         });
-                if (StatsPanel.ExcludedNames.Contains(statsProxy.Key) || AppEnvironment.F9XwIJnus())
+                if (StatsPanel.ExcludedNames.Contains(statsProxy.rTvvT7fyqk) || AppEnvironment.F9XwIJnus())
                 {
                     gridPreviews.Rows[index].Cells[2].Value = statsProxy.OptimalLow + " - " + statsProxy.OptimalHigh;
                     gridPreviews.Rows[index].Cells[3].Value = gridPreviews.Rows[index].Cells[5].Value = new Bitmap(1, 1);
