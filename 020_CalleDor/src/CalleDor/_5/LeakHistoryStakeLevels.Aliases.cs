@@ -1,6 +1,0 @@
-namespace CalleDor._5
-{
-    partial class LeakHistoryStakeLevels
-    {
-    }
-}

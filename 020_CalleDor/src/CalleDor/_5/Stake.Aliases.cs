@@ -1,9 +1,0 @@
-using System;
-using System.Collections.Generic;
-
-namespace CalleDor._5
-{
-    internal partial class Stake
-    {
-    }
-}

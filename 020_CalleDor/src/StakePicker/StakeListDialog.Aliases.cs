@@ -1,6 +1,0 @@
-namespace StakePicker
-{
-    internal partial class StakeListDialog
-    {
-    }
-}
