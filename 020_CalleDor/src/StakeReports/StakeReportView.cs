@@ -63,7 +63,7 @@ namespace StakeReports
             this.pagedResultsView = new ResultsViews.PagedResultsView();
             this.stakeInfoPanel = new StakeInfo.StakeInfoPanel();
             this.oddsPanel = new OddsPanels.StakeOddsPanel();
-            this.statsTablePanel = new StakeReports.spMoYev5J6lHntymaml();
+            this.statsTablePanel = new CalleDor._5.Step_1.UCStep1_Step6();
             this.quotePanel = new QuoteDisplay.QuotePanel();
             this.resultsPanel = new StakeReports.ResultsPanelBase();
             this.tickerPanel = new StatsTicker.StatsTickerControl();
@@ -760,7 +760,7 @@ namespace StakeReports
         private QuoteDisplay.QuotePanel quotePanel;
         private StakeReports.ResultsPanelBase resultsPanel;
         private OddsPanels.StakeOddsPanel oddsPanel;
-        private StakeReports.spMoYev5J6lHntymaml statsTablePanel;
+        private CalleDor._5.Step_1.UCStep1_Step6 statsTablePanel;
         private DevComponents.DotNetBar.Controls.GroupPanel graphGroupPanel;
         private System.Windows.Forms.Splitter mainSplitter;
         private System.Windows.Forms.SplitContainer contentSplitContainer;
