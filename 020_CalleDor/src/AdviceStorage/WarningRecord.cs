@@ -10,9 +10,4 @@ namespace AdviceStorage
         internal int Priority { get { return SampleSize; } set { SampleSize = value; } }
         internal static void SaveRecord(WarningRecord record, List<object[]> advices, bool is6Max, Stake stake) => SaveStep6Infos(record, advices, is6Max, stake);
     }
-
-    internal class mnsieco3V2WZnlFAqs : WarningRecord
-    {
-        internal mnsieco3V2WZnlFAqs(int filterNo, double totalAmount, double totalBB100) : base(filterNo, totalAmount, totalBB100) { }
-    }
 }

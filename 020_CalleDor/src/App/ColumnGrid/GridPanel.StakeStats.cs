@@ -276,9 +276,9 @@ namespace App.ColumnGrid
                 }
                 if (worksheet > 0)
                 {
-                    AdviceStorage.mnsieco3V2WZnlFAqs excelExport = new mnsieco3V2WZnlFAqs(worksheet, totalScore, averageWinLoss);
+                    AdviceStorage.WarningRecord excelExport = new WarningRecord(worksheet, totalScore, averageWinLoss);
                     excelExport.Priority = totalHand;
-                    mnsieco3V2WZnlFAqs.SaveRecord(excelExport, array2, showAllMts, s);
+                    WarningRecord.SaveRecord(excelExport, array2, showAllMts, s);
                     UCStep1New.Instance.RefreshStepGrid(false, 6);
                 }
             }
