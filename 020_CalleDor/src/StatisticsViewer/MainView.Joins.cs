@@ -10,14 +10,8 @@ using CalleDor._5Limit;
 // MainView's (obfuscated) names for the readable step 1 parts (CalleDor._5.UCStep1 and the step controls it drives).
 namespace StatisticsViewer
 {
-    class StepButton : WaterDrop
-    {
-        internal event EventHandler f039o4Pdwm { add => DropClick += value; remove => DropClick -= value; }
-    }
-    class GameTypeSelector : FR6MaxSwitch
-    {
-        internal event EventHandler k3Iej2lxMu { add => SwitchChanged += value; remove => SwitchChanged -= value; }
-    }
+    class StepButton : WaterDrop { }
+    class GameTypeSelector : FR6MaxSwitch { }
     class RadioOption : LBButton { }
     class AnalysisProgressForm : Step1CompleteAnalysisProgress
     {

@@ -167,15 +167,15 @@ namespace StatisticsViewer
             Instance = this;
             this.DoubleBuffered = true;
 
-            btnLeak1.f039o4Pdwm += new EventHandler(onClickEvent_Dashboard);
-            btnLeak2.f039o4Pdwm += new EventHandler(onClickEvent_Dashboard);
-            btnBarOver.f039o4Pdwm += new EventHandler(onClickEvent_Dashboard);
-            btnBarSteal.f039o4Pdwm += new EventHandler(onClickEvent_Dashboard);
-            btnBarTilt.f039o4Pdwm += new EventHandler(onClickEvent_Dashboard);
-            btnBarLose.f039o4Pdwm += new EventHandler(onClickEvent_Dashboard);
-            btnStep8.f039o4Pdwm += new EventHandler(onClickEvent_Dashboard);
+            btnLeak1.DropClick += new EventHandler(onClickEvent_Dashboard);
+            btnLeak2.DropClick += new EventHandler(onClickEvent_Dashboard);
+            btnBarOver.DropClick += new EventHandler(onClickEvent_Dashboard);
+            btnBarSteal.DropClick += new EventHandler(onClickEvent_Dashboard);
+            btnBarTilt.DropClick += new EventHandler(onClickEvent_Dashboard);
+            btnBarLose.DropClick += new EventHandler(onClickEvent_Dashboard);
+            btnStep8.DropClick += new EventHandler(onClickEvent_Dashboard);
             lbl_Summary.Click += new EventHandler(onClickEvent_Dashboard);
-            gameTypeSelector.k3Iej2lxMu += new EventHandler(OnChangeTable);
+            gameTypeSelector.SwitchChanged += new EventHandler(OnChangeTable);
 
             // Records the designer positions so the non-summary layout can restore them. Index
             // order must stay 2..8, because onClickEvent_Dashboard reads them by index 0..6.
