@@ -320,7 +320,7 @@ namespace App.ColumnGrid
                 return;
             }
             var hand = handGrid.Rows[e.RowIndex].Tag as IHM2PlayerHand;
-            LeakBusterControl.NvhvvVtpi.ReplayHand2(hand.GameNumber);
+            LeakBusterControl.Instance.ReplayHand2(hand.GameNumber);
         }
 
         private void OnPeriodChanged(object sender, EventArgs e)

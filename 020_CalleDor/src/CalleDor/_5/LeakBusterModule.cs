@@ -64,7 +64,6 @@ namespace CalleDor._5
         internal static LeakBusterControl Instance => instance ?? new LeakBusterControl(false);
         internal static LeakBusterControl CallbackInterface => Instance;
         internal static LeakBusterControl PokerReplayerControl => Instance;
-        internal static LeakBusterControl NvhvvVtpi => Instance;
         public static System.Action<long> Replayer;
 
         public LeakBusterControl() : this(true) { }
