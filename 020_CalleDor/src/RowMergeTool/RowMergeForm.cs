@@ -199,7 +199,7 @@ namespace RowMergeTool
 			// Arm the one-shot cancel in LHForm_FormClosing before any dialog or Close() call.
 			CloseFROMAddToFoldTable = true;
             MasterShowDistribution ms = new MasterShowDistribution();
-            ShowDistributionForm aMshd;
+            ShowDistributionForm distributionForm;
             
             if (ms.ShowDialog() == DialogResult.OK)
             {
@@ -215,8 +215,8 @@ namespace RowMergeTool
                         List<string[]> rows = CollectMatchingRows(!lm.Is6Max);
                         if (rows.Count > 0)
                         {
-                            aMshd = new ShowDistributionForm(rows, true, (lm.Is6Max) ? @"118" : @"");
-                            aMshd.Show();
+                            distributionForm = new ShowDistributionForm(rows, true, (lm.Is6Max) ? @"118" : @"");
+                            distributionForm.Show();
                             Close();
                         }
                         else
@@ -229,15 +229,15 @@ namespace RowMergeTool
                 else
                 {
 
-                    List<string> asIvL0 = GetDistinctKeys();
-                    if (asIvL0.Count > 0)
+                    List<string> keys = GetDistinctKeys();
+                    if (keys.Count > 0)
                     {
-                        StakeListDialog dPSm = new StakeListDialog(asIvL0);
-                        if (dPSm.ShowDialog() == DialogResult.OK)
+                        StakeListDialog keyDialog = new StakeListDialog(keys);
+                        if (keyDialog.ShowDialog() == DialogResult.OK)
                         {
                             // The chosen key filters rows case-insensitively in GetRowsForKey.
-                            aMshd = new ShowDistributionForm(GetRowsForKey(dPSm.SelectedText), false, dPSm.SelectedText);
-                            aMshd.Show();
+                            distributionForm = new ShowDistributionForm(GetRowsForKey(keyDialog.SelectedText), false, keyDialog.SelectedText);
+                            distributionForm.Show();
                             Close();
                         }
                     }
