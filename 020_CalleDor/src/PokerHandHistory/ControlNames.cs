@@ -1,4 +1,0 @@
-namespace PokerHandHistory
-{
-    // HandHistoryControl's names for UCStep9's helpers: culture switching, card images, error report.
-}
