@@ -118,7 +118,7 @@ namespace Controls
                 // default painting.
                 if (e.RowIndex == -1 || (StyleFirstColumn && e.RowIndex >= 0 && e.ColumnIndex == 0))
                 {
-                    graphics.DrawImage((Image)LeakBusterLimit.Properties.Resources.LoadBitmap29(), e.CellBounds.Left, e.CellBounds.Top, e.CellBounds.Width, e.CellBounds.Height);
+                    graphics.DrawImage(LeakBusterLimit.Properties.Resources.LoadBitmap29(), e.CellBounds.Left, e.CellBounds.Top, e.CellBounds.Width, e.CellBounds.Height);
                     // With ShowRowLabels, header and first-column text is shown by child Label
                     // controls instead of being drawn, so the drawn text and the labels never
                     // overlap.

@@ -305,7 +305,7 @@ namespace LeakBusterLimit.UI
                     stats.Add(ResultsGrid.Rows[p4].Cells[1].Value.ToString());
                 }
 
-                this.Session.RecordsGrid.Rows.Insert(0, (object[])stats.ToArray());
+                this.Session.RecordsGrid.Rows.Insert(0, stats.ToArray());
 
                 this.Session.ExportRowsToFile();
             }
