@@ -175,13 +175,13 @@ namespace App.ColumnGrid
         }
         // EV is stored in cents and is shown in currency rounded to two places, e.g. 1234 shows as
         // 12.34. Net won is also shown divided by the hand's big blind.
-        int index = this.handGrid.Rows.Add((object) hand.HandTimestamp, (object) hand.GameTypeDescription, (object) image2, (object) hand.PreflopActionsString, (object) image4, (object) hand.FlopActionsString, (object) image6, (object) hand.TurnActionsString, (object) image5, (object) hand.RiverActionsString, (object) hand.NetAmountWon, (object) (hand.NetAmountWon / hand.HandBigBlindSize), (object) Math.Round((double) hand.EVDifferenceInCents / 100.0, 2), (object) s2, (object) s1, (object) hand.preflop_action_string(), (object) (hand.StreetWentAllIn == StreetType.None ? "" : ((object) hand.StreetWentAllIn).ToString()), (object) (hand.EquityPCTWhenAllin == -1 ? "" : (hand.EquityPCTWhenAllin / 100).ToString()), (object) hand.WinningPlayerName, (object) image3, (object) "");
+        int index = this.handGrid.Rows.Add(hand.HandTimestamp, hand.GameTypeDescription, image2, hand.PreflopActionsString, image4, hand.FlopActionsString, image6, hand.TurnActionsString, image5, hand.RiverActionsString, hand.NetAmountWon, hand.NetAmountWon / hand.HandBigBlindSize, Math.Round((double) hand.EVDifferenceInCents / 100.0, 2), s2, s1, hand.preflop_action_string(), hand.StreetWentAllIn == StreetType.None ? "" : hand.StreetWentAllIn.ToString(), hand.EquityPCTWhenAllin == -1 ? "" : (hand.EquityPCTWhenAllin / 100).ToString(), hand.WinningPlayerName, image3, "");
         // A loss colours the row red. Zero or a win colours it green, matching the grid cell
         // shades.
         this.handGrid.Rows[index].DefaultCellStyle.BackColor = hand.NetAmountWon < new Decimal(0) ? Color.FromArgb(247, 143, 143) : Color.FromArgb(170, 215, 189);
         this.handGrid.Rows[index].Cells[StringTable.StringTable.Get(133452)].Style.ForeColor = hand.NetAmountWon < new Decimal(0) ? Color.DarkRed : Color.DarkGreen;
         // The hand is kept on the row so later handlers can reach it without another query.
-        this.handGrid.Rows[index].Tag = (object) hand;
+        this.handGrid.Rows[index].Tag = hand;
         this.handGrid.Rows[index].Selected = false;
       }
       }
@@ -217,7 +217,7 @@ namespace App.ColumnGrid
       if (!label.Text.Contains(Environment.NewLine))
         return;
       // The + 2 skips the two-character Windows newline, leaving only the figure for the tooltip.
-      this.hintTooltip.SetToolTip((Control) label, Assets.UCStep1New.ShowInBigBlinds ? label.Text.Substring(label.Text.IndexOf(Environment.NewLine) + 2) + StringTable.StringTable.Get(133506) : label.Text.Substring(label.Text.IndexOf(Environment.NewLine) + 2));
+      this.hintTooltip.SetToolTip(label, Assets.UCStep1New.ShowInBigBlinds ? label.Text.Substring(label.Text.IndexOf(Environment.NewLine) + 2) + StringTable.StringTable.Get(133506) : label.Text.Substring(label.Text.IndexOf(Environment.NewLine) + 2));
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -330,7 +330,7 @@ namespace App.ColumnGrid
         // pair and for the flag after the dates. The second call repeats each checked flag and
         // passes true.
         List<HandSummary> summaryHands = HandSummary.FilterLeakingHands(this.currentStake, this.handTypeAllRadio.Checked, this.handTypeRaiseRadio.Checked, this.handTypeCallRadio.Checked, this.handTypeSqueezeRadio.Checked, this.handTypeThreeBetRadio.Checked, this.handTypeFourBetRadio.Checked, this.handTypeLimpRadio.Checked, this.handTypeBlindRadio.Checked, this.extraRadio1.Checked, false, this.extraRadio2.Checked, false, this.extraRadio3.Checked, false, this.extraRadio4.Checked, false, optionSelected, includeTime, period, fromDate, toDate, false, null);
-        summaryHands.AddRange((IEnumerable<HandSummary>) HandSummary.FilterLeakingHands(this.currentStake, this.handTypeAllRadio.Checked, this.handTypeRaiseRadio.Checked, this.handTypeCallRadio.Checked, this.handTypeSqueezeRadio.Checked, this.handTypeThreeBetRadio.Checked, this.handTypeFourBetRadio.Checked, this.handTypeLimpRadio.Checked, this.handTypeBlindRadio.Checked, this.extraRadio1.Checked, this.extraRadio1.Checked, this.extraRadio2.Checked, this.extraRadio2.Checked, this.extraRadio3.Checked, this.extraRadio3.Checked, this.extraRadio4.Checked, this.extraRadio4.Checked, optionSelected, includeTime, period, fromDate, toDate, true, null));
+        summaryHands.AddRange(HandSummary.FilterLeakingHands(this.currentStake, this.handTypeAllRadio.Checked, this.handTypeRaiseRadio.Checked, this.handTypeCallRadio.Checked, this.handTypeSqueezeRadio.Checked, this.handTypeThreeBetRadio.Checked, this.handTypeFourBetRadio.Checked, this.handTypeLimpRadio.Checked, this.handTypeBlindRadio.Checked, this.extraRadio1.Checked, this.extraRadio1.Checked, this.extraRadio2.Checked, this.extraRadio2.Checked, this.extraRadio3.Checked, this.extraRadio3.Checked, this.extraRadio4.Checked, this.extraRadio4.Checked, optionSelected, includeTime, period, fromDate, toDate, true, null));
 
         foreach (BorderedLabel button in this.buttons)
         {
@@ -344,9 +344,9 @@ namespace App.ColumnGrid
         int num2 = 0;
         foreach (HandSummary summaryHand in summaryHands)
         {
-          if (hashtable.ContainsKey((object) summaryHand.HoleCards))
+          if (hashtable.ContainsKey(summaryHand.HoleCards))
           {
-            double[] numArray1 = hashtable[(object) summaryHand.HoleCards] as double[];
+            double[] numArray1 = hashtable[summaryHand.HoleCards] as double[];
             ++numArray1[0];
             numArray1[1] += (double) summaryHand.NetAmountWon;
             // Slot 2 tracks archive state in hand order: a live hand sets 1, an archived hand
@@ -361,7 +361,7 @@ namespace App.ColumnGrid
             numArray1[3] += summaryHand.IsArchived ? 0.0 : (double) summaryHand.NetAmountWon;
             numArray1[4] += summaryHand.IsArchived ? (double) summaryHand.NetAmountWon : 0.0;
             numArray1[5] += (double) summaryHand.TotalBigBlindsWon;
-            hashtable[(object) summaryHand.HoleCards] = (object) numArray1;
+            hashtable[summaryHand.HoleCards] = numArray1;
             ++num2;
             num1 += (double) summaryHand.TotalBigBlindsWon;
           }
@@ -387,7 +387,7 @@ namespace App.ColumnGrid
               numArray2[4] = summaryHand.IsArchived ? (double) summaryHand.NetAmountWon : 0.0;
               numArray2[5] = (double) summaryHand.TotalBigBlindsWon;
               num1 += (double) summaryHand.TotalBigBlindsWon;
-              hashtable.Add((object) summaryHand.HoleCards, (object) numArray2);
+              hashtable.Add(summaryHand.HoleCards, numArray2);
               ++num2;
             }
           }
@@ -399,7 +399,7 @@ namespace App.ColumnGrid
         {
           int index;
           // cellIds and buttons are index-aligned, so a key's position picks its grid cell.
-          if ((index = this.cellIds.IndexOf(((object) dictionaryEntry.Key).ToString())) != -1)
+          if ((index = this.cellIds.IndexOf(dictionaryEntry.Key.ToString())) != -1)
           {
             double[] numArray = dictionaryEntry.Value as double[];
             int num6 = (int) numArray[0];
@@ -439,7 +439,7 @@ namespace App.ColumnGrid
             // Per-cell bb/100 is 100 * bb / hands, e.g. 12 bb over 40 hands shows 30. The figure
             // is appended after a newline. ResetButtons and the tooltip both depend on the first
             // newline separating the hand name from the figure.
-            button.Text = button.Text + Environment.NewLine + (Assets.UCStep1New.ShowInBigBlinds ? string.Concat((object) Math.Round(100.0 * num11 / (double) num6, 1)) : Math.Round(num7, 2).ToString(StringTable.StringTable.Get(133666)));
+            button.Text = button.Text + Environment.NewLine + (Assets.UCStep1New.ShowInBigBlinds ? string.Concat(Math.Round(100.0 * num11 / (double) num6, 1)) : Math.Round(num7, 2).ToString(StringTable.StringTable.Get(133666)));
             num3 += num7;
             num4 += numArray[3];
             num5 += numArray[4];
@@ -454,8 +454,8 @@ namespace App.ColumnGrid
         foreach (string str1 in strings)
           objectArrayList.Add(new object[2]
       {
-        (object) num3,
-        (object) str1
+        num3,
+        str1
       });
         // Each tournament radio maps to a warning slot from 9 to 12. With none checked the value
         // is 0 and no record is saved.
