@@ -153,7 +153,7 @@ namespace CalleDor._
 			// A click on the column header gives RowIndex -1 and has no hand to replay.
 			if ( e.RowIndex == -1 )
 				return;
-			IHM2PlayerHand phCurrentHand = ( (DataGridView) detailGrid ).Rows [ e.RowIndex ].Tag as IHM2PlayerHand;
+			IHM2PlayerHand phCurrentHand = detailGrid.Rows [ e.RowIndex ].Tag as IHM2PlayerHand;
 
 			// Replays by game number, taken from the hand stored in the row's Tag.
 			LeakBusterControl.Instance.ReplayHand2 ( phCurrentHand.GameNumber );

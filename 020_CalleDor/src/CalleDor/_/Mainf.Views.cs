@@ -63,7 +63,7 @@ namespace CalleDor._
 		            handType[1].Text = Strings.Get(25882);
 		            handType[1].ForeColor = System.Drawing.Color.Black;
 		        }
-		        ((Control)detailGrid).Hide();
+		        detailGrid.Hide();
 		        handsGrid.Refresh();
 		        loopCount++;
 		    }
@@ -85,7 +85,7 @@ namespace CalleDor._
             }
             else
             {
-                ((Control)handsGrid).Refresh();
+                handsGrid.Refresh();
                 lastModeIndex = modeComboBox.SelectedIndex;
                 if (modeComboBox.SelectedIndex != 0)
                 {
@@ -100,7 +100,7 @@ namespace CalleDor._
                     // for view 7 (view - 1).
                     SaveLog(null, BuildInfoLines()[6], 7, modeComboBox.SelectedIndex);
                     handsGrid.Hide();
-                    ((Control)detailGrid).Hide();
+                    detailGrid.Hide();
                 }
             }
         }
@@ -119,7 +119,7 @@ namespace CalleDor._
                 string mailFormat = Strings.Get(26088);
                 // These five values fill placeholders {0} to {4} of the format string. The last
                 // three append the text typed into the dialog.
-                object[] array = { Strings.Get(26190), Strings.Get(26244), Strings.Get(26316) + ((Control)supportMailForm.nameTextBox).Text, Strings.Get(26334) + ((Control)supportMailForm.mailTextBox).Text, Strings.Get(26352) + ((Control)supportMailForm.messageTextBox).Text };
+                object[] array = { Strings.Get(26190), Strings.Get(26244), Strings.Get(26316) + supportMailForm.nameTextBox.Text, Strings.Get(26334) + supportMailForm.mailTextBox.Text, Strings.Get(26352) + supportMailForm.messageTextBox.Text };
                 string target = string.Format(mailFormat, array);
                 p.StartInfo.FileName = target;
 				// With shell execute, the formatted target is opened by whatever handler the shell
@@ -225,7 +225,7 @@ namespace CalleDor._
                     step8Control.Hide();
                     stakeHistoryPanel.Hide();
                     sessionController.Hide();
-                    ((Control)advicePanel).Visible = !(view == 1 || view == 2 || view == 3 || view == 4 || view == 5 || view == 6 || view == 8 || view == 9);
+                    advicePanel.Visible = !(view == 1 || view == 2 || view == 3 || view == 4 || view == 5 || view == 6 || view == 8 || view == 9);
                     stakeLabel.Visible = view != 7;
                     dataLabel.Visible = view != 7;
                     statusLabel.Visible = view != 7;
@@ -327,13 +327,13 @@ namespace CalleDor._
                     playerLabel.Visible = Options.AppEnvironment.F9XwIJnus() && view == 10;
                     handLabel.Visible = view == 1 && Options.AppEnvironment.F9XwIJnus();
                     modeComboBox.Visible = view == 7;
-                    ((Control)step4Panel).Hide();
-                    ((Control)detailGrid).Hide();
+                    step4Panel.Hide();
+                    detailGrid.Hide();
                     if (view == 7)
                     {
                         modeComboBox.SelectedIndex = 0;
-                        ((Control)step4Panel).BringToFront();
-                        ((Control)step4Panel).Show();
+                        step4Panel.BringToFront();
+                        step4Panel.Show();
                         // With arguRefresh set, a programmatic call does not run the step handler
                         // and does not call SaveLog below.
                         if (!arguRefresh)
@@ -425,10 +425,10 @@ namespace CalleDor._
         private void SetPanelsVisible(bool visible)
         {
             step9LockedPicture.Visible = visible;
-            ((Control)step7LockedPicture).Visible = visible;
+            step7LockedPicture.Visible = visible;
             step5LockedPicture.Visible = visible;
             step4LockedPicture.Visible = visible;
-            ((Control)step3UnlockedPicture).Visible = visible;
+            step3UnlockedPicture.Visible = visible;
             infoPicture.Visible = visible;
             closePicture.Visible = visible;
             lockMenuButton.Visible = visible;
