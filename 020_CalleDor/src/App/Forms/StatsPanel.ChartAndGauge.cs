@@ -19,7 +19,7 @@ namespace App.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void RenderChart(ChartQuery query)
         {
-            ((Control)this.ChartControl).Show();
+            this.ChartControl.Show();
             GraphPane paneBase = this.ChartControl.GraphPane;
             if (query != null)
             {
@@ -110,7 +110,7 @@ namespace App.Forms
             paneBase.XAxis.Scale.MinGrace = 2000.0;
             paneBase.Legend.IsVisible = false;
             this.ChartControl.AxisChange();
-            ((Control)this.ChartControl).Refresh();
+            this.ChartControl.Refresh();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -293,8 +293,8 @@ namespace App.Forms
             paneBase.CurveList.Add(yellowRegion);
             paneBase.CurveList.Add(redRegion);
             this.GaugeControl.AxisChange();
-            ((Control)this.GaugeControl).Refresh();
-            ((Control)this.GaugeControl).Update();
+            this.GaugeControl.Refresh();
+            this.GaugeControl.Update();
             Bitmap image = paneBase.GetImage();
             // The pixel at (1,1) is taken as the background colour and made transparent, so the
             // gauge blends into the host. This assumes the pane fill, set to white above, reaches
