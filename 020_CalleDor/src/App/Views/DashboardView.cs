@@ -216,7 +216,7 @@ namespace App.Views
 
         private void ShowStepPanel(object sender)
         {
-            if (sender != (object)AllStepsLabel && sender != null)
+            if (sender != AllStepsLabel && sender != null)
             {
                 StepDetailsButton.Show();
                 // The caption is the translated text, a separator and the step number. The number
