@@ -271,7 +271,7 @@ namespace CalleDor._5
 
             // The result counts as 6-max when it came from the 6-max record, or from a stake whose
             // name lacks "Full". A full-ring record, or no record at all, gives false.
-            is6Max = (object)lastInfo == last6Max ||
+            is6Max = lastInfo == last6Max ||
                 ((object)stakeName != null && !stakeName.Contains("Full"));
             is5Max = lastInfo != null && lastInfo.Is5Max;
             return lastInfo;

@@ -141,7 +141,7 @@ namespace CalleDor._5
             {
                 try
                 {
-                    DateTime date = DateTime.Parse((String)element.Attributes["date"].Value);
+                    DateTime date = DateTime.Parse(element.Attributes["date"].Value);
                     // On equal dates the first element in document order is kept.
                     if (lastElement == null || date > lastDate)
                     {

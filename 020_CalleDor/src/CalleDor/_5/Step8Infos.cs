@@ -257,7 +257,7 @@ namespace CalleDor._5
 			{
 				try
 				{
-					DateTime date = DateTime.Parse((String)element.Attributes["date"].Value);
+					DateTime date = DateTime.Parse(element.Attributes["date"].Value);
 					if (lastElement == null || date > lastDate)
 					{
 						lastElement = element;
