@@ -115,7 +115,7 @@ namespace CalleDor._5
             bGroup4.Text = ConfigReader.GetLabelByNb("3263") + " 4";
             lkExportData.Text = "[" + ConfigReader.GetLabelByNb("3271") + "]";
             if (this.bGroup1.On || this.bGroup2.On || this.bGroup3.On || this.bGroup4.On)
-                this.CheckAdvices((Button)(this.bGroup1.On ? this.bGroup1 : this.bGroup2.On ? this.bGroup2 : this.bGroup3.On ? this.bGroup3 : this.bGroup4), false);
+                this.CheckAdvices(this.bGroup1.On ? this.bGroup1 : this.bGroup2.On ? this.bGroup2 : this.bGroup3.On ? this.bGroup3 : this.bGroup4, false);
         }
 
         /// <summary>

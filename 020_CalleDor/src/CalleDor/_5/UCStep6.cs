@@ -850,10 +850,10 @@ namespace CalleDor._5
                         ""
                     });
 
-                    (dgHandHistories.Rows[ind] as DataGridViewRow).DefaultCellStyle.BackColor = (HM2Hand.NetAmountWon < 0) ? Color.FromArgb(247, 143, 143) : Color.FromArgb(170, 215, 189);
-                    (dgHandHistories.Rows[ind] as DataGridViewRow).Cells["CAmountWon"].Style.ForeColor = (HM2Hand.NetAmountWon < 0) ? Color.DarkRed : Color.DarkGreen;
-                    (dgHandHistories.Rows[ind] as DataGridViewRow).Tag = HM2Hand;
-                    (dgHandHistories.Rows[ind] as DataGridViewRow).Selected = false;
+                    dgHandHistories.Rows[ind].DefaultCellStyle.BackColor = (HM2Hand.NetAmountWon < 0) ? Color.FromArgb(247, 143, 143) : Color.FromArgb(170, 215, 189);
+                    dgHandHistories.Rows[ind].Cells["CAmountWon"].Style.ForeColor = (HM2Hand.NetAmountWon < 0) ? Color.DarkRed : Color.DarkGreen;
+                    dgHandHistories.Rows[ind].Tag = HM2Hand;
+                    dgHandHistories.Rows[ind].Selected = false;
                 }
             }
             catch (Exception ex)
@@ -1000,7 +1000,7 @@ namespace CalleDor._5
 
                 foreach (PreflopCardLB l in holeCardsLBs)
                 {
-                    lb = l as PreflopCardLB;
+                    lb = l;
                     lb.BackColor = Color.White;
                     lb.ForeColor = Color.Black;
                     lb.Selected = false;
@@ -1221,7 +1221,7 @@ namespace CalleDor._5
 
                 foreach (PreflopCardLB l in holeCardsLBs)
                 {
-                    lb = l as PreflopCardLB;
+                    lb = l;
                     lb.BackColor = Color.White;
                     lb.ForeColor = Color.Black;
                     lb.Selected = false;
