@@ -252,7 +252,7 @@ namespace Dashboard.Views
 						LevelGauge other = control as LevelGauge;
 						// This compares references, so every other gauge loses its highlight and
 						// only the clicked one keeps it.
-						if ((object)other != sender)
+						if (other != sender)
 						{
 							other.ClearHighlight();
 						}
