@@ -11,7 +11,7 @@ namespace HandSituations
 		internal static LeakReport ChooseLeakReport(CalleDor._5.Stake stake, bool firstOption, bool secondOption, bool thirdOption, string player, bool fourthOption, DateTime fromDate, DateTime toDate, int limit)
 		{
 			string title = StringTable.StringTable.G5uvKZJvJ(305780);
-			StatusChanged((object)title, (EventArgs)null);
+			StatusChanged(title, null);
 			string flopDescription = StringTable.StringTable.G5uvKZJvJ(305926);
 			string largeLeakFormat = StringTable.StringTable.G5uvKZJvJ(305938);
 			string smallLeakFormat = StringTable.StringTable.G5uvKZJvJ(305950);
@@ -36,11 +36,11 @@ namespace HandSituations
 				leakAmount = Math.Round((double)GetLeakAmount(stake, firstOption, secondOption, thirdOption, player, fourthOption, fromDate, toDate), 2);
 				if (leakAmount >= 6d)
 				{
-					squeezeReport.Description = string.Format(largeLeakFormat, (object)leakAmount.ToString());
+					squeezeReport.Description = string.Format(largeLeakFormat, leakAmount.ToString());
 				}
 				else
 				{
-					squeezeReport.Description = string.Format(smallLeakFormat, (object)leakAmount.ToString());
+					squeezeReport.Description = string.Format(smallLeakFormat, leakAmount.ToString());
 				}
 				result = squeezeReport;
 			}
