@@ -175,7 +175,7 @@ namespace LeakReports2 {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static XmlElement AppendElement(XmlDocument document, XmlElement parent, string elementName, string key, object value) {
             XmlElement element = document.CreateElement(elementName);
-            parent.AppendChild((XmlNode)element);
+            parent.AppendChild(element);
             XmlAttribute keyAttribute = document.CreateAttribute(StringTable.StringTable.G5uvKZJvJ(71664));
             element.Attributes.Append(keyAttribute);
             keyAttribute.Value = key;
