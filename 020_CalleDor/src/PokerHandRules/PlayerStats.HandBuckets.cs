@@ -18,11 +18,11 @@ namespace PokerHandRules
             // optionA is passed both as is and negated, so the second and third flags given to
             // FilterHands are always opposite. The live selection is copied into a List first, so
             // the filter works on a snapshot of SelectedPlayerHands.
-            IHM2PlayerHand[] filteredHands = HandFiltering.HandFilter.FilterHands(optionA, optionB, !optionA, optionC, startDate, endDate, filterText, stake, -1, Enumerable.ToList<IHM2PlayerHand>((IEnumerable<IHM2PlayerHand>)selectedHands)).ToArray<IHM2PlayerHand>();
+            IHM2PlayerHand[] filteredHands = HandFiltering.HandFilter.FilterHands(optionA, optionB, !optionA, optionC, startDate, endDate, filterText, stake, -1, Enumerable.ToList<IHM2PlayerHand>(selectedHands)).ToArray<IHM2PlayerHand>();
             // OrderBy is a stable ascending sort on the net amount, so the biggest losses come
             // first and hands with equal amounts keep the order the filter returned. The selector
             // delegate is created on first use and cached in a static field for later calls.
-            IEnumerable<IHM2PlayerHand> orderedHands = Enumerable.OrderBy<IHM2PlayerHand, Decimal>((IEnumerable<IHM2PlayerHand>)filteredHands, (Func<IHM2PlayerHand, Decimal>)(VpipSelector ?? (VpipSelector = new Func<IHM2PlayerHand, Decimal>(GetNetAmountWon))));
+            IEnumerable<IHM2PlayerHand> orderedHands = Enumerable.OrderBy<IHM2PlayerHand, Decimal>(filteredHands, VpipSelector ?? (VpipSelector = new Func<IHM2PlayerHand, Decimal>(GetNetAmountWon)));
             // The sorted order is materialised once, so each hand is tested against the category
             // only after sorting, and the result keeps that order.
             List<IHM2PlayerHand> sortedHands = Enumerable.ToList<IHM2PlayerHand>(orderedHands);
@@ -99,10 +99,10 @@ namespace PokerHandRules
         public static List<BlockingCollection<IHM2PlayerHand>> SplitHandsIntoBuckets(int bucketCount, bool optionA, bool optionB, bool optionC, DateTime startDate, DateTime endDate, string filterText, Stake stake)
         {
             BlockingCollection<IHM2PlayerHand> selectedHands = CalleDor._5.LeakBusterModule.SessionData.SelectedPlayerHands;
-            IHM2PlayerHand[] filteredHands = HandFiltering.HandFilter.FilterHands(optionA, optionB, !optionA, optionC, startDate, endDate, filterText, stake, -1, Enumerable.ToList<IHM2PlayerHand>((IEnumerable<IHM2PlayerHand>)selectedHands)).ToArray<IHM2PlayerHand>();
+            IHM2PlayerHand[] filteredHands = HandFiltering.HandFilter.FilterHands(optionA, optionB, !optionA, optionC, startDate, endDate, filterText, stake, -1, Enumerable.ToList<IHM2PlayerHand>(selectedHands)).ToArray<IHM2PlayerHand>();
             // This uses the same stable ascending sort as GetFilteredHands, with its own cached
             // selector, so every bucket lists hands from most lost to most won.
-            IEnumerable<IHM2PlayerHand> orderedHands = Enumerable.OrderBy<IHM2PlayerHand, Decimal>((IEnumerable<IHM2PlayerHand>)filteredHands, (Func<IHM2PlayerHand, Decimal>)(PfrSelector ?? (PfrSelector = new Func<IHM2PlayerHand, Decimal>(GetNetWinningsAmount))));
+            IEnumerable<IHM2PlayerHand> orderedHands = Enumerable.OrderBy<IHM2PlayerHand, Decimal>(filteredHands, PfrSelector ?? (PfrSelector = new Func<IHM2PlayerHand, Decimal>(GetNetWinningsAmount)));
             List<IHM2PlayerHand> sortedHands = Enumerable.ToList<IHM2PlayerHand>(orderedHands);
             List<BlockingCollection<IHM2PlayerHand>> buckets = new List<BlockingCollection<IHM2PlayerHand>>();
             // bucketCount must be at least 52, because the loop below indexes buckets 0 to 51.

@@ -27,7 +27,7 @@ namespace PokerHandRules
         {
             // 0 appears in every value set here along with 10 and 11, so a made-hand value of 0
             // passes the check.
-            return PreflopFacingIndex(hand) == 3 && Helpers.FormHelpers.ContainsItem((object)hand.FlopMadeHandValueInt, new object[]
+            return PreflopFacingIndex(hand) == 3 && Helpers.FormHelpers.ContainsItem(hand.FlopMadeHandValueInt, new object[]
                 {
                 10,
                 11,
@@ -37,19 +37,19 @@ namespace PokerHandRules
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool HasFlopDrawCombo(IHM2PlayerHand hand)
         {
-            return PreflopFacingIndex(hand) == 3 && Helpers.FormHelpers.ContainsItem((object)hand.FlopMadeHandValueInt, new object[]
+            return PreflopFacingIndex(hand) == 3 && Helpers.FormHelpers.ContainsItem(hand.FlopMadeHandValueInt, new object[]
                 {
                 10,
                 11,
                 0
-                }) && Helpers.FormHelpers.ContainsItem((object)(int)hand.FlopFlushDrawValue, new object[]
+                }) && Helpers.FormHelpers.ContainsItem((int)hand.FlopFlushDrawValue, new object[]
                 {
                 6,
                 7,
                 8,
                 9,
                 0
-                }) && Helpers.FormHelpers.ContainsItem((object)(int)hand.FlopStraightDrawValue, new object[]
+                }) && Helpers.FormHelpers.ContainsItem((int)hand.FlopStraightDrawValue, new object[]
                 {
                 2,
                 4,
@@ -60,7 +60,7 @@ namespace PokerHandRules
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsRiverMediumHand(IHM2PlayerHand hand)
         {
-            return Helpers.FormHelpers.ContainsItem((object)hand.RiverMadeHandValueInt, new object[]
+            return Helpers.FormHelpers.ContainsItem(hand.RiverMadeHandValueInt, new object[]
                 {
                 10,
                 11,
@@ -72,7 +72,7 @@ namespace PokerHandRules
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsRiverStrongHand(IHM2PlayerHand hand)
         {
-            return Helpers.FormHelpers.ContainsItem((object)hand.RiverMadeHandValueInt, new object[]
+            return Helpers.FormHelpers.ContainsItem(hand.RiverMadeHandValueInt, new object[]
                 {
                 10,
                 11,
@@ -86,7 +86,7 @@ namespace PokerHandRules
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsFlopCalledCbetHand(IHM2PlayerHand hand)
         {
-            return Helpers.FormHelpers.ContainsItem((object)hand.FlopMadeHandValueInt, new object[]
+            return Helpers.FormHelpers.ContainsItem(hand.FlopMadeHandValueInt, new object[]
                 {
                 10,
                 11,
@@ -103,7 +103,7 @@ namespace PokerHandRules
         public static bool HasStrongHoleCards(IHM2PlayerHand hand)
         {
             // Only these four hole-card strings count, and the whole string must match.
-            return Helpers.FormHelpers.ContainsItem((object)hand.HoleCardString, new object[]
+            return Helpers.FormHelpers.ContainsItem(hand.HoleCardString, new object[]
                 {
                 StringTable.StringTable.GetString(243368),
                 StringTable.StringTable.GetString(243376),
