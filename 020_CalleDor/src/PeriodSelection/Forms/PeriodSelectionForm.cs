@@ -38,8 +38,7 @@ namespace PeriodSelection.Forms
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = !disposing || this.components == null;
-			if (!flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
@@ -170,8 +169,7 @@ namespace PeriodSelection.Forms
 			this.InitializeComponent();
 			// When c is true, the dialog is replaced by one built with its second flag false. Only
 			// the constructor arguments differ from the default one.
-			bool flag = !c;
-			if (!flag)
+			if (c)
 			{
 				this.dateRangeDialog = new DateRanges.DateRangeDialog(true, false, true);
 			}
@@ -186,8 +184,7 @@ namespace PeriodSelection.Forms
 			// A null Tag means no period has been picked yet in this form, so the translated
 			// default label is shown. Once picked, the range is recomputed so the summary matches
 			// the current date.
-			bool flag = this.periodButton.Tag == null;
-			if (flag)
+			if (this.periodButton.Tag == null)
 			{
 				this.periodButton.Text = Localization.Localizer.Translate(StringTable.StringTable.Get(286766));
 			}
@@ -248,14 +245,12 @@ namespace PeriodSelection.Forms
 		private void OnPeriodClick(object c, EventArgs e)
 		{
 			// Cancelling the period dialog leaves every field and the label unchanged.
-			bool flag = this.dateRangeDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK;
-			if (flag)
+			if (this.dateRangeDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
 				// Marks that a period was picked, so ApplyLocalizedTexts shows the summary instead
 				// of the default label.
 				this.periodButton.Tag = 1;
-				flag = this.dateRangeDialog.UseFixedLabel;
-				if (flag)
+				if (this.dateRangeDialog.UseFixedLabel)
 				{
 					this.UsesPreset = true;
 					this.periodButton.Text = this.dateRangeDialog.Summary;
