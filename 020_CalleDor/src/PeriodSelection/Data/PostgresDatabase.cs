@@ -84,8 +84,7 @@ namespace PeriodSelection.Data
 			catch (NpgsqlException)
 			{
 				// The connection is closed only if the failure left it open.
-				bool flag = this.Connection.State != ConnectionState.Closed;
-				if (flag)
+				if (this.Connection.State != ConnectionState.Closed)
 				{
 					this.Connection.Close();
 				}
@@ -121,8 +120,7 @@ namespace PeriodSelection.Data
 		{
 			// An already open connection is reused. The returned reader keeps it busy until the
 			// caller closes the reader or calls CloseConnection.
-			bool flag = this.Connection.State != ConnectionState.Open;
-			if (flag)
+			if (this.Connection.State != ConnectionState.Open)
 			{
 				this.Connection.Open();
 			}
