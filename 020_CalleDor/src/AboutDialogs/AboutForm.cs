@@ -39,8 +39,7 @@ namespace AboutDialogs
 		{
 			// Only the designer container is disposed here. The base class handles the child
 			// controls.
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}

@@ -22,8 +22,7 @@ namespace MessageDialogs
 		protected override void Dispose(bool disposing)
 		{
 			// Only the designer container is released, and only on explicit disposal.
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
