@@ -37,8 +37,7 @@ namespace OddsPanels
 		{
 			// Rows are looked up only once. Later calls reuse the cached pairs, so the
 			// VisibleChanged handler is attached a single time.
-			bool flag = this.rowControls.Count == 0;
-			if (flag)
+			if (this.rowControls.Count == 0)
 			{
 				this.CreateRows();
 			}
@@ -59,22 +58,19 @@ namespace OddsPanels
 				int minIndex = i;
 				for (int j = i + 1; j < hands.Count; j++)
 				{
-					bool flag2 = hands[j] != null && hands[minIndex] == null;
-					if (flag2)
+					if (hands[j] != null && hands[minIndex] == null)
 					{
 						minIndex = j;
 					}
 					else
 					{
-						bool flag3 = hands[j] != null && hands[minIndex] != null && ((!StakeReportView.resultViewEnabled && hands[j].Score < hands[minIndex].Score) || ((StakeReportView.resultViewEnabled && hands[j].Weight < hands[minIndex].Weight)));
-						if (flag3)
+						if (hands[j] != null && hands[minIndex] != null && ((!StakeReportView.resultViewEnabled && hands[j].Score < hands[minIndex].Score) || ((StakeReportView.resultViewEnabled && hands[j].Weight < hands[minIndex].Weight))))
 						{
 							minIndex = j;
 						}
 					}
 				}
-				bool flag4 = minIndex != i;
-				if (flag4)
+				if (minIndex != i)
 				{
 					HandInfo hand = hands[minIndex];
 					hands[minIndex] = hands[i];
@@ -97,8 +93,7 @@ namespace OddsPanels
 				// rounded to 1 place plus a suffix, e.g. 12.345 becomes "12.3". Otherwise the
 				// score is rounded to 2 places with a format string.
 				valuePanel.Text = ((hands[row - 1] != null) ? (StakeReportView.resultViewEnabled ? (Math.Round(hands[row - 1].Weight, 1).ToString() + StringTable.StringTable.GetString(81760)) : Math.Round(hands[row - 1].Score, 2).ToString(StringTable.StringTable.GetString(81746))) : "");
-				bool flag5 = hands[row - 1] != null;
-				if (flag5)
+				if (hands[row - 1] != null)
 				{
 					// Colour always follows Score, even in the weight view. A score of exactly 0
 					// counts as a loss and shows red.
@@ -150,8 +145,7 @@ namespace OddsPanels
 			foreach (object obj in this.stripPanel.Controls)
 			{
 				Control control = (Control)obj;
-				bool flag = control is PanelEx && control.Name.Equals(name);
-				if (flag)
+				if (control is PanelEx && control.Name.Equals(name))
 				{
 					return control as PanelEx;
 				}
@@ -185,8 +179,7 @@ namespace OddsPanels
 			double value = 0.0;
 			// The two marker strings are stripped before parsing. Text that still fails to parse,
 			// including the empty cell of a null hand, keeps its colour.
-			bool flag = !double.TryParse(text.Replace(StringTable.StringTable.GetString(81828), "").Replace(StringTable.StringTable.GetString(81834), ""), out value);
-			if (!flag)
+			if (double.TryParse(text.Replace(StringTable.StringTable.GetString(81828), "").Replace(StringTable.StringTable.GetString(81834), ""), out value))
 			{
 				panelEx.Style.ForeColor.Color = ((value > 0.0) ? Color.DarkGreen : Color.DarkRed);
 				panelEx.Refresh();
@@ -211,11 +204,9 @@ namespace OddsPanels
 			// Moves 80 px per tick. Scrolling forward stops once the strip's right edge fits
 			// inside the viewport. Scrolling back stops once X is no longer negative, though one
 			// step can overshoot past 0.
-			bool flag = scrollBack || this.stripPanel.Right > this.viewportPanel.Width;
-			if (flag)
+			if (scrollBack || this.stripPanel.Right > this.viewportPanel.Width)
 			{
-				flag = (!scrollBack || this.stripPanel.Location.X < 0);
-				if (flag)
+				if (!scrollBack || this.stripPanel.Location.X < 0)
 				{
 					this.stripPanel.Location = new Point(this.stripPanel.Location.X + (scrollBack ? 80 : -80), 0);
 				}
@@ -260,8 +251,7 @@ namespace OddsPanels
 		{
 			// With no notes, both arrows and the note area are hidden and the text is cleared.
 			// Otherwise the current index must lie within 0..Count-1.
-			bool flag = this.pageTexts.Count == 0;
-			if (flag)
+			if (this.pageTexts.Count == 0)
 			{
 				this.nextPagePicture.Visible = false;
 				this.previousPagePicture.Visible = false;
@@ -293,8 +283,7 @@ namespace OddsPanels
 		private void NoteButton_MouseClick(object sender, MouseEventArgs e)
 		{
 			// Any sender other than the next arrow counts as a step back.
-			bool flag = sender == this.nextPagePicture;
-			if (flag)
+			if (sender == this.nextPagePicture)
 			{
 				this.pageIndex++;
 			}
