@@ -31,8 +31,7 @@ namespace HandSituations
 			leakReport.Title = text;
 			// The broad spot is checked first; the narrower spots are built only when it lost
 			// money, because each BuildSituation call runs a full pass over the player's hands.
-			bool flag = leakReport.Score < 0.0;
-			if (flag)
+			if (leakReport.Score < 0.0)
 			{
 				LeakReport leakReport2 = BuildSituation(IsFlopHitWithPfr, stake, option, firstGameFlag, secondGameFlag, filterName, ignoreDates, fromDate, toDate, extraFilter);
 				leakReport2.Description = text3;
@@ -42,26 +41,22 @@ namespace HandSituations
 				leakReport3.Title = text;
 				// When both narrower spots lose, neither explains the loss on its own, so the
 				// broad report is returned instead.
-				flag = leakReport2.Score < 0.0 && leakReport3.Score < 0.0;
-				if (flag)
+				if (leakReport2.Score < 0.0 && leakReport3.Score < 0.0)
 				{
 					return leakReport;
 				}
-				flag = leakReport2.Score < 0.0;
-				if (flag)
+				if (leakReport2.Score < 0.0)
 				{
 					return leakReport2;
 				}
 				// Only reached when the second spot is not losing. A losing straight-draw subset
 				// takes precedence over the spot it was drawn from.
-				flag = leakReport3.Score < 0.0;
-				if (flag)
+				if (leakReport3.Score < 0.0)
 				{
 					LeakReport leakReport4 = BuildSituation(IsFlopHitWithStraightDraw, stake, option, firstGameFlag, secondGameFlag, filterName, ignoreDates, fromDate, toDate, extraFilter);
 					leakReport4.Description = text5;
 					leakReport4.Title = text;
-					flag = leakReport4.Score < 0.0;
-					if (flag)
+					if (leakReport4.Score < 0.0)
 					{
 						return leakReport4;
 					}
@@ -164,8 +159,7 @@ namespace HandSituations
 			leakReport.Title = text;
 			// The equity note is appended only above 50, after the base description has been set,
 			// so the note always follows the description.
-			bool flag = leakReport.AverageEquity > 50.0;
-			if (flag)
+			if (leakReport.AverageEquity > 50.0)
 			{
 				leakReport.Description = leakReport.Description + Environment.NewLine + string.Format(Localizer.Translate(StringTable.StringTable.G5uvKZJvJ(308174)), Math.Round(leakReport.AverageEquity));
 			}
@@ -173,26 +167,22 @@ namespace HandSituations
 			leakReport2.Description = text4;
 			leakReport2.Category = text2;
 			leakReport2.Title = text;
-			flag = leakReport2.AverageEquity > 50.0;
-			if (flag)
+			if (leakReport2.AverageEquity > 50.0)
 			{
 				leakReport2.Description = leakReport2.Description + Environment.NewLine + string.Format(Localizer.Translate(StringTable.StringTable.G5uvKZJvJ(308186)), Math.Round(leakReport2.AverageEquity));
 			}
-			flag = leakReport.Score < 0.0;
-			if (flag)
+			if (leakReport.Score < 0.0)
 			{
 				// Integer division: with 9 broad hands the out-of-position spot needs at least 4
 				// (9 / 2 = 4). Note the comparison is >= here and > in ChooseFlopSituation.
-				flag = leakReport2.Hands.Count >= leakReport.Hands.Count / 2;
-				if (flag)
+				if (leakReport2.Hands.Count >= leakReport.Hands.Count / 2)
 				{
 					return leakReport2;
 				}
 			}
 			else
 			{
-				flag = leakReport2.Score < 0.0;
-				if (flag)
+				if (leakReport2.Score < 0.0)
 				{
 					return leakReport2;
 				}
@@ -325,17 +315,15 @@ namespace HandSituations
 			LeakReport leakReport = BuildSituation(IsFlopHandTwentyOneOrTwoVpip, stake, option, firstGameFlag, secondGameFlag, filterName, ignoreDates, fromDate, toDate, extraFilter);
 			leakReport.Category = text2;
 			leakReport.Title = text;
-			bool flag = leakReport.Score < 0.0;
 			LeakReport result;
-			if (flag)
+			if (leakReport.Score < 0.0)
 			{
 				LeakReport leakReport2 = BuildSituation(IsFlopHandTwoOutOfPosition, stake, option, firstGameFlag, secondGameFlag, filterName, ignoreDates, fromDate, toDate, extraFilter);
 				leakReport2.Category = text2;
 				leakReport2.Title = text;
 				// Strictly more than half: with 10 broad hands the out-of-position spot needs 6 or
 				// more. Otherwise the all-in subset is reported, even when it is empty.
-				flag = leakReport2.Hands.Count > leakReport.Hands.Count / 2;
-				if (flag)
+				if (leakReport2.Hands.Count > leakReport.Hands.Count / 2)
 				{
 					leakReport2.Description = StringTable.StringTable.G5uvKZJvJ(308596);
 					result = leakReport2;
@@ -347,8 +335,7 @@ namespace HandSituations
 					leakReport3.Title = text;
 					// Exactly 40 counts as the low-equity case. An all-in spot with no matching
 					// hands keeps AverageEquity 0 and also falls into this case.
-					flag = leakReport3.AverageEquity <= 40.0;
-					if (flag)
+					if (leakReport3.AverageEquity <= 40.0)
 					{
 						leakReport3.Description = StringTable.StringTable.G5uvKZJvJ(308572);
 					}
@@ -363,8 +350,7 @@ namespace HandSituations
 			{
 				// Non-losing spot is still reported when it has any hands, unlike the other
 				// choosers, which return null for non-losing spots.
-				flag = leakReport.Hands.Count > 0;
-				if (flag)
+				if (leakReport.Hands.Count > 0)
 				{
 					leakReport.Description = StringTable.StringTable.G5uvKZJvJ(308608);
 					result = leakReport;
@@ -383,9 +369,8 @@ namespace HandSituations
 			// Each group returns its reports in a fixed order, and entries may be null. Any group
 			// number outside 0 to 3 yields an empty list.
 			List<LeakReport> list = new List<LeakReport>();
-			bool flag = group == 0;
 			List<LeakReport> result;
-			if (flag)
+			if (group == 0)
 			{
 				list.Add(PickBestCandidate(stake, option, firstGameFlag, secondGameFlag, filterName, ignoreDates, fromDate, toDate, extraFilter));
 				list.Add(SelectBestCandidate2(stake, option, firstGameFlag, secondGameFlag, filterName, ignoreDates, fromDate, toDate, extraFilter));
@@ -395,8 +380,7 @@ namespace HandSituations
 			}
 			else
 			{
-				flag = group == 1;
-				if (flag)
+				if (group == 1)
 				{
 					list.Add(ChooseFlopSituation(stake, option, firstGameFlag, secondGameFlag, filterName, ignoreDates, fromDate, toDate, extraFilter));
 					list.Add(ChooseBestEquitySituation(stake, option, firstGameFlag, secondGameFlag, filterName, ignoreDates, fromDate, toDate, extraFilter));
@@ -408,8 +392,7 @@ namespace HandSituations
 				}
 				else
 				{
-					flag = group == 2;
-					if (flag)
+					if (group == 2)
 					{
 						list.Add(SelectBestHandEvaluation(stake, option, firstGameFlag, secondGameFlag, filterName, ignoreDates, fromDate, toDate, extraFilter));
 						list.Add(SelectPreferredEvaluation(stake, option, firstGameFlag, secondGameFlag, filterName, ignoreDates, fromDate, toDate, extraFilter));
@@ -417,8 +400,7 @@ namespace HandSituations
 					}
 					else
 					{
-						flag = group == 3;
-						if (flag)
+						if (group == 3)
 						{
 							list.Add(CreateStraightDrawLeak(stake, option, firstGameFlag, secondGameFlag, filterName, ignoreDates, fromDate, toDate, extraFilter));
 							list.Add(CreateBarrelCondition(stake, option, firstGameFlag, secondGameFlag, filterName, ignoreDates, fromDate, toDate, extraFilter));
@@ -539,8 +521,7 @@ namespace HandSituations
 					while (enumerator.MoveNext())
 					{
 						IHM2PlayerHand playerHand = enumerator.Current;
-						bool flag = !predicate(playerHand);
-						if (!flag)
+						if (predicate(playerHand))
 						{
 							HandSummary item = new HandSummary
 							{
@@ -551,8 +532,7 @@ namespace HandSituations
 							// Hands without an all-in equity are kept in Hands and in the money
 							// totals but excluded from AllInCount and EquitySum, so AverageEquity
 							// reflects all-in hands only.
-							bool flag2 = playerHand.EquityPCTWhenAllin != -1;
-							if (flag2)
+							if (playerHand.EquityPCTWhenAllin != -1)
 							{
 								leakReport.AllInCount += 1.0;
 								leakReport.EquitySum += playerHand.EquityPCTWhenAllin;
@@ -562,16 +542,14 @@ namespace HandSituations
 					}
 				}
 				Logger.Log(StringTable.StringTable.G5uvKZJvJ(310730));
-				bool flag3 = leakReport.Hands.Count > 0;
-				if (flag3)
+				if (leakReport.Hands.Count > 0)
 				{
 					// Example: 30 matching hands with a combined -12 big blinds give -12 * 100 /
 					// 30 = -40 bb/100. Left unset when no hand matched, which also avoids dividing
 					// by zero.
 					leakReport.BigBlindsPer100 = netBigBlinds * 100.0 / (double)leakReport.Hands.Count;
 				}
-				flag3 = leakReport.AllInCount > 0.0;
-				if (flag3)
+				if (leakReport.AllInCount > 0.0)
 				{
 					// Average taken only over hands with an all-in equity value, not over all
 					// matched hands; e.g. equities 60 and 30 across 2 all-ins give 45 even if 20
