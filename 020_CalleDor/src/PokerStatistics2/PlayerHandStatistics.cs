@@ -17,8 +17,7 @@ namespace PokerStatistics2
 
         private IEnumerable<IHM2PlayerHand> GetHands()
         {
-            IEnumerable<IHM2PlayerHand> c = this.hands;
-            return c;
+            return this.hands;
         }
 
         private void SetHands(IEnumerable<IHM2PlayerHand> value)
@@ -28,8 +27,7 @@ namespace PokerStatistics2
 
         private int GetHandCount()
         {
-            int c = this.handCount;
-            return c;
+            return this.handCount;
         }
 
         public PlayerHandStatistics(IEnumerable<IHM2PlayerHand> hm2PlayerHands)
@@ -43,8 +41,7 @@ namespace PokerStatistics2
 
         public int HandCount()
         {
-            int c = this.GetHandCount();
-            return c;
+            return this.GetHandCount();
         }
 
         /// <summary>
@@ -55,8 +52,7 @@ namespace PokerStatistics2
         {
             IEnumerable<IHM2PlayerHand> allHands = this.GetHands();
             Func<IHM2PlayerHand, decimal> func = PlayerHandStatistics.GetNetAmountWon;
-            float c = Convert.ToSingle(allHands.Select<IHM2PlayerHand, decimal>(func).Sum());
-            return c;
+            return Convert.ToSingle(allHands.Select<IHM2PlayerHand, decimal>(func).Sum());
         }
 
         /// <summary>
@@ -71,8 +67,7 @@ namespace PokerStatistics2
             Func<IHM2PlayerHand, float> func = PlayerHandStatistics.GetBigBlindsWon;
             float num1 = allHands.Select<IHM2PlayerHand, float>(func).Sum();
             // The arithmetic is done in double before narrowing to float.
-            float c = (float)((double)num1 * 100.0 / (double)this.HandCount());
-            return c;
+            return (float)((double)num1 * 100.0 / (double)this.HandCount());
         }
 
         /// <summary>
@@ -86,8 +81,7 @@ namespace PokerStatistics2
             Func<IHM2PlayerHand, bool> func1 = PlayerHandStatistics.IsVpipHand;
             IEnumerable<IHM2PlayerHand> newSelectedHands = newAllHands1.Where<IHM2PlayerHand>(func1);
             Func<IHM2PlayerHand, int> func2 = PlayerHandStatistics.SelectVpipGame;
-            float c = (float)newSelectedHands.Select<IHM2PlayerHand, int>(func2).Count<int>() / (float)this.HandCount();
-            return c;
+            return (float)newSelectedHands.Select<IHM2PlayerHand, int>(func2).Count<int>() / (float)this.HandCount();
         }
 
         /// <summary>
@@ -100,8 +94,7 @@ namespace PokerStatistics2
             Func<IHM2PlayerHand, bool> func1 = PlayerHandStatistics.IsPfrHand;
             IEnumerable<IHM2PlayerHand> newSelectedHands = newAllHands1.Where<IHM2PlayerHand>(func1);
             Func<IHM2PlayerHand, int> func2 = PlayerHandStatistics.SelectPfrGame;
-            float c = (float)newSelectedHands.Select<IHM2PlayerHand, int>(func2).Count<int>() / (float)this.HandCount();
-            return c;
+            return (float)newSelectedHands.Select<IHM2PlayerHand, int>(func2).Count<int>() / (float)this.HandCount();
         }
 
         /// <summary>
@@ -114,8 +107,7 @@ namespace PokerStatistics2
             Func<IHM2PlayerHand, bool> func1 = PlayerHandStatistics.IsThreeBetHand;
             IEnumerable<IHM2PlayerHand> newSelectedHands = newAllHands1.Where<IHM2PlayerHand>(func1);
             Func<IHM2PlayerHand, int> func2 = PlayerHandStatistics.SelectThreeBetGame;
-            float c = (float)newSelectedHands.Select<IHM2PlayerHand, int>(func2).Count<int>() / (float)this.HandCount();
-            return c;
+            return (float)newSelectedHands.Select<IHM2PlayerHand, int>(func2).Count<int>() / (float)this.HandCount();
         }
 
         /// <summary>
@@ -134,8 +126,7 @@ namespace PokerStatistics2
             IEnumerable<IHM2PlayerHand> newSelectedHands = newAllHands3.Where<IHM2PlayerHand>(func3);
             Func<IHM2PlayerHand, int> func4 = PlayerHandStatistics.SelectFlopWonGame;
             int num2 = newSelectedHands.Select<IHM2PlayerHand, int>(func4).Count<int>();
-            float c = (float)num2 / (float)num1;
-            return c;
+            return (float)num2 / (float)num1;
         }
 
         /// <summary>
@@ -178,14 +169,12 @@ namespace PokerStatistics2
             int num6 = newAllHands12.Select<IHM2PlayerHand, int>(func12).Count<int>();
             // The three street counts are summed before dividing, so streets with more hands weigh
             // more than in an average of per-street rates.
-            float c = (float)(num4 + num5 + num6) / (float)(num1 + num2 + num3);
-            return c;
+            return (float)(num4 + num5 + num6) / (float)(num1 + num2 + num3);
         }
 
         private static decimal GetNetAmountWon(IHM2PlayerHand c)
         {
-            decimal num = c.NetAmountWon;
-            return num;
+            return c.NetAmountWon;
         }
 
         /// <summary>
@@ -194,14 +183,12 @@ namespace PokerStatistics2
         /// </summary>
         private static float GetBigBlindsWon(IHM2PlayerHand c)
         {
-            float c1 = (float)(float)c.NetAmountWon / (float)(float)c.HandBigBlindSize;
-            return c1;
+            return (float)(float)c.NetAmountWon / (float)(float)c.HandBigBlindSize;
         }
 
         private static bool IsVpipHand(IHM2PlayerHand c)
         {
-            bool c1 = c.DidVPIP;
-            return c1;
+            return c.DidVPIP;
         }
 
         /// <summary>
@@ -210,44 +197,37 @@ namespace PokerStatistics2
         /// </summary>
         private static int SelectVpipGame(IHM2PlayerHand c)
         {
-            int c1 = c.HandPokerGameAsInt;
-            return c1;
+            return c.HandPokerGameAsInt;
         }
 
         private static bool IsPfrHand(IHM2PlayerHand c)
         {
-            bool c1 = c.DidPFR;
-            return c1;
+            return c.DidPFR;
         }
 
         private static int SelectPfrGame(IHM2PlayerHand c)
         {
-            int c1 = c.HandPokerGameAsInt;
-            return c1;
+            return c.HandPokerGameAsInt;
         }
 
         private static bool IsThreeBetHand(IHM2PlayerHand c)
         {
-            bool c1 = c.DidThreeBet;
-            return c1;
+            return c.DidThreeBet;
         }
 
         private static int SelectThreeBetGame(IHM2PlayerHand c)
         {
-            int c1 = c.HandPokerGameAsInt;
-            return c1;
+            return c.HandPokerGameAsInt;
         }
 
         private static bool IsFlopSeen(IHM2PlayerHand c)
         {
-            bool c1 = c.SawFlop;
-            return c1;
+            return c.SawFlop;
         }
 
         private static int SelectFlopSeenGame(IHM2PlayerHand c)
         {
-            int c1 = c.HandPokerGameAsInt;
-            return c1;
+            return c.HandPokerGameAsInt;
         }
 
         /// <summary>
@@ -256,56 +236,47 @@ namespace PokerStatistics2
         /// </summary>
         private static bool IsFlopSeenAndWon(IHM2PlayerHand c)
         {
-            bool c1 = c.SawFlop && c.WonHand;
-            return c1;
+            return c.SawFlop && c.WonHand;
         }
 
         private static int SelectFlopWonGame(IHM2PlayerHand c)
         {
-            int c1 = c.HandPokerGameAsInt;
-            return c1;
+            return c.HandPokerGameAsInt;
         }
 
         private static bool IsFlopStreetSeen(IHM2PlayerHand c)
         {
-            bool c1 = c.SawFlop;
-            return c1;
+            return c.SawFlop;
         }
 
         private static int SelectFlopStreetGame(IHM2PlayerHand c)
         {
-            int c1 = c.HandPokerGameAsInt;
-            return c1;
+            return c.HandPokerGameAsInt;
         }
 
         private static bool IsTurnSeen(IHM2PlayerHand c)
         {
-            bool c1 = c.SawTurn;
-            return c1;
+            return c.SawTurn;
         }
 
         private static int SelectTurnGame(IHM2PlayerHand c)
         {
-            int c1 = c.HandPokerGameAsInt;
-            return c1;
+            return c.HandPokerGameAsInt;
         }
 
         private static bool IsRiverSeen(IHM2PlayerHand c)
         {
-            bool c1 = c.SawRiver;
-            return c1;
+            return c.SawRiver;
         }
 
         private static int SelectRiverGame(IHM2PlayerHand c)
         {
-            int c1 = c.HandPokerGameAsInt;
-            return c1;
+            return c.HandPokerGameAsInt;
         }
 
         private static bool HasFlopBetsOrRaises(IHM2PlayerHand c)
         {
-            bool c1 = c.FlopTotalBetsAndRaises > 0;
-            return c1;
+            return c.FlopTotalBetsAndRaises > 0;
         }
 
         /// <summary>
@@ -314,32 +285,27 @@ namespace PokerStatistics2
         /// </summary>
         private static int CountFlopAggression(IHM2PlayerHand c)
         {
-            int c1 = 1;
-            return c1;
+            return 1;
         }
 
         private static bool HasTurnBetsOrRaises(IHM2PlayerHand c)
         {
-            bool c1 = c.TurnTotalBetsAndRaises > 0;
-            return c1;
+            return c.TurnTotalBetsAndRaises > 0;
         }
 
         private static int CountTurnAggression(IHM2PlayerHand c)
         {
-            int c1 = 1;
-            return c1;
+            return 1;
         }
 
         private static bool HasRiverBetsOrRaises(IHM2PlayerHand c)
         {
-            bool c1 = c.RiverTotalBetsAndRaises > 0;
-            return c1;
+            return c.RiverTotalBetsAndRaises > 0;
         }
 
         private static int CountRiverAggression(IHM2PlayerHand c)
         {
-            int c1 = 1;
-            return c1;
+            return 1;
         }
     }
 }
