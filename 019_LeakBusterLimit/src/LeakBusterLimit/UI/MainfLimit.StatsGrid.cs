@@ -397,9 +397,7 @@ namespace LeakBusterLimit.UI
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string InitHMDB()
         {
-            String strHMDB = "";
-            strHMDB = AppSettings.HelpUrl;
-            return strHMDB;
+            return AppSettings.HelpUrl;
         }
 
         /// <summary>
