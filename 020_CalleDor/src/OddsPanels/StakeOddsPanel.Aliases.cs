@@ -6,8 +6,8 @@ using DevComponents.DotNetBar;
 
 namespace OddsPanels
 {
-    // StakeOddsPanel.Rows.cs reaches the fields of StakeOddsPanel.cs under these names (the step 1 panel of step 7, as UCStep1_Step7),
-    // and the designer's handler names lead to the handlers in StakeOddsPanel.Rows.cs.
+    // The step 1 panel of step 7 (as UCStep1_Step7): its designer's scroll-back panel, and the designer's handler names,
+    // which lead to the handlers in StakeOddsPanel.Rows.cs.
     internal partial class StakeOddsPanel
     {
         private PanelEx scrollBackPanel;
