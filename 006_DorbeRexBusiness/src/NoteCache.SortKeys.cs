@@ -24,7 +24,7 @@ namespace DorbeRex.Business
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static int GetOccurrenceCount(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			// This is the int Value of the member g. It is read as-is, so a count of zero or a
+			// This is the int Value of the member Group. It is read as-is, so a count of zero or a
 			// negative count comes back unchanged.
 			return pair.Group.Value;
 		}
@@ -72,7 +72,7 @@ namespace DorbeRex.Business
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static NoteDetails GetNote2(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
 		{
-			// This returns the same NoteDetails reference held in n, not a copy, so changes made
+			// This returns the same NoteDetails reference held in Note, not a copy, so changes made
 			// through it are visible to every pair that shares the note.
 			return pair.Note;
 		}
