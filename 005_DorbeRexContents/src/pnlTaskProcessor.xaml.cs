@@ -399,19 +399,20 @@ namespace DorbeRex.Contents
         }
 
         /// <summary>
-        /// Completion for NoteRemover and CoachingPackImporter. It marks the panel idle but never
-        /// dequeues. For NoteRemover, the queue has already been advanced by the 100 percent
-        /// progress report.
+        /// Completion for NoteRemover and CoachingPackImporter. It never dequeues. A NoteRemover
+        /// that finished has already advanced the queue by its 100 percent progress report, so the
+        /// panel is marked idle here only after a CoachingPackImporter or a failed NoteRemover.
+        /// bwNoteThread may already hold the next task's worker, so the finished one is sender.
         /// </summary>
         void bwNoteThread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Statistics are cleared on the UI thread through the dispatcher, because the
             // definition is also shown in bound lists.
-            if (bwNoteThread.GetType() == typeof(NoteRemover))
+            if (sender.GetType() == typeof(NoteRemover))
             {
                 Dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(delegate
                 {
-                    RennoRio.Business.ReadDescription ReadDescription = ((NoteRemover)bwNoteThread).Definition;
+                    RennoRio.Business.ReadDescription ReadDescription = ((NoteRemover)sender).Definition;
                     ReadDescription.TotalInstances = 0;
                     ReadDescription.TotalOpportunities = 0;
                     ReadDescription.TotalNetBigBlinds = 0;
@@ -423,7 +424,7 @@ namespace DorbeRex.Contents
                     }
                 }));
             }
-            if (bwNoteThread is CoachingPackImporter)
+            if (sender is CoachingPackImporter)
             {
                 // A null result ends the handler before the UI is reset, so CurrentTask stays set
                 // and the queue stalls.
@@ -433,7 +434,7 @@ namespace DorbeRex.Contents
                 }
                 bool blnError = (bool)e.Result;
                 bool blnRefresh = false;
-                CoachingPackImporter cpi = (CoachingPackImporter)bwNoteThread;
+                CoachingPackImporter cpi = (CoachingPackImporter)sender;
                 if (!string.IsNullOrEmpty(cpi.Errors))
                 {
                     MessageBox.Show("The following errors occured:" + cpi.Errors);
@@ -483,14 +484,17 @@ namespace DorbeRex.Contents
                 }
             }
 
-            lblStatus.Content = "Completed";
-            pbProcess.Visibility = Visibility.Visible;
-            pbProcess.Value = 100;
-            pbProcessIndeterminate.Visibility = Visibility.Hidden;
+            if (!(sender is NoteRemover) || e.Result is Exception)
+            {
+                lblStatus.Content = "Completed";
+                pbProcess.Visibility = Visibility.Visible;
+                pbProcess.Value = 100;
+                pbProcessIndeterminate.Visibility = Visibility.Hidden;
 
-            CurrentTask = null;
+                CurrentTask = null;
 
-            btnStartStop.IsEnabled = false;
+                btnStartStop.IsEnabled = false;
+            }
 
             // In PokerTracker 4 mode the active note and colour definitions are registered with
             // PT4 again after each job of this kind.
