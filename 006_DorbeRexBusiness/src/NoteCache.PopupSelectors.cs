@@ -119,12 +119,12 @@ namespace DorbeRex.Business
 
       private static int GetOpportunities2(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return -Math.Abs(pair.Note.Deviation);
+         return pair.Note.Opportunities;
       }
 
       private static int GetNegatedAbsoluteDeviation2(NotePair<NoteDetails, KeyValuePair<string, int>> pair)
       {
-         return pair.Note.Opportunities;
+         return -Math.Abs(pair.Note.Deviation);
       }
 
       private static NoteDetails GetNoteDetails2(NotePair<NoteDetails, KeyValuePair<string, int>> pair)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using DorbeRex.Business;
 using DorbeRex.Business.Popups;
@@ -90,6 +91,11 @@ namespace DorbeRex.Tests
             hero.DbNotes.First().Instances = 1;
             cache.SetCachedPlayer(hero, false);
             Assert.Equal("a", cache.CachedPlayersEx.Values.Single().Single().Name);
+            // The key helpers of the second selection path read what they are named for.
+            var pair = new NotePair<NoteDetails, KeyValuePair<string, int>>(new NoteDetails { Opportunities = 3, Deviation = 7 }, new KeyValuePair<string, int>("Flop", 0));
+            int Key(string helper) => (int)typeof(NoteCache).GetMethod(helper, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { pair });
+            Assert.Equal(3, Key("GetOpportunities2"));
+            Assert.Equal(-7, Key("GetNegatedAbsoluteDeviation2"));
         }
 
         // The first load of a player's notes is cached in the chosen order (group first), as later reloads are.
