@@ -30,13 +30,14 @@ namespace DorbeRex.Business
                             on n.Name equals p.Key
                         where n.Pin > decimal.MinValue
                         orderby n.Pin descending,
-                            n.Access descending,
                             n.Name,
+                            n.Access descending,
                             n.Modified descending
                         select n
                     );
 
-                // This case produces the same filter and ordering as PriorityOnPinnedName.
+                // Access is compared before Name here, so among equal Pin values the most
+                // recently accessed note comes first.
                 case SelectTableWindow.PriorityOnPinnedAccess:
                     return new List<NoteDetails>(
                         from n in notes

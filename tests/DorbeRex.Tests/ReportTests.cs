@@ -96,6 +96,12 @@ namespace DorbeRex.Tests
             int Key(string helper) => (int)typeof(NoteCache).GetMethod(helper, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { pair });
             Assert.Equal(3, Key("GetOpportunities2"));
             Assert.Equal(-7, Key("GetNegatedAbsoluteDeviation2"));
+            // The pinned-by-name priority lists notes of equal pin by name, not by access.
+            model.Settings.PriorityList = new List<string> { SelectTableWindow.PriorityOnPinnedName };
+            var pinned = new BlockingCollection<NoteDetails> { Note("Preflop", "Flop", 0), Note("Flop", "Flop", 0) };
+            foreach (var n in pinned) { n.Pin = 1; n.Access = n.Name == "Preflop" ? System.DateTime.Now : System.DateTime.MinValue; }
+            var byPriority = typeof(NoteCache).GetMethod("SortNotesByPriority", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.Equal(new[] { "Flop", "Preflop" }, ((List<NoteDetails>)byPriority.Invoke(cache, new object[] { pinned })).Select(n => n.Name));
         }
 
         // The first load of a player's notes is cached in the chosen order (group first), as later reloads are.
