@@ -1,8 +1,7 @@
 namespace RennoRio.Business
 {
     /// <summary>
-    /// Values are explicit; PostAnte and ColdCallColdCall share 13, so converting 13 back to a name
-    /// cannot tell them apart. Values 18 to 21 are unused.
+    /// Values are explicit and distinct. Values 19 to 21 are unused.
     /// </summary>
     public enum PreflopActions
     {
@@ -20,7 +19,7 @@ namespace RennoRio.Business
         ColdCallRaise = 11,
         ColdCallOverBet = 12,
         PostAnte = 13,
-        ColdCallColdCall = 13,
+        ColdCallColdCall = 18,
         OpenMinRaise = 14,
         OpenRaise = 15,
         OpenOverBet = 16,

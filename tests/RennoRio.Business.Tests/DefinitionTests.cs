@@ -35,6 +35,8 @@ namespace RennoRio.Business.Tests
             tight.VpipSample = 10;
             Assert.False(abc.IsStatsMeetCriteria(tight, out why));
             Assert.Equal("Bottom Pair", WordMappings.Load(DefaultColors.DefaultMappings).Word("BottomPair"));
+            // Each preflop action reads back under its own name, as the labels and the definition editor look it up.
+            Assert.Equal(new[] { "PostAnte", "ColdCallColdCall" }, new[] { PreflopActions.PostAnte, PreflopActions.ColdCallColdCall }.Select(a => a.ToString()));
         }
 
         // The alias editor's round trip, as DorbeRex's GlobalVariables.LoadWordMappings (defaults written once, then read) and
