@@ -119,9 +119,9 @@ namespace RennoRio.Controls.HoldemCardGrid
                                 HolecardClassifications classi = (HolecardClassifications)Enum.Parse(typeof(HolecardClassifications), "h" + ranks[i] + ranks[j]);
                                 if (!hcr.WeightedRange.ContainsKey(classi) || hcr.WeightedRange[classi] == 0)
                                 {
-                                    // Add throws if the key exists with weight 0, because the test
-                                    // above also lets zero-weight entries reach this line.
-                                    hcr.WeightedRange.Add(classi, 1);
+                                    // Set through the indexer, because the test above also lets
+                                    // zero-weight entries reach this line.
+                                    hcr.WeightedRange[classi] = 1;
                                 }
                                 else if (hcr.WeightedRange.ContainsKey(classi) && hcr.WeightedRange[classi] > 0)
                                 {
@@ -132,7 +132,7 @@ namespace RennoRio.Controls.HoldemCardGrid
                                     classi = (HolecardClassifications)Enum.Parse(typeof(HolecardClassifications), "h" + ranks[i] + ranks[j] + "s");
                                     if (!hcr.WeightedRange.ContainsKey(classi) || hcr.WeightedRange[classi] == 0)
                                     {
-                                        hcr.WeightedRange.Add(classi, 1);
+                                        hcr.WeightedRange[classi] = 1;
                                     }
                                     else if (hcr.WeightedRange.ContainsKey(classi) && hcr.WeightedRange[classi] > 0)
                                     {
