@@ -223,14 +223,14 @@ namespace RennoRio.Controls.HoldemCardGrid
             foreach (HolecardClassifications classi in classis)
             {
                 // A zero-weight entry counts as not selected above but still has its key, so it is
-                // removed on removal and left at 0 on adding.
+                // removed on removal and set to 1 through the indexer on adding.
                 if (toRemove && hcr.WeightedRange.ContainsKey(classi))
                 {
                     hcr.WeightedRange.Remove(classi);
                 }
-                else if (!toRemove && !hcr.WeightedRange.ContainsKey(classi))
+                else if (!toRemove && (!hcr.WeightedRange.ContainsKey(classi) || hcr.WeightedRange[classi] == 0))
                 {
-                    hcr.WeightedRange.Add(classi, 1);
+                    hcr.WeightedRange[classi] = 1;
                 }
             }
             // Assigning the same instance back, then SetWeights, makes the grid redraw its cells
