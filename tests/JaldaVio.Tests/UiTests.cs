@@ -149,6 +149,13 @@ namespace JaldaVio.Tests
             F<UiControls.ToggleImageControl>(sidebar, "toggleControl").SetChecked(false);
             Assert.Equal(32, sidebar.ClientSize.Height);
             Assert.Equal("JaldaVio", F<Label>(new Controls.About.AboutPanel(), "label1").Text);
+            var panel = new ScrollablePanel.ScrollablePanelControl();
+            var scrolled = new List<string>();
+            panel.HorizontalScrolled += (s, e) => scrolled.Add("horizontal " + e.ScrollOrientation);
+            panel.VerticalScrolled += (s, e) => scrolled.Add("vertical " + e.ScrollOrientation);
+            panel.RaiseVerticalScroll(ScrollEventType.First);
+            panel.RaiseHorizontalScroll(ScrollEventType.First);
+            Assert.Equal(new[] { "vertical VerticalScroll", "horizontal HorizontalScroll" }, scrolled);
         }
 
         [Fact]

@@ -302,7 +302,10 @@ namespace ScrollablePanel
 			}
 			// The event fires before the new value is stored, so handlers still read the old
 			// HorizontalValue.
-			this.RaiseVerticalScroll(type);
+			if (this.HorizontalScrolled != null)
+			{
+				this.HorizontalScrolled(this, new ScrollEventArgs(type, this.verticalMaximum, this.CalculateScrollValue(type), ScrollOrientation.HorizontalScroll));
+			}
 			this.HorizontalValue = newValue;
 		}
 
@@ -314,9 +317,9 @@ namespace ScrollablePanel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void RaiseVerticalScroll(ScrollEventType type)
 		{
-			if (this.HorizontalScrolled != null)
+			if (this.VerticalScrolled != null)
 			{
-				this.HorizontalScrolled(this, new ScrollEventArgs(type, this.verticalMaximum, this.CalculateScrollValue(type), ScrollOrientation.VerticalScroll));
+				this.VerticalScrolled(this, new ScrollEventArgs(type, this.verticalMaximum, this.CalculateScrollValue(type), ScrollOrientation.VerticalScroll));
 			}
 		}
 
