@@ -161,8 +161,8 @@ namespace SitNGoWizard.Poker.OpponentModel
         }
 
         /// <summary>
-        /// Joins the values with commas, each written as 100 times its value in the current
-        /// culture's format. For example, 0.5 and 0.25 give "50,25".
+        /// Joins the values with commas, each written as its value divided by 100 with a dot as
+        /// the decimal mark, so ToDoubleList reads it back. For example, 50 and 25 give "0.5,0.25".
         /// </summary>
         public static string ToString(List<double> values)
         {
@@ -177,7 +177,7 @@ namespace SitNGoWizard.Poker.OpponentModel
                 {
                     result.Append(",");
                 }
-                result.Append((100 * temp).ToString());
+                result.Append((temp / 100).ToString(CultureInfo.InvariantCulture));
             }
             return result.ToString();
         }
