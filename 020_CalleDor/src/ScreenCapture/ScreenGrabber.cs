@@ -114,7 +114,9 @@ namespace ScreenCapture
 			}
 			else
 			{
-				result = ScreenGrabber.CaptureHandleArea(control.Handle, rect);
+				// The control's own DC covers only its client area, so a capture that includes the
+				// border and title bar reads the screen at the control's bounds instead.
+				result = clientArea ? ScreenGrabber.CaptureHandleArea(control.Handle, rect) : ScreenGrabber.CaptureHandleArea(User.UserNative.GetDesktopWindow(), rect2);
 			}
 			return result;
 		}
