@@ -177,6 +177,9 @@ namespace JaldaVio.Tests
             using (new TorveRioService.Server("http://localhost:8731/"))
             {
                 var main = new FrmMain();
+                // Mono's HTTP client posts its continuations to the WinForms context that FrmMain installed here, and this
+                // thread blocks in each synchronous call, so now and then a call hung for its minute; Windows doesn't post them.
+                System.Threading.SynchronizationContext.SetSynchronizationContext(null);
                 main.ShowTable(new List<Entry> { new Entry { Name = "Hero", Cards = "AhAd", Seat = 1 }, new Entry { Name = "Villain", Cards = "KK", Seat = 3 } }, "");
                 Click(Find(main, "Save hand (web service)"));
                 main.ShowTable(new List<Entry>(), "");
