@@ -133,6 +133,7 @@ namespace SitNGoWizard.Tests
 			Edge.Instance.EdgeType = Edge.EdgeTypeEnum.Conservative;
 			Assert.Equal(0.001, Edge.Instance.ComputeEdge(1, 6), 9);
 			Edge.Instance.EdgeType = Edge.EdgeTypeEnum.Average;
+			Assert.Equal(2.1, MathUtil.Dampen(2.0, 0.1, 2.0, 4.0), 9);
 		}
 	}
 }

@@ -200,9 +200,7 @@ namespace SitNGoWizard.Utilities
 
 		public static double Dampen( double value, double factor, double min, double max )
 		{
-			// The midpoint here is half the width, which equals the true midpoint only when min is
-			// 0.
-			return Dampen( value, factor, min, max, 0.5 * (max - min) );
+			return Dampen( value, factor, min, max, min + 0.5 * (max - min) );
 		}
 
 		public static double Dampen( double value, double factor )
