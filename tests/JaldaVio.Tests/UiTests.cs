@@ -156,6 +156,8 @@ namespace JaldaVio.Tests
             panel.RaiseVerticalScroll(ScrollEventType.First);
             panel.RaiseHorizontalScroll(ScrollEventType.First);
             Assert.Equal(new[] { "vertical VerticalScroll", "horizontal HorizontalScroll" }, scrolled);
+            panel.VerticalMaximum = 100; panel.VerticalValue = 40; panel.HorizontalLargeChange = 20; panel.VerticalLargeChange = 30;
+            Assert.Equal(new[] { 100, 40, 20, 30 }, new[] { panel.VerticalMaximum, panel.VerticalValue, panel.HorizontalLargeChange, panel.VerticalLargeChange });
         }
 
         [Fact]

@@ -120,6 +120,12 @@ namespace ScrollablePanel
 		
 		private int verticalValue;
 
+		
+		private int horizontalLargeChange;
+
+		
+		private int verticalLargeChange;
+
 		/// <summary>
 		/// Win32 scroll-bar calls declared for use against this control's handle.
 		/// </summary>
@@ -193,15 +199,15 @@ namespace ScrollablePanel
 		
 		public int HorizontalLargeChange
 		{
-			get { return this.verticalMaximum; }
-			set { this.verticalMaximum = value; }
+			get { return this.horizontalLargeChange; }
+			set { this.horizontalLargeChange = value; }
 		}
 
 		
 		public int VerticalLargeChange
 		{
-			get { return this.verticalValue; }
-			set { this.verticalValue = value; }
+			get { return this.verticalLargeChange; }
+			set { this.verticalLargeChange = value; }
 		}
 
 		
