@@ -24,7 +24,7 @@ namespace RennoRio.Business.Tests
             var db = new Hm2Postgre(Server, 5432, "postgres", "postgres", Db, false, false, false, false);
             db.ExecuteNonQuery(File.ReadAllText("trackers.sql") + "; insert into trackerinfo values ('HM2'); insert into player (name, site_id) values ('Hero', 2), ('Villain', 2)");
             db.ExecuteNonQuery("insert into handhistories (site_id, gamenumber, bigblind, handhistory) values (2, 1001, 1, @p0)", Hands.Stars);
-            db.ExecuteNonQuery("insert into compiledplayerresults (player_id, size, gametypeid, istournament, hands, vpiphands, pfrhands, sthands, stat59) values (2, '6mx6m', 1, 0, 200, 100, 20, 200, 300), (1, '6mx6m', 1, 0, 200, 40, 30, 200, 100)");
+            db.ExecuteNonQuery("insert into compiledplayerresults (player_id, size, gametypeid, istournament, hands, vpiphands, pfrhands, sthands, stat59) values (2, '6mx6m', 1, 0, 200, 100, 20, 200, 300), (1, 'Full', 1, 0, 200, 40, 30, 200, 100)");
             return db;
         }
 
@@ -37,7 +37,8 @@ namespace RennoRio.Business.Tests
             Assert.Equal(2, hand.PlayersByName["Villain"].Player.Id);
             var stats = db.GetPlayerStats(hand.PlayersByName["Villain"].Player).Single();
             Assert.Equal(50m, stats.Vpip);
-            Assert.Equal(GameSizes.Full, stats.GameSize);
+            Assert.Equal(GameSizes.Short, stats.GameSize);
+            Assert.Equal(GameSizes.Full, db.GetPlayerStats(hand.PlayersByName["Hero"].Player).Single().GameSize);
             Assert.Equal(new[] { "Hero", "Villain" }, db.GetAllPlayers(100).Select(p => p.Name));
             db.InsertRawRecord(2, "fish", hand.TimeStamp, "");
             db.ProcessPendingInserts(false, false);

@@ -72,9 +72,9 @@ namespace RennoRio.Business.Database
 			}
 			switch ((string) row["size"])
 			{
-				case "Full": stats.GameSize = GameSizes.HeadsUp; break;
+				case "Full": stats.GameSize = GameSizes.Full; break;
 				case "9mx9m": stats.GameSize = GameSizes.Medium; break;
-				case "6mx6m": stats.GameSize = GameSizes.Full; break;
+				case "6mx6m": stats.GameSize = GameSizes.Short; break;
 			}
 			// The unbox to short needs the column to come back as a smallint. Any other boxed type
 			// throws InvalidCastException.
@@ -200,9 +200,9 @@ namespace RennoRio.Business.Database
 			// in ReadHm2PlayerStats.
 			switch ((string) row["size"])
 			{
-				case "Full": stats.GameSize = GameSizes.HeadsUp; break;
+				case "Full": stats.GameSize = GameSizes.Full; break;
 				case "9mx9m": stats.GameSize = GameSizes.Medium; break;
-				case "6mx6m": stats.GameSize = GameSizes.Full; break;
+				case "6mx6m": stats.GameSize = GameSizes.Short; break;
 			}
 			// Only ids 1 and 2 are mapped. Other ids leave GameType at its default, and a column
 			// that is not a smallint throws on the unbox.
