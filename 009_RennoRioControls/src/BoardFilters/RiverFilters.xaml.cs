@@ -461,7 +461,7 @@ namespace RennoRio.Controls.BoardFilters
                         {
                             if (checkbox.Name == "cbRiverStraightsAny")
                             {
-                                values.Add(StraightDraws.StraightDrawsOpenEnded);
+                                values.Add(StraightDraws.NoStraight);
                             }
                             else
                             {
