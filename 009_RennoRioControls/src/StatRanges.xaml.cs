@@ -547,9 +547,9 @@ namespace RennoRio.Controls
             usedSelected = false;
             availableSelected = true;
             TreeViewItem tvi = (TreeViewItem) tvAvailable.SelectedItem;
-            // Category nodes and a cleared selection hide the range editor. Only leaf items carry
-            // a FilterStatHolder in Tag.
-            if (tvi == null || tvi.Items.Count > 0) {
+            // Category nodes, an empty one without a Tag, and a cleared selection hide the range
+            // editor. Only leaf items carry a FilterStatHolder in Tag.
+            if (tvi == null || tvi.Items.Count > 0 || tvi.Tag == null) {
                 HideMinSample(System.Windows.Visibility.Collapsed);
                 return;
             }
