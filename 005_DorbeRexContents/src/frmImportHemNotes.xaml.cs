@@ -161,6 +161,7 @@ namespace DorbeRex.Contents
             }
             catch (Exception ex)
             {
+                updateRunning = false;
                 ErrorHandler frmEx = new ErrorHandler(false, ex, "Unable to Import System Acronyms");
                 frmEx.ShowDialog();
             }
