@@ -267,6 +267,7 @@ namespace Updater
             }
             catch (Exception e)
             {
+                throw;
             }
         }
 
@@ -315,7 +316,7 @@ namespace Updater
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            this.Exit(!e.Cancelled);
+            this.Exit(!e.Cancelled && e.Error == null);
         }
 
         private void Main_Load(object sender, EventArgs e)

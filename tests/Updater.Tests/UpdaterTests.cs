@@ -10,8 +10,8 @@ using Xunit;
 
 public class UpdaterTests
 {
-    // A web server on this machine holding update.xml (version 68 of HM2) and the zip it names.
-    static string Serve(bool withFiles)
+    // A web server on this machine holding update.xml (version 68 of HM2) and, unless withZip is false, the zip it names.
+    static string Serve(bool withFiles, bool withZip = true)
     {
         var listener = new HttpListener();
         string prefix = "http://127.0.0.1:" + new Random().Next(20000, 30000) + "/Updates/";
@@ -26,7 +26,7 @@ public class UpdaterTests
                 var c = listener.GetContext();
                 byte[] body = !withFiles ? null : c.Request.Url.AbsolutePath.EndsWith("update.xml")
                     ? System.Text.Encoding.UTF8.GetBytes("<products><product name=\"HM2\"><update>true</update><file>di.zip</file><version>68</version></product></products>")
-                    : zip.ToArray();
+                    : withZip ? zip.ToArray() : null;
                 c.Response.StatusCode = body == null ? 404 : 200;
                 if (body != null) c.Response.OutputStream.Write(body, 0, body.Length);
                 c.Response.Close();
@@ -54,5 +54,12 @@ public class UpdaterTests
     {
         UpdateFuncs.updateUrl = Serve(false);
         Assert.Throws<WebException>(() => UpdateFuncs.GetFileToDownload("HM2"));
+        UpdateFuncs.updateUrl = Serve(true, false);
+        CalleDor._.Mainf.currentVersion = 67;
+        UpdateFuncs.SaveUpdateVersion("HM2", "67");
+        var main = new Updater.Main();
+        Assert.NotEqual(IntPtr.Zero, main.Handle);
+        Assert.Throws<TargetInvocationException>(() => typeof(Updater.Main).GetMethod("backgroundWorker1_DoWork", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, new DoWorkEventArgs(null) }));
+        Assert.Equal("67", UpdateFuncs.GetCurrentVersion("HM2"));
     }
 }
