@@ -162,8 +162,12 @@ namespace DorbeRex.Contents
             catch (Exception ex)
             {
                 updateRunning = false;
-                ErrorHandler frmEx = new ErrorHandler(false, ex, "Unable to Import System Acronyms");
-                frmEx.ShowDialog();
+                // The import runs on a pool thread, so the error window is shown on the UI thread.
+                this.Dispatcher.Invoke((Action)(() =>
+                {
+                    ErrorHandler frmEx = new ErrorHandler(false, ex, "Unable to Import System Acronyms");
+                    frmEx.ShowDialog();
+                }));
             }
         }
 
