@@ -10,6 +10,7 @@ using ElbeNex;
 using ElbeNex.HM2;
 using ElbeNex.Logic;
 using HandGrouping;
+using HoldemManager.Infrastructure.Enums.Services.Poker;
 using HoldemManager.Infrastructure.Interfaces.Services.Configuration;
 using HoldemManager.Infrastructure.Interfaces.Services.Poker;
 using HoldemManager.StandIn;
@@ -194,6 +195,13 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         Assert.Equal(0, Hm2PlayerHandHelper.FlushCards(byGame[1003], 2));
         Assert.Equal("BTN", Hm2PlayerHandHelper.GetPositionType(byGame[1001]));
     }
+
+    static IHM2PlayerHand Facing(PreflopActionFacingPlayerType facing) =>
+        new HM2PlayerHand(new Dictionary<string, object> { ["preflopaction_id"] = (int)facing }, new List<HM2Seat>(), null);
+
+    [Fact] // the sixth preflop situation, a 4-bet, gets its own index 5.
+    public void PreflopFacingIndexOfFourBet() =>
+        Assert.Equal(5, PokerStats2.PlayerStats.GetPreflopFacingIndex(Facing(PreflopActionFacingPlayerType.FourBet)));
 
     [Fact] // stats of the selected hands: hand count, net, bb/100, VPIP and PFR shares; the stake filter keeps its window exclusive.
     public void StatsForSelectedHands()

@@ -916,7 +916,7 @@ namespace PokerStats2
 			{
 				return 4;
 			}
-			else if (hand.PreflopActionFacingPlayer == PreflopActionFacingPlayerType.RaiseAllin)
+			else if (hand.PreflopActionFacingPlayer == PreflopActionFacingPlayerType.FourBet)
 			{
 				return 5;
 			}
