@@ -203,6 +203,10 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
     public void PreflopFacingIndexOfFourBet() =>
         Assert.Equal(5, PokerStats2.PlayerStats.GetPreflopFacingIndex(Facing(PreflopActionFacingPlayerType.FourBet)));
 
+    [Fact] // an opener in the big blind, the sixth position, gets its own column 5.
+    public void FacingPlayerIndexOfBigBlind() =>
+        Assert.Equal(5, new Step7DataFiltering().GetFacingPlayerIndex(Facing(PreflopActionFacingPlayerType.Bigblind)));
+
     [Fact] // stats of the selected hands: hand count, net, bb/100, VPIP and PFR shares; the stake filter keeps its window exclusive.
     public void StatsForSelectedHands()
     {

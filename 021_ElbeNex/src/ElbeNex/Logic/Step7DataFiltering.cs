@@ -708,7 +708,7 @@ namespace ElbeNex.Logic
             {
                 result = 4;
             }
-            else if (hand.PreflopActionFacingPlayer == PreflopActionFacingPlayerType.Co)
+            else if (hand.PreflopActionFacingPlayer == PreflopActionFacingPlayerType.Bigblind)
             {
                 result = 5;
             }
