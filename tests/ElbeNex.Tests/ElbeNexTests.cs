@@ -207,6 +207,14 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
     public void FacingPlayerIndexOfBigBlind() =>
         Assert.Equal(5, new Step7DataFiltering().GetFacingPlayerIndex(Facing(PreflopActionFacingPlayerType.Bigblind)));
 
+    [Fact] // a failing query reaches the caller instead of coming back as an empty data set.
+    public void QueryErrorReachesCaller()
+    {
+        ConnectionSettings.Password = "postgres";
+        ConnectionSettings.Database = "elbenex_tests";
+        Assert.Throws<PostgresException>(() => new Database.DatabaseContext2().QueryDataSet("select * from no_such_table"));
+    }
+
     [Fact] // stats of the selected hands: hand count, net, bb/100, VPIP and PFR shares; the stake filter keeps its window exclusive.
     public void StatsForSelectedHands()
     {

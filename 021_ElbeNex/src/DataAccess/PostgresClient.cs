@@ -32,8 +32,8 @@ namespace DataAccess
         }
 
         /// <summary>
-        /// Any failure is swallowed and an empty or partly filled DataSet comes back, so callers
-        /// cannot tell an error from no rows.
+        /// A failure reaches the caller after the connection is closed, so an error is never
+        /// returned as an empty or partly filled DataSet.
         /// </summary>
         public DataSet QueryDataSet(string sql)
         {
@@ -48,6 +48,7 @@ namespace DataAccess
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
