@@ -26,6 +26,22 @@ public class OmahaTests
         Assert.Throws<ArgumentNullException>(() => new GradeReportView());
     }
 
+    [Fact] // a stat that one run of the grade report flags as a leak is no leak in a later run that grades it well.
+    public void LaterRunClearsOldLeak()
+    {
+        var s = new SeriesData { WeightA = 22, MaximumBound = 30, SmoothingFactor = 20, ModelName = "x",
+            AlternateRawValues = { 0, 30, 0 }, NormalizedValues = { 30, 30, 30 }, AlternateNormalizedValues = { 0, 0, 0 },
+            SecondaryVectorSeries = { new double[] { 20, 25 }, new double[] { 25, 30 }, new double[] { 30, 40 } },
+            AlternateBands = { new double[] { 0, 1 }, new double[] { 1, 2 }, new double[] { 2, 3 } } };
+        var grade = typeof(GradeReportView).GetMethod("SetBestActionIndicator", BindingFlags.NonPublic | BindingFlags.Instance);
+        var view = FormatterServices.GetUninitializedObject(typeof(GradeReportView));
+        grade.Invoke(view, new object[] { s, false });
+        Assert.True(s.UseSmoothing);
+        s.WeightA = 27;
+        grade.Invoke(view, new object[] { s, false });
+        Assert.Equal(new object[] { 9.5, false, false }, new object[] { s.WeightC, s.UseSmoothing, s.UseNormalization });
+    }
+
     [Fact] // the results chart plots the months of a year in order, month 3 before month 10.
     public void ChartPlotsMonthsInOrder()
     {

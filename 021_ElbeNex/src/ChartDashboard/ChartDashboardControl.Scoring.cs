@@ -195,6 +195,9 @@ namespace ChartDashboard
         private void ApplyStakeState(SeriesData data, bool useAlternate)
         {
             data.UseAlternateSeries = useAlternate;
+            // The settings objects are reused from run to run, so the last run's flags are
+            // cleared before this run sets them.
+            data.UseNormalization = data.UseSmoothing = data.IsTrendUp = false;
             // The alternate flag chooses which set of bounds, thresholds and label parts feeds the
             // rating and the advice text.
             double upper = useAlternate ? data.StdDeviation : data.MaximumBound;

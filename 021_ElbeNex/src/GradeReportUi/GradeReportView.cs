@@ -1077,6 +1077,9 @@ namespace GradeReportUi
         private void SetBestActionIndicator(StatEntry statPanel, bool isHU)
         {
             statPanel.UseAlternateSeries = isHU;
+            // The catalog objects are reused from run to run, so the last run's leak and failed
+            // flags are cleared before this run sets them.
+            statPanel.UseNormalization = statPanel.UseSmoothing = statPanel.IsTrendUp = false;
             double dWeak = isHU ? statPanel.StdDeviation : statPanel.MaximumBound;
             double dStrong = isHU ? statPanel.MinimumBound : statPanel.SmoothingFactor;
             double dBest = isHU ? statPanel.PrimaryBaseline : statPanel.PrimaryThreshold;
