@@ -42,6 +42,25 @@ public class OmahaTests
         Assert.Equal(new object[] { 9.5, false, false }, new object[] { s.WeightC, s.UseSmoothing, s.UseNormalization });
     }
 
+    [Fact] // the grade report's history graph plots the saved value of the stat at index 16.
+    public void GradeReportHistoryPlotsStat16()
+    {
+        var grid = new System.Windows.Forms.DataGridView { AllowUserToAddRows = false };
+        for (int i = 0; i < 43; i++) grid.Columns.Add("c" + i, "c" + i);
+        var cells = new object[43];
+        cells[0] = "t"; cells[1] = "7980"; cells[4] = cells[9] = "1"; cells[5] = new DateTime(2024, 3, 1); cells[27] = "12.5";
+        grid.Rows.Add(cells);
+        var form = (GridExport.RowListForm)FormatterServices.GetUninitializedObject(typeof(GridExport.RowListForm));
+        form.MainGrid = grid;
+        var view = (GradeReportView)FormatterServices.GetUninitializedObject(typeof(GradeReportView));
+        var graph = new ZedGraph.ZedGraphControl();
+        Action<string, object> set = (name, value) => typeof(GradeReportView).GetField(name,
+            BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).SetValue(view, value);
+        set("instance", view); set("resultsDialog", form); set("historyGraph", graph); set("currentSelectedOnlineTable", "t"); set("isPercentMode", true);
+        typeof(GradeReportView).GetMethod("DrawHistoryGraph", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { new SeriesData { SampleCount = 16 } });
+        Assert.Equal(12.5, graph.GraphPane.CurveList[0].Points[0].Y);
+    }
+
     [Fact] // the results chart plots the months of a year in order, month 3 before month 10.
     public void ChartPlotsMonthsInOrder()
     {

@@ -2531,7 +2531,7 @@ namespace GradeReportUi
                     row.SqueezePercent, row.AggressionPercent, row.StealPercent, row.CbetPercent,
                     row.FoldToCbetPercent, row.DonkBetPercent, row.AggressionFactor, row.FlopBetPercent,
                     row.TurnBetPercent, row.RiverBetPercent, row.CallFacingBetPercent, row.CallLimpPercent,
-                    row.AllInPercent, row.FlopRaisedContinuationBetPercent, row.PreflopRaisePercent, row.SqueezeBasePercent,
+                    row.FlopRaisedContinuationBetPercent2, row.FlopRaisedContinuationBetPercent, row.PreflopRaisePercent, row.SqueezeBasePercent,
                     row.FoldToSqueezePercent, row.FoldToFourBetPercent, row.FourBetBasePercent, row.FoldToFourBetBasePercent,
                     row.FiveBetPercent, row.ColdCallPercent, row.SqueezeFoldRate, row.ShowdownRate,
                     row.WtsdPercent, row.TurnFoldPercent, row.WtsdWinPercent, row.RiverFoldPercent
