@@ -156,6 +156,16 @@ insert into playervsplayer(pokerhand_id,player_id,villain_id,amount) values (1,1
         Assert.Equal(2, bar.GetRightBar().ColorList.Count);
     }
 
+    [Fact] // a seat's advice counts the losing hand groups its last load keeps in the seat panel.
+    public void SeatAdviceCountsLosingGroups()
+    {
+        var view = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(PositionStatsUi.PositionStatsView));
+        var panel = new PokerRangeViewer.RangeBarPanel { Tag = new List<StatNode> { Node("A", -8, -4, 10), Node("B", -2, -1, 5), Node("C", 6, 3, 5) } };
+        view.GetType().GetField("utgPanel", All).SetValue(view, panel);
+        Assert.Equal(2, Call(view, "CountLosingHands", "19278", 8, "A, B, C"));
+        Assert.Equal(2, Call(view, "CountNegativeWinRates", "19320"));
+    }
+
     static StatNode Node(string name, double weight, double count, int total) =>
         new StatNode(name, HandRecord.HandBucket.Six, "") { Weight = weight, Count = count, Total = total };
 

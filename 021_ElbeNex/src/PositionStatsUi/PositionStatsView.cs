@@ -784,8 +784,7 @@ namespace PositionStatsUi
 					{
 						positionPanels[num2].Show();
 						// The node list is also stored in Tag, which CountLosingHands and
-						// CountNegativeWinRates read back. Those methods count only when Tag holds
-						// a List<ExHm2PlayerHand>, and return 0 for anything else.
+						// CountNegativeWinRates read back.
 						List<StatNode> list4 = HandRecord.BuildHandGroups(stake, periodLabel, isAllTime, allStakes, includeHidden, rangeStart, rangeEnd, gameType, positionTypes[num2], true, null);
 						positionPanels[num2].Tag = list4;
 						positionPanels[num2].LoadRanges(positionNames[num2], list4);
@@ -914,10 +913,10 @@ namespace PositionStatsUi
 		}
 
 		/// <summary>
-		/// Counts, among the first maxHands hands stored in the seat panel's Tag, those whose hole
-		/// cards appear in the comma-separated list and whose net result is below zero. For
-		/// example, with maxHands = 8, if 3 of the first 8 hands match and lost, the result is 3,
-		/// which meets the advice threshold of 2. It returns 0 when Tag is not a hand list.
+		/// Counts, among the first maxHands hand groups stored in the seat panel's Tag, those whose
+		/// name appears in the comma-separated list and whose net result is below zero. For
+		/// example, with maxHands = 8, if 3 of the first 8 groups match and lost, the result is 3,
+		/// which meets the advice threshold of 2. It returns 0 when Tag is not a group list.
 		/// </summary>
 		private int CountLosingHands(string position, int maxHands, string holeCards)
 		{
@@ -935,7 +934,7 @@ namespace PositionStatsUi
 			// Any name that matches none of the first five seat names falls through to the BB
 			// panel.
 			RangeBarPanel panel = position.Equals(Strings.Get(19278)) ? utgPanel : position.Equals(Strings.Get(19286)) ? mpPanel : position.Equals(Strings.Get(19294)) ? coPanel : position.Equals(Strings.Get(19302)) ? btnPanel : (position.Equals(Strings.Get(19312)) ? sbPanel : bbPanel);
-			List<ExHm2PlayerHand> list2 = panel.Tag as List<ExHm2PlayerHand>;
+			List<StatNode> list2 = panel.Tag as List<StatNode>;
 			int result;
 			if (list2 == null)
 			{
@@ -948,8 +947,8 @@ namespace PositionStatsUi
 				// Math.Min guards against lists shorter than maxHands.
 				while (num2 < Math.Min(list2.Count, maxHands))
 				{
-					ExHm2PlayerHand exHm2PlayerHand = list2[num2];
-					if (list.Contains(exHm2PlayerHand.Hm2PlayerHand.HoleCardString) && exHm2PlayerHand.NetAmountWon < 0.0)
+					StatNode node = list2[num2];
+					if (list.Contains(node.Name) && node.Weight < 0.0)
 					{
 						num++;
 					}
@@ -961,13 +960,13 @@ namespace PositionStatsUi
 		}
 
 		/// <summary>
-		/// Counts every hand in the seat panel's Tag with a negative bb/100. BuildAdvice treats 35
-		/// or more as the trigger. It returns 0 when Tag is not a hand list.
+		/// Counts every hand group in the seat panel's Tag with a negative bb/100. BuildAdvice treats
+		/// 35 or more as the trigger. It returns 0 when Tag is not a group list.
 		/// </summary>
 		private int CountNegativeWinRates(string position)
 		{
 			RangeBarPanel panel = position.Equals(Strings.Get(19320)) ? utgPanel : position.Equals(Strings.Get(19328)) ? mpPanel : position.Equals(Strings.Get(19336)) ? coPanel : position.Equals(Strings.Get(19344)) ? btnPanel : (position.Equals(Strings.Get(19354)) ? sbPanel : bbPanel);
-			List<ExHm2PlayerHand> list = panel.Tag as List<ExHm2PlayerHand>;
+			List<StatNode> list = panel.Tag as List<StatNode>;
 			int result;
 			if (list == null)
 			{
@@ -976,9 +975,9 @@ namespace PositionStatsUi
 			else
 			{
 				int num = 0;
-				foreach (ExHm2PlayerHand exHm2PlayerHand in list)
+				foreach (StatNode node in list)
 				{
-					if (exHm2PlayerHand.Bb100 < 0.0)
+					if (node.GetPercent() < 0.0)
 					{
 						num++;
 					}
@@ -1022,7 +1021,7 @@ namespace PositionStatsUi
 		/// Builds advice text for a seat. Index -1 resolves the seat from the activated button,
 		/// checked from UTG to BB with BB as the fallback, and shows the text in adviceLabel. Any
 		/// other index only returns the split lines. Each rule adds a tip when at least 2 of the
-		/// seat's first 8 hands with the listed hole cards lost, or when 35 or more hands have a
+		/// seat's first 8 hand groups with the listed names lost, or when 35 or more groups have a
 		/// negative bb/100.
 		/// </summary>
 		private List<string> BuildAdvice(int positionIndex, string gameType)
@@ -1108,7 +1107,7 @@ namespace PositionStatsUi
 				flag = position.Equals(Strings.Get(26200));
 				if (flag)
 				{
-					// This rule uses the hand count across the whole seat, not the first 8 hands.
+					// This rule uses the group count across the whole seat, not the first 8 groups.
 					flag = (CountNegativeWinRates(position) >= 35);
 					if (flag)
 					{
