@@ -130,9 +130,9 @@ namespace HandHistory
 
 				BackgroundWorker worker = new BackgroundWorker();
 				worker.DoWork += DoWork_ShowWaitBar;
+				m_busy_processing = true;
 				worker.RunWorkerAsync();
 
-				m_busy_processing = true;
 				this.Cursor = Cursors.WaitCursor;
 
 				// These fields must be assigned before PopulateStatsGrid, which reads them rather
