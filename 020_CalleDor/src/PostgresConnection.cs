@@ -28,8 +28,7 @@ class PostgresConnection
     {
         
 
-        // On any failure the empty DataSet is returned, so callers cannot tell an error from a
-        // query with no rows.
+        // On any failure the connection is closed and the exception reaches the caller.
         DataSet ds = new DataSet(); 
 
         try
@@ -44,6 +43,7 @@ class PostgresConnection
 					} catch (Exception Ex)
 					{
 						con.Close();
+						throw;
 					}
 					return ds;
 			}

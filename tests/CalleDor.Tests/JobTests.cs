@@ -96,6 +96,12 @@ public partial class CalleDorTests
         var six = Host.SelectedPlayerHands.Where(x => x.GameTypeID == 1).ToList();
         Assert.Equal(six.Count, h.totalhands);
         Assert.Equal(six.Count(x => x.DidVPIP) * 100f / six.Count, h.CL_VPIP, 3);
+        // A failed query reaches the caller instead of coming back as an empty DataSet.
+        var pc = Activator.CreateInstance(typeof(HEMData).Assembly.GetType("PostgresConnection"));
+        Assert.ThrowsAny<Npgsql.NpgsqlException>(() => Call(pc, "GetData", "SELECT * FROM no_such_table"));
+        var db = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(HEMData).Assembly.GetType("PeriodSelection.Data.PostgresDatabase"));
+        db.GetType().GetField("Connection").SetValue(db, new Npgsql.NpgsqlConnection(Cs));
+        Assert.ThrowsAny<Npgsql.NpgsqlException>(() => Call(db, "FillDataSet", "SELECT * FROM no_such_table"));
     }
 
     [Fact]
