@@ -188,7 +188,7 @@ namespace CalleDor._
 				
 				if (!splashWorker.IsBusy)
 				{
-				splashWorker.RunWorkerAsync();
+				splashWorker.RunWorkerAsync(false);
 				}
 
 				Logger.Log(StringTable.Get(23616));
