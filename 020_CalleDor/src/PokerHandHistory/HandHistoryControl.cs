@@ -141,10 +141,10 @@ namespace PokerHandHistory
                 Application.DoEvents();
                 BackgroundWorker bw = new BackgroundWorker();
                 bw.DoWork += new DoWorkEventHandler(ShowLoadingPopup);
-                bw.RunWorkerAsync();
-                // The popup loop keeps running while this flag is true. The flag is reset after
-                // the load, and also in the load's catch.
+                // The popup loop keeps running while this flag is true, so it is set before the
+                // worker starts. The flag is reset after the load, and also in the load's catch.
                 isLoading = true;
+                bw.RunWorkerAsync();
                 this.Cursor = Cursors.WaitCursor;
                 useHmFilters = dt.Is6Max;
                 useDateRange = dt.Is5Max;
