@@ -102,6 +102,8 @@ public partial class CalleDorTests
         var db = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(HEMData).Assembly.GetType("PeriodSelection.Data.PostgresDatabase"));
         db.GetType().GetField("Connection").SetValue(db, new Npgsql.NpgsqlConnection(Cs));
         Assert.ThrowsAny<Npgsql.NpgsqlException>(() => Call(db, "FillDataSet", "SELECT * FROM no_such_table"));
+        // and leaves the connection closed, so the next query on it runs.
+        Assert.Single(((System.Data.DataSet)Call(db, "FillDataSet", "SELECT 1")).Tables[0].Rows);
     }
 
     [Fact]

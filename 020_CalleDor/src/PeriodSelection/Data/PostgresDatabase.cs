@@ -45,8 +45,8 @@ namespace PeriodSelection.Data
 		}
 
 		/// <summary>
-		/// The connection is opened and closed on each call. If the query throws, the exception
-		/// reaches the caller.
+		/// The connection is opened and closed on each call. If the query throws, the connection is
+		/// closed and the exception reaches the caller.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataSet FillDataSet(string sql)
@@ -62,6 +62,7 @@ namespace PeriodSelection.Data
 			}
 			catch (Exception)
 			{
+				this.Connection.Close();
 				throw;
 			}
 			return dataSet;
