@@ -158,6 +158,10 @@ namespace JaldaVio.Tests
             Assert.Equal(new[] { "vertical VerticalScroll", "horizontal HorizontalScroll" }, scrolled);
             panel.VerticalMaximum = 100; panel.VerticalValue = 40; panel.HorizontalLargeChange = 20; panel.VerticalLargeChange = 30;
             Assert.Equal(new[] { 100, 40, 20, 30 }, new[] { panel.VerticalMaximum, panel.VerticalValue, panel.HorizontalLargeChange, panel.VerticalLargeChange });
+            int raised = -1;
+            panel.HorizontalScrolled += (s, e) => raised = e.NewValue;
+            panel.RaiseHorizontalScroll(ScrollEventType.LargeIncrement);
+            Assert.Equal(panel.HorizontalValue, raised);
         }
 
         [Fact]

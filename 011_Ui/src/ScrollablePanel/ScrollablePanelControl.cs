@@ -307,10 +307,10 @@ namespace ScrollablePanel
 				break;
 			}
 			// The event fires before the new value is stored, so handlers still read the old
-			// HorizontalValue.
+			// HorizontalValue; the args carry the value that is stored next.
 			if (this.HorizontalScrolled != null)
 			{
-				this.HorizontalScrolled(this, new ScrollEventArgs(type, this.verticalMaximum, this.CalculateScrollValue(type), ScrollOrientation.HorizontalScroll));
+				this.HorizontalScrolled(this, new ScrollEventArgs(type, this.verticalMaximum, newValue, ScrollOrientation.HorizontalScroll));
 			}
 			this.HorizontalValue = newValue;
 		}
