@@ -331,13 +331,14 @@ namespace DorbeRex.Contents.ProgramSettings
         /// <param name="e">The <see cref="System.Windows.RoutedEventArgs"/> instance containing the event data.</param>
         private void btnUp_Click(object sender, RoutedEventArgs e)
         {
-            // Assumes an item is selected, so SelectedItem is null if nothing is. FillLists
-            // selects the first item whenever the list is not empty.
-            string item = lbGroupings.SelectedItem.ToString();
+            // FillLists selects the first item whenever the list is not empty. With nothing
+            // selected, SelectedItem is null and the index is -1.
+            string item = lbGroupings.SelectedItem?.ToString();
             int index = lbGroupings.SelectedIndex;
 
-            // The top item cannot move up, so nothing is saved or queued.
-            if(index == 0)
+            // The top item cannot move up, and no selection has nothing to move, so nothing is
+            // saved or queued.
+            if(index <= 0)
             {
                 return;
             }
@@ -371,10 +372,10 @@ namespace DorbeRex.Contents.ProgramSettings
         /// <param name="e">The <see cref="System.Windows.RoutedEventArgs"/> instance containing the event data.</param>
         private void btnSortUp_Click(object sender, RoutedEventArgs e)
         {
-            string item = lbSort.SelectedItem.ToString();
+            string item = lbSort.SelectedItem?.ToString();
             int index = lbSort.SelectedIndex;
 
-            if (index == 0)
+            if (index <= 0)
             {
                 return;
             }
@@ -399,13 +400,12 @@ namespace DorbeRex.Contents.ProgramSettings
         /// <param name="e">The <see cref="System.Windows.RoutedEventArgs"/> instance containing the event data.</param>
         private void btnDown_Click(object sender, RoutedEventArgs e)
         {
-            string item = lbGroupings.SelectedItem.ToString();
+            string item = lbGroupings.SelectedItem?.ToString();
             int index = lbGroupings.SelectedIndex;
 
-            // The bottom item cannot move down. In an empty list, index is -1 and Count - 1 is
-            // also -1, so the method returns here, but only after SelectedItem has already been
-            // read on the line above.
-            if (index == lbGroupings.Items.Count - 1)
+            // The bottom item cannot move down, and with nothing selected (index -1) there is
+            // nothing to move.
+            if (index < 0 || index == lbGroupings.Items.Count - 1)
             {
                 return;
             }
@@ -435,10 +435,10 @@ namespace DorbeRex.Contents.ProgramSettings
         /// <param name="e">The <see cref="System.Windows.RoutedEventArgs"/> instance containing the event data.</param>
         private void btnSortDown_Click(object sender, RoutedEventArgs e)
         {
-            string item = lbSort.SelectedItem.ToString();
+            string item = lbSort.SelectedItem?.ToString();
             int index = lbSort.SelectedIndex;
 
-            if (index == lbSort.Items.Count - 1)
+            if (index < 0 || index == lbSort.Items.Count - 1)
             {
                 return;
             }
