@@ -25,11 +25,11 @@ namespace DorbeRex.Contents.UserControls.MiscControls
             }
             if (text.ToLower().StartsWith("%////// stat."))
             {
-                return GetHm2StatItems(text);
+                return GetPt4StatItems(text);
             }
             if (text.ToLower().StartsWith("%////// hm2."))
             {
-                return GetPt4StatItems(text);
+                return GetHm2StatItems(text);
             }
             if (text.ToLower().StartsWith("%////// compiled."))
             {
@@ -63,9 +63,9 @@ namespace DorbeRex.Contents.UserControls.MiscControls
                     var definition = GlobalVariables.Model.ActiveNoteDefinitions.First(d => d.Name.ToLower() == definitionName.ToLower());
 
                     var fieldPrefix = text.Substring(text.LastIndexOf('.') + 1).ToLower();
-                    // Only lowercase letters and digits survive. Underscores are stripped too, so
-                    // "won_" is matched as "won".
-                    var regex = new Regex("[^0-9a-z]");
+                    // Only lowercase letters, digits and underscores survive, so "won_" still
+                    // matches won_n and won_pct.
+                    var regex = new Regex("[^0-9a-z_]");
                     fieldPrefix = regex.Replace(fieldPrefix, "").Trim();
 
                     return GetDefinitionFieldItems(definition, fieldPrefix);
