@@ -498,8 +498,8 @@ namespace DorbeRex.Contents
                     var sortedResults = new List<PlayerNoteSearchResult>();
 
                     // Index 0 ("Largest Difference") orders by the size of the frequency ratio,
-                    // and the other entry orders by the size of the profit difference. Both orders
-                    // are descending.
+                    // largest first, and the other entry ("Smallest Difference") by the size of
+                    // the profit difference, smallest first.
                     if (cbOrderType.SelectedIndex == 0)
                     {
                         foreach (PlayerNoteSearchResult pnsr in foundPlayerNoteHistory.OrderByDescending(r => GetDifferenceSize(r.GetFrequencyRatio())))
@@ -509,7 +509,7 @@ namespace DorbeRex.Contents
                     }
                     else
                     {
-                        foreach (PlayerNoteSearchResult pnsr in foundPlayerNoteHistory.OrderByDescending(r => Math.Abs(r.GetProfitDifference())))
+                        foreach (PlayerNoteSearchResult pnsr in foundPlayerNoteHistory.OrderBy(r => Math.Abs(r.GetProfitDifference())))
                         {
                             sortedResults.Add(pnsr);
                         }
