@@ -407,11 +407,16 @@ namespace RennoRio.Controls
             var image = (Image)UIHelper.FindChild(MainGrid, "stackPlayer" + player.SeatNumber, typeof(Image));
 
             decimal oldBettingValue = 0.00M;
+            if (image.Tag != null)
+            {
+                oldBettingValue = (decimal)image.Tag;
+            }
 
-            // The Tag is overwritten with the call amount rather than added to it.
-            image.Tag = amount;
+            // The call amount is what the seat puts in now, so it is added to any bet already on
+            // the seat's Tag, as a blind is.
+            image.Tag = oldBettingValue + amount;
 
-            player.SimulationInvestment += amount - oldBettingValue;
+            player.SimulationInvestment += amount;
 
             DrawBettingStack(player);
         }
