@@ -188,10 +188,9 @@ namespace DorbeRex.Contents
 
                 switch (definitionConfig.TaskType)
                 {
-                    // A RunNow task puts itself back on the queue. ApplyPriorityNow then empties
-                    // the whole queue and applies every queued definition in a single note run.
-                    // Every queued task is read through task.Definition, so each one needs a
-                    // Definition.
+                    // A RunNow task puts itself back on the queue. ApplyPriorityNow then takes
+                    // every queued task that has a Definition off the queue and applies those
+                    // definitions in a single note run.
                     case ProcessTaskTypes.RunNow:
                         Tasks.Enqueue(definitionConfig);
                         ApplyPriorityNow();
@@ -399,9 +398,9 @@ namespace DorbeRex.Contents
         }
 
         /// <summary>
-        /// Completion for NoteRemover and CoachingPackImporter. It never dequeues. A NoteRemover
-        /// that finished has already advanced the queue by its 100 percent progress report, so the
-        /// panel is marked idle here only after a CoachingPackImporter or a failed NoteRemover.
+        /// Completion for NoteRemover and CoachingPackImporter. A NoteRemover that finished has
+        /// already advanced the queue by its 100 percent progress report, so the panel moves on to
+        /// the next queued task here only after a CoachingPackImporter or a failed NoteRemover.
         /// bwNoteThread may already hold the next task's worker, so the finished one is sender.
         /// </summary>
         void bwNoteThread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -424,14 +423,10 @@ namespace DorbeRex.Contents
                     }
                 }));
             }
-            if (sender is CoachingPackImporter)
+            // An import without a result (or with its exception as the result) skips the import
+            // dialogs; the panel still moves on below.
+            if (sender is CoachingPackImporter && e.Result is bool)
             {
-                // A null result ends the handler before the UI is reset, so CurrentTask stays set
-                // and the queue stalls.
-                if (e.Result == null)
-                {
-                    return;
-                }
                 bool blnError = (bool)e.Result;
                 bool blnRefresh = false;
                 CoachingPackImporter cpi = (CoachingPackImporter)sender;
@@ -494,6 +489,7 @@ namespace DorbeRex.Contents
                 CurrentTask = null;
 
                 btnStartStop.IsEnabled = false;
+                ProcessTasks();
             }
 
             // In PokerTracker 4 mode the active note and colour definitions are registered with
@@ -610,15 +606,15 @@ namespace DorbeRex.Contents
         }
 
         /// <summary>
-        /// Merges every queued task into one priority note run. All queued tasks are consumed here
-        /// and none remain for a later dequeue.
+        /// Merges every queued definition task into one priority note run. Queued tasks without a
+        /// definition, such as an export, stay queued for a later dequeue.
         /// </summary>
         private void ApplyPriorityNow()
         {
             try
             {
-                List<ProcessTask> plsTasks = Tasks.ToList();
-                Tasks.Clear();
+                List<ProcessTask> plsTasks = Tasks.Where(c => c.Definition != null).ToList();
+                Tasks = new Queue<ProcessTask>(Tasks.Where(c => c.Definition == null));
 
                 cModel.LoadDefinitionDatabaseIDs();
                 // The main note processor is stopped and the thread is blocked for 5 seconds,
@@ -941,9 +937,8 @@ namespace DorbeRex.Contents
                         }
                     }
 
-                    // The timer stops and the task clears only on the finishing tick. Any
-                    // exception before this point is swallowed and the check repeats on the next
-                    // tick.
+                    // The timer stops and the task clears only on the finishing tick. An
+                    // exception before this point stops the timer and fails the task below.
                     dtTimer.Stop();
                     CurrentTask = null;
                     if (Tasks.Count > 0)
@@ -957,8 +952,12 @@ namespace DorbeRex.Contents
             {
                 MessageBox.Show(e1.Message, "Processing Problem", MessageBoxButton.OK, MessageBoxImage.Hand);
             }
-            catch (Exception)
+            catch (Exception e1)
             {
+                // Failed like a worker that returns its exception: the task and the queue go to
+                // the pending tasks, and the error is shown.
+                dtTimer.Stop();
+                newBackgroundWorker_RunWorkerCompleted(this, new RunWorkerCompletedEventArgs(e1, null, false));
             }
         }
         #endregion
