@@ -23,6 +23,11 @@ public class OmahaTests
             .Invoke(view, new object[] { s, false });
         Assert.Equal(new object[] { 10d, 6.5, true, false, "below", "bet less", "note" },
             new object[] { s.WeightB, s.WeightC, s.UseSmoothing, s.UseNormalization, s.SourceUrl, s.ResultLabel, s.StatusMessage });
+        // a later run that finds the value outside its range gives the general advice, not the last run's.
+        s.SecondaryThreshold = 26; s.ExportPath = "below range";
+        typeof(GradeReportView).GetMethod("SetBestActionIndicator", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            .Invoke(view, new object[] { s, false });
+        Assert.Equal(new object[] { true, "below range" }, new object[] { s.UseSmoothing, s.SourceUrl });
         Assert.Throws<ArgumentNullException>(() => new GradeReportView());
     }
 

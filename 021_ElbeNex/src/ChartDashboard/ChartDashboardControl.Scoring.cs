@@ -244,7 +244,9 @@ namespace ChartDashboard
                 data.IsEnabled = data.WeightA > middle;
                 data.IsCalibrated = data.WeightA < middle;
                 // The range-specific source is used only when the reading lies inside [low, high].
-                // Otherwise, or when that source is empty, the general one below is used.
+                // Otherwise, or when that source is empty, the general one below is used. The last
+                // run's source is cleared first, as the reading is reused.
+                data.SourceUrl = "";
                 if (data.WeightA >= low && data.WeightA <= high)
                 {
                     data.SourceUrl = data.IsEnabled ? data.SymbolName : data.CurrencyCode;

@@ -1140,7 +1140,8 @@ namespace GradeReportUi
 
                 // The range-specific text is used only when the value lies within worst to best.
                 // Outside that span, or when that text is empty, the general above or below text
-                // is used instead.
+                // is used instead. The last run's text is cleared first, as the stat is reused.
+                statPanel.SourceUrl = "";
                 if (statPanel.WeightA >= dWorst && statPanel.WeightA <= dBest)
                     statPanel.SourceUrl = statPanel.IsEnabled ? statPanel.SymbolName : statPanel.CurrencyCode;
 
